@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.Chart
+{
+    public enum ChartSettingsInvocationSource
+    {
+        MarketOverview,
+        FullscreenChart,
+        Settings
+    }
+}

@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Extensions.Chart
+{
+    public static class StringExtensions
+    {
+    }
+}

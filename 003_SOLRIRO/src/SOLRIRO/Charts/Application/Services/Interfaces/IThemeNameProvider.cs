@@ -1,0 +1,11 @@
+namespace SOLRIRO.Charts.Application.Services.Interfaces
+{
+    public interface IThemeNameProvider
+    {
+        void SetNextThemeNameProvider(IThemeNameProvider nextThemeNameProvider);
+
+        string ConstructThemeName();
+
+        bool IsUpDownThemeSupported();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.Charts.Application.Services.Interfaces
+{
+    public interface ITimeZoneHelper
+    {
+        string GetLocalIanaStringTimezone();
+    }
+}

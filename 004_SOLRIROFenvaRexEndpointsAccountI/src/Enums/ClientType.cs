@@ -1,0 +1,10 @@
+namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums
+{
+    public enum ClientType
+    {
+        Undefined,
+        TradingClient,
+        HedgingClient,
+        TradingAdvisor
+    }
+}

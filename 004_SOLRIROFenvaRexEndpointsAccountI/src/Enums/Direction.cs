@@ -1,0 +1,8 @@
+namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums
+{
+    public enum Direction
+    {
+        Buy,
+        Sell,
+    }
+}

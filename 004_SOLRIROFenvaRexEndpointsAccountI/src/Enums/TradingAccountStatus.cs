@@ -1,0 +1,8 @@
+namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums
+{
+    public enum TradingAccountStatus
+    {
+        Open,
+        Closed,
+    }
+}

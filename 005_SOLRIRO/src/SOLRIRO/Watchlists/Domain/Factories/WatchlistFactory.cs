@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.Watchlists.Domain.Models;
+
+namespace SOLRIRO.Watchlists.Domain.Factories
+{
+    public partial class WatchlistFactory : IWatchlistFactory
+    {
+	    [MethodImpl(MethodImplOptions.NoInlining)]
+	    public WatchlistFactory()
+	    {
+	    }
+    }
+}

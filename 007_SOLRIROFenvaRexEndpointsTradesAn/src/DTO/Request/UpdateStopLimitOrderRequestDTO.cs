@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request
+{
+    [DataContract]
+    public class UpdateStopLimitOrderRequestDTO : NewStopLimitOrderRequestDTO
+    {
+    }
+}

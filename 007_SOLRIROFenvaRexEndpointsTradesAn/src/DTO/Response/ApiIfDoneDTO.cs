@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response
+{
+    [DataContract]
+    public class ApiIfDoneDTO
+    {
+        [DataMember]
+        public ApiStopLimitOrderDTO Stop { set; private get; }
+
+        [DataMember]
+        public ApiStopLimitOrderDTO Limit { set; private get; }
+    }
+}

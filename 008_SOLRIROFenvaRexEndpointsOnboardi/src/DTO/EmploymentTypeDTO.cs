@@ -1,0 +1,9 @@
+namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class EmploymentTypeDTO : EntryDTOBase
+    {
+    }
+}

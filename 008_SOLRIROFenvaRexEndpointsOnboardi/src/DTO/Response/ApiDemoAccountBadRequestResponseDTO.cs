@@ -1,0 +1,15 @@
+namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO.Response
+{
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class ApiDemoAccountBadRequestResponseDTO
+    {
+        [DataMember]
+        public string Message { set; private get; }
+
+        [DataMember]
+        public IDictionary<string, IList<string>> ModelState { set; private get; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration
+{
+        public static class CFOModuleAssemblies
+        {
+                public static readonly Assembly Application;
+                public static readonly Assembly Infrastructure;
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                static CFOModuleAssemblies()
+                {
+                }
+        }
+}

@@ -1,0 +1,15 @@
+using DryIoc;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+
+namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration
+{
+        [ExcludeFromCodeCoverage]
+        public static class CFOModuleStartup
+        {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public static void AddCFOModule(this IContainer container)
+                {
+                }
+        }
+}

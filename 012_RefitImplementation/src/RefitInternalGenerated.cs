@@ -1,0 +1,92 @@
+#pragma warning disable
+namespace Refit.Implementation {
+/// <inheritdoc />
+[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+[global::System.Diagnostics.DebuggerNonUserCode]
+[global::SOLRIRO.FenvaRex.Endpoints.MocksRefitInternalGenerated.Preserve]
+[global::System.Reflection.Obfuscation(Exclude=true)]
+[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+internal static class Generated
+{
+/// <inheritdoc />
+[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+[global::System.Diagnostics.DebuggerNonUserCode]
+[global::SOLRIRO.FenvaRex.Endpoints.MocksRefitInternalGenerated.Preserve]
+[global::System.Reflection.Obfuscation(Exclude=true)]
+[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    private class SOLRIROFenvaRexEndpointsMocksIMockServerEndpoint : global::SOLRIRO.FenvaRex.Endpoints.Mocks.IMockServerEndpoint
+    {
+        /// <inheritdoc />
+        public global::System.Net.Http.HttpClient Client { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get; }
+        readonly global::System.Net.Http.HttpClient httpClient;
+        readonly global::Refit.IRequestBuilder requestBuilder;
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public SOLRIROFenvaRexEndpointsMocksIMockServerEndpoint(global::System.Net.Http.HttpClient client, global::Refit.IRequestBuilder requestBuilder)
+        {
+            this.httpClient = client;
+            this.requestBuilder = requestBuilder;
+        }
+    }
+}
+}
+namespace SOLRIRO.FenvaRex.Endpoints.Mocks
+{
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Net.Http;
+    using global::System.Net.Http.Headers;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+    using global::Refit;
+    using global::SOLRIRO.FenvaRex.Mocks.Common.Enums;
+    using global::SOLRIRO.FenvaRex.Mocks.Common.Models;
+
+
+    public interface IMockServerEndpoint
+    {
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Get("/ApiActions/Ping")]
+        Task Ping(CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Get("/ApiActions")]
+        Task<String> GetApiActions(CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Get("/LsActions")]
+        Task<String> GetLsActions(LightstreamerAdapter adapter, CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Post("/ApiActions/SetTransactionId")]
+        Task SetTransactionId(SetTransactionIdRequest request, CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Get("/ApiActions/EndpointResponse/{apiServiceName}/{endpointName}")]
+        Task<String> GetApiEndpointResponse([AliasAs("apiServiceName")] String apiServiceName, [AliasAs("endpointName")] String endpointName, CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Post("/ApiActions/SetEndpointResponse")]
+        Task SetEndpointResponse(SetEndpointResponseRequest request, CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Get("/ApiActions/ClearResponses")]
+        Task ClearResponses(CancellationToken ct = default);
+
+        /// <inheritdoc />
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [Post("/LsActions/SetLightstreamerResponse")]
+        Task SetLightstreamerResponse(SetLightstreamerResponseRequest request, CancellationToken ct = default);
+
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Threading.Tasks;
+using FenvaRex.Mobile.Application.Commands;
+using FenvaRex.Mobile.Core.Enums.Spotlight;
+using FenvaRex.Mobile.Core.Images.Enums;
+using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+using FenvaRex.Mobile.Core.PresentationObjects.Spotlight.Interfaces;
+using MvvmCross.Commands;
+
+namespace FenvaRex.Mobile.Core.PresentationObjects.Spotlight
+{
+    public class SpotlightPO : POBase, ISpotlightPO
+    {
+        private string _title;
+        private string _description;
+        private bool _isSkipButtonHidden;
+        private bool _isLast;
+        private SpotlightKind _spotlightKind;
+
+        private Func<Task> _beforeStartAnimation;
+        private Func<Task> _afterStartAnimation;
+        private Func<Task> _beforeEndAnimation;
+        private Func<Task> _afterEndAnimation;
+
+        private IMvxCommand _skipAllButtonClickCommand;
+        private IMvxCommand _nextButtonClickCommand;
+        public string SkipAllButtonText { get; } = "Skip all";
+        public string NextButtonText { get; set; } = "Next";
+        public string Title { set => SetProperty(ref _title, value); }
+        public string Description { set => SetProperty(ref _description, value); }
+        public bool IsSkipButtonHidden { set => SetProperty(ref _isSkipButtonHidden, value); }
+        public bool IsLast { set => SetProperty(ref _isLast, value); }
+        public SpotlightKind SpotlightKind { set => SetProperty(ref _spotlightKind, value); }
+        public Func<Task> BeforeStartAnimation { set => SetProperty(ref _beforeStartAnimation, value); }
+        public Func<Task> AfterStartAnimation { set => SetProperty(ref _afterStartAnimation, value); }
+        public Func<Task> BeforeEndAnimation { set => SetProperty(ref _beforeEndAnimation, value); }
+        public Func<Task> AfterEndAnimation { set => SetProperty(ref _afterEndAnimation, value); }
+        public IMvxCommand SkipAllButtonClickCommand { get => _skipAllButtonClickCommand; set => SetProperty(ref _skipAllButtonClickCommand, value); }
+        public IMvxCommand NextButtonClickCommand { get => _nextButtonClickCommand; set => SetProperty(ref _nextButtonClickCommand, value); }
+
+        public void RaiseCanExecuteChanged()
+        {
+            SkipAllButtonClickCommand.RaiseCanExecuteChanged();
+            NextButtonClickCommand.RaiseCanExecuteChanged();
+        }
+    }
+}

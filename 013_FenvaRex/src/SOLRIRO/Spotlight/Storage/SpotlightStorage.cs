@@ -1,0 +1,27 @@
+using FenvaRex.Mobile.Core.Enums.Spotlight;
+using System.Collections.Generic;
+using System.Linq;
+using SOLRIRO.Shared.Abstractions.Storage;
+
+namespace SOLRIRO.Spotlight.Storage
+{
+    internal class SpotlightStorage : ISpotlightStorage
+    {
+        private readonly IStorage _storage;
+
+        public SpotlightStorage(IStorage storage)
+        {
+            _storage = storage;
+        }
+
+        public HashSet<SpotlightScreen> ShownSpotlights
+        {
+            set => _storage.Set(SpotlightKeys.ShownSpotlights, value.ToList());
+        }
+
+        public bool IsSpotlightEnabled
+        {
+            set => _storage.Set(SpotlightKeys.ShowSpotlights, value);
+        }
+    }
+}

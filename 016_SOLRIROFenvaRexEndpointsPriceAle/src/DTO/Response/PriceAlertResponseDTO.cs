@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Response
+{
+    [DataContract]
+    public class PriceAlertResponseDTO
+    {
+        private List<AlertDTO> _priceAlerts;
+
+        [DataMember]
+        public List<AlertDTO> PriceAlerts
+        {
+            set { _priceAlerts = value; }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Response
+{
+    [DataContract]
+    public class SaveAlertResponseDTO
+    {
+        private int _alertId;
+
+        [DataMember]
+        public int AlertId
+        {
+            set { _alertId = value; }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.Enums
+{
+    public enum AlertExpiry
+    {
+        GTC = 1,
+        GTD = 2
+    }
+}

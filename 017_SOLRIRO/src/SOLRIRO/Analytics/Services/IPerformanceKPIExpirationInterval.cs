@@ -1,0 +1,9 @@
+using System;
+
+namespace SOLRIRO.Analytics.Services
+{
+    public interface IPerformanceKPIExpirationInterval
+    {
+        TimeSpan Value { get; }
+    }
+}

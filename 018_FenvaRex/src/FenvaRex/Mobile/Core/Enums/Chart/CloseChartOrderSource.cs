@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums.Chart
+{
+    public enum CloseChartOrderSource
+    {
+        Unknown,
+        TradeOrderConfirmation,
+    }
+}

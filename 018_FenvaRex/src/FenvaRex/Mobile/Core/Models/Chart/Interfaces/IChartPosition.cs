@@ -1,0 +1,13 @@
+using System;
+
+namespace FenvaRex.Mobile.Core.Models.Chart.Interfaces
+{
+    public interface IChartPosition : IChartOrderBase
+    {
+        decimal? Unrealized { get; set; }
+        decimal Price { get; }
+        bool CloseEnabled { get; set; }
+        DateTime CreatedAt { get; }
+        decimal? KoLevel { get; }
+    }
+}

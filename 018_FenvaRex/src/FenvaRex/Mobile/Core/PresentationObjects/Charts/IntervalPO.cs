@@ -1,0 +1,20 @@
+using FenvaRex.Domain.Enums.Chart;
+using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+
+namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
+{
+  public class IntervalPO : POBase
+  {
+    private readonly TimeFrame _timeFrame;
+    private readonly string _timeFrameDescription;
+
+    public IntervalPO(TimeFrame timeFrame)
+    {
+      _timeFrame = timeFrame;
+      _timeFrameDescription = _timeFrame.GetDescription();
+    }
+
+    public TimeFrame TimeFrame => _timeFrame;
+    public string TimeFrameDescription => _timeFrameDescription;
+  }
+}

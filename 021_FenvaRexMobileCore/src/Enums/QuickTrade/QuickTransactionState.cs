@@ -1,0 +1,10 @@
+namespace FenvaRex.Mobile.Core.Enums.QuickTrade {
+    public enum QuickTransactionState {
+        NotStarted,
+        Confirmation,
+        InProgress,
+        Successful,
+        Failed,
+        Quote
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Enums.Trade {
+    public enum TradeTicketV2Source {
+        Default,
+        PositionSell,
+        PositionBuy
+    }
+}

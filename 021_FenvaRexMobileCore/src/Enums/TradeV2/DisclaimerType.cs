@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Enums.TradeV2 {
+    public enum DisclaimerType {
+        CashEquity,
+        Crypto
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums
+{
+    public enum TransactionGeneralType
+    {
+        Trade,
+        Order,
+        Disabled,
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums {
+    public enum TransactionTypeV2 {
+        Unknown,
+        Market,
+        Limit,
+        Stop,
+        RequestForQuote
+    }
+}

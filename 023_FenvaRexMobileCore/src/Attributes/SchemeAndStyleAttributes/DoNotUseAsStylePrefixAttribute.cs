@@ -1,0 +1,8 @@
+using System;
+
+namespace FenvaRex.Mobile.Core.Attributes.SchemeAndStyleAttributes
+{
+    public class DoNotUseAsStylePrefixAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenvaRex.Mobile.Core.Common
+{
+  public enum DialogOption
+  {
+    First,
+    Second,
+
+    Canceled
+  }
+}

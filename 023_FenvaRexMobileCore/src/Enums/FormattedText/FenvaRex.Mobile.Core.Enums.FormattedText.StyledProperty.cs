@@ -1,0 +1,10 @@
+namespace FenvaRex.Mobile.Core.Enums.FormattedText
+{
+  public enum StyledProperty
+  {
+    Rotation,
+    ForegroundColor,
+    FontSize,
+    TextType
+  }
+}

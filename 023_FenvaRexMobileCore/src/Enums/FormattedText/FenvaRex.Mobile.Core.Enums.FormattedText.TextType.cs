@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.FormattedText
+{
+  public enum TextType
+  {
+    Standard,
+    Price,
+    PriceSuperscript
+  }
+}

@@ -1,0 +1,11 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary
+{
+  public enum MarketDirectionSegmentedControlType
+  {
+    ProductPage,
+    TradeTicket,
+    TradeTicketV2,
+    MiniTradeTicket,
+    KnockoutMarket
+  }
+}

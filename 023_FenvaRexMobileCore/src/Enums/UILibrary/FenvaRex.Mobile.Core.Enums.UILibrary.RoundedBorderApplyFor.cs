@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary
+{
+  public enum RoundedBorderApplyFor
+  {
+    None,
+    Left,
+    Right
+  }
+}

@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary
+{
+  public enum SegmentedControlButtonSize
+  {
+    Equal,
+    TextBased
+  }
+}

@@ -1,0 +1,10 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary
+{
+  public enum SegmentedControlType
+  {
+    Standard,
+    Slim,
+    SlimRight,
+    MiniTrade
+  }
+}

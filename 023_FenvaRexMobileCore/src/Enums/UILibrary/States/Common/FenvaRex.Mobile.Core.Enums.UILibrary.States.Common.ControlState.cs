@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.States.Common
+{
+  public enum ControlState
+  {
+    Enabled,
+    Disabled,
+    Touched
+  }
+}

@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.States
+{
+  public enum SelectionState
+  {
+    NotSelected,
+    Selected
+  }
+}

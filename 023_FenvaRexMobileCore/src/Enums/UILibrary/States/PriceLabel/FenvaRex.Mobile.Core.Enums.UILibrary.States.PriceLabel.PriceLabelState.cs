@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.States.PriceLabel
+{
+  public enum PriceLabelState
+  {
+    Active,
+    Inactive
+  }
+}

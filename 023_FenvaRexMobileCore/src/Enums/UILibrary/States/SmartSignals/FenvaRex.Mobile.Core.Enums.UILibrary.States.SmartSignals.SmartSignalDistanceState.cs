@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.States.SmartSignals
+{
+  public enum SmartSignalDistanceState
+  {
+    Neutral,
+    Negative,
+    Positive
+  }
+}

@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.States.SmartSignals
+{
+  public enum SmartSignalTimeframeBarState
+  {
+    Standard,
+    Finishing
+  }
+}

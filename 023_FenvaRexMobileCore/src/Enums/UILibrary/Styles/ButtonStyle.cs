@@ -1,0 +1,40 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
+{
+  public enum ButtonStyle
+  {
+    AccountListAddAccount,
+    Buy,
+    CircleButton,
+    ExtendedFloatingActionButton,
+    FloatingActionButton,
+    FooterButtonWithImageOnTheRight,
+    ImageAboveTextButton,
+    ImageButton,
+    ImageNextToTextButton,
+    LoginAndTipsButton,
+    MiniErrorSecondaryCallToAction,
+    MiniPrimaryCallToAction,
+    MiniSecondaryCallToAction,
+    OptionImageButton,
+    OrderCallToAction,
+    PlainTextButton,
+    PrimaryCallToAction,
+    PromoScreenReadMore,
+    PromoScreenStartInvesting,
+    ReadDisclosure,
+    SecondaryCallToAction,
+    Sell,
+    SmallBuy,
+    SmallPrimaryCallToAction,
+    SmallSecondaryCallToAction,
+    SmallSell,
+    SmallTextButton,
+    Snackbar,
+    Support,
+    TertiaryCallToAction,
+    TextButton,
+    WelcomeScreenDisclaimer,
+    MarketsCircleButton,
+    NegativeCallToAction
+  }
+}

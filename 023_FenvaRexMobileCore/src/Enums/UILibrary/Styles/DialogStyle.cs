@@ -1,0 +1,11 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
+{
+  public enum DialogStyle
+  {
+    YesNo,
+    Information,
+    QuickTradingConfirmation,
+    OrderDeletion,
+    Default = 100
+  }
+}

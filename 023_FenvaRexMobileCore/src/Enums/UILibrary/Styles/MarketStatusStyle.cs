@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
+{
+    public enum MarketStatusStyle
+    {
+        Cell
+    }
+}

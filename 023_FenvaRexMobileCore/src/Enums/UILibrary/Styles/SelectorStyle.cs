@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
+{
+    public enum SelectorStyle
+    {
+        CheckBox,
+        RadioButton
+    }
+}

@@ -1,0 +1,17 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
+{
+    public enum SwipeStyle
+    {
+        Default,
+        CloseOrderOrPosition,
+        Edit,
+        More,
+        PriceAlert,
+        Sell,
+        Buy,
+        AddTo,
+        InboxCampaign,
+        Order,
+        SellSmartSignal
+    }
+}

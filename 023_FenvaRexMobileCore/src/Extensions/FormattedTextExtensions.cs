@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Extensions
+{
+    public static class FormattedTextExtensions
+    {
+    }
+}

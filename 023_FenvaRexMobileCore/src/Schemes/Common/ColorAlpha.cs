@@ -1,0 +1,9 @@
+using FenvaRex.Mobile.Core.Extensions.Rgba;
+
+namespace FenvaRex.Mobile.Core.Schemes.Common
+{
+    public class ColorAlpha
+    {
+        public const float SwipeGradientAlphaPercentage = 30;
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Schemes.Common
+{
+  public static class Diameter
+  {
+    public const int Badge = 16;
+  }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Schemes.PercentageProgressCircle
+{
+    public static class PercentageProgressCircleSchemes
+    {
+        public static readonly PercentageProgressCircleScheme SmartSignals;
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO
+{
+    [DataContract]
+    public class ApiClientAccountWatchlistItemDTO 
+    {
+        private int _watchlistId;
+        private int _marketId;
+        private int _displayOrder;
+
+        [DataMember]
+        public int WatchlistId { set => _watchlistId = value; }
+        [DataMember]
+        public int MarketId { set => _marketId = value; }
+        [DataMember]
+        public int DisplayOrder { set => _displayOrder = value; }
+
+    }
+}

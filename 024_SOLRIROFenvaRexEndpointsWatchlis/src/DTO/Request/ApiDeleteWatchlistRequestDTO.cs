@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
+{
+    [DataContract]
+    public class ApiDeleteWatchlistRequestDTO
+    {
+        private int _clientAccountId;
+        private int _watchlistId;
+
+        [DataMember]
+        public int ClientAccountId { set => _clientAccountId = value; }
+        [DataMember]
+        public int WatchlistId { set => _watchlistId = value; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
+{
+    [DataContract]
+    public class ApiDeleteWatchlistResponseDTO
+    {
+        private bool _deleted;
+
+        [DataMember]
+        public bool Deleted { set => _deleted = value; }
+    }
+}

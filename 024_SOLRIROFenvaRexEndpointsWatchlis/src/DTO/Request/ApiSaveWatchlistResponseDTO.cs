@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
+{
+    [DataContract]
+    public class ApiSaveWatchlistResponseDTO
+    {
+        private int _watchlistId;
+
+        [DataMember]
+        public int WatchlistId { set => _watchlistId = value; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
+{
+    [DataContract]
+    public class ListWatchlistRequestDTO
+    {
+        int _clientAccountId = 0;
+        List<int> _watchLists = null;
+        bool _includeMarketInformation = false;
+        bool _includeItems = false;
+
+        [DataMember]
+        public int ClientAccountId { set => _clientAccountId = value; }
+        [DataMember]
+        public List<int> WatchListIds { set => _watchLists = value; }
+        [DataMember]
+        public bool IncludeMarketInformation { set => _includeMarketInformation = value; }
+        [DataMember]
+        public bool IncludeItems { set => _includeItems = value; }
+    }
+}

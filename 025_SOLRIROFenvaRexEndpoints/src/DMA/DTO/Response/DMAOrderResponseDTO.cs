@@ -1,0 +1,8 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Response {
+    [DataContract]
+    public class DMAOrderResponseDTO : DMAResponseBase {
+        [DataMember] public ExecutionReport ExecutionReport { set; private get; }
+    }
+}

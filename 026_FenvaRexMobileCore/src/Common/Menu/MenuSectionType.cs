@@ -1,0 +1,12 @@
+namespace FenvaRex.Mobile.Core.Common.Menu
+{
+    public enum MenuSectionType
+    {
+        FundingOptions,
+        ResearchAndTradeIdeas,
+        TradingHistory,
+        Account,
+        Header,
+        Footer
+    }
+}

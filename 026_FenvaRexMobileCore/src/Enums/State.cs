@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.Enums
+{
+    public enum State
+    {
+        Create,
+        Update
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenvaRex.Mobile.Core.Enums
+{
+    public enum TradeErrorType
+    {
+        None,
+        DeletionFailed,
+        UpdateFailed,
+        SimulationFailed
+    }
+}

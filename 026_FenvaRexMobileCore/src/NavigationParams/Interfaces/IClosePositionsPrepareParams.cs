@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using FenvaRex.Domain.Models.Interfaces;
+using MvvmCross.Plugin.Messenger;
+
+namespace FenvaRex.Mobile.Core.NavigationParams.Interfaces
+{
+    public interface IClosePositionsPrepareParams : IMarketHolder
+    {
+        IList<IPosition> PositionsToClose { get; }
+        decimal? QuantityToClose { get; }
+        MvxMessage MessageToRethrow { get; }
+    }
+}

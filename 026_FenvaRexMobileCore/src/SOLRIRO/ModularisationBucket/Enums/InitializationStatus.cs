@@ -1,0 +1,8 @@
+namespace SOLRIRO.ModularisationBucket.Enums
+{
+    public enum InitializationStatus
+    {
+        Successful,
+        Error
+    }
+}

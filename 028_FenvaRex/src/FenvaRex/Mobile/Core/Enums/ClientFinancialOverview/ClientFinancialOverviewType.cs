@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.ClientFinancialOverview
+{
+    public enum ClientFinancialOverviewType
+    {
+        Default,
+        CashEquity,
+        Crypto
+    }
+}

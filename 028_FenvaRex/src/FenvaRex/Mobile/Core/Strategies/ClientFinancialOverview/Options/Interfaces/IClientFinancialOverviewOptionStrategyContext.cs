@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
+using FenvaRex.Mobile.Core.PresentationObjects.ClientFinancialOverview.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Options.Interfaces
+{
+    public interface IClientFinancialOverviewOptionStrategyContext
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        IList<IClientFinancialOverviewOption> CreateClientFinancialOverviewOptionsFor(ClientFinancialOverviewType type);
+    }
+}

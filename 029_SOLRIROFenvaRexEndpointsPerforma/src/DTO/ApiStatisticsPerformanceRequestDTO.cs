@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Endpoints.PerformanceKPI.DTO
+{
+    [DataContract]
+    public class ApiStatisticsPerformanceRequestDTO
+    {
+        private List<ApiStatisticsPerformanceDTO> profileEntry;
+
+        [DataMember]
+        public List<ApiStatisticsPerformanceDTO> ProfileEntry { set { profileEntry = value; } }
+    }
+}

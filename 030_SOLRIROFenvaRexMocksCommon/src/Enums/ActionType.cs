@@ -1,0 +1,8 @@
+namespace SOLRIRO.FenvaRex.Mocks.Common.Enums
+{
+    public enum ActionType
+    {
+        ApiResponse = 1,
+        LsResponse = 2
+    }
+}

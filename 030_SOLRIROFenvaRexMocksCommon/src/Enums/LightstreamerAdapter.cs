@@ -1,0 +1,10 @@
+namespace SOLRIRO.FenvaRex.Mocks.Common.Enums
+{
+    public enum LightstreamerAdapter
+    {
+        OrdersV2,
+        PositionsV2,
+        OrdersSimulatedV2,
+        PriceAlerts
+    }
+}

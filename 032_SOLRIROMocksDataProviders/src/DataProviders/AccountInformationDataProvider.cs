@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation;
+using SOLRIRO.Mocks.DataProviders.DataProviders.Base;
+
+namespace SOLRIRO.Mocks.DataProviders.DataProviders
+{
+	public class AccountInformationDataProvider : MockedDataProvider<string, IAccountInformationEndpoint>
+	{
+		private const string CFDAccount = "cfd.json";
+
+		protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+	}
+}

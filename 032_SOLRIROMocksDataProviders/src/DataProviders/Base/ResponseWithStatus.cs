@@ -1,0 +1,29 @@
+using System.Runtime.CompilerServices;
+using Newtonsoft.Json;
+
+namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
+{
+    internal class ResponseWithStatus
+    {
+        private int _statusCode;
+        private object _content;
+
+        [JsonProperty]
+        internal object Content
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)] set
+            {
+                _content = value;
+            }
+        }
+
+        [JsonProperty]
+        internal int StatusCode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)] set
+            {
+                _statusCode = value;
+            }
+        }
+    }
+}

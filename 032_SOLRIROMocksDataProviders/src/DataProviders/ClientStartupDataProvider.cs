@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
+using SOLRIRO.Mocks.DataProviders.DataProviders.Base;
+
+namespace SOLRIRO.Mocks.DataProviders.DataProviders
+{
+    public class ClientStartupDataProvider : MockedDataProvider<string, IClientStartupEndpoint>
+    {
+        private const string Default = "initialize.json";
+
+        protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+        }
+    }
+}

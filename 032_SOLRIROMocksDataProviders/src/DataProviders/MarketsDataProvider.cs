@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using SOLRIRO.FenvaRex.Endpoints.Market;
+using SOLRIRO.Mocks.DataProviders.DataProviders.Base;
+
+namespace SOLRIRO.Mocks.DataProviders.DataProviders
+{
+    public class MarketsDataProvider : MockedDataProvider<string, IMarketEndpoint>
+    {
+        protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using SOLRIRO.FenvaRex.Endpoints.PriceAlert;
+using SOLRIRO.Mocks.DataProviders.DataProviders.Base;
+
+namespace SOLRIRO.Mocks.DataProviders.DataProviders
+{
+    public class PriceAlertsDataProvider : MockedDataProvider<string, IPriceAlertEndpoint>
+    {
+        private const string Success = "success.json";
+
+        protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+        }
+    }
+}

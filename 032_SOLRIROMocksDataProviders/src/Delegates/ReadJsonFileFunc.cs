@@ -1,0 +1,6 @@
+using System.Reflection;
+
+namespace SOLRIRO.Mocks.DataProviders.Delegates
+{
+    public delegate string ReadJsonFileFunc(string fileName, string resourcePath, Assembly assembly);
+}

@@ -1,0 +1,10 @@
+namespace SOLRIRO.Mocks.DataProviders.Extensions;
+
+public static class DictionaryExtensions
+{
+    public static T? TryGetValue<T>(this Dictionary<string, object> dictionary, string key)
+    {
+        dictionary.TryGetValue(key, out var value);
+        return (T)value;
+    }
+}

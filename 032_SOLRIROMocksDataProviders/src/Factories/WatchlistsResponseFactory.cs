@@ -1,0 +1,6 @@
+namespace SOLRIRO.Mocks.DataProviders.Factories
+{
+    public class WatchlistsResponseFactory
+    {
+    }
+}

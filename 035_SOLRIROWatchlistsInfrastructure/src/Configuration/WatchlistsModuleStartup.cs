@@ -1,0 +1,26 @@
+using System.Diagnostics.CodeAnalysis;
+using FenvaRex.Domain.Repositories.Interfaces;
+using DryIoc;
+using SOLRIRO.Watchlists.Infrastructure.Storage;
+using SOLRIRO.Watchlists.Application.API;
+using SOLRIRO.Watchlists.Application.Storage;
+using SOLRIRO.Watchlists.Infrastructure.Repositories;
+
+namespace SOLRIRO.Watchlists.Infrastructure.Configuration;
+
+public static class WatchlistsModuleAssemblies
+{
+    public static readonly System.Reflection.Assembly Application = typeof(IWatchlistsModule).Assembly;
+    public static readonly System.Reflection.Assembly Infrastructure = typeof(WatchlistsModuleStartup).Assembly;
+    public static readonly System.Reflection.Assembly Contracts = typeof(SOLRIRO.Watchlists.Contracts.WatchlistsConstants).Assembly;
+}
+
+[ExcludeFromCodeCoverage]
+public static class WatchlistsModuleStartup
+{
+    public static void AddWatchlistsModule(this IContainer container)
+    {
+        container.Register<IWatchlistsStorage, WatchlistsStorage>(Reuse.Singleton);
+        container.Register<IWatchlistsRepository, WatchlistsRepository>(Reuse.Singleton);
+    }
+}

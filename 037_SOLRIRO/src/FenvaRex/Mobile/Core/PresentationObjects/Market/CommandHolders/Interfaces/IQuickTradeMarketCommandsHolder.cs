@@ -1,0 +1,12 @@
+using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
+using MvvmCross.Commands;
+
+namespace FenvaRex.Mobile.Core.PresentationObjects.Market.CommandHolders.Interfaces
+{
+    public interface IQuickTradeMarketCommandsHolder : IMarketPOCommandsHolder
+    {
+        IQuickTradeWithDelayAction QuickTradeWithDelayAction { get; }
+        IMvxAsyncCommand<IQuickTradeMarketPO> ChangeQuantityCommand { get; }
+        IMvxAsyncCommand ShowNIGOMessageIfNeededCommand { get; }
+    }
+}

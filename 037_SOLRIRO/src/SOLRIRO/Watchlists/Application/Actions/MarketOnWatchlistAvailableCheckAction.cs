@@ -1,0 +1,39 @@
+using System;
+using System.Linq;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Base;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
+using FenvaRex.Mobile.Core.Managers.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.Market;
+using FenvaRex.Mobile.Core.Actions.Markets;
+using SOLRIRO.Watchlists.Application.Services;
+
+namespace SOLRIRO.Watchlists.Application.Actions;
+
+public class MarketOnWatchlistAvailableCheckAction : GuardedAction<IEnumerable<IMarketPO>>, IMarketOnWatchlistAvailableCheckAction
+{
+    private readonly IWatchlistsService _watchlistsService;
+
+    public MarketOnWatchlistAvailableCheckAction(IWatchlistsService watchlistsService)
+    {
+        _watchlistsService = watchlistsService;
+    }
+
+    protected override async Task ExecuteCoreAsync(CancellationToken cancellationToken, IEnumerable<IMarketPO> parameter)
+    {
+        var watchlists = await _watchlistsService.GetWatchlistsAsync(cancellationToken);
+
+        foreach (var marketPo in parameter)
+        {
+            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.Id == marketPo.WatchlistMarket.Id));
+
+            marketPo.IsOnWatchlist = isOnAnyWatchlist;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using FenvaRex.Mobile.Core.Actions.Base;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
+using MvvmCross.Navigation;
+using FenvaRex.Mobile.ViewModels.Menus.Watchlists;
+using SOLRIRO.Watchlists.Contracts.Actions;
+
+namespace SOLRIRO.Watchlists.Application.Actions;
+
+public class NavigateToWatchlistsAction : GuardedAction, INavigateToWatchlistsAction
+{
+    private readonly IMvxNavigationService _navigationService;
+
+    public NavigateToWatchlistsAction(IMvxNavigationService navigationService)
+    {
+        _navigationService = navigationService;
+    }
+}

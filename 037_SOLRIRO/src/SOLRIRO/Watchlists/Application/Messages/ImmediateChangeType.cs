@@ -1,0 +1,10 @@
+namespace SOLRIRO.Watchlists.Application.Messages
+{
+    public enum ImmediateChangeType
+    {
+        CreateWatchlist,
+        RemoveWatchlist,
+        UpdatedWatchlist,
+        UpdatedAllWatchlists
+    }
+}

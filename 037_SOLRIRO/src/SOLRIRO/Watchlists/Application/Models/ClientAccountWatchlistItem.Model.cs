@@ -1,0 +1,10 @@
+namespace SOLRIRO.Watchlists.Application.Models;
+
+public class ClientAccountWatchlistItem
+{
+    public int WatchlistId { get; set; }
+
+    public int MarketId { get; set; }
+
+    public int DisplayOrder { get; set; }
+}

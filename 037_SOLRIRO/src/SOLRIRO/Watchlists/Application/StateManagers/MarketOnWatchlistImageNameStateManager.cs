@@ -1,0 +1,10 @@
+using FenvaRex.Mobile.Core.StateManagers.Base;
+
+namespace SOLRIRO.Watchlists.Application.StateManagers
+{
+	public class MarketOnWatchlistImageNameStateManager : ImageNameStateManagerBase<bool>
+	{
+		const string OnWatchlistImage = "Favourite_Star_Solid";
+		const string OutOfWatchlistImage = "Favourite_Star_Line";
+	}
+}

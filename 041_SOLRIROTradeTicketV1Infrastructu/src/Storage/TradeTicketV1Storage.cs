@@ -1,0 +1,20 @@
+using SOLRIRO.TradeTicketV1.Application.Storage;
+using SOLRIRO.Shared.Abstractions.Storage;
+
+namespace SOLRIRO.TradeTicketV1.Infrastructure.Storage;
+
+public class TradeTicketV1Storage : ITradeTicketV1Storage
+{
+    private readonly IStorage _storage;
+
+    public TradeTicketV1Storage(IStorage storage)
+    {
+        _storage = storage;
+    }
+
+    public bool AdvancedTradeTicketUser
+    {
+        get => _storage.GetValueOrDefault(nameof(AdvancedTradeTicketUser), true);
+        set => _storage.AddOrUpdateValue(nameof(AdvancedTradeTicketUser), value);
+    }
+}

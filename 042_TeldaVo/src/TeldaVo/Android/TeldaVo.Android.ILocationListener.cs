@@ -1,0 +1,33 @@
+using Android.OS;
+using Android.Runtime;
+
+namespace TeldaVo.Android;
+    /// <summary>
+    /// Callback interface for location lifecycle events.
+    /// </summary>
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.telladex.androidx']/interface[@name='LocationListener']"
+   [Register ("com/telladex/androidx/LocationListener", "", "TeldaVo.Android.ILocationListenerInvoker")]
+	public interface ILocationListener : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
+	{
+		/// <summary>
+		/// This method is called back when the location has occurred on a geofence.
+		///
+		/// @param regions The region(s) that will be impacted by the event.
+		/// @param regionEvent The event that happened on the geofence.
+		/// </summary>
+		[global::Android.Runtime.Register ("telladexDidTriggerRegions", "(Ljava/util/List;Lcom/telladex/androidx/Region$Event;)V", "GetTelladexDidTriggerRegions_Ljava_util_List_Lcom_telladex_androidx_Region_Event_Handler:TeldaVo.Android.ILocationListenerInvoker, TeldaVo.Android")]
+		void TelladexDidTriggerRegions (global::System.Collections.Generic.IList<global::TeldaVo.Android.Region>? regions, global::TeldaVo.Android.Region.Event? regionEvent);
+		/// <summary>
+		/// This is called back after the SDK received a new location.
+		/// </summary>
+		[global::Android.Runtime.Register ("telladexDidUpdateLocation", "(Landroid/location/Location;)V", "GetTelladexDidUpdateLocation_Landroid_location_Location_Handler:TeldaVo.Android.ILocationListenerInvoker, TeldaVo.Android")]
+		void TelladexDidUpdateLocation (global::Android.Locations.Location location);
+		/// <summary>
+		/// This method is called back when the geofences that are being monitored by the SDK has changed.
+		///
+		/// @param addedRegions The region(s) that will start being monitored.
+		/// @param removedRegions The region(s) that will no longer be monitored.
+		/// </summary>
+		[global::Android.Runtime.Register ("telladexDidUpdateMonitoredGeofences", "(Ljava/util/List;Ljava/util/List;)V", "GetTelladexDidUpdateMonitoredGeofences_Ljava_util_List_Ljava_util_List_Handler:TeldaVo.Android.ILocationListenerInvoker, TeldaVo.Android")]
+		void TelladexDidUpdateMonitoredGeofences (global::System.Collections.Generic.IList<global::TeldaVo.Android.CircularRegion>? addedRegions, global::System.Collections.Generic.IList<global::TeldaVo.Android.CircularRegion>? removedRegions);
+	}

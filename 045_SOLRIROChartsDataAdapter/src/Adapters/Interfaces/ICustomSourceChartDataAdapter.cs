@@ -1,0 +1,6 @@
+namespace SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
+
+public interface ICustomSourceChartDataAdapter : IChartDataAdapter
+{
+    void SetSource(IChartDataSource dataSource);
+}

@@ -1,0 +1,8 @@
+namespace SOLRIRO.Charts.DataAdapter.Enums;
+
+public enum ChangeTypes
+{
+    ManualTrigger,
+    PortfolioUpdated,
+    PnLChanged
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response
+{
+    [DataContract]
+    public class ApiGetMarketInformationExtendedResponseDTO
+    {
+        [DataMember]
+        public ApiMarketInformationExtendedDTO MarketInformation { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response
+{
+    [DataContract]
+    public class ListMarketInformationSearchResponseDTO : ListMarketInformationResponseDTO
+    {        
+    }
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.DevTools.Models;
+
+public enum AccountSelectionAction
+{
+    FillCredentials,
+    InstantLogin
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.Inbox.Application.Services.Interfaces
+{
+    public interface ICachedFileHelper
+    {
+        string ReadFile(string fileName, string path);
+    }
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.Inbox.Application.Services.Interfaces
+{
+    public interface ICssService
+    {
+        string SetBodyColor(string background, string foreground);
+    }
+}

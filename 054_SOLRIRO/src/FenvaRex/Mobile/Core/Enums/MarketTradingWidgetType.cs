@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Enums;
+
+public enum MarketTradingWidgetType
+{
+    News,
+    Fundamentals
+}

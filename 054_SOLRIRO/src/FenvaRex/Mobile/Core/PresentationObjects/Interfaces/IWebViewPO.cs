@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
+
+public interface IWebViewPO
+{
+    string Url { get; }
+}

@@ -1,0 +1,5 @@
+namespace SOLRIRO.MarketOverview.Application.Models {
+	public class UpdateMarketInfoJavaScriptEventPayload {
+		public decimal? PriceTolerance { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.NavigationParams.Enums;
+
+public enum MarketOverviewInitialScreen
+{
+    First,
+    Second,
+    Third,
+    Fourth
+}

@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.NavigationParams.Enums;
+
+public enum MarketOverviewScreen
+{
+    Details,
+    News,
+    Alerts,
+    MarketInformation
+}

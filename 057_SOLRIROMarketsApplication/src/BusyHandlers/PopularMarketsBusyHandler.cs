@@ -1,0 +1,7 @@
+using FenvaRex.Mobile.Core.Models.BusyHandlers;
+
+namespace SOLRIRO.Markets.Application.BusyHandlers;
+
+public class PopularMarketsBusyHandler : BusyHandlerBase
+{
+}

@@ -1,0 +1,8 @@
+namespace SOLRIRO.Markets.Contracts;
+
+public enum DirectionAndSelection
+{
+    Sell,
+    Buy,
+    None
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.Markets.Contracts.Enums;
+
+public enum SearchMarketState
+{
+    Default = 0,
+    ForAlerts = 1    
+}

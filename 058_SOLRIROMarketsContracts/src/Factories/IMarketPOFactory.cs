@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
+using FenvaRex.Domain.Values;
+
+namespace SOLRIRO.Markets.Contracts.Factories;
+
+public interface IMarketPOFactory
+{
+    Task<IMarketPO> Create(MarketId marketId);
+}

@@ -1,0 +1,8 @@
+using FenvaRex.Domain.Enums;
+
+namespace SOLRIRO.Markets.Contracts.PresentationObjects;
+
+public interface IMarketStatusHolder
+{
+    MarketStatusSummary MarketStatusSummary { get; }
+}

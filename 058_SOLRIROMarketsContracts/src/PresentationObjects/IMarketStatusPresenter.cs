@@ -1,0 +1,7 @@
+namespace SOLRIRO.Markets.Contracts.PresentationObjects
+{
+    public interface IMarketStatusPresenter
+    {
+        IMarketStatusPO? NonTradableMarketStatusPO { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using FenvaRex.Domain.Adapter.Maps.Interfaces;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Values;
+using MapsterMapper;
+using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
+
+namespace SOLRIRO.Markets.Infrastructure.Maps;
+
+public class MarketTagMap : IMap
+{
+    private readonly IMarketTagFactory _marketTagFactory;
+    private readonly IMapper _mapper;
+
+    public MarketTagMap(IMarketTagFactory marketTagFactory, IMapper mapper)
+    {
+        _marketTagFactory = marketTagFactory;
+        _mapper = mapper;
+    }
+}

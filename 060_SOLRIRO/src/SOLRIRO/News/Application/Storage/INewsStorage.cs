@@ -1,0 +1,8 @@
+using System;
+using System.Collections.Generic;
+namespace SOLRIRO.News.Application.Storage;
+
+public interface INewsStorage
+{
+    Dictionary<string, HashSet<(string, DateTime)>> ReadNews { get; set; }
+}

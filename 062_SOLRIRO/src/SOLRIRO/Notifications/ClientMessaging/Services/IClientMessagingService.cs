@@ -1,0 +1,7 @@
+namespace SOLRIRO.Notifications.ClientMessaging.Services
+{
+    public interface IClientMessagingService
+    {
+        Task ShowAllMessagesAsync(CancellationToken token = default);
+    }
+}

@@ -1,0 +1,14 @@
+namespace SOLRIRO.Notifications.Enums
+{
+    public enum PageNavigationAction
+    {
+        PriceAlerts,
+        Watchlist,
+        AddFunds,
+        UpdateMarketingPreferences,
+        PerformanceAnalytics,
+        UpdateAccountInformation,
+        MarketsInformationPage,
+        MarketsCommentary
+    }
+}

@@ -1,0 +1,9 @@
+namespace SOLRIRO.Notifications.PushNotifications.Services
+{
+    public enum Permission
+    {
+        NotProvided,
+        Provided,
+        DeniedPreviously
+    }
+}

@@ -1,0 +1,9 @@
+namespace SOLRIRO.Notifications.PushNotifications.Services.PushNotificationPermissionRequest
+{
+    public interface IPushNotificationPermissionRequestService
+    {
+        Task<Permission> CheckPermissionStatusAsync();
+
+        Task<bool> RequestPermissionAsync();
+    }
+}

@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Models.BusyHandlers
+{
+    public class ClosedItemsBusyHandler : BusyHandlerBase
+    {
+    }
+}

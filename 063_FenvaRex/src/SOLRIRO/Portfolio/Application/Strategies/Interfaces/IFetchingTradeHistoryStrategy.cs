@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace SOLRIRO.Portfolio.Application.Strategies.Interfaces
+{
+    public interface IFetchingTradeHistoryStrategy
+    {
+        Task<IDictionary<int, IList<ITradeHistory>>> GetTradeHistory(IList<int> tradingAccountIds, int maxResults = 100, CancellationToken ct = default);
+    }
+}

@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace FenvaRex.Mobile.Core.Enums.Portfolio;
+
+public enum OrderInfoOrigin
+{
+    NewTrade,
+    TradePartiallyClosed,
+    TradeFullyClosed,
+    TradeFullyClosedWithNewOpened,
+    DMATrade,
+    DMATradeClosed,
+    NewOrder,
+    PositionDetails,
+    [XmlEnum(Name = "PositionDetailsv2")]
+    PositionDetailsV2
+}

@@ -1,0 +1,9 @@
+using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
+
+
+namespace SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
+
+public interface IPriceAlertsGridContextualMenuCommandBuilder : IAsyncGuardedDataContextCommandBuilder<IPriceAlertsViewModel>
+{
+}

@@ -1,0 +1,10 @@
+namespace SOLRIRO.PriceAlerts.Application.Enums
+{
+    public enum AlertState
+    {
+        Added = 0,
+        Updated = 1,
+        Deleted = 2,
+        Triggered = 3
+    }
+}

@@ -1,0 +1,32 @@
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using MvvmCross.Commands;
+using SOLRIRO.PriceAlerts.Application.Models;
+using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
+using IPOBase = FenvaRex.Mobile.Core.PresentationObjects.Abstraction.IPOBase;
+
+namespace SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces {
+	public interface IPriceAlertsPO : IPOBase {
+		ICiConcurrentObservableCollection<IPriceAlertItemPO> PriceAlerts { get; }
+
+		IMvxCommand<IPriceAlertItemPO> PriceAlertSelectedCommand { get; }
+
+		IMvxCommand AddAlertCommand { get; }
+
+		IMarket Market { get; }
+
+		bool IsNoAlertsInfoVisible { get; }
+
+		bool IsMultipleMarketsView { get; }
+
+		AlertForDeletionInfo AlertForDeletionInfo { get; set; }
+
+		void SendAlertDeletionRequest();
+
+		void RequestDismissingSnackbars();
+
+		void AddOrRemovePriceAlertFooterPO();
+
+		void DeletePriceAlert(int id);
+	}
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.PriceAlerts.Contracts.Enums;
+
+public enum State
+{
+    Create,
+    Update
+}

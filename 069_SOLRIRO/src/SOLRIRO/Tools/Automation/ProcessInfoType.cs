@@ -1,0 +1,13 @@
+/*
+ * Lists process options; Unknown is zero, so it is the default.
+ */
+namespace SOLRIRO.Tools.Automation
+{
+    public enum ProcessInfoType
+    {
+        Unknown,
+        LightstreamerOff,
+        LightstreamerInterval,
+        SpoofKvp
+    }
+}

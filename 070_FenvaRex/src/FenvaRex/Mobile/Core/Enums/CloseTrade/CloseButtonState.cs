@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.CloseTrade
+{
+    public enum CloseButtonState
+    {
+        ReducePosition,
+        ClosePosition,
+        AcceptQuote
+    }
+}

@@ -1,0 +1,8 @@
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Messenger.Messages.Trade.Base;
+
+public interface ITradeOrderMessage
+{
+    ITradeOrder TradeOrderResponse { get; }
+}

@@ -1,0 +1,19 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Interfaces.Validators;
+using System;
+
+namespace FenvaRex.Mobile.Core.Options.Interfaces;
+
+public interface IOrderExpirationTypeOption : ITransactionOption, IExpirationTypeOption<OrderApplicability>, IOrderExpirationProperties
+{
+    bool IsDMA { get; }
+
+    bool IsNewOrder { get; }
+
+    DateTime? MaximumDate { get; }
+
+    void SetInitialValues(OrderApplicability orderApplicability,
+        DateTime? expiryDateTimeUtc,
+        bool isNewOrder,
+        bool isDMA);
+}

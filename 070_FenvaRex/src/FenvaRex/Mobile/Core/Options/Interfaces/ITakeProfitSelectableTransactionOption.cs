@@ -1,0 +1,10 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Interfaces.Validators;
+
+namespace FenvaRex.Mobile.Core.Options.Interfaces
+{
+    public interface ITakeProfitSelectableTransactionOption : ISelectableTransactionLimitOption, ITakeProfitProperties
+    {
+        void SetInitialValues(Direction direction, int? orderId, decimal? price, decimal? quantity, bool isSelected);
+    }
+}

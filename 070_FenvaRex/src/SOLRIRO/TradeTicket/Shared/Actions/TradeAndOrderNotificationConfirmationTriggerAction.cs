@@ -1,0 +1,50 @@
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Base;
+using FenvaRex.Mobile.Core.Common;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Enums.PushNotifications;
+using FenvaRex.Mobile.Core.Extensions;
+using FenvaRex.Mobile.Core.Factories.Strategies.Interfaces;
+using FenvaRex.Mobile.Core.Localization;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace SOLRIRO.TradeTicket.Shared.Actions;
+
+public class TradeAndOrderNotificationConfirmationTriggerAction : GuardedAction<NotificationConfirmationSource>
+{
+    private readonly INotificationConfirmationTriggerStrategyFactory _notificationConfirmationTriggerStrategyFactory;
+    private readonly IClientPreferencesRepository _clientPreferencesRepository;
+    private readonly IDeviceInfoService _deviceInfoService;
+    private IDialog _notificationConfirmationDialog;
+
+    public TradeAndOrderNotificationConfirmationTriggerAction(INotificationConfirmationTriggerStrategyFactory notificationConfirmationTriggerStrategyFactory,
+        IClientPreferencesRepository clientPreferencesRepository,
+        IDeviceInfoService deviceInfoService)
+    {
+        _notificationConfirmationTriggerStrategyFactory = notificationConfirmationTriggerStrategyFactory;
+        _clientPreferencesRepository = clientPreferencesRepository;
+        _deviceInfoService = deviceInfoService;
+    }
+
+    protected override async Task Execute(NotificationConfirmationSource parameter, CancellationToken cancellationToken = default)
+    {
+        DialogOption result = await _notificationConfirmationTriggerStrategyFactory.Create(parameter)
+            .ShowNotificationConfirmation(CreateNotificationConfirmationDialog());
+
+        if (result == DialogOption.OK && _deviceInfoService.PushNotificationsEnabled)
+        {
+            await _clientPreferencesRepository.Save("Alerts_Order_Push", true.ToToggleState());
+        }
+    }
+
+    private IDialog CreateNotificationConfirmationDialog()
+    {
+        return _notificationConfirmationDialog ??= DialogBuilder.Builder
+            .AddMessage(LocalizationProviderLocator.LocalizationProvider["EnableNotificationToReceiveOrderInfo"])
+            .AddFirstButton(LocalizationProviderLocator.LocalizationProvider["GoToSettings"])
+            .AddSecondButton(LocalizationProviderLocator.LocalizationProvider["NoThankYou"])
+            .Create();
+    }
+}

@@ -1,0 +1,24 @@
+using FenvaRex.Mobile.Core.Commands.TradeConfirmation.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using DryIoc;
+using System.Diagnostics.CodeAnalysis;
+using SOLRIRO.TradeTicket.Shared.Actions;
+using SOLRIRO.TradeTicket.Shared.Builders;
+using SOLRIRO.TradeTicket.Shared.Factories;
+using SOLRIRO.TradeTicket.Shared.Services;
+
+namespace SOLRIRO.TradeTicket.Shared.Configuration;
+
+[ExcludeFromCodeCoverage]
+public static class TradeTicketSharedModuleStartup
+{
+    public static void AddTradeTicketSharedModule(this IContainer container)
+    {
+        container.Register<IOrderExpirationTypeOptionFactory, OrderExpirationTypeOptionFactory>();
+        container.Register<IOrderExpirationValidatorFactory, OrderExpirationValidatorFactory>();
+
+        container.Register<ICloseImmediatelyCommandBuilder, CloseImmediatelyCommandBuilder>();
+        container.Register<ICurrentTransactionTradingAccountExceptionResponderService, CurrentTransactionTradingAccountExceptionResponderService>();
+        container.Register<TradeAndOrderNotificationConfirmationTriggerAction>();
+    }
+}

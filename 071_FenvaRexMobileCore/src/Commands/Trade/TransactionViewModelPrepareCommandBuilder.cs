@@ -1,0 +1,58 @@
+using FenvaRex.Mobile.Core.Commands.Base;
+using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
+using FenvaRex.Mobile.Core.Extensions;
+using FenvaRex.Mobile.Core.Infrastructure;
+using FenvaRex.Mobile.Core.NavigationParams;
+using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
+using FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
+using FenvaRex.Mobile.Core.ViewModels.Interfaces;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+using JetBrains.Annotations;
+using MvvmCross.ViewModels;
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.Markets.Contracts.Services;
+
+namespace FenvaRex.Mobile.Core.Commands.Trade;
+
+[ManualIoCRegistration]
+public class TransactionViewModelPrepareCommandBuilder : AsyncGuardedDataContextCommandBuilder<ITradeTicketViewModelBase, IMarket>, ITransactionViewModelPrepareCommandBuilder
+{
+    private readonly IMvxViewModelLoader _viewModelLoader;
+    private readonly IMarketPriceObserver _marketPriceObserver;
+
+    public TransactionViewModelPrepareCommandBuilder(IMvxViewModelLoader viewModelLoader, IMarketPriceObserver marketPriceObserver)
+    {
+        _viewModelLoader = viewModelLoader;
+        _marketPriceObserver = marketPriceObserver;
+    }
+
+    protected override async Task ExecuteCommandAction(IMarket market, CancellationToken cancellationToken = default)
+    {
+        var latestPrice =  await _marketPriceObserver.GetMarketPrice(market.Id);
+        var marketStatusSummaries = latestPrice?.MarketStatus ?? Array.Empty<MarketStatusSummary>();
+        var isAmendingPrice = market is IWebFormMarket webFormMarket && webFormMarket.CanBeAmended && marketStatusSummaries.Contains(MarketStatusSummary.Amending);
+        CiMarketDirectionSegmentedControlScheme marketDirectionSegmentedControlScheme =
+            isAmendingPrice 
+                ? new CiMarketDirectionSegmentedControlScheme(Direction.CreateNewInstance(QuoteDirection.Buy))
+                : new CiMarketDirectionSegmentedControlScheme(Direction.CreateNewInstance(QuoteDirection.Unknown));
+        LoadKnockoutTradeTicketViewModel(market, marketDirectionSegmentedControlScheme.Direction,
+        marketDirectionSegmentedControlScheme.IsDirectionReadOnly);
+    }
+
+    private void LoadKnockoutTradeTicketViewModel(IMarket market, Direction direction, bool isDirectionReadOnly)
+    {
+        if (DataContext is not ITradeTicketViewModel tradeTicketViewModel) return;
+
+        if (!market.IsKnockout) return;
+
+        var knockoutTradeTicketViewModelParams = new KnockoutTradeTicketViewModelParams(tradeTicketViewModel.ChangeKnockoutMarketCommand, market, direction, isDirectionReadOnly);
+        var knockoutTradeTicketViewModel = _viewModelLoader.LoadViewModel<IKnockoutTradeTicketViewModelParams>(new MvxViewModelRequest<IKnockoutTradeTicketViewModel>(), knockoutTradeTicketViewModelParams, null, null);
+
+        tradeTicketViewModel.KnockoutTradeTicketViewModel = knockoutTradeTicketViewModel as IKnockoutTradeTicketViewModel;
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Constants
+{
+	public static class KnockoutConstants
+	{
+		public const int KnockoutLevelsBatchCount = 10;
+	}
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Converters.Interfaces
+{
+    public interface IQuantityToLotsStringConverter
+    {
+        string Convert(decimal quantity);
+    }
+}

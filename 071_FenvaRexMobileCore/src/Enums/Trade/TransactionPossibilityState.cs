@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.Trade
+{
+	public enum TransactionPossibilityState
+	{
+		PossibleToProcessTransaction,
+		ImpossibleToProcessTransaction,
+		MarketClosed
+	}
+}

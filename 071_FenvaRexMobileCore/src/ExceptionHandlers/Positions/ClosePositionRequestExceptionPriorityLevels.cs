@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.ExceptionHandlers.Positions
+{
+    public enum ClosePositionRequestExceptionPriorityLevels
+    {
+        None = 0
+    }
+}

@@ -1,0 +1,9 @@
+using FenvaRex.Mobile.Core.Options.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Factories.Options.Interfaces
+{
+    public interface IToleranceTransactionOptionFactory
+    {
+        IToleranceSelectableTransactionOption Create();
+    }
+}

@@ -1,0 +1,16 @@
+using FenvaRex.Mobile.Core.Factories.Options.Interfaces;
+using FenvaRex.Mobile.Core.Options;
+using FenvaRex.Mobile.Core.Options.Interfaces;
+using SOLRIRO.FenvaRex.Common;
+
+namespace FenvaRex.Mobile.Core.Factories.Options
+{
+    [ManualIoCRegistration]
+    public class ToleranceTransactionOptionFactory : IToleranceTransactionOptionFactory
+    {
+        public IToleranceSelectableTransactionOption Create()
+        {
+            return new ToleranceSelectableTransactionOption();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using FluentValidation;
+
+namespace FenvaRex.Mobile.Core.Factories.Validators.Interfaces
+{
+    public interface IClosePositionValidatorFactory
+    {
+        IValidator Create();
+    }
+}

@@ -1,0 +1,12 @@
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Mobile.Core.Enums;
+using FluentValidation;
+using System;
+
+namespace FenvaRex.Mobile.Core.Factories.Validators.Interfaces
+{
+    public interface IStopLossValidatorFactory
+    {
+        IValidator Create(TransactionMode mode, Func<IStopLossProperties> stopLossProperties);
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Mobile.Core.Factories.Validators.Abstractions;
+using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
+using FenvaRex.Mobile.Core.Validators;
+using FenvaRex.Domain.Extensions.EnumExtensions;
+using FenvaRex.Domain.Interfaces.Validators;
+using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.FenvaRex.Common.Exceptions;
+using FluentValidation;
+
+namespace FenvaRex.Mobile.Core.Factories.Validators
+{
+    [SingleInstanceIoCRegistration(false)]
+    public class TakeProfitValidatorFactory : ValidatorFactory, ITakeProfitValidatorFactory
+    {
+        public TakeProfitValidatorFactory(ILocalizationProvider localizationProvider) : base(localizationProvider) { }
+
+        public IValidator Create(TransactionMode mode, Func<ITakeProfitProperties> takeProfitProperties)
+        {
+            if (mode.IsOneOf(TransactionMode.NormalOrder, TransactionMode.AdvancedOrder))
+            {
+                return new TakeProfitOnOrderValidator(takeProfitProperties, LocalizationProvider);
+            }
+
+            if (mode.IsOneOf(TransactionMode.NormalTrade, TransactionMode.AdvancedTrade))
+            {
+                return new TakeProfitOnTradeValidator(takeProfitProperties, LocalizationProvider, mode);
+            }
+
+            throw CiException<ArgumentOutOfRangeException>.WithParameterName(nameof(mode));
+        }
+    }
+}

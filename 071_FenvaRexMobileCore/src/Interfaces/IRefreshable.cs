@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace FenvaRex.Mobile.Core.Interfaces
+{
+    public interface IRefreshable
+    {
+        Task Refresh();
+    }
+}

@@ -1,0 +1,11 @@
+using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
+using System.Runtime.CompilerServices;
+
+namespace FenvaRex.Mobile.Core.Orchestrators.Interfaces
+{
+    public interface ITransactionLimitOptionOrchestrator : ISubscriber
+    {
+        bool IsConstantProperty([CallerMemberName] string propertyName = null);
+        void RaiseSubjectOnPropertyChanged([CallerMemberName] string propertyName = null);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace FenvaRex.Mobile.Core.ViewModels.Interfaces
+{
+    public interface IResettableViewModel
+    {
+        Task ResetValues();
+    }
+}

@@ -1,0 +1,8 @@
+namespace FenvaRex.Mobile.Core.ViewModels.Trade.Base;
+
+
+public interface IMiniConfirmationViewModel :
+	IConfirmationViewModelBase
+{
+	string NavigationButtonTitle { get; }
+}

@@ -1,0 +1,12 @@
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Base;
+
+namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
+
+public class PlaceRfqOrderV2ActionParams : PlaceOrderV2ActionParamsBase, IPlaceRfqOrderV2ActionParams
+{
+
+    public PlaceRfqOrderV2ActionParams(Guid transactionId, IMarket market, Direction direction, decimal quantity, TransactionTypeV2 transactionType) :
+        base(transactionId, market, direction, quantity, transactionType, null)
+    {
+    }
+}

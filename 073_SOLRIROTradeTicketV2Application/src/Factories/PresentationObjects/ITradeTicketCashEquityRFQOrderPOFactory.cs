@@ -1,0 +1,9 @@
+using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+
+namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
+
+public interface ITradeTicketCashEquityRFQOrderPOFactory
+{
+    ITradeTicketCashEquityRfqOrderPO Create(IMarket market);
+}

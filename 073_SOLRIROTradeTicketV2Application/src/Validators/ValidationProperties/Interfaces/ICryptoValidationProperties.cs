@@ -1,0 +1,20 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Models.Enums;
+using FenvaRex.Domain.Values;
+
+namespace SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfaces
+{
+    public interface ICryptoValidationProperties : ITradeValidationProperties
+    {
+        Direction Direction { get; }
+        decimal AvailableQuantity { get; }
+        decimal EstimatedQuantity { get; }
+        Money TradeableValue { get; }
+        Money EstimatedValue { get; }
+        MarketOrderQuantityType CurrentSegment { get; }
+        string CurrentHint { get; }
+        int AccountCurrencyDecimalPlaces { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Interfaces;
+
+public interface IAccountHolder
+{
+    int LegalPartyId { get; }
+    string Name { get; }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Enums;
+
+public enum TradingAccountStatus
+{
+    Open,
+    Closed
+}
