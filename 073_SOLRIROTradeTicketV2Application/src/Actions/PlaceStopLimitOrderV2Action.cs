@@ -15,6 +15,7 @@ using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using FenvaRex.Domain.Enums;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace SOLRIRO.TradeTicketV2.Application.Actions
 {

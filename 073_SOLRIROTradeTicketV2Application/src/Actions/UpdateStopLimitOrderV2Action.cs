@@ -9,6 +9,7 @@ using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using FenvaRex.Domain.Enums;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace SOLRIRO.TradeTicketV2.Application.Actions
 {

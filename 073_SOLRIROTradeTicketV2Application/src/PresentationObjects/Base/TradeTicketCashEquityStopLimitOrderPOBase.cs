@@ -37,6 +37,7 @@ using SOLRIRO.TradeTicketV2.Application.Factories;
 using SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.Models;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects.Base;
 

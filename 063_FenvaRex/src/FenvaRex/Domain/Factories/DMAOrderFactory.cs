@@ -8,6 +8,7 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.FenvaRex.Common.Extensions;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Shared.Abstractions.Factories;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace FenvaRex.Domain.Factories
 {

@@ -2,6 +2,7 @@ using System;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace FenvaRex.Domain.Factories.Interfaces
 {

@@ -4,6 +4,7 @@ using FenvaRex.Domain.Models.Interfaces;
 using System;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.Shared.Abstractions.Factories;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace FenvaRex.Domain.Factories.Interfaces
 {

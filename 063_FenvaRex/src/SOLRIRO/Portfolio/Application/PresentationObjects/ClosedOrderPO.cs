@@ -7,6 +7,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace SOLRIRO.Portfolio.Application.PresentationObjects
 {

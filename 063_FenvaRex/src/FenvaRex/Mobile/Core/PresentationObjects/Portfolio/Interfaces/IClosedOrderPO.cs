@@ -5,6 +5,7 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces
 {
