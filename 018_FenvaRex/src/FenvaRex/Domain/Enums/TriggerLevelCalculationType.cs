@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Enums;
+
+public enum TriggerLevelCalculationType
+{
+    KnockoutLevel,
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Converters.Interfaces
+{
+    public interface IDecimalToCurrencyStringConverter
+    {
+        string ConvertToFormattedCurrencyWithSymbolString(decimal value);
+    }
+}
