@@ -1,0 +1,8 @@
+namespace FenvaRex.Domain.Enums.Chart;
+
+public enum PriceType
+{
+    Mid,
+    Bid,
+    Ask
+}
