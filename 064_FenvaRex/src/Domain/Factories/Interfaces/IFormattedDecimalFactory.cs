@@ -1,0 +1,10 @@
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Factories.Interfaces
+{
+    public interface IFormattedDecimalFactory
+    {
+        IFormattedDecimal Create(decimal? value, int? decimalPlaces, bool canTruncateTrailingZeroes = true);
+        IFormattedDecimal CreatePrice(decimal? value, int? decimalPlaces, int? fractionalPipSuperscriptIndex);
+    }
+}

@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Interfaces.Validators
+{
+    public interface ITradeValidationProperties
+    {
+    }
+}

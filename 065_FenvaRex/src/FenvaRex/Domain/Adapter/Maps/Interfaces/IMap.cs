@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Adapter.Maps.Interfaces
+{
+    public interface IMap
+    {
+        void Register();
+    }
+}

@@ -1,0 +1,10 @@
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Repositories.Interfaces;
+
+public interface ICurrencyRepository
+{
+    ICurrency FindAccountCurrency();
+    ICurrency FindProfitAndLossCurrency(IMarket market);
+    ICurrency Find(string currencyCode);
+}
