@@ -1,0 +1,12 @@
+using System;
+using FenvaRex.Domain.ChangesNotifications;
+
+namespace FenvaRex.Domain.Processors.Interfaces
+{
+    public interface IActiveOrdersLightstreamerUpdatesListenerProcessor
+    {
+        event EventHandler<OrdersChange> ChangesArrived;
+
+        bool ShouldReactOnUpdates { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.ChangesNotifications
+{
+    public class OrdersChange
+    {
+    }
+}
