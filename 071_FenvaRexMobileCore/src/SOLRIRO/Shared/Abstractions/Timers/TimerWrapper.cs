@@ -1,0 +1,41 @@
+using System.Timers;
+
+namespace SOLRIRO.Shared.Abstractions.Timers
+{
+    /// <summary>
+    /// <see cref="ITimerWrapper"/> over <see cref="Timer"/>.
+    /// </summary>
+    public class TimerWrapper : ITimerWrapper
+    {
+        private readonly Timer _timer;
+
+        public TimerWrapper(double intervalMilliseconds, bool autoReset = true)
+        {
+            _timer = new Timer(intervalMilliseconds) { AutoReset = autoReset };
+        }
+
+        public event ElapsedEventHandler Elapsed
+        {
+            add => _timer.Elapsed += value;
+            remove => _timer.Elapsed -= value;
+        }
+
+        public bool Enabled
+        {
+            get => _timer.Enabled;
+            set => _timer.Enabled = value;
+        }
+
+        public bool AutoReset
+        {
+            get => _timer.AutoReset;
+            set => _timer.AutoReset = value;
+        }
+
+        public void Start() => _timer.Start();
+
+        public void Stop() => _timer.Stop();
+
+        public void Dispose() => _timer.Dispose();
+    }
+}
