@@ -18,36 +18,43 @@ namespace FenvaRex.Mobile.Core.Common
 
         public string Title
         {
+            get => _title;
             set => _title = value;
         }
 
         public FormattedText TitleFormatted
         {
+            get => _titleFormatted;
             set => _titleFormatted = value;
         }
 
         public string Message
         {
+            get => _message;
             set => _message = value;
         }
 
         public string AccessibilityIdentifier
         {
+            get => _accessibilityIdentifier;
             set => _accessibilityIdentifier = value;
         }
 
         public bool ShowCancel
         {
+            get => _showCancel;
             set => _showCancel = value;
         }
 
         public bool DisplayAsAlert
         {
+            get => _displayAsAlert;
             set => _displayAsAlert = value;
         }
 
         public bool IsCancelable
         {
+            get => _isCancelable;
             set => _isCancelable = value;
         }
 

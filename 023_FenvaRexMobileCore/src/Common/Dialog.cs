@@ -24,51 +24,61 @@ namespace FenvaRex.Mobile.Core.Common
 
         public string Title
         {
+            get => _title;
             set => _title = value;
         }
 
         public string Subtitle
         {
+            get => _subtitle;
             set => _subtitle = value;
         }
 
         public string Message
         {
+            get => _message;
             set => _message = value;
         }
 
         public string AccessibilityIdentifier
         {
+            get => _accessibilityIdentifier;
             set => _accessibilityIdentifier = value;
         }
 
         public string FirstButtonText
         {
+            get => _firstButtonText;
             set => _firstButtonText = value;
         }
 
         public string SecondButtonText
         {
+            get => _secondButtonText;
             set => _secondButtonText = value;
         }
 
         public bool IsCancellable
         {
+            get => _isCancellable;
             set => _isCancellable = value;
         }
 
         public string CheckboxTitle
         {
+            get => _checkboxTitle;
             set => _checkboxTitle = value;
         }
 
         public string CheckboxSubtitle
         {
+            get => _checkboxSubtitle;
             set => _checkboxSubtitle = value;
         }
 
         public DialogStyle Style
         {
+            get => _style;
             set => _style = value;
         }
     }

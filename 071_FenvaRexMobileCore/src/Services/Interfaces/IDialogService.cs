@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Services.Interfaces
+{
+    public interface IDialogService
+    {
+        Task<IDialogResult> ShowDialog(IDialog dialog);
+
+        /// <returns>The option chosen, or null when the sheet was cancelled.</returns>
+        Task<IActionSheetOption> ShowActionSheet(IActionSheet actionSheet);
+
+        T GetResultSynchronously<T>(Task<T> task);
+    }
+}
