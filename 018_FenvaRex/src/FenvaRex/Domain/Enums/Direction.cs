@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Enums;
+
+public enum Direction
+{
+    Buy = 1,
+    Sell = 2,
+}

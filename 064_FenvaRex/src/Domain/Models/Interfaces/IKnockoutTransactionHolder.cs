@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IKnockoutTransactionHolder : IMarketHolder
+    {
+        decimal? KnockoutLevel { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface ISpreadMarket
+    {
+        int PointFactorDivisor { get; }
+
+        int? PriceDecimalPlaces { get; }
+
+        MarketUnderlyingType MarketUnderlyingType { get; }
+    }
+}

@@ -1,0 +1,21 @@
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Models
+{
+    public class Money
+    {
+        public static readonly Money Empty = new Money(0m, null);
+
+        public Money(decimal value, ICurrency currency)
+        {
+            Value = value;
+            Currency = currency;
+        }
+
+        public decimal Value { get; }
+
+        public ICurrency Currency { get; }
+
+        public bool IsEmpty => Currency == null;
+    }
+}

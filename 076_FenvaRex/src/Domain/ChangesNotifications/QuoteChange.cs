@@ -1,0 +1,8 @@
+namespace FenvaRex.Domain.ChangesNotifications
+{
+    public class QuoteChange
+    {
+        public decimal BidAdjust { get; set; }
+        public decimal OfferAdjust { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace FenvaRex.Domain.Models.Enums;
+
+public enum MarketOrderQuantityType
+{
+    NumberOfShares = 0,
+    NotionalValue = 1,
+    Quantity = NumberOfShares,
+    Shares = NumberOfShares,
+    Asset = NumberOfShares,
+    Crypto = NumberOfShares,
+    OrderValue = NotionalValue,
+    Value = NotionalValue,
+    Cash = NotionalValue,
+    ProceedsQuantity = NotionalValue,
+}
