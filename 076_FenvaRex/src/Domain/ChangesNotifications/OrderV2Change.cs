@@ -1,12 +1,13 @@
 using System;
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
 namespace FenvaRex.Domain.ChangesNotifications
 {
     public class OrderV2Change
     {
-        public int MarketId { get; set; }
+        public MarketId MarketId { get; set; }
         public string MarketName { get; set; }
         public Direction OrderDirectionId { get; set; }
         public OrderV2Type OrderTypeId { get; set; }

@@ -1,11 +1,12 @@
 using System;
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Values;
 
 namespace FenvaRex.Domain.ChangesNotifications
 {
     public class PositionV2Change
     {
-        public int MarketId { get; set; }
+        public MarketId MarketId { get; set; }
         public string MarketName { get; set; }
         public Direction DirectionId { get; set; }
         public decimal? Quantity { get; set; }
