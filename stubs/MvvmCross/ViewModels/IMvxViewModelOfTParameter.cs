@@ -1,0 +1,7 @@
+// Stands in for MvvmCross (own code written from its callers).
+namespace MvvmCross.ViewModels;
+
+public interface IMvxViewModel<in TParameter> : IMvxViewModel
+{
+    void Prepare(TParameter parameter);
+}
