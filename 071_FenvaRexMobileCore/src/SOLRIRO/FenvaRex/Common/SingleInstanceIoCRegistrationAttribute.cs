@@ -8,11 +8,14 @@ namespace SOLRIRO.FenvaRex.Common;
 [AttributeUsage(AttributeTargets.Class, Inherited = false)]
 public sealed class SingleInstanceIoCRegistrationAttribute : Attribute
 {
-    public SingleInstanceIoCRegistrationAttribute(bool isLazy = true)
+    public SingleInstanceIoCRegistrationAttribute(bool withInheritedInterfaces = true)
     {
-        IsLazy = isLazy;
+        WithInheritedInterfaces = withInheritedInterfaces;
     }
 
-    /// <summary>False: the instance is created when the app starts, not on first use.</summary>
-    public bool IsLazy { get; }
+    /// <summary>
+    /// False: the class is registered only under the interfaces it adds to its base class, so that sibling classes
+    /// sharing a base do not take each other's registrations.
+    /// </summary>
+    public bool WithInheritedInterfaces { get; }
 }

@@ -7,11 +7,11 @@ namespace SOLRIRO.Shared.Abstractions.Timers
     /// </summary>
     public class TimerWrapper : ITimerWrapper
     {
-        private readonly Timer _timer;
+        private readonly System.Timers.Timer _timer;
 
         public TimerWrapper(double intervalMilliseconds, bool autoReset = true)
         {
-            _timer = new Timer(intervalMilliseconds) { AutoReset = autoReset };
+            _timer = new System.Timers.Timer(intervalMilliseconds) { AutoReset = autoReset };
         }
 
         public event ElapsedEventHandler Elapsed

@@ -1,0 +1,101 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using DryIoc;
+using FenvaRex.Domain.Adapter.Maps.Interfaces;
+using FenvaRex.Mobile.Core.IoC;
+using Mapster;
+using MapsterMapper;
+using MvvmCross;
+using MvvmCross.Base;
+using MvvmCross.IoC;
+using MvvmCross.Navigation;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.ViewModels;
+using SOLRIRO.FenvaRex.Common;
+
+namespace FenvaRex.Mobile.Core
+{
+    /// <summary>
+    /// The composition root: builds the container, registers the services of every part and names the first screen.
+    /// The platform (host) registers its own services (the view presenter among them) in <see cref="Container"/> before
+    /// <see cref="Initialize"/>.
+    /// </summary>
+    public class App : MvxApplication
+    {
+        public App()
+        {
+            Container = new Container();
+            Mvx.IoCProvider = new DryIocMvxIoCProvider(Container);
+            Container.RegisterInstance(Mvx.IoCProvider);
+        }
+
+        public IContainer Container { get; }
+
+        public override void Initialize()
+        {
+            RegisterMvvmCross();
+            AddModules();
+            RegisterByConvention(typeof(App).Assembly);
+            RegisterMaps();
+        }
+
+        private void RegisterMvvmCross()
+        {
+            Container.Register<IMvxMainThreadAsyncDispatcher, MvxMainThreadAsyncDispatcher>(Reuse.Singleton);
+            Container.Register<IMvxMessenger, MvxMessengerHub>(Reuse.Singleton);
+            Container.Register<IMvxViewModelLoader, MvxViewModelLoader>(Reuse.Singleton);
+            Container.Register<IMvxNavigationService, MvxNavigationService>(Reuse.Singleton);
+        }
+
+        /// <summary>
+        /// The feature modules register what needs more than the convention (shared instances, delegates, initializers).
+        /// </summary>
+        private void AddModules()
+        {
+        }
+
+        /// <summary>
+        /// Registers each concrete class under the app's interfaces it implements and under itself, unless a module
+        /// registered that service already or the class is marked [ManualIoCRegistration].
+        /// [SingleInstanceIoCRegistration] gives one shared instance; every other class a new one per resolve.
+        /// </summary>
+        private void RegisterByConvention(Assembly assembly)
+        {
+            var classes = assembly.GetTypes()
+                .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && !t.IsDefined(typeof(CompilerGeneratedAttribute), false)
+                            && !t.IsDefined(typeof(ManualIoCRegistrationAttribute), false) && !typeof(Delegate).IsAssignableFrom(t))
+                .Select(t => (Type: t, Services: ServiceTypes(t, assembly)))
+                .Where(c => c.Services.Length > 0)
+                .ToList();
+            var byModules = classes.SelectMany(c => c.Services).Distinct().Where(Container.IsRegistered).ToHashSet();
+            foreach (var (type, services) in classes)
+            {
+                var single = type.GetCustomAttribute<SingleInstanceIoCRegistrationAttribute>();
+                var factory = new Factory(type, single != null ? Reuse.Singleton : Reuse.Transient);
+                foreach (var service in services.Where(s => !byModules.Contains(s)))
+                    Container.Register(factory, service, IfAlreadyRegistered.AppendNewImplementation);
+                if (!byModules.Contains(type))
+                    Container.Register(factory, type, IfAlreadyRegistered.AppendNewImplementation);
+            }
+        }
+
+        private static Type[] ServiceTypes(Type type, Assembly assembly)
+        {
+            var interfaces = type.GetInterfaces().Where(i => i.Assembly == assembly);
+            var single = type.GetCustomAttribute<SingleInstanceIoCRegistrationAttribute>();
+            if (single is { WithInheritedInterfaces: false } && type.BaseType != null)
+                interfaces = interfaces.Except(type.BaseType.GetInterfaces());
+            return interfaces.ToArray();
+        }
+
+        /// <summary>
+        /// One mapper over Mapster's global settings, then every map registers its configs.
+        /// </summary>
+        private void RegisterMaps()
+        {
+            Container.RegisterInstance<IMapper>(new Mapper(TypeAdapterConfig.GlobalSettings));
+            foreach (var map in Container.ResolveMany<IMap>())
+                map.Register();
+        }
+    }
+}

@@ -1,0 +1,71 @@
+// Stand-in for the phone platform's view presenter (no real views): keeps the stack of shown view models and prints
+// the top one as text each time the app's navigation changes it.
+using MvvmCross.Presenters;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
+
+namespace FenvaRex.Host;
+
+public class ConsolePresenter : IMvxViewPresenter
+{
+    private readonly List<IMvxViewModel> _stack = new();
+    private readonly TextWriter _output;
+
+    public ConsolePresenter(TextWriter output)
+    {
+        _output = output;
+    }
+
+    public IMvxViewModel Current => _stack.Count > 0 ? _stack[^1] : null;
+
+    public Task<bool> Show(MvxViewModelRequest request)
+    {
+        var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
+        if (viewModel == null)
+            return Task.FromResult(false);
+        _stack.Add(viewModel);
+        viewModel.ViewCreated();
+        viewModel.ViewAppearing();
+        viewModel.ViewAppeared();
+        ScreenPrinter.Print(_output, viewModel);
+        return Task.FromResult(true);
+    }
+
+    public Task<bool> Close(IMvxViewModel viewModel)
+    {
+        if (!_stack.Remove(viewModel))
+            return Task.FromResult(false);
+        Destroy(viewModel);
+        ShowCurrent();
+        return Task.FromResult(true);
+    }
+
+    public Task<bool> ChangePresentation(MvxPresentationHint hint)
+    {
+        if (hint is not MvxPopToRootPresentationHint)
+            return Task.FromResult(false);
+        while (_stack.Count > 1)
+        {
+            var top = _stack[^1];
+            _stack.RemoveAt(_stack.Count - 1);
+            Destroy(top);
+        }
+        ShowCurrent();
+        return Task.FromResult(true);
+    }
+
+    private void ShowCurrent()
+    {
+        if (Current != null)
+            ScreenPrinter.Print(_output, Current);
+        else
+            _output.WriteLine("(no screen)");
+    }
+
+    private static void Destroy(IMvxViewModel viewModel)
+    {
+        viewModel.ViewDisappearing();
+        viewModel.ViewDisappeared();
+        viewModel.ViewDestroy(true);
+    }
+}

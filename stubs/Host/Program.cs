@@ -1,0 +1,165 @@
+// Stand-in for the phone platform: starts the app, shows the current screen as text and reads typed commands.
+// Nothing here knows any particular screen.
+using System.Reflection;
+using System.Windows.Input;
+using DryIoc;
+using FenvaRex.Mobile.Core;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Navigation;
+using MvvmCross.Presenters;
+using MvvmCross.ViewModels;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace FenvaRex.Host;
+
+public static class Program
+{
+    public static async Task<int> Main()
+    {
+        var output = Console.Out;
+        var app = new App();
+        var presenter = new ConsolePresenter(output);
+        app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
+        app.Initialize();
+        if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
+            await appStart.StartAsync();
+        output.WriteLine("FenvaRex host. Commands: list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
+        var navigation = app.Container.Resolve<IMvxNavigationService>();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            var parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0)
+                continue;
+            try
+            {
+                switch (parts[0])
+                {
+                    case "quit":
+                        return 0;
+                    case "list":
+                        foreach (var type in ViewModelTypes())
+                            output.WriteLine($"  {type.Name}{ParameterHint(type)}");
+                        break;
+                    case "open":
+                        await Open(navigation, parts[1], parts.Length > 2 ? parts[2] : null);
+                        break;
+                    case "set":
+                        Set(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        ScreenPrinter.Print(output, presenter.Current);
+                        break;
+                    case "run":
+                        await Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        ScreenPrinter.Print(output, presenter.Current);
+                        break;
+                    case "show":
+                        if (presenter.Current == null)
+                            output.WriteLine("(no screen)");
+                        else
+                            ScreenPrinter.Print(output, presenter.Current);
+                        break;
+                    case "back":
+                        if (presenter.Current != null)
+                            await navigation.Close(presenter.Current);
+                        break;
+                    default:
+                        output.WriteLine($"unknown command '{parts[0]}'");
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                output.WriteLine($"error: {e.GetBaseException().GetType().Name}: {e.GetBaseException().Message}");
+            }
+        }
+        return 0;
+    }
+
+    private static IEnumerable<Type> ViewModelTypes() =>
+        typeof(App).Assembly.GetTypes()
+            .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(IMvxViewModel).IsAssignableFrom(t))
+            .OrderBy(t => t.Name);
+
+    private static Type ParameterType(Type viewModelType) =>
+        viewModelType.GetInterfaces()
+            .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxViewModel<>))
+            ?.GetGenericArguments()[0];
+
+    private static string ParameterHint(Type viewModelType) =>
+        ParameterType(viewModelType) is { } parameter ? $" <{parameter.Name}>" : "";
+
+    private static async Task Open(IMvxNavigationService navigation, string name, string json)
+    {
+        var type = ViewModelTypes().FirstOrDefault(t => t.Name == name) ?? throw new ArgumentException($"no view model named {name}");
+        var parameterType = ParameterType(type);
+        if (parameterType == null)
+        {
+            await navigation.Navigate(type);
+            return;
+        }
+        var parameter = json == null ? null : JToken.Parse(json).ToObject(ConcreteType(parameterType));
+        var navigate = typeof(IMvxNavigationService).GetMethods()
+            .Single(m => m.Name == nameof(IMvxNavigationService.Navigate) && m.GetGenericArguments().Length == 1
+                         && m.GetParameters().FirstOrDefault()?.ParameterType == typeof(Type));
+        await (Task<bool>)navigate.MakeGenericMethod(parameterType).Invoke(navigation, new[] { type, parameter, null, CancellationToken.None });
+    }
+
+    /// <summary>An interface parameter is read into the one app class that implements it.</summary>
+    private static Type ConcreteType(Type type) =>
+        !type.IsInterface && !type.IsAbstract
+            ? type
+            : typeof(App).Assembly.GetTypes().SingleOrDefault(t => t.IsClass && !t.IsAbstract && type.IsAssignableFrom(t))
+              ?? throw new ArgumentException($"no class implements {type.Name}");
+
+    private static void Set(object viewModel, string name, string value)
+    {
+        var property = Property(viewModel, name);
+        property.SetValue(viewModel, ReadValue(value, property.PropertyType));
+    }
+
+    private static async Task Run(object viewModel, string name, string argument)
+    {
+        var command = (ICommand)Property(viewModel, name).GetValue(viewModel) ?? throw new ArgumentException($"{name} is null");
+        var parameterType = command.GetType().GetInterfaces()
+            .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))?.GetGenericArguments()[0];
+        var parameter = argument == null ? null : ReadValue(argument, parameterType ?? typeof(string));
+        if (!command.CanExecute(parameter))
+        {
+            Console.Out.WriteLine($"{name} cannot run now");
+            return;
+        }
+        switch (command)
+        {
+            case IMvxAsyncCommand asyncCommand:
+                await asyncCommand.ExecuteAsync(parameter);
+                break;
+            default:
+                var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
+                if (executeAsync != null)
+                    await (Task)executeAsync.Invoke(command, new[] { parameter });
+                else
+                    command.Execute(parameter);
+                break;
+        }
+    }
+
+    private static PropertyInfo Property(object viewModel, string name) =>
+        (viewModel ?? throw new InvalidOperationException("no screen is shown")).GetType()
+        .GetProperty(name, BindingFlags.Public | BindingFlags.Instance) ?? throw new ArgumentException($"no property {name}");
+
+    private static object ReadValue(string text, Type type)
+    {
+        if (type == typeof(string))
+            return text;
+        try
+        {
+            return JToken.Parse(text).ToObject(ConcreteType(type));
+        }
+        catch (JsonReaderException)
+        {
+            return JToken.FromObject(text).ToObject(ConcreteType(type));
+        }
+    }
+}

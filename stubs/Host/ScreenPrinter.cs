@@ -1,0 +1,75 @@
+// Part of the stand-in for the phone platform: shows a view model as text (its public properties, collections and commands).
+using System.Collections;
+using System.Reflection;
+using System.Windows.Input;
+
+namespace FenvaRex.Host;
+
+public static class ScreenPrinter
+{
+    private const int MaxItems = 20;
+
+    public static void Print(TextWriter output, object viewModel)
+    {
+        output.WriteLine($"== {viewModel.GetType().Name}");
+        var commands = new List<string>();
+        foreach (var property in OwnProperties(viewModel.GetType()))
+        {
+            if (typeof(ICommand).IsAssignableFrom(property.PropertyType))
+            {
+                commands.Add(property.Name);
+                continue;
+            }
+            var value = Read(property, viewModel);
+            if (value is IEnumerable items and not string)
+            {
+                var list = items.Cast<object>().ToList();
+                output.WriteLine($"  {property.Name}: [{list.Count}]");
+                foreach (var item in list.Take(MaxItems))
+                    output.WriteLine($"    - {Describe(item)}");
+            }
+            else
+                output.WriteLine($"  {property.Name}: {Format(value)}");
+        }
+        if (commands.Count > 0)
+            output.WriteLine($"  commands: {string.Join(", ", commands)}");
+    }
+
+    /// <summary>The public readable properties declared by the app's own types (not the framework's bases).</summary>
+    public static IEnumerable<PropertyInfo> OwnProperties(Type type) =>
+        type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.DeclaringType?.Assembly == type.Assembly)
+            .OrderBy(p => p.Name);
+
+    private static object Read(PropertyInfo property, object target)
+    {
+        try
+        {
+            return property.GetValue(target);
+        }
+        catch (TargetInvocationException e)
+        {
+            return $"<{e.InnerException?.GetType().Name}: {e.InnerException?.Message}>";
+        }
+    }
+
+    private static string Describe(object item)
+    {
+        if (item == null)
+            return "null";
+        var type = item.GetType();
+        if (type.IsPrimitive || item is string || item is decimal || item is Enum || type.ToString() != item.ToString())
+            return Format(item);
+        var values = OwnProperties(type)
+            .Where(p => !typeof(ICommand).IsAssignableFrom(p.PropertyType) && (p.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)))
+            .Select(p => $"{p.Name}={Format(Read(p, item))}");
+        return $"{type.Name} {{ {string.Join(", ", values)} }}";
+    }
+
+    private static string Format(object value) => value switch
+    {
+        null => "null",
+        string text => $"\"{text}\"",
+        _ => value.ToString()
+    };
+}

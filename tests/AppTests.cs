@@ -1,0 +1,37 @@
+using DryIoc;
+using FenvaRex.Mobile.Core;
+using MvvmCross.Navigation;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.Presenters;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+public class AppTests
+{
+    private class NoViews : IMvxViewPresenter
+    {
+        public Task<bool> Show(MvxViewModelRequest request) => Task.FromResult(true);
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+    }
+
+    public static App StartApp()
+    {
+        var app = new App();
+        app.Container.RegisterInstance<IMvxViewPresenter>(new NoViews());
+        app.Initialize();
+        return app;
+    }
+
+    [Fact]
+    public void AppStartsAndResolvesItsServicesThroughTheContainer()
+    {
+        var app = StartApp();
+
+        Assert.IsType<MvxNavigationService>(app.Container.Resolve<IMvxNavigationService>());
+        Assert.Same(app.Container.Resolve<IMvxMessenger>(), app.Container.Resolve<IMvxMessenger>());
+    }
+}
