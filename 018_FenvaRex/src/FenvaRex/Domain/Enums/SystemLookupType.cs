@@ -1,0 +1,9 @@
+namespace FenvaRex.Domain.Enums;
+
+public enum SystemLookupType
+{
+    ExecutionApprovalResponseReason,
+    OrderDeclineReason,
+    OrderRejectionReasons,
+    TransactionStatusReason,
+}

@@ -1,0 +1,42 @@
+using System.Timers;
+using FenvaRex.Domain.Adapter.Factories.Interfaces;
+
+namespace FenvaRex.Domain.Adapter.Factories
+{
+    /// <summary>
+    /// <see cref="ITimerWrapper"/> over <see cref="Timer"/>.
+    /// </summary>
+    public class TimerWrapper : ITimerWrapper
+    {
+        private readonly Timer _timer;
+
+        public TimerWrapper(double interval, bool autoReset = true)
+        {
+            _timer = new Timer(interval) { AutoReset = autoReset };
+        }
+
+        public event ElapsedEventHandler Elapsed
+        {
+            add => _timer.Elapsed += value;
+            remove => _timer.Elapsed -= value;
+        }
+
+        public bool AutoReset
+        {
+            get => _timer.AutoReset;
+            set => _timer.AutoReset = value;
+        }
+
+        public bool Enabled
+        {
+            get => _timer.Enabled;
+            set => _timer.Enabled = value;
+        }
+
+        public void Start() => _timer.Start();
+
+        public void Stop() => _timer.Stop();
+
+        public void Dispose() => _timer.Dispose();
+    }
+}

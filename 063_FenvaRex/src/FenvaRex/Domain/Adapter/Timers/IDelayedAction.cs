@@ -1,0 +1,9 @@
+namespace FenvaRex.Domain.Adapter.Timers
+{
+    public interface IDelayedAction
+    {
+        void Run();
+
+        void Cancel();
+    }
+}

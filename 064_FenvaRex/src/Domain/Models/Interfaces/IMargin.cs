@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IMargin : INotifyPropertyChanged
+    {
+        Money TradeableFunds { get; }
+
+        Money TradingResource { get; }
+
+        Money TotalMarginRequirement { get; }
+
+        Money Consideration { get; }
+
+        Money CryptoPnl { get; }
+
+        Money CryptoValue { get; }
+
+        IMargin LastValue { get; }
+    }
+}

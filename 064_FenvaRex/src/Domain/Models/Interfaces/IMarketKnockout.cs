@@ -1,0 +1,11 @@
+using FenvaRex.Domain.Values;
+
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IMarketKnockout
+    {
+        string BullBear { get; }
+
+        MarketId PairedMarket { get; }
+    }
+}

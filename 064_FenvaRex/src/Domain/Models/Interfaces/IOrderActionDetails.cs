@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IOrderActionDetails
+    {
+        decimal ProfitAndLoss { get; }
+    }
+}

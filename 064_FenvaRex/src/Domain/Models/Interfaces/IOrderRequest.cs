@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IOrderRequest : IMarketHolder
+    {
+        decimal? TriggerPrice { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Repositories.Interfaces;
+
+public interface ICulturesRepository
+{
+    int CultureId { get; }
+}
