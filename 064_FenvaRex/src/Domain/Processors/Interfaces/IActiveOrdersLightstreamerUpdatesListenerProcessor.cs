@@ -3,7 +3,7 @@ using FenvaRex.Domain.ChangesNotifications;
 
 namespace FenvaRex.Domain.Processors.Interfaces
 {
-    public interface IActiveOrdersLightstreamerUpdatesListenerProcessor
+    public interface IActiveOrdersLightstreamerUpdatesListenerProcessor : ILightstreamerUpdatesListenerProcessor
     {
         event EventHandler<OrdersChange> ChangesArrived;
 

@@ -1,0 +1,6 @@
+namespace SOLRIRO.Portfolio.Application.Strategies.Interfaces
+{
+    public interface IFetchingTradeHistoryCryptoUserStrategy : IFetchingTradeHistoryStrategy
+    {
+    }
+}

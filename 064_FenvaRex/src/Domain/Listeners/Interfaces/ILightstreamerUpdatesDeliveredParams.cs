@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Listeners.Interfaces
+{
+    public interface ILightstreamerUpdatesDeliveredParams
+    {
+    }
+}

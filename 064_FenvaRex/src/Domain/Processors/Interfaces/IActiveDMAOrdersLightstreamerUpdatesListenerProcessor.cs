@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Processors.Interfaces
+{
+    public interface IActiveDMAOrdersLightstreamerUpdatesListenerProcessor : ILightstreamerUpdatesListenerProcessor
+    {
+    }
+}
