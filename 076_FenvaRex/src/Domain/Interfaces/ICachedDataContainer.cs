@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Interfaces
+{
+    public interface ICachedDataContainer
+    {
+        void InvalidateCache();
+    }
+}
