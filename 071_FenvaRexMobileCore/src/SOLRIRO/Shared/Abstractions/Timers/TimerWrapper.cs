@@ -3,15 +3,15 @@ using System.Timers;
 namespace SOLRIRO.Shared.Abstractions.Timers
 {
     /// <summary>
-    /// <see cref="ITimerWrapper"/> over <see cref="Timer"/>.
+    /// <see cref="ITimerWrapper"/> over <see cref="System.Timers.Timer"/>.
     /// </summary>
     public class TimerWrapper : ITimerWrapper
     {
-        private readonly Timer _timer;
+        private readonly System.Timers.Timer _timer;
 
         public TimerWrapper(double intervalMilliseconds, bool autoReset = true)
         {
-            _timer = new Timer(intervalMilliseconds) { AutoReset = autoReset };
+            _timer = new System.Timers.Timer(intervalMilliseconds) { AutoReset = autoReset };
         }
 
         public event ElapsedEventHandler Elapsed

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using FenvaRex.Domain.Adapter.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Shared.Abstractions.Timers

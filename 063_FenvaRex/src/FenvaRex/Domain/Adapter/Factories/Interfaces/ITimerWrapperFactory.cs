@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using SOLRIRO.Shared.Abstractions.Timers;
 
 namespace FenvaRex.Domain.Adapter.Factories.Interfaces
 {
