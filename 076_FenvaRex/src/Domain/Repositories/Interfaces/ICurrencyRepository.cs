@@ -7,4 +7,5 @@ public interface ICurrencyRepository
     ICurrency FindAccountCurrency();
     ICurrency FindProfitAndLossCurrency(IMarket market);
     ICurrency Find(string currencyCode);
+    ICurrency Find(int currencyId);
 }
