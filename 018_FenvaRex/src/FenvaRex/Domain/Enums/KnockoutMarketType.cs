@@ -4,5 +4,5 @@ public enum KnockoutMarketType
 {
     None,
     Bull,
-    Bear,
+    Bear
 }
