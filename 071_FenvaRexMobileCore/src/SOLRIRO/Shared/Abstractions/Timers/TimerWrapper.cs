@@ -3,7 +3,7 @@ using System.Timers;
 namespace SOLRIRO.Shared.Abstractions.Timers
 {
     /// <summary>
-    /// <see cref="ITimerWrapper"/> over <see cref="Timer"/>.
+    /// <see cref="ITimerWrapper"/> over <see cref="System.Timers.Timer"/>.
     /// </summary>
     public class TimerWrapper : ITimerWrapper
     {
