@@ -1,6 +1,6 @@
 using FenvaRex.Domain.Models.Interfaces;
 
-namespace FenvaRex.Domain.Factories.Interfaces
+namespace SOLRIRO.Shared.Abstractions.Factories
 {
     public interface IFormattedDecimalFactory
     {

@@ -1,0 +1,8 @@
+namespace FenvaRex.Domain.Enums;
+
+public enum KnockoutMarketType
+{
+    None,
+    Bull,
+    Bear
+}

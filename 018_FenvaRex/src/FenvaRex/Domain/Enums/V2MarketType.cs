@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Enums;
+
+public enum V2MarketType
+{
+    ThreeSixty,
+    TGC
+}

@@ -1,0 +1,27 @@
+using FenvaRex.Domain.Enums;
+
+namespace FenvaRex.Domain.Calculators
+{
+    /// <summary>
+    ///     Picks the underlying price that a knockout trade in a given direction is dealt at:
+    ///     buying a bear knockout goes short the underlying (bid), selling it goes long (offer).
+    /// </summary>
+    public class KnockoutPriceCalculator
+    {
+        public KnockoutPriceCalculator(bool isJapanFXMarket, KnockoutMarketType knockoutMarketType)
+        {
+            IsJapanFXMarket = isJapanFXMarket;
+            KnockoutMarketType = knockoutMarketType;
+        }
+
+        public bool IsJapanFXMarket { get; }
+
+        public KnockoutMarketType KnockoutMarketType { get; }
+
+        public decimal? GetBuyPrice(decimal? offerPrice, decimal? bidPrice)
+            => KnockoutMarketType == KnockoutMarketType.Bear ? bidPrice : offerPrice;
+
+        public decimal? GetSellPrice(decimal? offerPrice, decimal? bidPrice)
+            => KnockoutMarketType == KnockoutMarketType.Bear ? offerPrice : bidPrice;
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Calculators.Interfaces
+{
+    public interface ISpreadCalculator
+    {
+        decimal Calculate(decimal buyPrice, decimal sellPrice, int pointFactorDivisor);
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IPriceFormattedDecimal : IFormattedDecimal
+    {
+        string FormattedSuperscriptValue { get; }
+    }
+}
