@@ -9,6 +9,7 @@ using SOLRIRO.FenvaRex.Common.Extensions;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Shared.Abstractions.Factories;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
+using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Factories
 {

@@ -5,6 +5,7 @@ using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.Shared.Abstractions.Factories;
+using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Factories
 {

@@ -3,6 +3,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
+using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Factories.Interfaces
 {

@@ -2,6 +2,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using System;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Factories.Interfaces
 {

@@ -1,0 +1,8 @@
+namespace FenvaRex.Domain.Models.Enums;
+
+public enum DefaultStopTypeKey
+{
+    GSLP,
+    STPL,
+    TSLP
+}
