@@ -8,6 +8,9 @@ namespace FenvaRex.Domain.ChangesNotifications
         public int AuditId { get; set; }
         public decimal Bid { get; set; }
         public decimal Offer { get; set; }
+        public decimal High { get; set; }
+        public decimal Low { get; set; }
+        public decimal Change { get; set; }
         public MarketState MktState { get; set; }
     }
 }
