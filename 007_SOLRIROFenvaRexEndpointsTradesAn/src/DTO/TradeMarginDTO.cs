@@ -9,13 +9,13 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO
         /// Unique auto-generated key that identifies a specific sub-account (trading account) of the client.
         /// </summary>
         [DataMember]
-        public int ClientAccountId { set; private get; }
+        public int ClientAccountId { get; set; }
 
         /// <summary>
         /// <see cref="Enums.DirectionType"/>
         /// </summary>
         [DataMember]
-        public int DirectionId { set; private get; }
+        public int DirectionId { get; set; }
 
         /// <summary>
         /// Gets or sets the total trade margin requirement in currency of trading account.
@@ -24,31 +24,31 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO
         /// The total trade margin requirement in currency of trading account.
         /// </value>
         [DataMember]
-        public decimal MarginRequirementConverted { set; private get; }
+        public decimal MarginRequirementConverted { get; set; }
 
         /// <summary>
         /// Currency unique Id.
         /// </summary>
         [DataMember]
-        public int MarginRequirementConvertedCurrencyId { set; private get; }
+        public int MarginRequirementConvertedCurrencyId { get; set; }
 
         /// <summary>
         /// Currency short code i.e. USD, EUR, GBP
         /// </summary>
         [DataMember]
-        public string MarginRequirementConvertedCurrencyISOCode { set; private get; }
+        public string MarginRequirementConvertedCurrencyISOCode { get; set; }
 
         /// <summary>
         /// Unique auto-generated key that identifies a specific market.
         /// </summary>
         [DataMember]
-        public int MarketId { set; private get; }
+        public int MarketId { get; set; }
 
         /// <summary>
         /// <see cref="Enums.MarketType"/>
         /// </summary>
         [DataMember]
-        public int MarketTypeId { set; private get; }
+        public int MarketTypeId { get; set; }
 
         /// <summary>
         /// Get or sets the multiplier
@@ -57,13 +57,13 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO
         /// The multiplier.
         /// </value>
         [DataMember]
-        public decimal Multiplier { set; private get; }
+        public decimal Multiplier { get; set; }
 
         /// <summary>
         /// Unique auto-generated key that identifies a specific order.
         /// </summary>
         [DataMember]
-        public int OrderId { set; private get; }
+        public int OrderId { get; set; }
 
         /// <summary>
         /// Gets or sets the total exposure in currency of trading account.
@@ -72,19 +72,19 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO
         /// The total exposure in currency of trading account.
         /// </value>
         [DataMember]
-        public decimal OTEConverted { set; private get; }
+        public decimal OTEConverted { get; set; }
 
         /// <summary>
         /// Currency unique Id.
         /// </summary>
         [DataMember]
-        public int OTEConvertedCurrencyId { set; private get; }
+        public int OTEConvertedCurrencyId { get; set; }
 
         /// <summary>
         /// Currency short code i.e. USD, EUR, GBP.
         /// </summary>
         [DataMember]
-        public string OTEConvertedCurrencyISOCode { set; private get; }
+        public string OTEConvertedCurrencyISOCode { get; set; }
 
         /// <summary>
         /// Get or sets the price that was used to calculate the margin. ie. the bid or ask price
@@ -93,18 +93,18 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO
         /// The price calculated at.
         /// </value>
         [DataMember]
-        public decimal PriceCalculatedAt { set; private get; }
+        public decimal PriceCalculatedAt { get; set; }
 
         /// <summary>
         /// Gets or sets the level at which the bet would have been executed.
         /// </summary>
         [DataMember]
-        public decimal PriceTakenAt { set; private get; }
+        public decimal PriceTakenAt { get; set; }
 
         /// <summary>
         /// Gets or sets the size of the order.
         /// </summary>
         [DataMember]
-        public decimal Quantity { set; private get; }
+        public decimal Quantity { get; set; }
     }
 }

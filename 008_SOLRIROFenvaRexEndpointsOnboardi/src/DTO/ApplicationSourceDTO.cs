@@ -8,21 +8,21 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO
     public class ApplicationSourceDTO
     {
         [DataMember]
-        public int SourceCode { set; private get; }
+        public int SourceCode { get; set; }
 
         [DataMember]
-        public string Description { set; private get; }
+        public string Description { get; set; }
 
         [DataMember]
-        public bool IsDemo { set; private get; }
+        public bool IsDemo { get; set; }
 
         [DataMember]
-        public bool IsMetaTrader { set; private get; }
+        public bool IsMetaTrader { get; set; }
 
         [DataMember]
-        public IList<ProductDTO> Products { set; private get; }
+        public IList<ProductDTO> Products { get; set; }
 
         [DataMember]
-        public int? LegalContractCounterPartyId { set; private get; }
+        public int? LegalContractCounterPartyId { get; set; }
     }
 }

@@ -6,12 +6,12 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO
     public class CountryDTO
     {
         [DataMember]
-        public string Code { set; private get; }
+        public string Code { get; set; }
 
         [DataMember]
-        public string Description { set; private get; }
+        public string Description { get; set; }
 
         [DataMember]
-        public int Id { set; private get; }
+        public int Id { get; set; }
     }
 }

@@ -6,9 +6,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO
     public class EntryDTOBase
     {
         [DataMember]
-        public int Id { set; private get; }
+        public int Id { get; set; }
 
         [DataMember]
-        public string Name { set; private get; }
+        public string Name { get; set; }
     }
 }

@@ -6,13 +6,13 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO
     public class TimeZoneDTO
     {
         [DataMember]
-        public string Description { set; private get; }
+        public string Description { get; set; }
 
         [DataMember]
-        public int Id { set; private get; }
+        public int Id { get; set; }
 
         [DataMember]
-        public string UtcOffset { set; private get; }
+        public string UtcOffset { get; set; }
 
     }
 }

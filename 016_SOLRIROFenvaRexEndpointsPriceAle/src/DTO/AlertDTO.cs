@@ -11,6 +11,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO
         private DateTime _createDate;
 
         [DataMember]
-        public DateTime CreateDate { set { _createDate = value; } }
+        public DateTime CreateDate { get { return _createDate; } set { _createDate = value; } }
     }
 }

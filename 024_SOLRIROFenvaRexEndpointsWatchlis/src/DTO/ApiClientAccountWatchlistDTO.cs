@@ -16,15 +16,19 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO
 
         public ApiClientAccountWatchlistDTO(ApiClientAccountWatchlistDTO source)
         {
+            _watchlistId = source._watchlistId;
+            _watchlistDescription = source._watchlistDescription;
+            _displayOrder = source._displayOrder;
+            _items = source._items;
         }
 
         [DataMember]
-        public int WatchlistId { set => _watchlistId = value; }
+        public int WatchlistId { get => _watchlistId; set => _watchlistId = value; }
         [DataMember]
-        public string WatchlistDescription { set => _watchlistDescription = value; }
+        public string WatchlistDescription { get => _watchlistDescription; set => _watchlistDescription = value; }
         [DataMember]
-        public int DisplayOrder { set => _displayOrder = value; }
+        public int DisplayOrder { get => _displayOrder; set => _displayOrder = value; }
         [DataMember]
-        public ApiClientAccountWatchlistItemDTO[] Items { set => _items = value; }
+        public ApiClientAccountWatchlistItemDTO[] Items { get => _items; set => _items = value; }
     }
 }

@@ -10,11 +10,11 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO
         private int _displayOrder;
 
         [DataMember]
-        public int WatchlistId { set => _watchlistId = value; }
+        public int WatchlistId { get => _watchlistId; set => _watchlistId = value; }
         [DataMember]
-        public int MarketId { set => _marketId = value; }
+        public int MarketId { get => _marketId; set => _marketId = value; }
         [DataMember]
-        public int DisplayOrder { set => _displayOrder = value; }
+        public int DisplayOrder { get => _displayOrder; set => _displayOrder = value; }
 
     }
 }

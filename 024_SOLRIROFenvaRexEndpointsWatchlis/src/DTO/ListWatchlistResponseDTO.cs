@@ -9,9 +9,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO
         private ApiClientAccountWatchlistDTO[] _clientAccountWatchlists;
 
         [DataMember]
-        public int ClientAccountId { set => _clientAccountId = value; }
+        public int ClientAccountId { get => _clientAccountId; set => _clientAccountId = value; }
         [DataMember]
-        public ApiClientAccountWatchlistDTO[] ClientAccountWatchlists { set => _clientAccountWatchlists = value; }
+        public ApiClientAccountWatchlistDTO[] ClientAccountWatchlists { get => _clientAccountWatchlists; set => _clientAccountWatchlists = value; }
         
     }
 }

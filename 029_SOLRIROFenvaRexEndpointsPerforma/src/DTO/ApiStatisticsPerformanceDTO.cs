@@ -12,15 +12,15 @@ namespace SOLRIRO.FenvaRex.Endpoints.PerformanceKPI.DTO
         private string metricUnit;
 
         [DataMember]
-        public DateTime? TimeStampUTC { set { timeStampUtc = value; } }
+        public DateTime? TimeStampUTC { get { return timeStampUtc; } set { timeStampUtc = value; } }
 
         [DataMember]
-        public string MetricName { set { metricName = value; } }
+        public string MetricName { get { return metricName; } set { metricName = value; } }
 
         [DataMember]
-        public string MetricValue { set { metricValue = value; } }
+        public string MetricValue { get { return metricValue; } set { metricValue = value; } }
 
         [DataMember]
-        public string MetricUnit { set { metricUnit = value; } }
+        public string MetricUnit { get { return metricUnit; } set { metricUnit = value; } }
     }
 }

@@ -9,6 +9,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.PerformanceKPI.DTO
         private List<ApiStatisticsPerformanceDTO> profileEntry;
 
         [DataMember]
-        public List<ApiStatisticsPerformanceDTO> ProfileEntry { set { profileEntry = value; } }
+        public List<ApiStatisticsPerformanceDTO> ProfileEntry { get { return profileEntry; } set { profileEntry = value; } }
     }
 }

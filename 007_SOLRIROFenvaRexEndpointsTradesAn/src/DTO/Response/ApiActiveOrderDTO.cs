@@ -7,12 +7,12 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response
     public class ApiActiveOrderDTO
     {
         [DataMember]
-        public OrderType TypeId { set; private get; }
+        public OrderType TypeId { get; set; }
 
         [DataMember]
-        public ApiTradeOrderDTO TradeOrder { set; private get; }
+        public ApiTradeOrderDTO TradeOrder { get; set; }
 
         [DataMember]
-        public ApiStopLimitOrderDTO StopLimitOrder { set; private get; }
+        public ApiStopLimitOrderDTO StopLimitOrder { get; set; }
     }
 }

@@ -6,9 +6,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response
     public class ApiAssociatedDTO
     {
         [DataMember]
-        public ApiStopLimitOrderDTO Stop { set; private get; }
+        public ApiStopLimitOrderDTO Stop { get; set; }
 
         [DataMember]
-        public ApiStopLimitOrderDTO Limit { set; private get; }
+        public ApiStopLimitOrderDTO Limit { get; set; }
     }
 }

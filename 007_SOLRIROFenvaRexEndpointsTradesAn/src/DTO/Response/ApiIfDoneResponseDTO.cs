@@ -6,9 +6,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response
     public class ApiIfDoneResponseDTO
     {
         [DataMember]
-        public ApiOrderResponseDTO Stop { set; private get; }
+        public ApiOrderResponseDTO Stop { get; set; }
 
         [DataMember]
-        public ApiOrderResponseDTO Limit { set; private get; }
+        public ApiOrderResponseDTO Limit { get; set; }
     }
 }

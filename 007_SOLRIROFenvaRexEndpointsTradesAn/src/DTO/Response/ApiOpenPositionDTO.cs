@@ -13,52 +13,52 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response
         /// Gets or sets the order id.
         /// </summary>
         [DataMember]
-        public int OrderId { set; private get; }
+        public int OrderId { get; set; }
 
         [DataMember]
-        public int MarketId { set; private get; }
+        public int MarketId { get; set; }
 
         [DataMember]
-        public string MarketName { set; private get; }
+        public string MarketName { get; set; }
 
         [DataMember]
         [JsonConverter(typeof(StringEnumConverter))]
-        public Direction Direction { set; private get; }
+        public Direction Direction { get; set; }
 
         [DataMember]
-        public decimal Quantity { set; private get; }
+        public decimal Quantity { get; set; }
 
         [DataMember]
-        public decimal Price { set; private get; }
+        public decimal Price { get; set; }
 
         [DataMember]
-        public int TradingAccountId { set; private get; }
+        public int TradingAccountId { get; set; }
 
         [DataMember]
-        public string Currency { set; private get; }
+        public string Currency { get; set; }
 
         [DataMember]
-        public int Status { set; private get; }
+        public int Status { get; set; }
 
         [DataMember]
-        public ApiStopLimitOrderDTO StopOrder { set; private get; }
+        public ApiStopLimitOrderDTO StopOrder { get; set; }
 
         [DataMember]
-        public ApiStopLimitOrderDTO LimitOrder { set; private get; }
+        public ApiStopLimitOrderDTO LimitOrder { get; set; }
 
         [DataMember]
-        public DateTime LastChangedDateTimeUTC { set; private get; }
+        public DateTime LastChangedDateTimeUTC { get; set; }
 
         [DataMember]
-        public DateTime CreatedDateTimeUTC { set; private get; }
+        public DateTime CreatedDateTimeUTC { get; set; }
 
         [DataMember]
-        public bool AutoRollover { set; private get; }
+        public bool AutoRollover { get; set; }
 
         [DataMember]
-        public int PositionMethodId { set; private get; }
+        public int PositionMethodId { get; set; }
 
         [DataMember]
-        public ApiAssociatedDTO AssociatedOrders { set; private get; }
+        public ApiAssociatedDTO AssociatedOrders { get; set; }
     }
 }

@@ -9,33 +9,33 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response
         /// Gets or sets the actioned order id.
         /// </summary>
         [DataMember]
-        public int ActionedOrderId { set; private get; }
+        public int ActionedOrderId { get; set; }
 
         /// <summary>
         /// Gets or sets the actioning order id.
         /// </summary>
         [DataMember]
-        public int ActioningOrderId { set; private get; }
+        public int ActioningOrderId { get; set; }
 
         /// <summary>
         /// Gets or sets the quantity.
         /// </summary>
         [DataMember]
-        public decimal Quantity { set; private get; }
+        public decimal Quantity { get; set; }
 
         /// <summary>
         /// Gets or sets the profit and loss.
         /// </summary>
         [DataMember]
-        public decimal ProfitAndLoss { set; private get; }
+        public decimal ProfitAndLoss { get; set; }
 
         /// <summary>
         /// Gets or sets the profit and loss currency.
         /// </summary>
         [DataMember]
-        public string ProfitAndLossCurrency { set; private get; }
+        public string ProfitAndLossCurrency { get; set; }
 
         [DataMember]
-        public int OrderActionTypeId { set; private get; }
+        public int OrderActionTypeId { get; set; }
     }
 }

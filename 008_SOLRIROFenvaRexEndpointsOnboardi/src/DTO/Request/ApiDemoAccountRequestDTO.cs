@@ -9,120 +9,120 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO.Request
     public class ApiDemoAccountRequestDTO
     {
         [DataMember]
-        public string Email { set; private get; }
+        public string Email { get; set; }
         
         [DataMember]
-        public int? ApplicationSourceCode { set; private get; }
+        public int? ApplicationSourceCode { get; set; }
         
         [DataMember]
-        public int CountryId { set; private get; }
+        public int CountryId { get; set; }
 
         [DataMember]
-        public string City { set; private get; }
+        public string City { get; set; }
 
         [DataMember]
-        public int? TitleId { set; private get; }
+        public int? TitleId { get; set; }
 
         [DataMember]
-        public int? CurrencyId { set; private get; }
+        public int? CurrencyId { get; set; }
 
         [DataMember]
-        public int? CultureId { set; private get; }
+        public int? CultureId { get; set; }
         
         [DataMember]
-        public int? TimeZoneId { set; private get; }
+        public int? TimeZoneId { get; set; }
 
         [DataMember]
-        public DateTime? DateOfBirth { set; private get; }
+        public DateTime? DateOfBirth { get; set; }
 
         [DataMember]
-        public string FirstName { set; private get; }
+        public string FirstName { get; set; }
 
         [DataMember]
-        public string LastName{ set; private get; }
+        public string LastName{ get; set; }
 
         [DataMember]
-        public string HomeTelephone{ set; private get; }
+        public string HomeTelephone{ get; set; }
 
         [DataMember]
-        public string MobileTelephone{ set; private get; }
+        public string MobileTelephone{ get; set; }
 
         [DataMember]
-        public IList<int> Products { set; private get; }
+        public IList<int> Products { get; set; }
 
         [DataMember]
-        public DeviceType DeviceType { set; private get; }
+        public DeviceType DeviceType { get; set; }
 
         [DataMember]
-        public string UserName { set; private get; }
+        public string UserName { get; set; }
 
         [DataMember]
-        public string Password { set; private get; }
+        public string Password { get; set; }
 
         [DataMember]
-        public string IPAddress { set; private get; }
+        public string IPAddress { get; set; }
 
         [DataMember]
-        public string IBCode { set; private get; }
+        public string IBCode { get; set; }
 
         [DataMember]
-        public object MediaChannelId { set; private get; }
+        public object MediaChannelId { get; set; }
 
         [DataMember]
-        public object MediaSourceId { set; private get; }
+        public object MediaSourceId { get; set; }
 
         [DataMember]
-        public object TxtWebSourceRef { set; private get; }
+        public object TxtWebSourceRef { get; set; }
 
         [DataMember]
-        public object TxtSearchTerm { set; private get; }
+        public object TxtSearchTerm { get; set; }
 
         [DataMember]
-        public object TxtWebSourceUrl { set; private get; }
+        public object TxtWebSourceUrl { get; set; }
 
         [DataMember]
-        public object ChatId { set; private get; }
+        public object ChatId { get; set; }
 
         [DataMember]
-        public string SiteCoreCmsId { set; private get; }
+        public string SiteCoreCmsId { get; set; }
 
         [DataMember]
-        public int CookieId { set; private get; }
+        public int CookieId { get; set; }
 
         [DataMember]
-        public object KanaFirstName { set; private get; }
+        public object KanaFirstName { get; set; }
 
         [DataMember]
-        public object KanaLastName { set; private get; }
+        public object KanaLastName { get; set; }
 
         [DataMember]
-        public object RomanizedFirstName { set; private get; }
+        public object RomanizedFirstName { get; set; }
 
         [DataMember]
-        public object RomanizedLastName { set; private get; }
+        public object RomanizedLastName { get; set; }
 
         [DataMember]
-        public object SFGoogleGuid { set; private get; }
+        public object SFGoogleGuid { get; set; }
 
         [DataMember]
-        public object HowDidYouHearAboutUs { set; private get; }
+        public object HowDidYouHearAboutUs { get; set; }
 
         [DataMember]
-        public object MarginFactor { set; private get; }
+        public object MarginFactor { get; set; }
 
         [DataMember]
-        public object AffiliateBTag { set; private get; }
+        public object AffiliateBTag { get; set; }
 
         [DataMember]
-        public bool IsContactableViaEmail { set; private get; }
+        public bool IsContactableViaEmail { get; set; }
 
         [DataMember]
-        public bool IsContactableViaPhone { set; private get; }
+        public bool IsContactableViaPhone { get; set; }
 
         [DataMember]
-        public bool IsContactableViaSMS { set; private get; }
+        public bool IsContactableViaSMS { get; set; }
 
         [DataMember]
-        public bool IsContactableViaPost { set; private get; }
+        public bool IsContactableViaPost { get; set; }
     }
 }

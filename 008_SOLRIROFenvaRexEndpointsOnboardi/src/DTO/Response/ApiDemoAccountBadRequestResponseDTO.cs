@@ -7,9 +7,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO.Response
     public class ApiDemoAccountBadRequestResponseDTO
     {
         [DataMember]
-        public string Message { set; private get; }
+        public string Message { get; set; }
 
         [DataMember]
-        public IDictionary<string, IList<string>> ModelState { set; private get; }
+        public IDictionary<string, IList<string>> ModelState { get; set; }
     }
 }

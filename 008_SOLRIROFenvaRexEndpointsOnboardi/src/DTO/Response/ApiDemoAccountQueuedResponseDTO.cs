@@ -6,9 +6,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO.Response
     public class ApiDemoAccountQueuedResponseDTO
     {
         [DataMember]
-        public string Location { set; private get; }
+        public string Location { get; set; }
 
         [DataMember]
-        public string Status { set; private get; }
+        public string Status { get; set; }
     }
 }

@@ -6,21 +6,21 @@ namespace SOLRIRO.FenvaRex.Endpoints.Onboarding.DTO.Response
     public class ApiDemoAccountResponseDTO
     {
         [DataMember]
-        public string DemoPeriod { set; private get; }
+        public string DemoPeriod { get; set; }
 
         [DataMember]
-        public decimal FundingAmount { set; private get; }
+        public decimal FundingAmount { get; set; }
 
         [DataMember]
-        public string Password { set; private get; }
+        public string Password { get; set; }
 
         [DataMember]
-        public string UserName { set; private get; }
+        public string UserName { get; set; }
 
         [DataMember]
-        public string LeadID { set; private get; }
+        public string LeadID { get; set; }
 
         [DataMember]
-        public string CookieID { set; private get; }
+        public string CookieID { get; set; }
     }
 }

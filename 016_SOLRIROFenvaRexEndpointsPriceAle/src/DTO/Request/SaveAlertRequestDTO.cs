@@ -21,68 +21,46 @@ namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Request
 
         [DataMember]
         public int ClientAccountId
-        {
-            set { _clientAccountId = value; }
-        }
+        { get { return _clientAccountId; } set { _clientAccountId = value; } }
 
         [DataMember]
         public int AlertId
-        {
-            set { _alertId = value; }
-        }
+        { get { return _alertId; } set { _alertId = value; } }
 
         [DataMember]
         public int MarketId
-        {
-            set { _marketId = value; }
-        }
+        { get { return _marketId; } set { _marketId = value; } }
 
         [DataMember]
         public AlertCriterion Criterion
-        {
-            set { _criterion = value; }
-        }
+        { get { return _criterion; } set { _criterion = value; } }
 
         [DataMember]
         public AlertDirection Direction
-        {
-            set { _direction = value; }
-        }
+        { get { return _direction; } set { _direction = value; } }
 
         [DataMember]
         public decimal FillRate
-        {
-            set { _fillRate = value; }
-        }
+        { get { return _fillRate; } set { _fillRate = value; } }
 
         [DataMember]
         public string EmailAddress
-        {
-            set { _emailAddress = value; }
-        }
+        { get { return _emailAddress; } set { _emailAddress = value; } }
 
         [DataMember]
         public AlertExpiry Expiry
-        {
-            set { _expiry = value; }
-        }
+        { get { return _expiry; } set { _expiry = value; } }
 
         [DataMember]
         public DateTime? ExpiryDate
-        {
-            set { _expiryDate = value; }
-        }
+        { get { return _expiryDate; } set { _expiryDate = value; } }
 
         [DataMember]
         public string Comment
-        {
-            set { _comment = value; }
-        }
+        { get { return _comment; } set { _comment = value; } }
 
         [DataMember]
         public AlertNotification NotificationMethod
-        {
-            set { _notificationMethod = value; }
-        }
+        { get { return _notificationMethod; } set { _notificationMethod = value; } }
     }
 }

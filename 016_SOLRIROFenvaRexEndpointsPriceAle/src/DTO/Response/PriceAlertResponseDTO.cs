@@ -10,8 +10,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Response
 
         [DataMember]
         public List<AlertDTO> PriceAlerts
-        {
-            set { _priceAlerts = value; }
-        }
+        { get { return _priceAlerts; } set { _priceAlerts = value; } }
     }
 }

@@ -8,8 +8,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Response
 
         [DataMember]
         public int AlertId
-        {
-            set { _alertId = value; }
-        }
+        { get { return _alertId; } set { _alertId = value; } }
     }
 }

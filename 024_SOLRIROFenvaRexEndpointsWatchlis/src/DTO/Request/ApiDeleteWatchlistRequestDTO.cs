@@ -9,8 +9,8 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
         private int _watchlistId;
 
         [DataMember]
-        public int ClientAccountId { set => _clientAccountId = value; }
+        public int ClientAccountId { get => _clientAccountId; set => _clientAccountId = value; }
         [DataMember]
-        public int WatchlistId { set => _watchlistId = value; }
+        public int WatchlistId { get => _watchlistId; set => _watchlistId = value; }
     }
 }

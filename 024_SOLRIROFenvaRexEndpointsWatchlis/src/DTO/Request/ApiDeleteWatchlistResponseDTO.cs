@@ -8,6 +8,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
         private bool _deleted;
 
         [DataMember]
-        public bool Deleted { set => _deleted = value; }
+        public bool Deleted { get => _deleted; set => _deleted = value; }
     }
 }

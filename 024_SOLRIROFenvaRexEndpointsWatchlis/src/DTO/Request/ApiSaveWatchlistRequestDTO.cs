@@ -10,8 +10,8 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
         private ApiClientAccountWatchlistDTO _watchlist;
 
         [DataMember]
-        public int ClientAccountId { set => _clientAccountId = value; }
+        public int ClientAccountId { get => _clientAccountId; set => _clientAccountId = value; }
         [DataMember]
-        public ApiClientAccountWatchlistDTO Watchlist { set => _watchlist = value; }
+        public ApiClientAccountWatchlistDTO Watchlist { get => _watchlist; set => _watchlist = value; }
     }
 }

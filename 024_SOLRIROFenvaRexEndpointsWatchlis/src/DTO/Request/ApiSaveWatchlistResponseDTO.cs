@@ -8,6 +8,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
         private int _watchlistId;
 
         [DataMember]
-        public int WatchlistId { set => _watchlistId = value; }
+        public int WatchlistId { get => _watchlistId; set => _watchlistId = value; }
     }
 }

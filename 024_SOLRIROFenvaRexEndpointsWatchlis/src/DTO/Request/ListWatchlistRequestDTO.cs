@@ -12,12 +12,12 @@ namespace SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request
         bool _includeItems = false;
 
         [DataMember]
-        public int ClientAccountId { set => _clientAccountId = value; }
+        public int ClientAccountId { get => _clientAccountId; set => _clientAccountId = value; }
         [DataMember]
-        public List<int> WatchListIds { set => _watchLists = value; }
+        public List<int> WatchListIds { get => _watchLists; set => _watchLists = value; }
         [DataMember]
-        public bool IncludeMarketInformation { set => _includeMarketInformation = value; }
+        public bool IncludeMarketInformation { get => _includeMarketInformation; set => _includeMarketInformation = value; }
         [DataMember]
-        public bool IncludeItems { set => _includeItems = value; }
+        public bool IncludeItems { get => _includeItems; set => _includeItems = value; }
     }
 }

@@ -5,29 +5,29 @@ using SOLRIRO.FenvaRex.Endpoints.DMA.Enums;
 namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO {
     [DataContract]
     public class ExecutionReport {
-        [DataMember] public int TradingAccountId { set; private get; }
-        [DataMember] public string ClientOrderId { set; private get; }
-        [DataMember] public string OrderId { set; private get; }
-        [DataMember] public OrderStatus OrderStatus { set; private get; }
-        [DataMember] public ExecType ExecType { set; private get; }
-        [DataMember] public int OrderRejectReason { set; private get; }
-        [DataMember] public int MarketId { set; private get; }
-        [DataMember] public string Symbol { set; private get; }
-        [DataMember (Name = "buySell")] public Direction Direction { set; private get; }
-        [DataMember] public OrderType OrderType { set; private get; }
-        [DataMember (Name = "orderQty")] public decimal OrderQuantity { set; private get; }
-        [DataMember] public decimal? Price { set; private get; }
-        [DataMember] public decimal? StopPrice { set; private get; }
-        [DataMember] public TimeInForce TimeInForce { set; private get; }
-        [DataMember] public DateTime? ExpireDateTime { set; private get; }
-        [DataMember] public long? ExpireTimeMs { set; private get; }
-        [DataMember (Name = "lastQty")] public decimal LastQuantity { set; private get; }
-        [DataMember] public decimal LastPrice { set; private get; }
-        [DataMember] public decimal AveragePrice { set; private get; }
-        [DataMember (Name = "cumulativeQty")] public decimal CumulativeQuantity { set; private get; }
-        [DataMember (Name = "leavesQty")] public decimal LeavesQuantity { set; private get; }
-        [DataMember] public string Text { set; private get; }
-        [DataMember] public int? PositionMethodId { set; private get; }
-        [DataMember] public DateTime TransactionDateTime { set; private get; }
+        [DataMember] public int TradingAccountId { get; set; }
+        [DataMember] public string ClientOrderId { get; set; }
+        [DataMember] public string OrderId { get; set; }
+        [DataMember] public OrderStatus OrderStatus { get; set; }
+        [DataMember] public ExecType ExecType { get; set; }
+        [DataMember] public int OrderRejectReason { get; set; }
+        [DataMember] public int MarketId { get; set; }
+        [DataMember] public string Symbol { get; set; }
+        [DataMember (Name = "buySell")] public Direction Direction { get; set; }
+        [DataMember] public OrderType OrderType { get; set; }
+        [DataMember (Name = "orderQty")] public decimal OrderQuantity { get; set; }
+        [DataMember] public decimal? Price { get; set; }
+        [DataMember] public decimal? StopPrice { get; set; }
+        [DataMember] public TimeInForce TimeInForce { get; set; }
+        [DataMember] public DateTime? ExpireDateTime { get; set; }
+        [DataMember] public long? ExpireTimeMs { get; set; }
+        [DataMember (Name = "lastQty")] public decimal LastQuantity { get; set; }
+        [DataMember] public decimal LastPrice { get; set; }
+        [DataMember] public decimal AveragePrice { get; set; }
+        [DataMember (Name = "cumulativeQty")] public decimal CumulativeQuantity { get; set; }
+        [DataMember (Name = "leavesQty")] public decimal LeavesQuantity { get; set; }
+        [DataMember] public string Text { get; set; }
+        [DataMember] public int? PositionMethodId { get; set; }
+        [DataMember] public DateTime TransactionDateTime { get; set; }
     }
 }

@@ -11,6 +11,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response
         public List<ApiMarketInformationDTO> MarketInformations { get; set; }
 
         [DataMember]
-        private List<ApiMarketInformationDTO> MarketInformation { set { MarketInformations = value; } }
+        private List<ApiMarketInformationDTO> MarketInformation { get { return MarketInformations; } set { MarketInformations = value; } }
     }
 }

@@ -5,15 +5,15 @@ namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Request {
     [DataContract]
     public class DMACancelOrderRequestDTO {
         [DataMember]
-        public int TradingAccountId { set; private get; }
+        public int TradingAccountId { get; set; }
 
         [DataMember]
-        public string CancelClientOrderId { set; private get; }
+        public string CancelClientOrderId { get; set; }
 
         [DataMember]
-        public string ClientOrderId { set; private get; }
+        public string ClientOrderId { get; set; }
 
         [DataMember]
-        public int? MarketId { set; private get; }
+        public int? MarketId { get; set; }
     }
 }

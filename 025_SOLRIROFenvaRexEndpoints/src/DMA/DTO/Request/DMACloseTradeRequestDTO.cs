@@ -5,31 +5,31 @@ namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Request {
     [DataContract]
     public class DMACloseTradeRequestDTO {
         [DataMember]
-        public int MarketId { set; private get; }
+        public int MarketId { get; set; }
 
         [DataMember]
-        public string Direction { set; private get; }
+        public string Direction { get; set; }
 
         [DataMember]
-        public IList<int> Close { set; private get; }
+        public IList<int> Close { get; set; }
 
         [DataMember]
-        public decimal Quantity { set; private get; }
+        public decimal Quantity { get; set; }
 
         [DataMember]
-        public decimal BidPrice { set; private get; }
+        public decimal BidPrice { get; set; }
 
         [DataMember]
-        public int? AuditId { set; private get; }
+        public int? AuditId { get; set; }
 
         [DataMember]
-        public decimal OfferPrice { set; private get; }
+        public decimal OfferPrice { get; set; }
 
         [DataMember]
-        public int TradingAccountId { set; private get; }
+        public int TradingAccountId { get; set; }
 
         [DataMember]
-        public string Reference { set; private get; }
+        public string Reference { get; set; }
 
     }
 }

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Request {
     [DataContract]
     public class DMAOrderRequestDTO {
-        [DataMember] public int OrderStrategy { set; private get; }
-        [DataMember] public DMAOrder Order { set; private get; }
+        [DataMember] public int OrderStrategy { get; set; }
+        [DataMember] public DMAOrder Order { get; set; }
     }
 }

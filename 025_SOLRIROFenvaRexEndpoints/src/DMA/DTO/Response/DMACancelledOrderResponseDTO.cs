@@ -3,10 +3,10 @@ using System.Runtime.Serialization;
 namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Response {
     [DataContract]
     public class DMACancelledOrderResponseDTO : DMAResponseBase {
-        [DataMember] public string CancelClientOrderId { set; private get; }
-        [DataMember] public bool CancelSuccess { set; private get; }
-        [DataMember] public int CancelRejectReason { set; private get; }
-        [DataMember] public string CancelRejectReasonText { set; private get; }
-        [DataMember] public ExecutionReport CancelledExecutionReport { set; private get; }
+        [DataMember] public string CancelClientOrderId { get; set; }
+        [DataMember] public bool CancelSuccess { get; set; }
+        [DataMember] public int CancelRejectReason { get; set; }
+        [DataMember] public string CancelRejectReasonText { get; set; }
+        [DataMember] public ExecutionReport CancelledExecutionReport { get; set; }
     }
 }

@@ -4,6 +4,6 @@ using System.Collections.Generic;
 namespace SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Response {
     [DataContract]
     public class DMAOrdersResponseDTO : DMAResponseBase {
-        [DataMember] public IList<ExecutionReport> ExecutionReports { set; private get; }
+        [DataMember] public IList<ExecutionReport> ExecutionReports { get; set; }
     }
 }

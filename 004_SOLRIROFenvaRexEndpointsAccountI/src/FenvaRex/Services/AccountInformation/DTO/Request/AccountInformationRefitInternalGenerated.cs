@@ -11,15 +11,15 @@ namespace FenvaRex.Services.AccountInformation.DTO.Request
 		string screenNames;int numberOfItems;int? beforeWallItemId;
 		[DataMember]
 		[AliasAsAttribute("screenNames")]
-		public string ScreenNames { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public string ScreenNames { get; set; }
 
 		[DataMember]
 		[AliasAsAttribute("numberOfItems")]
-		public System.Int32 NumberOfItems { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 NumberOfItems { get; set; }
 
 		[DataMember]
 		[AliasAsAttribute("beforeWallItemId")]
-		public System.Int32? BeforeWallItemId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32? BeforeWallItemId { get; set; }
 	}
 }
 namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
@@ -37,32 +37,32 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		int partyId;string name;
 		[DataMember]
-		public System.Int32 PartyId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 PartyId { get; set; }
 
 		[DataMember]
-		public System.String Name { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String Name { get; set; }
 	}
 
 	public class AccountOperatorDTO
 	{
 		int accountOperatorId;bool is2FaEnabledAo;bool isNfaEnabledClient;bool isFifo;Int64 daysUntilExpiryForDemo;bool isDmaClient;
 		[DataMember]
-		public System.Int32 AccountOperatorId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 AccountOperatorId { get; set; }
 
 		[DataMember]
-		public System.Boolean Is2FaEnabledAo { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Boolean Is2FaEnabledAo { get; set; }
 
 		[DataMember]
-		public bool IsNfaEnabledClient { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public bool IsNfaEnabledClient { get; set; }
 
 		[DataMember]
-		public bool IsFifo { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public bool IsFifo { get; set; }
 
 		[DataMember]
-		public Int64 DaysUntilExpiryForDemo { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public Int64 DaysUntilExpiryForDemo { get; set; }
 
 		[DataMember]
-		public bool IsDmaClient { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public bool IsDmaClient { get; set; }
 	}
 
 	[DataContract]
@@ -70,22 +70,22 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		int communityActionId;ApiPrimaryUserDetailsDTO primaryUserDetails;int communityActionTypeId;string communityActionTypeDescription;ApiSecondaryUserDetailsDTO secondaryUserDetails;DateTime createDate;
 		[DataMember]
-		public System.Int32 CommunityActionId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 CommunityActionId { get; set; }
 
 		[DataMember]
-		public ApiPrimaryUserDetailsDTO PrimaryUserDetails { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public ApiPrimaryUserDetailsDTO PrimaryUserDetails { get; set; }
 
 		[DataMember]
-		public System.Int32 CommunityActionTypeId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 CommunityActionTypeId { get; set; }
 
 		[DataMember]
-		public System.String CommunityActionTypeDescription { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String CommunityActionTypeDescription { get; set; }
 
 		[DataMember]
-		public ApiSecondaryUserDetailsDTO SecondaryUserDetails { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public ApiSecondaryUserDetailsDTO SecondaryUserDetails { get; set; }
 
 		[DataMember]
-		public System.DateTime CreateDate { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.DateTime CreateDate { get; set; }
 	}
 
 	public class ApiFollowedDTO : ApiFollowerDTO
@@ -97,10 +97,10 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		string screenName;int clientAccountId;
 		[DataMember]
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
 		[DataMember]
-		public int ClientAccountId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public int ClientAccountId { get; set; }
 	}
 
 	[DataContract]
@@ -109,10 +109,10 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 		int marketId;IList<ApiTopHolderDTO> users;
 		[DataMember]
 		[AliasAsAttribute("MarketID")]
-		public int MarketId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public int MarketId { get; set; }
 
 		[DataMember]
-		public IList<ApiTopHolderDTO> Users { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public IList<ApiTopHolderDTO> Users { get; set; }
 	}
 
 	[DataContract]
@@ -120,16 +120,16 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		string screenName;string firstName;string lastName;string avatar;
 		[DataMember]
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
 		[DataMember]
-		public System.String FirstName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String FirstName { get; set; }
 
 		[DataMember]
-		public System.String LastName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String LastName { get; set; }
 
 		[DataMember]
-		public System.String Avatar { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String Avatar { get; set; }
 	}
 
 	public class ApiSecondaryUserDetailsDTO : ApiPrimaryUserDetailsDTO
@@ -140,15 +140,15 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	public class ApiTopHolderDTO
 	{
 		string screenName;string avatar;int? quantity;Direction direction;
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
-		public System.String Avatar { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String Avatar { get; set; }
 
-		public System.Nullable<Int32> Quantity { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Nullable<Int32> Quantity { get; set; }
 
 		[DataMember]
 		[JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
-		public Direction Direction { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public Direction Direction { get; set; }
 	}
 
 	[DataContract]
@@ -156,92 +156,92 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		int tradeActionId;int orderId;string direction;decimal quantity;decimal price;string tradeType;int marketId;string marketName;string marketType;DateTime lastChangedDateTimeUtc;int clientId;string avatar;string facebookId;string screenName;string firstName;string lastName;Decimal? roi;
 		[DataMember]
-		public System.Int32 TradeActionId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 TradeActionId { get; set; }
 
 		[DataMember]
-		public System.Int32 OrderId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 OrderId { get; set; }
 
 		[DataMember]
-		public System.String Direction { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String Direction { get; set; }
 
 		[DataMember]
-		public System.Decimal Quantity { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Decimal Quantity { get; set; }
 
 		[DataMember]
-		public System.Decimal Price { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Decimal Price { get; set; }
 
 		[DataMember]
-		public System.String TradeType { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String TradeType { get; set; }
 
 		[DataMember]
-		public System.Int32 MarketId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 MarketId { get; set; }
 
 		[DataMember]
-		public System.String MarketName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String MarketName { get; set; }
 
 		[DataMember]
-		public System.String MarketType { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String MarketType { get; set; }
 
 		[DataMember]
-		public System.DateTime LastChangedDateTimeUTC { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.DateTime LastChangedDateTimeUTC { get; set; }
 
 		[DataMember]
-		public System.Int32 ClientId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 ClientId { get; set; }
 
 		[DataMember]
-		public System.String Avatar { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String Avatar { get; set; }
 
 		[DataMember]
-		public System.String FacebookId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String FacebookId { get; set; }
 
 		[DataMember]
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
 		[DataMember]
-		public System.String FirstName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String FirstName { get; set; }
 
 		[DataMember]
-		public System.String LastName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String LastName { get; set; }
 
 		[DataMember]
-		public System.Decimal? ROI { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Decimal? ROI { get; set; }
 	}
 
 	public class ApiTraderDetailsDTO
 	{
 		int clientAccountId;string screenName;int numberOfFollowers;int averageTradeLength;string avatarUrl;string lastTradedMartketUnderlyingType;string lastTradedMarketId;string lastTradedMarket;string dateLastTradePlaced;int numberOfTradersFollowed;bool isFollowing;
 		[DataMember]
-		public System.Int32 ClientAccountId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.Int32 ClientAccountId { get; set; }
 
 		[DataMember]
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
 		[DataMember]
-		public int NumberOfFollowers { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public int NumberOfFollowers { get; set; }
 
 		[DataMember]
-		public int AverageTradeLength { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public int AverageTradeLength { get; set; }
 
 		[DataMember]
-		public string AvatarUrl { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public string AvatarUrl { get; set; }
 
 		[DataMember]
-		public System.String LastTradedMartketUnderlyingType { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String LastTradedMartketUnderlyingType { get; set; }
 
 		[DataMember]
-		public System.String LastTradedMarketId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String LastTradedMarketId { get; set; }
 
 		[DataMember]
-		public System.String LastTradedMarket { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String LastTradedMarket { get; set; }
 
 		[DataMember]
-		public System.String DateLastTradePlaced { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String DateLastTradePlaced { get; set; }
 
 		[DataMember]
-		public int NumberOfTradersFollowed { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public int NumberOfTradersFollowed { get; set; }
 
 		[DataMember]
-		public bool IsFollowing { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public bool IsFollowing { get; set; }
 	}
 
 	[DataContract]
@@ -249,10 +249,10 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		string screenName;IList<ApiFollowerDTO> followedUsers;
 		[DataMember]
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
 		[DataMember]
-		public IList<ApiFollowerDTO> FollowedUsers { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public IList<ApiFollowerDTO> FollowedUsers { get; set; }
 	}
 
 	[DataContract]
@@ -260,10 +260,10 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		string screenName;IList<ApiFollowerDTO> followers;
 		[DataMember]
-		public System.String ScreenName { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public System.String ScreenName { get; set; }
 
 		[DataMember]
-		public IList<ApiFollowerDTO> Followers { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public IList<ApiFollowerDTO> Followers { get; set; }
 	}
 
 	[DataContract]
@@ -271,9 +271,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 	{
 		int tradingAccountId;string tradingAccountCode;
 		[DataMember]
-		public int TradingAccountId { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public int TradingAccountId { get; set; }
 
 		[DataMember]
-		public string TradingAccountCode { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public string TradingAccountCode { get; set; }
 	}
 }

@@ -17,18 +17,18 @@ namespace SOLRIRO.FenvaRex.Endpoints.ClientApplication.DTO
         /// </summary>
         /// <value>The minimum required version.</value>
         [DataMember]
-        public string MinimumRequiredVersion { set => _minimumRequiredVersion = value; }
+        public string MinimumRequiredVersion { get => _minimumRequiredVersion; set => _minimumRequiredVersion = value; }
         /// <summary>
         /// Sets the latest version.
         /// </summary>
         /// <value>The latest version.</value>
         [DataMember]
-        public string LatestVersion { set => _latestVersion = value; }
+        public string LatestVersion { get => _latestVersion; set => _latestVersion = value; }
         /// <summary>
         /// Sets the upgrade url.
         /// </summary>
         /// <value>The upgrade url.</value>
         [DataMember]
-        public string UpgradeUrl { set => _upgradeUrl = value; }
+        public string UpgradeUrl { get => _upgradeUrl; set => _upgradeUrl = value; }
     }
 }

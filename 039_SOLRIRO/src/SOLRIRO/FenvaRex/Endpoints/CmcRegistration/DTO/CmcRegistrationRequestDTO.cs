@@ -19,30 +19,30 @@ namespace SOLRIRO.FenvaRex.Endpoints.CmcRegistration.DTO
         private int appId;
 
         [DataMember]
-        public string SessionKey { [MethodImpl(MethodImplOptions.NoInlining)] set => sessionKey = value; }
+        public string SessionKey { get => sessionKey; set => sessionKey = value; }
 
         [DataMember]
-        public string UserName { [MethodImpl(MethodImplOptions.NoInlining)] set => userName = value; }
+        public string UserName { get => userName; set => userName = value; }
 
         [DataMember]
-        public string RegistrationKey { [MethodImpl(MethodImplOptions.NoInlining)] set => registrationKey = value; }
+        public string RegistrationKey { get => registrationKey; set => registrationKey = value; }
 
         [DataMember]
         [JsonProperty("DeviceType")]
-        public CmcDeviceType CmcDeviceType { [MethodImpl(MethodImplOptions.NoInlining)] set => deviceType = value; }
+        public CmcDeviceType CmcDeviceType { get => deviceType; set => deviceType = value; }
 
         [DataMember]
         [JsonProperty("OS")]
-        public CmcOsType CmcOs { [MethodImpl(MethodImplOptions.NoInlining)] set => os = value; }
+        public CmcOsType CmcOs { get => os; set => os = value; }
 
         [DataMember]
-        public int Language { [MethodImpl(MethodImplOptions.NoInlining)] set => language = value; }
+        public int Language { get => language; set => language = value; }
 
         [DataMember]
-        public string BrandKey { [MethodImpl(MethodImplOptions.NoInlining)] set => brandKey = value; }
+        public string BrandKey { get => brandKey; set => brandKey = value; }
 
         [DataMember]
-        public int AppId { [MethodImpl(MethodImplOptions.NoInlining)] set => appId = value; }
+        public int AppId { get => appId; set => appId = value; }
     }
 
     public enum CmcDeviceType

@@ -10,6 +10,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.CmcRegistration.DTO
         private string registrationKey;
 
         [DataMember]
-        public string RegistrationKey { [MethodImpl(MethodImplOptions.NoInlining)] set => registrationKey = value; }
+        public string RegistrationKey { get => registrationKey; set => registrationKey = value; }
     }
 }

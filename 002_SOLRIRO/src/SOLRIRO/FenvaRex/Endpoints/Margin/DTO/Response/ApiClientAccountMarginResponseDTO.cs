@@ -9,31 +9,31 @@ namespace SOLRIRO.FenvaRex.Endpoints.Margin.DTO.Response
     public class ApiClientAccountMarginResponseDTO
     {
         [DataMember(Name = "CurrencyIsoCode")]
-        public string CurrencyISO { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public string CurrencyISO { get; set; }
         [DataMember]
-        public decimal Cash { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal Cash { get; set; }
         [DataMember]
-        public decimal Margin { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal Margin { get; set; }
         [DataMember]
-        public decimal MarginIndicator { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal MarginIndicator { get; set; }
         [DataMember]
-        public decimal NetEquity { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal NetEquity { get; set; }
         [DataMember]
-        public decimal OpenTradeEquity { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal OpenTradeEquity { get; set; }
         [DataMember]
-        public decimal TradableFunds { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal TradableFunds { get; set; }
         [DataMember]
-        public decimal PendingFunds { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal PendingFunds { get; set; }
         [DataMember]
-        public decimal TradingResource { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal TradingResource { get; set; }
         [DataMember]
-        public decimal TotalMarginRequirement { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal TotalMarginRequirement { get; set; }
         [DataMember]
-        public int CurrencyId { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public int CurrencyId { get; set; }
         [DataMember]
-        public decimal PhysicalConsideration { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal PhysicalConsideration { get; set; }
         [DataMember]
-        public decimal PhysicalOpenTradeEquity { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public decimal PhysicalOpenTradeEquity { get; set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ApiClientAccountMarginResponseDTO()

@@ -1,0 +1,15 @@
+namespace SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO {
+	using System;
+	using System.Collections.Generic;
+	using System.Threading.Tasks;
+	using System.Runtime.Serialization;
+	using System.Collections;
+
+	[DataContract]
+	public class ApiClientPreferencesOverridenPriceToleranceDTO {
+		decimal? value;
+
+		[DataMember]
+		public decimal? Value { get; set; }
+	}
+}

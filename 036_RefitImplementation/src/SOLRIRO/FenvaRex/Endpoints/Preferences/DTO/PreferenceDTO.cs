@@ -1,0 +1,27 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Net.Http;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using Refit;
+using SOLRIRO.FenvaRex.Endpoints.Preferences;
+using SOLRIRO.FenvaRex.Endpoints.Preferences.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.Preferences.DTO.Response;
+
+namespace SOLRIRO.FenvaRex.Endpoints.Preferences.DTO
+{
+    public class PreferenceDTO
+    {
+        string preferenceKey;
+        string preferenceValue;
+        public string Key { get; set; }
+        public string Value { get; set; }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PreferenceDTO()
+        {
+        }
+    }
+}
