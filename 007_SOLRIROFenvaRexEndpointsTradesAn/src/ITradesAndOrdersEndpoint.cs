@@ -3,6 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Refit;
 using SOLRIRO.FenvaRex.Common.Attributes;
+using TimeoutAttribute = SOLRIRO.FenvaRex.Common.Attributes.TimeoutAttribute;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 

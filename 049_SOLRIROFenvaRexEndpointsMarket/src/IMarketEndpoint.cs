@@ -1,6 +1,8 @@
 namespace SOLRIRO.FenvaRex.Endpoints.Market;
 
 using Refit;
+using System.Threading;
+using System.Threading.Tasks;
 using global::SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using global::SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response;
 using global::SOLRIRO.FenvaRex.Endpoints.Market.DTO.Request;

@@ -15,7 +15,6 @@ namespace SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request
     using System.Runtime.Serialization;
     using System.Collections.Generic;
     using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO.Request;
-    using SOLRIRO.FenvaRex.Endpoints.Margin.DTO.Request;
 
     [DataContractAttribute()]
     public class InitialCallRequestDto

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.Serialization;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
+
+namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request
+{
+    [DataContract]
+    public class NewStopLimitOrderRequestDTO
+    {
+        [DataMember] public int OrderId { get; set; }
+        [DataMember] public int MarketId { get; set; }
+
+        [DataMember]
+        [JsonConverter(typeof(StringEnumConverter))]
+        public Direction Direction { get; set; }
+
+        [DataMember] public decimal Quantity { get; set; }
+        [DataMember] public int TradingAccountId { get; set; }
+        [DataMember] public decimal? TriggerPrice { get; set; }
+        [DataMember] public bool Guaranteed { get; set; }
+        [DataMember] public string Applicability { get; set; }
+        [DataMember] public DateTime? ExpiryDateTimeUTC { get; set; }
+        [DataMember] public bool AutoRollover { get; set; }
+        [DataMember] public ApiIfDoneDTO[] IfDone { get; set; }
+        [DataMember] public ApiStopLimitOrderDTO OcoOrder { get; set; }
+    }
+}

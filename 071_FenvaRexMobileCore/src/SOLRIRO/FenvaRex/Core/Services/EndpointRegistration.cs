@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DryIoc;
+using Refit;
+using SOLRIRO.FenvaRex.Core.Services.Interfaces;
+
+namespace SOLRIRO.FenvaRex.Core.Services;
+
+/// <summary>
+/// Registers every REST endpoint interface (an interface with Refit [Get]/[Post]… methods) so that resolving it
+/// returns the shared client of <see cref="IFenvaRexService"/>. Endpoints already registered (e.g. mocks) are kept.
+/// </summary>
+public static class EndpointRegistration
+{
+    public static IEnumerable<Type> FindEndpointTypes(Assembly assembly) =>
+        assembly.GetTypes().Where(type => type.IsInterface &&
+                                          type.GetMethods().Any(method => method.IsDefined(typeof(HttpMethodAttribute), true)));
+
+    public static void RegisterEndpoints(this IRegistrator registrator, Assembly assembly)
+    {
+        foreach (var endpointType in FindEndpointTypes(assembly))
+        {
+            registrator.RegisterDelegate(endpointType,
+                context => context.Resolve<IFenvaRexService>().GetEndpoint(endpointType),
+                Reuse.Singleton, IfAlreadyRegistered.Keep);
+        }
+    }
+}
