@@ -26,5 +26,7 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO
 
         [DataMember]
         public string TradingAccountName { get; set; }
+
+        public bool IsActive => TradingAccountStatus == TradingAccountStatus.Open;
     }
 }
