@@ -12,6 +12,7 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.FenvaRex.Core.Services;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -52,18 +53,20 @@ namespace FenvaRex.Mobile.Core
         /// </summary>
         private void AddModules()
         {
+            Container.RegisterEndpoints(typeof(App).Assembly);
         }
 
         /// <summary>
         /// Registers each concrete class under the app's interfaces it implements and under itself, unless a module
-        /// registered that service already or the class is marked [ManualIoCRegistration].
+        /// registered that service already or the class is marked [ManualIoCRegistration]. The mocks are left to their own module.
         /// [SingleInstanceIoCRegistration] gives one shared instance; every other class a new one per resolve.
         /// </summary>
         private void RegisterByConvention(Assembly assembly)
         {
             var classes = assembly.GetTypes()
                 .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && !t.IsDefined(typeof(CompilerGeneratedAttribute), false)
-                            && !t.IsDefined(typeof(ManualIoCRegistrationAttribute), false) && !typeof(Delegate).IsAssignableFrom(t))
+                            && !t.IsDefined(typeof(ManualIoCRegistrationAttribute), false) && !typeof(Delegate).IsAssignableFrom(t)
+                            && t.Namespace?.Contains(".Mocks") != true && t.Namespace?.StartsWith("Refit") != true)
                 .Select(t => (Type: t, Services: ServiceTypes(t, assembly)))
                 .Where(c => c.Services.Length > 0)
                 .ToList();

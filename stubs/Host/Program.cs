@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Windows.Input;
 using DryIoc;
 using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -22,6 +24,9 @@ public static class Program
         var app = new App();
         var presenter = new ConsolePresenter(output);
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
+        var platform = new ConsolePlatform(output);
+        app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
+        app.Container.RegisterInstance<IAnalyticsTracker>(platform);
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();

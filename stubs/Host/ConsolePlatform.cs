@@ -1,0 +1,25 @@
+// Part of the stand-in for the phone platform: device facts and the analytics sink, printed instead of sent.
+using FenvaRex.Mobile.Core.Enums.Platforms;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+
+namespace FenvaRex.Host;
+
+public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker
+{
+    private readonly TextWriter _output;
+
+    public ConsolePlatform(TextWriter output)
+    {
+        _output = output;
+    }
+
+    public Platform Platform => Platform.Android;
+
+    public bool PushNotificationsEnabled => false;
+
+    public string OsVersion => Environment.OSVersion.VersionString;
+
+    public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) =>
+        _output.WriteLine($"[analytics] {eventName} {string.Join(", ", attributes.Select(a => $"{a.Key}={a.Value}"))}");
+}
