@@ -1,4 +1,5 @@
 using System.Timers;
+using Timer = System.Timers.Timer;
 
 namespace SOLRIRO.Shared.Abstractions.Timers
 {

@@ -1,0 +1,7 @@
+namespace SOLRIRO.Shared.Abstractions.Services
+{
+    public enum FeatureFlag
+    {
+        TradingDashboardV1
+    }
+}

@@ -1,0 +1,7 @@
+namespace SOLRIRO.Shared.Abstractions.Services
+{
+    public interface IFeatureFlagsService
+    {
+        bool FeatureIsEnabled(FeatureFlag featureFlag);
+    }
+}
