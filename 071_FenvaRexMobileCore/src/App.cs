@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 using DryIoc;
 using FenvaRex.Domain.Adapter.Maps.Interfaces;
 using FenvaRex.Mobile.Core.IoC;
+using FenvaRex.Mobile.Core.Services.Navigation;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
 using Mapster;
 using MapsterMapper;
 using MvvmCross;
@@ -46,6 +48,7 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMvxMessenger, MvxMessengerHub>(Reuse.Singleton);
             Container.Register<IMvxViewModelLoader, MvxViewModelLoader>(Reuse.Singleton);
             Container.Register<IMvxNavigationService, MvxNavigationService>(Reuse.Singleton);
+            Container.Register<IExtendedMvxNavigationService, ExtendedMvxNavigationService>(Reuse.Singleton);
         }
 
         /// <summary>

@@ -1,11 +1,13 @@
-// Part of the stand-in for the phone platform: device facts and the analytics sink, printed instead of sent.
+// Part of the stand-in for the phone platform: device facts, the light theme and the analytics sink, printed instead of sent.
+using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Platforms;
+using FenvaRex.Mobile.Core.Enums.Theme;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 
 namespace FenvaRex.Host;
 
-public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker
+public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository
 {
     private readonly TextWriter _output;
 
@@ -19,6 +21,8 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker
     public bool PushNotificationsEnabled => false;
 
     public string OsVersion => Environment.OSVersion.VersionString;
+
+    public Theme CurrentTheme => Theme.Light;
 
     public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) =>
         _output.WriteLine($"[analytics] {eventName} {string.Join(", ", attributes.Select(a => $"{a.Key}={a.Value}"))}");

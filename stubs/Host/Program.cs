@@ -3,6 +3,7 @@
 using System.Reflection;
 using System.Windows.Input;
 using DryIoc;
+using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
@@ -27,6 +28,7 @@ public static class Program
         var platform = new ConsolePlatform(output);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
         app.Container.RegisterInstance<IAnalyticsTracker>(platform);
+        app.Container.RegisterInstance<IThemeRepository>(platform);
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
