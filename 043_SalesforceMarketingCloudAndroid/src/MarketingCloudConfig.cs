@@ -82,7 +82,7 @@ namespace Salesforce.MarketingCloud.Android
 		/// </summary>
 		[global::Android.Runtime.Register("-deprecated_accessToken", "()Ljava/lang/String;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public string _deprecated_accessToken() {
+		public unsafe string _deprecated_accessToken() {
 			const string __id = "-deprecated_accessToken.()Ljava/lang/String;";
 			// InvokeNonvirtualObjectMethod runs this exact Java class's method without virtual
 			// dispatch and returns a local reference to the Java string, which may be a null
@@ -101,14 +101,14 @@ namespace Salesforce.MarketingCloud.Android
 		/// </summary>
 		[global::Android.Runtime.Register("-deprecated_analyticsEnabled", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_analyticsEnabled() {
+		public unsafe bool _deprecated_analyticsEnabled() {
 			const string __id = "-deprecated_analyticsEnabled.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register("-deprecated_applicationId", "()Ljava/lang/String;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public string _deprecated_applicationId() {
+		public unsafe string _deprecated_applicationId() {
 			const string __id = "-deprecated_applicationId.()Ljava/lang/String;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Android.Runtime.JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -116,28 +116,28 @@ namespace Salesforce.MarketingCloud.Android
 
 		[global::Android.Runtime.Register("-deprecated_delayRegistrationUntilContactKeyIsSet", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_delayRegistrationUntilContactKeyIsSet() {
+		public unsafe bool _deprecated_delayRegistrationUntilContactKeyIsSet() {
 			const string __id = "-deprecated_delayRegistrationUntilContactKeyIsSet.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register("-deprecated_geofencingEnabled", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_geofencingEnabled() {
+		public unsafe bool _deprecated_geofencingEnabled() {
 			const string __id = "-deprecated_geofencingEnabled.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register("-deprecated_inboxEnabled", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_inboxEnabled() {
+		public unsafe bool _deprecated_inboxEnabled() {
 			const string __id = "-deprecated_inboxEnabled.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register("-deprecated_markMessageReadOnInboxNotificationOpen", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_markMessageReadOnInboxNotificationOpen() {
+		public unsafe bool _deprecated_markMessageReadOnInboxNotificationOpen() {
 			const string __id = "-deprecated_markMessageReadOnInboxNotificationOpen.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
@@ -148,7 +148,7 @@ namespace Salesforce.MarketingCloud.Android
 		/// </summary>
 		[global::Android.Runtime.Register("-deprecated_marketingCloudServerUrl", "()Ljava/lang/String;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public string _deprecated_marketingCloudServerUrl() {
+		public unsafe string _deprecated_marketingCloudServerUrl() {
 			const string __id = "-deprecated_marketingCloudServerUrl.()Ljava/lang/String;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Android.Runtime.JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -156,7 +156,7 @@ namespace Salesforce.MarketingCloud.Android
 
 		[global::Android.Runtime.Register("-deprecated_mid", "()Ljava/lang/String;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public string _deprecated_mid() {
+		public unsafe string _deprecated_mid() {
 			const string __id = "-deprecated_mid.()Ljava/lang/String;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Android.Runtime.JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -169,7 +169,7 @@ namespace Salesforce.MarketingCloud.Android
 		/// </summary>
 		[global::Android.Runtime.Register("-deprecated_notificationCustomizationOptions", "()Lcom/salesforce/marketingcloud/notifications/NotificationCustomizationOptions;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public global::Salesforce.MarketingCloud.Android.Notifications.NotificationCustomizationOptions _deprecated_notificationCustomizationOptions() {
+		public unsafe global::Salesforce.MarketingCloud.Android.Notifications.NotificationCustomizationOptions _deprecated_notificationCustomizationOptions() {
 			const string __id = "-deprecated_notificationCustomizationOptions.()Lcom/salesforce/marketingcloud/notifications/NotificationCustomizationOptions;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Java.Lang.Object.GetObject<global::Salesforce.MarketingCloud.Android.Notifications.NotificationCustomizationOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -177,21 +177,21 @@ namespace Salesforce.MarketingCloud.Android
 
 		[global::Android.Runtime.Register("-deprecated_piAnalyticsEnabled", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_piAnalyticsEnabled() {
+		public unsafe bool _deprecated_piAnalyticsEnabled() {
 			const string __id = "-deprecated_piAnalyticsEnabled.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register("-deprecated_proximityEnabled", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_proximityEnabled() {
+		public unsafe bool _deprecated_proximityEnabled() {
 			const string __id = "-deprecated_proximityEnabled.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}
 
 		[global::Android.Runtime.Register("-deprecated_proximityNotificationCustomizationOptions", "()Lcom/salesforce/marketingcloud/proximity/ProximityNotificationCustomizationOptions;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public global::Salesforce.MarketingCloud.Android.Proximity.ProximityNotificationCustomizationOptions _deprecated_proximityNotificationCustomizationOptions() {
+		public unsafe global::Salesforce.MarketingCloud.Android.Proximity.ProximityNotificationCustomizationOptions _deprecated_proximityNotificationCustomizationOptions() {
 			const string __id = "-deprecated_proximityNotificationCustomizationOptions.()Lcom/salesforce/marketingcloud/proximity/ProximityNotificationCustomizationOptions;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Java.Lang.Object.GetObject<global::Salesforce.MarketingCloud.Android.Proximity.ProximityNotificationCustomizationOptions> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -199,7 +199,7 @@ namespace Salesforce.MarketingCloud.Android
 
 		[global::Android.Runtime.Register("-deprecated_senderId", "()Ljava/lang/String;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public string _deprecated_senderId() {
+		public unsafe string _deprecated_senderId() {
 			const string __id = "-deprecated_senderId.()Ljava/lang/String;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Android.Runtime.JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -212,7 +212,7 @@ namespace Salesforce.MarketingCloud.Android
 		/// </summary>
 		[global::Android.Runtime.Register("-deprecated_urlHandler", "()Lcom/salesforce/marketingcloud/UrlHandler;", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public global::Salesforce.MarketingCloud.Android.IUrlHandler _deprecated_urlHandler() {
+		public unsafe global::Salesforce.MarketingCloud.Android.IUrlHandler _deprecated_urlHandler() {
 			const string __id = "-deprecated_urlHandler.()Lcom/salesforce/marketingcloud/UrlHandler;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Java.Lang.Object.GetObject<global::Salesforce.MarketingCloud.Android.IUrlHandler> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -220,7 +220,7 @@ namespace Salesforce.MarketingCloud.Android
 
 		[global::Android.Runtime.Register("-deprecated_useLegacyPiIdentifier", "()Z", "")]
 		[global::System.Obsolete (@"deprecated")]
-		public bool _deprecated_useLegacyPiIdentifier() {
+		public unsafe bool _deprecated_useLegacyPiIdentifier() {
 			const string __id = "-deprecated_useLegacyPiIdentifier.()Z";
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
 		}

@@ -417,7 +417,7 @@ namespace Salesforce.MarketingCloud.Android.MELLEVEX.Logging
 				// would hand Java the wrong references.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (native_tag);
-				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				__args [2] = new JniArgumentValue ((lazyMsg == null) ? IntPtr.Zero : ((global::Java.Lang.Object) lazyMsg).Handle);
 				// The threshold members decide virtual or non-virtual dispatch, so base.D called
 				// from a C# override reaches Java's d rather than looping back.
@@ -523,7 +523,7 @@ namespace Salesforce.MarketingCloud.Android.MELLEVEX.Logging
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (native_tag);
-				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				__args [2] = new JniArgumentValue ((lazyMsg == null) ? IntPtr.Zero : ((global::Java.Lang.Object) lazyMsg).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
@@ -617,7 +617,7 @@ namespace Salesforce.MarketingCloud.Android.MELLEVEX.Logging
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (native_tag);
-				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				__args [2] = new JniArgumentValue ((lazyMsg == null) ? IntPtr.Zero : ((global::Java.Lang.Object) lazyMsg).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {

@@ -15,7 +15,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using Android.Content;
 using Android.Runtime;
-using Android.Views;
 using Java.Interop;
 using Java.Lang;
 

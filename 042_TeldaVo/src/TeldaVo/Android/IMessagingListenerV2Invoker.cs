@@ -294,7 +294,7 @@ namespace TeldaVo.Android
 			// argument.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			// The result is held in a local and returned unchanged.
-			var __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_localyticsShouldShowInAppMessage_Lcom_localytics_androidx_InAppCampaign_, __args);
+			var __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_localyticsShouldShowInAppMessage_Lcom_localytics_androidx_InAppCampaign_, (JValue*) __args);
 			return __rm;
 		}
 
@@ -338,7 +338,7 @@ namespace TeldaVo.Android
 				id_localyticsShouldShowPlacesPushNotification_Lcom_localytics_androidx_PlacesCampaign_ = JNIEnv.GetMethodID (class_ref, "localyticsShouldShowPlacesPushNotification", "(Lcom/localytics/androidx/PlacesCampaign;)Z");
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			var __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_localyticsShouldShowPlacesPushNotification_Lcom_localytics_androidx_PlacesCampaign_, __args);
+			var __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_localyticsShouldShowPlacesPushNotification_Lcom_localytics_androidx_PlacesCampaign_, (JValue*) __args);
 			return __rm;
 		}
 
@@ -377,7 +377,7 @@ namespace TeldaVo.Android
 				id_localyticsShouldShowPushNotification_Lcom_localytics_androidx_PushCampaign_ = JNIEnv.GetMethodID (class_ref, "localyticsShouldShowPushNotification", "(Lcom/localytics/androidx/PushCampaign;)Z");
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			var __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_localyticsShouldShowPushNotification_Lcom_localytics_androidx_PushCampaign_, __args);
+			var __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_localyticsShouldShowPushNotification_Lcom_localytics_androidx_PushCampaign_, (JValue*) __args);
 			return __rm;
 		}
 
@@ -469,7 +469,7 @@ namespace TeldaVo.Android
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			// CallObjectMethod returns a new local reference; TransferLocalRef hands it to the
 			// managed wrapper, which takes over freeing it.
-			global::TeldaVo.Android.InAppConfiguration __retval = global::Java.Lang.Object.GetObject<global::TeldaVo.Android.InAppConfiguration> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_localyticsWillDisplayInAppMessage_Lcom_localytics_androidx_InAppCampaign_Lcom_localytics_androidx_InAppConfiguration_, __args), JniHandleOwnership.TransferLocalRef)!;
+			global::TeldaVo.Android.InAppConfiguration __retval = global::Java.Lang.Object.GetObject<global::TeldaVo.Android.InAppConfiguration> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_localyticsWillDisplayInAppMessage_Lcom_localytics_androidx_InAppCampaign_Lcom_localytics_androidx_InAppConfiguration_, (JValue*) __args), JniHandleOwnership.TransferLocalRef)!;
 			return __retval;
 		}
 
@@ -519,7 +519,7 @@ namespace TeldaVo.Android
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			// The returned builder's local reference is taken over by the managed wrapper through
 			// TransferLocalRef.
-			global::AndroidX.Core.App.NotificationCompat.Builder __retval = global::Java.Lang.Object.GetObject<global::AndroidX.Core.App.NotificationCompat.Builder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_localyticsWillShowPlacesPushNotification_Landroidx_core_app_NotificationCompat_Builder_Lcom_localytics_androidx_PlacesCampaign_, __args), JniHandleOwnership.TransferLocalRef)!;
+			global::AndroidX.Core.App.NotificationCompat.Builder __retval = global::Java.Lang.Object.GetObject<global::AndroidX.Core.App.NotificationCompat.Builder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_localyticsWillShowPlacesPushNotification_Landroidx_core_app_NotificationCompat_Builder_Lcom_localytics_androidx_PlacesCampaign_, (JValue*) __args), JniHandleOwnership.TransferLocalRef)!;
 			return __retval;
 		}
 
@@ -564,7 +564,7 @@ namespace TeldaVo.Android
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			// As in the places variant, the result wraps the Java return value and takes ownership
 			// of its local reference.
-			global::AndroidX.Core.App.NotificationCompat.Builder __retval = global::Java.Lang.Object.GetObject<global::AndroidX.Core.App.NotificationCompat.Builder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_localyticsWillShowPushNotification_Landroidx_core_app_NotificationCompat_Builder_Lcom_localytics_androidx_PushCampaign_, __args), JniHandleOwnership.TransferLocalRef)!;
+			global::AndroidX.Core.App.NotificationCompat.Builder __retval = global::Java.Lang.Object.GetObject<global::AndroidX.Core.App.NotificationCompat.Builder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_localyticsWillShowPushNotification_Landroidx_core_app_NotificationCompat_Builder_Lcom_localytics_androidx_PushCampaign_, (JValue*) __args), JniHandleOwnership.TransferLocalRef)!;
 			return __retval;
 		}
 

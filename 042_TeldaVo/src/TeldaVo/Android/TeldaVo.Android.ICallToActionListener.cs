@@ -15,12 +15,12 @@ namespace TeldaVo.Android;
 		/// Called when the user opts out through the call-to-action on a campaign.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidOptOut", "(ZLcom/telladex/androidx/Campaign;)V", "GetTelladexDidOptOut_ZLcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerInvoker, TeldaVo.Android")]
-		void TelladexDidOptOut (bool p0, global::TeldaVo.Android.Campaign? p1);
+		void LocalyticsDidOptOut (bool p0, global::TeldaVo.Android.Campaign? p1);
 		/// <summary>
 		/// Called when the user changes the privacy opt-out through the call-to-action on a campaign.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidPrivacyOptOut", "(ZLcom/telladex/androidx/Campaign;)V", "GetTelladexDidPrivacyOptOut_ZLcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerInvoker, TeldaVo.Android")]
-		void TelladexDidPrivacyOptOut (bool p0, global::TeldaVo.Android.Campaign? p1);
+		void LocalyticsDidPrivacyOptOut (bool p0, global::TeldaVo.Android.Campaign? p1);
 		/// <summary>
 		/// Return false if the SDK should not deeplink to a particular link. In this way, you may define your own deeplink scheme.
 		///
@@ -31,19 +31,19 @@ namespace TeldaVo.Android;
 		/// Whether the SDK should deeplink.
 		/// </returns>
 		[global::Android.Runtime.Register ("telladexShouldDeeplink", "(Ljava/lang/String;Lcom/telladex/androidx/Campaign;)Z", "GetTelladexShouldDeeplink_Ljava_lang_String_Lcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerInvoker, TeldaVo.Android")]
-		bool TelladexShouldDeeplink (string? p0, global::TeldaVo.Android.Campaign? p1);
+		bool LocalyticsShouldDeeplink (string? p0, global::TeldaVo.Android.Campaign? p1);
 		/// <summary>
 		/// Called when a campaign defines that the user can grant location permissions from the campaign's CTA.
 		///
 		/// @param inAppCampaign    in-app Campaign object.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexShouldPromptForLocationPermissions", "(Lcom/telladex/androidx/Campaign;)Z", "GetTelladexShouldPromptForLocationPermissions_Lcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerInvoker, TeldaVo.Android")]
-		bool TelladexShouldPromptForLocationPermissions (global::TeldaVo.Android.Campaign? p0);
+		bool LocalyticsShouldPromptForLocationPermissions (global::TeldaVo.Android.Campaign? p0);
 		/// <summary>
 		/// Called when a campaign defines that the user can grant notification permissions from the campaign's CTA.
 		///
 		/// @param inAppCampaign    in-app Campaign object.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexShouldPromptForNotificationPermissions", "(Lcom/telladex/androidx/Campaign;)Z", "GetTelladexShouldPromptForNotificationPermissions_Lcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerInvoker, TeldaVo.Android")]
-		bool TelladexShouldPromptForNotificationPermissions (global::TeldaVo.Android.Campaign? p0);
+		bool LocalyticsShouldPromptForNotificationPermissions (global::TeldaVo.Android.Campaign? p0);
 	}

@@ -19,5 +19,5 @@ namespace TeldaVo.Android;
 		/// true if this callback implementation will handle deeplinking to settings instead of the SDK.
 		/// </returns>
 		[global::Android.Runtime.Register ("telladexShouldDeeplinkToSettings", "(Landroid/content/Intent;Lcom/telladex/androidx/Campaign;)Z", "GetTelladexShouldDeeplinkToSettings_Landroid_content_Intent_Lcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerV2Invoker, TeldaVo.Android")]
-		bool TelladexShouldDeeplinkToSettings (global::Android.Content.Intent? p0, global::TeldaVo.Android.Campaign? p1);
+		bool LocalyticsShouldDeeplinkToSettings (global::Android.Content.Intent? p0, global::TeldaVo.Android.Campaign? p1);
 	}

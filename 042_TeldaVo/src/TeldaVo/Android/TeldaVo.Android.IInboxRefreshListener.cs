@@ -15,5 +15,5 @@ namespace TeldaVo.Android;
 		/// @param updatedCampaigns The updated inbox campaigns.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexRefreshedInboxCampaigns", "(Ljava/util/List;)V", "GetTelladexRefreshedInboxCampaigns_Ljava_util_List_Handler:TeldaVo.Android.IInboxRefreshListenerInvoker, TeldaVo.Android")]
-		void TelladexRefreshedInboxCampaigns (global::System.Collections.Generic.IList<global::TeldaVo.Android.InboxCampaign>? p0);
+		void LocalyticsRefreshedInboxCampaigns (global::System.Collections.Generic.IList<global::TeldaVo.Android.InboxCampaign>? p0);
 	}

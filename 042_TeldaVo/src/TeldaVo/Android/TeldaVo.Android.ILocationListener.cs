@@ -16,12 +16,12 @@ namespace TeldaVo.Android;
 		/// @param regionEvent The event that happened on the geofence.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidTriggerRegions", "(Ljava/util/List;Lcom/telladex/androidx/Region$Event;)V", "GetTelladexDidTriggerRegions_Ljava_util_List_Lcom_telladex_androidx_Region_Event_Handler:TeldaVo.Android.ILocationListenerInvoker, TeldaVo.Android")]
-		void TelladexDidTriggerRegions (global::System.Collections.Generic.IList<global::TeldaVo.Android.Region>? regions, global::TeldaVo.Android.Region.Event? regionEvent);
+		void LocalyticsDidTriggerRegions (global::System.Collections.Generic.IList<global::TeldaVo.Android.Region>? regions, global::TeldaVo.Android.Region.Event? regionEvent);
 		/// <summary>
 		/// This is called back after the SDK received a new location.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidUpdateLocation", "(Landroid/location/Location;)V", "GetTelladexDidUpdateLocation_Landroid_location_Location_Handler:TeldaVo.Android.ILocationListenerInvoker, TeldaVo.Android")]
-		void TelladexDidUpdateLocation (global::Android.Locations.Location location);
+		void LocalyticsDidUpdateLocation (global::Android.Locations.Location location);
 		/// <summary>
 		/// This method is called back when the geofences that are being monitored by the SDK has changed.
 		///
@@ -29,5 +29,5 @@ namespace TeldaVo.Android;
 		/// @param removedRegions The region(s) that will no longer be monitored.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidUpdateMonitoredGeofences", "(Ljava/util/List;Ljava/util/List;)V", "GetTelladexDidUpdateMonitoredGeofences_Ljava_util_List_Ljava_util_List_Handler:TeldaVo.Android.ILocationListenerInvoker, TeldaVo.Android")]
-		void TelladexDidUpdateMonitoredGeofences (global::System.Collections.Generic.IList<global::TeldaVo.Android.CircularRegion>? addedRegions, global::System.Collections.Generic.IList<global::TeldaVo.Android.CircularRegion>? removedRegions);
+		void LocalyticsDidUpdateMonitoredGeofences (global::System.Collections.Generic.IList<global::TeldaVo.Android.CircularRegion>? addedRegions, global::System.Collections.Generic.IList<global::TeldaVo.Android.CircularRegion>? removedRegions);
 	}

@@ -14,7 +14,7 @@ namespace TeldaVo.Android;
 		/// This method is called back when the in-app message is about to be dismissed.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexWillDismissInAppMessage", "()V", "GetTelladexWillDismissInAppMessageHandler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		void TelladexWillDismissInAppMessage ();
+		void LocalyticsWillDismissInAppMessage ();
 		/// <summary>
 		/// This method is called back when the message is about to be shown.
 		///
@@ -23,17 +23,17 @@ namespace TeldaVo.Android;
 		/// @return The InAppConfiguration to use, if you changed any settings.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexWillDisplayInAppMessage", "(Lcom/telladex/androidx/InAppCampaign;Lcom/telladex/androidx/InAppConfiguration;)Lcom/telladex/androidx/InAppConfiguration;", "GetTelladexWillDisplayInAppMessage_Lcom_telladex_androidx_InAppCampaign_Lcom_telladex_androidx_InAppConfiguration_Handler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		global::TeldaVo.Android.InAppConfiguration? TelladexWillDisplayInAppMessage (global::TeldaVo.Android.InAppCampaign? p0, global::TeldaVo.Android.InAppConfiguration? p1);
+		global::TeldaVo.Android.InAppConfiguration? LocalyticsWillDisplayInAppMessage (global::TeldaVo.Android.InAppCampaign? p0, global::TeldaVo.Android.InAppConfiguration? p1);
 		/// <summary>
 		/// This method is called back when the in-app message has been displayed.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidDisplayInAppMessage", "()V", "GetTelladexDidDisplayInAppMessageHandler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		void TelladexDidDisplayInAppMessage ();
+		void LocalyticsDidDisplayInAppMessage ();
 		/// <summary>
 		/// This method is called back when the in-app message has been dismissed by the user.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexDidDismissInAppMessage", "()V", "GetTelladexDidDismissInAppMessageHandler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		void TelladexDidDismissInAppMessage ();
+		void LocalyticsDidDismissInAppMessage ();
 		/// <summary>
 		/// This method is called back when an the InAppMessage is about to be shown.
 		///
@@ -41,14 +41,14 @@ namespace TeldaVo.Android;
 		/// @return whether or not the campaign should be shown.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexShouldShowInAppMessage", "(Lcom/telladex/androidx/InAppCampaign;)Z", "GetTelladexShouldShowInAppMessage_Lcom_telladex_androidx_InAppCampaign_Handler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		bool TelladexShouldShowInAppMessage (global::TeldaVo.Android.InAppCampaign? p0);
+		bool LocalyticsShouldShowInAppMessage (global::TeldaVo.Android.InAppCampaign? p0);
 		/// <summary>
 		/// This method is called back when the SDK is about to show messages during session start.
 		///
 		/// @return true if showing messages should be delayed when the application starts.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexShouldDelaySessionStartInAppMessages", "()Z", "GetTelladexShouldDelaySessionStartInAppMessagesHandler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		bool TelladexShouldDelaySessionStartInAppMessages ();
+		bool LocalyticsShouldDelaySessionStartInAppMessages ();
 		/// <summary>
 		/// This method is called when a notification is about to be displayed.
 		///
@@ -59,7 +59,7 @@ namespace TeldaVo.Android;
 		/// @return The builder to be parsed for the notification.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexWillShowPushNotification", "(Landroidx/core/app/NotificationCompat$Builder;Lcom/telladex/androidx/PushCampaign;)Landroidx/core/app/NotificationCompat$Builder;", "GetTelladexWillShowPushNotification_Landroidx_core_app_NotificationCompat_Builder_Lcom_telladex_androidx_PushCampaign_Handler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		global::AndroidX.Core.App.NotificationCompat.Builder? TelladexWillShowPushNotification (global::AndroidX.Core.App.NotificationCompat.Builder? p0, global::TeldaVo.Android.PushCampaign? p1);
+		global::AndroidX.Core.App.NotificationCompat.Builder? LocalyticsWillShowPushNotification (global::AndroidX.Core.App.NotificationCompat.Builder? p0, global::TeldaVo.Android.PushCampaign? p1);
 		/// <summary>
 		/// This method is called back when an the PushCampaign is about to be displayed.
 		///
@@ -67,7 +67,7 @@ namespace TeldaVo.Android;
 		/// @return whether or not the campaign should be shown.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexShouldShowPushNotification", "(Lcom/telladex/androidx/PushCampaign;)Z", "GetTelladexShouldShowPushNotification_Lcom_telladex_androidx_PushCampaign_Handler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		bool TelladexShouldShowPushNotification (global::TeldaVo.Android.PushCampaign? p0);
+		bool LocalyticsShouldShowPushNotification (global::TeldaVo.Android.PushCampaign? p0);
 		/// <summary>
 		/// This method is called when a places notification is about to be displayed.
 		///
@@ -78,7 +78,7 @@ namespace TeldaVo.Android;
 		/// @return The builder to be parsed for the notification.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexWillShowPlacesPushNotification", "(Landroidx/core/app/NotificationCompat$Builder;Lcom/telladex/androidx/PlacesCampaign;)Landroidx/core/app/NotificationCompat$Builder;", "GetTelladexWillShowPlacesPushNotification_Landroidx_core_app_NotificationCompat_Builder_Lcom_telladex_androidx_PlacesCampaign_Handler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		global::AndroidX.Core.App.NotificationCompat.Builder? TelladexWillShowPlacesPushNotification (global::AndroidX.Core.App.NotificationCompat.Builder? p0, global::TeldaVo.Android.PlacesCampaign? p1);
+		global::AndroidX.Core.App.NotificationCompat.Builder? LocalyticsWillShowPlacesPushNotification (global::AndroidX.Core.App.NotificationCompat.Builder? p0, global::TeldaVo.Android.PlacesCampaign? p1);
 		/// <summary>
 		/// This method is called back when a places campaign is about to be displayed.
 		///
@@ -86,5 +86,5 @@ namespace TeldaVo.Android;
 		/// @return whether or not the campaign should be shown.
 		/// </summary>
 		[global::Android.Runtime.Register ("telladexShouldShowPlacesPushNotification", "(Lcom/telladex/androidx/PlacesCampaign;)Z", "GetTelladexShouldShowPlacesPushNotification_Lcom_telladex_androidx_PlacesCampaign_Handler:TeldaVo.Android.IMessagingListenerV2Invoker, TeldaVo.Android")]
-		bool TelladexShouldShowPlacesPushNotification (global::TeldaVo.Android.PlacesCampaign? p0);
+		bool LocalyticsShouldShowPlacesPushNotification (global::TeldaVo.Android.PlacesCampaign? p0);
 	}

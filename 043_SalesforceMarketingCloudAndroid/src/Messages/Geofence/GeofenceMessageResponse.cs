@@ -14,7 +14,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Geofence
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.salesforce.marketingcloud.messages.geofence']/class[@name='GeofenceMessageResponse']"
 	[global::Android.Runtime.Register("com/salesforce/marketingcloud/messages/geofence/GeofenceMessageResponse", DoNotGenerateAcw=true)]
-	public sealed class GeofenceMessageResponse : global::Java.Lang.Object, global::Salesforce.MarketingCloud.Android.Messages.Geofence.IMessageResponse {
+	public sealed class GeofenceMessageResponse : global::Java.Lang.Object, global::Salesforce.MarketingCloud.Android.Messages.IMessageResponse {
 
 		/// <summary>
 		/// Nothing is cached, so every read makes a fresh JNI call and returns a new peer lookup.
@@ -72,7 +72,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Geofence
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.salesforce.marketingcloud.messages.geofence']/class[@name='GeofenceMessageResponse']/method[@name='-deprecated_fences' and count(parameter)=0]"
 		[Obsolete ("deprecated")]
 		[global::Android.Runtime.Register ("-deprecated_fences", "()Ljava/util/List;", "")]
-		public unsafe global::System.Collections.Generic.IList<global::Salesforce.MarketingCloud.Android.Messages.Geofence.Region>? _deprecated_fences ()
+		public unsafe global::System.Collections.Generic.IList<global::Salesforce.MarketingCloud.Android.Messages.Region>? _deprecated_fences ()
 		{
 			// The id string joins the Java method name and its JNI signature, and _members uses it
 			// as the cache key for the method lookup.
@@ -82,7 +82,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Geofence
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			// FromJniHandle takes ownership of the local reference; a null Java list gives a null
 			// result, which the nullable return type allows.
-			return global::Android.Runtime.JavaList<global::Salesforce.MarketingCloud.Android.Messages.Geofence.Region>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Android.Runtime.JavaList<global::Salesforce.MarketingCloud.Android.Messages.Region>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.salesforce.marketingcloud.messages.geofence']/class[@name='GeofenceMessageResponse']/method[@name='-deprecated_refreshCenter' and count(parameter)=0]"
@@ -109,11 +109,11 @@ namespace Salesforce.MarketingCloud.Android.Messages.Geofence
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.salesforce.marketingcloud.messages.geofence']/class[@name='GeofenceMessageResponse']/method[@name='fences' and count(parameter)=0]"
 		[global::Android.Runtime.Register ("fences", "()Ljava/util/List;", "")]
-		public unsafe global::System.Collections.Generic.IList<global::Salesforce.MarketingCloud.Android.Messages.Geofence.Region>? Fences ()
+		public unsafe global::System.Collections.Generic.IList<global::Salesforce.MarketingCloud.Android.Messages.Region>? Fences ()
 		{
 			const string __id = "fences.()Ljava/util/List;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-			return global::Android.Runtime.JavaList<global::Salesforce.MarketingCloud.Android.Messages.Geofence.Region>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Android.Runtime.JavaList<global::Salesforce.MarketingCloud.Android.Messages.Region>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.salesforce.marketingcloud.messages.geofence']/class[@name='GeofenceMessageResponse']/method[@name='refreshCenter' and count(parameter)=0]"

@@ -28,7 +28,7 @@ public partial interface IInAppMessageManager {
 		/// this registered class, SetHandle takes ownership of its local reference, and
 		/// FinishCreateInstance runs the no-argument Java constructor.
 		/// </summary>
-		public IEventListenerImplementor (object sender)
+		public unsafe IEventListenerImplementor (object sender)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When a handle is already bound, no new Java object is made and the constructor

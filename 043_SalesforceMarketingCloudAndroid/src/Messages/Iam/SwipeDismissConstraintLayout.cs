@@ -11,7 +11,6 @@ using System;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
-using Android.Views;
 using AndroidX.ConstraintLayout.Widget;
 using Java.Interop;
 using Salesforce.MarketingCloud.Android.Messages.Iam;
@@ -381,7 +380,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Iam
 			public EventHandler? OnSwipeStartedHandler;
 			public EventHandler? OnViewSettledHandler;
 
-			public ISwipeDismissListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe ISwipeDismissListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;

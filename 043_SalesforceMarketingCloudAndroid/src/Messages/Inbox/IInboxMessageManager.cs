@@ -369,7 +369,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Inbox
             /// SetHandle adopts the returned local reference as this object's handle, and
             /// FinishCreateInstance completes the pairing, in that order.
             /// </summary>
-            public IInboxRefreshListenerImplementor (object sender) :
+            public unsafe IInboxRefreshListenerImplementor (object sender) :
                 base (
                           global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
             {
@@ -571,7 +571,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Inbox
             /// Creates the Java counterpart through the no-argument constructor only when no handle
             /// exists yet, using the same start, adopt and finish steps as the refresh implementor.
             /// </summary>
-            public IInboxResponseListenerImplementor (object sender) :
+            public unsafe IInboxResponseListenerImplementor (object sender) :
                 base (
                           global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
             {

@@ -514,7 +514,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Push {
 			/// Follows the same create-once steps as the outer constructor, then records the sender
 			/// used in later events.
 			/// </summary>
-			public IPushTokenRefreshListenerImplementor (object sender) : base (
+			public unsafe IPushTokenRefreshListenerImplementor (object sender) : base (
 				IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
@@ -568,7 +568,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.Push {
 			/// <summary>
 			/// Creates the Java instance unless a handle already exists, then stores the sender.
 			/// </summary>
-			public ISilentPushListenerImplementor (object sender) : base (
+			public unsafe ISilentPushListenerImplementor (object sender) : base (
 				IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)

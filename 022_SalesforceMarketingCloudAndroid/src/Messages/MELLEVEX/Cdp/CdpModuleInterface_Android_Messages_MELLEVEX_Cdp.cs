@@ -121,7 +121,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.MELLEVEX.Cdp
 
 		protected override global::System.Type ThresholdType => _members.ManagedPeerType;
 
-		public override global::Salesforce.MarketingCloud.Android.MELLEVEX.Identity.ModuleIdentity? ModuleIdentity {
+		public override unsafe global::Salesforce.MarketingCloud.Android.MELLEVEX.Identity.ModuleIdentity? ModuleIdentity {
 			[Register ("getModuleIdentity", "()Lcom/salesforce/marketingcloud/mellevex/components/identity/ModuleIdentity;", "GetGetModuleIdentityHandler")]
 			get {
 				const string __id = "getModuleIdentity.()Lcom/salesforce/marketingcloud/mellevex/components/identity/ModuleIdentity;";
@@ -135,7 +135,7 @@ namespace Salesforce.MarketingCloud.Android.Messages.MELLEVEX.Cdp
 			}
 		}
 
-		public override global::Org.Json.JSONObject? State {
+		public override unsafe global::Org.Json.JSONObject? State {
 			[Register ("getState", "()Lorg/json/JSONObject;", "GetGetStateHandler")]
 			get {
 				const string __id = "getState.()Lorg/json/JSONObject;";

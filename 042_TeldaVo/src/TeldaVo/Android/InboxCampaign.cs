@@ -1,0 +1,37 @@
+/*
+ * Wraps the Java InboxCampaign, a Campaign handed to messaging listeners.
+ */
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace TeldaVo.Android
+{
+	[global::Android.Runtime.Register ("com/localytics/androidx/InboxCampaign", DoNotGenerateAcw=true)]
+	public sealed class InboxCampaign : global::TeldaVo.Android.Campaign
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/localytics/androidx/InboxCampaign", typeof (InboxCampaign));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal InboxCampaign (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		[Register ("describeContents", "()I", "")]
+		public override unsafe int DescribeContents ()
+		{
+			return _members.InstanceMethods.InvokeNonvirtualInt32Method ("describeContents.()I", this, null);
+		}
+	}
+}

@@ -1,0 +1,31 @@
+/*
+ * Wraps the Java ProximityMessageResponse that proximity message listeners receive.
+ */
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Salesforce.MarketingCloud.Android.Messages.Proximity
+{
+	[global::Android.Runtime.Register ("com/salesforce/marketingcloud/messages/proximity/ProximityMessageResponse", DoNotGenerateAcw=true)]
+	public sealed class ProximityMessageResponse : global::Java.Lang.Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/salesforce/marketingcloud/messages/proximity/ProximityMessageResponse", typeof (ProximityMessageResponse));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal ProximityMessageResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+// Stands in for Mono.Android (not the real one; written from its callers in parts 022, 042, 043, 044).
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.App
+{
+	[Register("android/app/Activity", DoNotGenerateAcw = true)]
+	public class Activity : global::Android.Content.Context
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers("android/app/Activity", typeof(Activity));
+
+		protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+
+		public override JniPeerMembers JniPeerMembers => _members;
+	}
+}

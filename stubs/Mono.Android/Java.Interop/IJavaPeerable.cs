@@ -1,0 +1,11 @@
+// Stands in for Mono.Android (not the real one; written from its callers in parts 022, 042, 043, 044).
+using System;
+
+namespace Java.Interop
+{
+	public interface IJavaPeerable : IDisposable
+	{
+		JniObjectReference PeerReference { get; }
+		JniPeerMembers JniPeerMembers { get; }
+	}
+}

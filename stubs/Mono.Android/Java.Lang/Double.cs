@@ -1,0 +1,19 @@
+// Stands in for Mono.Android (not the real one; written from its callers in parts 022, 042, 043, 044).
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang
+{
+	[Register("java/lang/Double", DoNotGenerateAcw = true)]
+	public sealed class Double : global::Java.Lang.Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Double", typeof(Double));
+
+		internal Double(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+
+		public override JniPeerMembers JniPeerMembers => _members;
+	}
+}

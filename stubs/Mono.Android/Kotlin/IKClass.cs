@@ -1,0 +1,11 @@
+// Stands in for Mono.Android (not the real one; written from its callers in parts 022, 042, 043, 044).
+using Android.Runtime;
+using Java.Interop;
+
+namespace Kotlin.Reflect
+{
+	[Register("kotlin/reflect/KClass", DoNotGenerateAcw = true)]
+	public interface IKClass : IJavaObject, IJavaPeerable
+	{
+	}
+}
