@@ -61,17 +61,13 @@ namespace Android.Runtime
 			return default;
 		}
 
-		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) => Call<bool>(jmethod);
 		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<bool>(jmethod);
 		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<bool>(jmethod);
-		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => Call<IntPtr>(jmethod);
 		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<IntPtr>(jmethod);
 		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<IntPtr>(jmethod);
-		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => Call<bool>(jmethod);
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<bool>(jmethod);
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<bool>(jmethod);
 		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) => Call<int>(jmethod);
-		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<int>(jmethod);
 		public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) => Call<IntPtr>(jfieldID);
 
 		/// <summary>Creates the Java object of an implementor class: a fresh handle the peer's constructor takes over.</summary>

@@ -11,14 +11,10 @@ namespace Android.Runtime
 	{
 		[FieldOffset(0)] readonly bool z;
 		[FieldOffset(0)] readonly int i;
-		[FieldOffset(0)] readonly long j;
-		[FieldOffset(0)] readonly double d;
 		[FieldOffset(0)] readonly IntPtr l;
 
 		public JValue(bool value) : this() { z = value; }
 		public JValue(int value) : this() { i = value; }
-		public JValue(long value) : this() { j = value; }
-		public JValue(double value) : this() { d = value; }
 		public JValue(IntPtr value) : this() { l = value; }
 		public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
 	}

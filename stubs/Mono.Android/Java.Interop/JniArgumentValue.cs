@@ -21,7 +21,6 @@ namespace Java.Interop
 		public JniArgumentValue(float value) : this() { f = value; }
 		public JniArgumentValue(double value) : this() { d = value; }
 		public JniArgumentValue(IntPtr value) : this() { l = value; }
-		public JniArgumentValue(JniObjectReference value) : this() { l = value.Handle; }
 		public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
 	}
 }

@@ -11,6 +11,5 @@ namespace Java.Interop
 		}
 
 		public IntPtr Handle { get; }
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 }

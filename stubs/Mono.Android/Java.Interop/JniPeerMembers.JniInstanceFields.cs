@@ -33,12 +33,18 @@ namespace Java.Interop
 			public int GetInt32Value(string encodedMember, IJavaPeerable self) => Get<int>(encodedMember, self);
 			public long GetInt64Value(string encodedMember, IJavaPeerable self) => Get<long>(encodedMember, self);
 			public double GetDoubleValue(string encodedMember, IJavaPeerable self) => Get<double>(encodedMember, self);
-			public JniObjectReference GetObjectValue(string encodedMember, IJavaPeerable self) => Get<JniObjectReference>(encodedMember, self);
+			/// <summary>A new reference to the object the field holds (the peer's own, for a peer).</summary>
+			public JniObjectReference GetObjectValue(string encodedMember, IJavaPeerable self)
+			{
+				var value = Get<object>(encodedMember, self);
+				return value is IJavaPeerable peer ? peer.PeerReference : new JniObjectReference(JniHandles.Add(value));
+			}
+
 			public void SetValue(string encodedMember, IJavaPeerable self, bool value) => Set(encodedMember, self, value);
 			public void SetValue(string encodedMember, IJavaPeerable self, int value) => Set(encodedMember, self, value);
 			public void SetValue(string encodedMember, IJavaPeerable self, long value) => Set(encodedMember, self, value);
 			public void SetValue(string encodedMember, IJavaPeerable self, double value) => Set(encodedMember, self, value);
-			public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value) => Set(encodedMember, self, value);
+			public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value) => Set(encodedMember, self, JniHandles.Get(value.Handle));
 		}
 	}
 }

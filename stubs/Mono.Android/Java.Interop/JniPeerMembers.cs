@@ -3,14 +3,13 @@ using System;
 
 namespace Java.Interop
 {
-	/// <summary>The Java members of one bound class, reached by "name.signature".</summary>
+	/// <summary>The Java members of one bound class or interface (isInterface: the stand-in treats both alike), reached by "name.signature".</summary>
 	public partial class JniPeerMembers
 	{
 		public JniPeerMembers(string jniPeerTypeName, Type managedPeerType, bool isInterface = false)
 		{
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
-			IsInterface = isInterface;
 			JniPeerType = new JniType(jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods(this);
 			StaticMethods = new JniStaticMethods(this);
@@ -20,7 +19,6 @@ namespace Java.Interop
 
 		public string JniPeerTypeName { get; }
 		public Type ManagedPeerType { get; }
-		public bool IsInterface { get; }
 		public JniType JniPeerType { get; }
 		public JniInstanceMethods InstanceMethods { get; }
 		public JniStaticMethods StaticMethods { get; }

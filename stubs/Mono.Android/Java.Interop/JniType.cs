@@ -8,11 +8,9 @@ namespace Java.Interop
 	{
 		public JniType(string name)
 		{
-			Name = name;
 			PeerReference = new JniObjectReference(JniHandles.Add(name));
 		}
 
-		public string Name { get; }
 		public JniObjectReference PeerReference { get; }
 	}
 }
