@@ -17,14 +17,6 @@ namespace Salesforce.MarketingCloud.Android
 			get { return _members; }
 		}
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		internal InitializationStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
@@ -36,14 +28,6 @@ namespace Salesforce.MarketingCloud.Android
 
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 				get { return _members; }
-			}
-
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
 			}
 
 			internal A (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)

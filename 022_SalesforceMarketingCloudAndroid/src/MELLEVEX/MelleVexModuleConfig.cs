@@ -18,14 +18,6 @@ namespace Salesforce.MarketingCloud.Android.MELLEVEX
 			get { return _members; }
 		}
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		internal MelleVexModuleConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
@@ -37,14 +29,6 @@ namespace Salesforce.MarketingCloud.Android.MELLEVEX
 
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 				get { return _members; }
-			}
-
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
 			}
 
 			internal Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)

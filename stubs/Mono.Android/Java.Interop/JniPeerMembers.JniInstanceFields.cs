@@ -9,13 +9,7 @@ namespace Java.Interop
 		/// <summary>Java instance fields are plain storage: a value set on an object is read back from it.</summary>
 		public sealed class JniInstanceFields
 		{
-			readonly JniPeerMembers _members;
 			readonly Dictionary<(IntPtr, string), object> _values = new Dictionary<(IntPtr, string), object>();
-
-			internal JniInstanceFields(JniPeerMembers members)
-			{
-				_members = members;
-			}
 
 			T Get<T>(string encodedMember, IJavaPeerable self)
 			{

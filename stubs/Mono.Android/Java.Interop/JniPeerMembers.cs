@@ -13,7 +13,7 @@ namespace Java.Interop
 			JniPeerType = new JniType(jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods(this);
 			StaticMethods = new JniStaticMethods(this);
-			InstanceFields = new JniInstanceFields(this);
+			InstanceFields = new JniInstanceFields();
 			StaticFields = new JniStaticFields(this);
 		}
 

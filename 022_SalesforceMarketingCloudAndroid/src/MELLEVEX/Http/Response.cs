@@ -16,14 +16,6 @@ namespace Salesforce.MarketingCloud.Android.MELLEVEX.Http
 			get { return _members; }
 		}
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		internal Response (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
