@@ -1,4 +1,5 @@
 using System;
+using Humanizer;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Base;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers;
@@ -15,7 +16,7 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners
         public OrdersV2Listener(Action<OrderV2DTO> updatedReceivedAction, IMapperBase<OrderV2DTO> orderV2Mapper = null, IUpdatesProcessor updatesProcessor = null) 
             : base(updatedReceivedAction, orderV2Mapper ?? new OrderV2Mapper(), updatesProcessor)
         {
-            ChannelKeyPositionInUpdateInfo = GetPosition(nameof(OrderV2DTO.order_id).ToLower());
+            ChannelKeyPositionInUpdateInfo = GetPosition(nameof(OrderV2DTO.OrderId).Underscore());
         }
 
         protected override int? ChannelKeyPositionInUpdateInfo { get; }

@@ -1,4 +1,5 @@
 using System;
+using Humanizer;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Base;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers;
@@ -15,7 +16,7 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners
         public PositionsV2Listener(Action<PositionV2DTO> updatedReceivedAction, IMapperBase<PositionV2DTO> positionV2Mapper = null, IUpdatesProcessor updatesProcessor = null) 
             : base(updatedReceivedAction, positionV2Mapper ?? new PositionV2Mapper(), updatesProcessor)
         {
-            ChannelKeyPositionInUpdateInfo = GetPosition(nameof(PositionV2DTO.position_id).ToLower());
+            ChannelKeyPositionInUpdateInfo = GetPosition(nameof(PositionV2DTO.PositionId).Underscore());
         }
 
         protected override int? ChannelKeyPositionInUpdateInfo { get; }

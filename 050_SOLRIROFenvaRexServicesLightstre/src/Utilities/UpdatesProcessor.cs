@@ -11,7 +11,7 @@ public class UpdatesProcessor : IUpdatesProcessor
         
     public UpdatesProcessor()
     {
-        _updateProcessingTimer = new Timer
+        _updateProcessingTimer = new System.Timers.Timer
         {
             AutoReset = true,
             Interval = DefaultUpdatesProcessingIntervalInMilliseconds
@@ -39,5 +39,5 @@ public class UpdatesProcessor : IUpdatesProcessor
         }
     }
 
-    private readonly Timer _updateProcessingTimer;
+    private readonly System.Timers.Timer _updateProcessingTimer;
 }

@@ -15,28 +15,28 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers.Maps
         public override Dictionary<string, Action<OrderV2DTO, object>> Map => new Dictionary<string, Action<OrderV2DTO, object>>()
         {
             {MarketIdFieldName,(p, v)=>{
-                    p.MarketId = ToInt32(v: v);
+                    p.MarketId = ToInt32(v);
                 }},
             {MarketNameFieldName,(p, v)=>{
-                p.MarketName = ToString(v: v);
+                p.MarketName = ToString(v);
                 }},
             {OrderDirectionIdFieldName,(p, v)=>{
-                p.OrderDirectionId = ToEnum<OrderDirectionType>(space: v.ToString());
+                p.OrderDirectionId = ToEnum<OrderDirectionType>(v.ToString());
                 }},
             {OrderTypeIdFieldName,(p, v)=>{
-                p.OrderTypeId = ToEnum<OrderV2Type>(space: v.ToString());
+                p.OrderTypeId = ToEnum<OrderV2Type>(v.ToString());
                 }},
             {QuantityFieldName,(p, v)=>{
-                p.Quantity = ToNullableDecimal(v: v);
+                p.Quantity = ToNullableDecimal(v);
                 }},
             {LevelFieldName,(p, v)=>{
-                p.TriggerPrice = ToNullableDecimal(v: v);
+                p.TriggerPrice = ToNullableDecimal(v);
                 }},
             {OrderExpiryIdFieldName,(p, v)=>{
-                p.OrderExpiryId = ToNullableEnum<OrderExpiryType>(space: v?.ToString());
+                p.OrderExpiryId = ToNullableEnum<OrderExpiryType>(v?.ToString());
                 }},
                         {ExecutionPolicyIdFieldName,(p, v)=>{
-                p.ExecutionPolicyType = ToEnum<ExecutionPolicyType>(space: v?.ToString());
+                p.ExecutionPolicyType = ToEnum<ExecutionPolicyType>(v?.ToString());
                 }},
             {ExpiryDateTimeUtcFieldName,(p, v)=>{
                 if (v is string dateString &&
@@ -47,55 +47,55 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers.Maps
                 }
             } },
             { "order_id",(p, v)=>{
-                p.OrderId = ToInt64(v: v);
+                p.OrderId = ToInt64(v);
                 }},            
             {StatusIdFieldName,(p, v)=>{
-                p.StatusId = ToEnum<OrderStatus>(space: v.ToString());
+                p.StatusId = ToEnum<OrderStatus>(v.ToString());
                 }},
             {CurrencyIdFieldName,(p, v)=>{
-                p.CurrencyId = ToInt32(v: v);
+                p.CurrencyId = ToInt32(v);
                 }},
             {OriginalQuantityFieldName,(p, v)=>{
-                p.OriginalQuantity = ToNullableDecimal(v: v);
+                p.OriginalQuantity = ToNullableDecimal(v);
                 }},            
             {RequestIdFieldName,(p, v)=>{
-                p.RequestId = ToNullableGuid(v: v);
+                p.RequestId = ToNullableGuid(v);
                 }},
             {ClientAccountIdFieldName,(p, v)=>{
-                p.ClientAccountId = ToInt32(v: v);
+                p.ClientAccountId = ToInt32(v);
                 }},
             {TaxFieldName,(p, v)=>{
-                p.Tax = ToNullableDecimal(v: v);
+                p.Tax = ToNullableDecimal(v);
                 }},
             {CommissionFieldName,(p, v)=>{
-                p.Commission = ToNullableDecimal(v: v);
+                p.Commission = ToNullableDecimal(v);
                 }},
             {ReasonTextFieldName,(p, v)=>{
-                p.ReasonText = ToString(v: v);
+                p.ReasonText = ToString(v);
                 }},
             {OrderReasonIdFieldName,(p, v)=>{
-                p.OrderReasonId = ToInt32(v: v);
+                p.OrderReasonId = ToInt32(v);
                 }},
             {FxConversionChargeFieldName,(p, v)=>{
-                p.FxConversionCharge = ToNullableDecimal(v: v);
+                p.FxConversionCharge = ToNullableDecimal(v);
                 }},
             {TransactionIdFieldName,(p, v)=>{
-                p.TransactionId = ToNullableGuid(v: v);
+                p.TransactionId = ToNullableGuid(v);
                 }},
             {FillLevelName,(p, v)=>{
-                p.FillLevel = ToNullableDecimal(v: v);
+                p.FillLevel = ToNullableDecimal(v);
                 }},            
             {VersionFieldName,(p, v)=>{
-                p.Version = ToInt32(v: v);
+                p.Version = ToInt32(v);
                 }},
             {RequestTypeIdName,(p, v)=>{
-                p.RequestTypeId = ToEnum<ExecutionVenueRequestType>(space: v.ToString());
+                p.RequestTypeId = ToEnum<ExecutionVenueRequestType>(v.ToString());
                 }},
             {TotalValue, (p, v) =>{
-                p.TotalValue = ToNullableDecimal(v: v);
+                p.TotalValue = ToNullableDecimal(v);
                 } },
             {OrderValue, (p, v) =>{
-                p.OrderValue = ToNullableDecimal(v: v);
+                p.OrderValue = ToNullableDecimal(v);
                 } },
             {LastChangedDateTimeUtc, (p, v) =>{
                 if (v is string dateString &&

@@ -11,34 +11,34 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers.Maps
         public override Dictionary<string, Action<PositionV2DTO, object>> Map => new Dictionary<string, Action<PositionV2DTO, object>>()
         {
             {MarketIdFieldName,(p, v)=>{
-                    p.MarketId = ToInt32(v: v);
+                    p.MarketId = ToInt32(v);
                 }},
             {MarketNameFieldName,(p, v)=>{
-                p.MarketName = ToString(v: v);
+                p.MarketName = ToString(v);
                 }},
             {DirectionIdFieldName,(p, v)=>{
-                p.DirectionId = ToEnum<OrderDirectionType>(space: v.ToString());
+                p.DirectionId = ToEnum<OrderDirectionType>(v.ToString());
                 }},
             {QuantityFieldName,(p, v)=>{
-                p.Quantity = ToNullableDecimal(v: v);
+                p.Quantity = ToNullableDecimal(v);
                 }},
             {CurrencyIdFieldName,(p, v)=>{
-                p.CurrencyId = ToInt32(v: v);
+                p.CurrencyId = ToInt32(v);
                 }},
             {OriginalPriceFieldName,(p, v)=>{
-                p.OriginalPrice = ToNullableDecimal(v: v);
+                p.OriginalPrice = ToNullableDecimal(v);
                 }},
             { "position_id",(p, v)=>{
-                p.PositionId = ToInt64(v: v);
+                p.PositionId = ToInt64(v);
                 }},
             {DateOpenedUtcFieldName,(p, v)=>{
                 p.DateOpenedUtc = ObjectToNullableUtcDateTime(v);
                 } },
             {ClientAccountIdFieldName,(p, v)=>{
-                p.ClientAccountId = ToInt32(v: v);
+                p.ClientAccountId = ToInt32(v);
                 }},
             { BookCostFieldName, (p, v) => {
-                    p.BookCost = ToNullableDecimal(v:v);
+                    p.BookCost = ToNullableDecimal(v);
                 } }
         };
 

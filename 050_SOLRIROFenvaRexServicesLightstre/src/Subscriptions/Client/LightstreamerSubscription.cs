@@ -33,6 +33,5 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Subscriptions.Client
         public string GroupName { get; }
         public string Schema { get; }
         public sealed override string DataAdapter { get => base.DataAdapter; set => base.DataAdapter = value; }
-        public string RequestedSnapshot { get; }
     }
 }

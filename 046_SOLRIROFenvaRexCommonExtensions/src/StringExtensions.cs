@@ -1,0 +1,7 @@
+namespace SOLRIRO.FenvaRex.Common.Extensions
+{
+    public static class StringExtensions
+    {
+        public static bool IsNullOrEmpty(this string value) => string.IsNullOrEmpty(value);
+    }
+}

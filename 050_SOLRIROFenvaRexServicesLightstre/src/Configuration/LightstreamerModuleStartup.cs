@@ -1,0 +1,36 @@
+using System;
+using com.lightstreamer.client;
+using DryIoc;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
+
+namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration
+{
+    /// <summary>
+    /// One streaming client for the whole app (under IStreamingClient and IStreamingClientSettings), logging its connection
+    /// events. Until sign-in replaces them, its settings name only the server: FENVAREX_STREAMING_URL, else http://127.0.0.1:5081.
+    /// The factories, listeners and mappers need no more than the app's registration by convention.
+    /// </summary>
+    public static class LightstreamerModuleStartup
+    {
+        public const string ServerUrlVariable = "FENVAREX_STREAMING_URL";
+        public const string DefaultServerUrl = "http://127.0.0.1:5081";
+
+        public static string ServerUrl
+        {
+            get
+            {
+                var value = Environment.GetEnvironmentVariable(ServerUrlVariable);
+                return string.IsNullOrWhiteSpace(value) ? DefaultServerUrl : value.Trim();
+            }
+        }
+
+        public static void AddLightstreamerModule(this IContainer container)
+        {
+            container.RegisterDelegate<IStreamingSettings>(_ => new StreamingSettings(ServerUrl, null, null, null));
+            container.Register<ILSClientWrapper, LSClientWrapper>(Reuse.Singleton);
+            container.Register<ClientListener, LsConnectionListener>(Reuse.Singleton);
+            container.RegisterMany<StreamingClient>(Reuse.Singleton);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Enums
+{
+    /// <summary>Market state carried by a price update, with the names and numbers of the market endpoints' MarketState
+    /// (price changes are mapped onto it by name).</summary>
+    public enum MktState
+    {
+        Tradable = 0,
+        TradableAndFast = 1,
+        Indicative = 2,
+        PhoneOnly = 3,
+        Close = 4,
+        Suspended = 5,
+        CloseOnly = 6,
+        LongOnly = 7,
+        ShortOnly = 8,
+        Unknown = 128
+    }
+}

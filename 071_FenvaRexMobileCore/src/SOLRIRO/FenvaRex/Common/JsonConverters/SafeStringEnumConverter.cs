@@ -1,0 +1,30 @@
+using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace SOLRIRO.FenvaRex.Common.JsonConverters;
+
+/// <summary>
+/// A string enum converter that reads an unknown or unreadable value as the given default member instead of failing.
+/// </summary>
+public class SafeStringEnumConverter : StringEnumConverter
+{
+    public SafeStringEnumConverter(object defaultValue)
+    {
+        DefaultValue = defaultValue;
+    }
+
+    public object DefaultValue { get; }
+
+    public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+    {
+        try
+        {
+            return base.ReadJson(reader, objectType, existingValue, serializer);
+        }
+        catch (JsonSerializationException)
+        {
+            return DefaultValue;
+        }
+    }
+}
