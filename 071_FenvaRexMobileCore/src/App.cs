@@ -12,6 +12,7 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -52,6 +53,7 @@ namespace FenvaRex.Mobile.Core
         /// </summary>
         private void AddModules()
         {
+            Container.AddLightstreamerModule();
         }
 
         /// <summary>
