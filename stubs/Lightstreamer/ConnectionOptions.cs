@@ -3,7 +3,8 @@ using System;
 
 namespace com.lightstreamer.client
 {
-    /// <summary>Timing of the connection, in milliseconds, sent to the server with CONNECT. A change is reported to the client listeners.</summary>
+    /// <summary>Timing of the connection, in milliseconds: ReconnectTimeout bounds each connection attempt, KeepaliveInterval goes to the
+    /// server with CONNECT; the other two are kept for the caller. A change is reported to the client listeners.</summary>
     public class ConnectionOptions
     {
         private readonly Action<string> _changed;
