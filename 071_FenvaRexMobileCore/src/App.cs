@@ -15,6 +15,7 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -57,6 +58,7 @@ namespace FenvaRex.Mobile.Core
         private void AddModules()
         {
             Container.RegisterEndpoints(typeof(App).Assembly);
+            Container.AddLightstreamerModule();
         }
 
         /// <summary>
