@@ -1,0 +1,23 @@
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Actions.Base;
+
+public abstract class GuardedDataContextAction<TDataContext, TParameter> : GuardedAction<TParameter>,
+    IGuardedDataContextAction<TDataContext, TParameter>
+{
+    protected TDataContext DataContext { get; private set; }
+
+    protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
+    {
+        base.OnAttachedOnExecutionContext(sender, e);
+
+        if (e.Key == ExecutionContextKeys.DataContext && e.Value is TDataContext dataContext)
+        {
+            OnDataContextAttached(dataContext);
+        }
+    }
+
+    protected virtual void OnDataContextAttached(TDataContext dataContext) => DataContext = dataContext;
+}

@@ -1,0 +1,36 @@
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Actions.Base;
+
+public abstract class GuardedDataContextResultAction<TDataContext, TResult> : GuardedActionBase,
+    IGuardedDataContextResultAction<TDataContext, TResult>
+{
+    protected TDataContext DataContext { get; private set; }
+
+    public Task<TResult> ExecuteGuarded(CancellationToken cancellationToken = default) =>
+        RunGuarded(Execute, Finally, cancellationToken);
+
+    protected abstract Task<TResult> Execute(CancellationToken cancellationToken = default);
+
+    protected virtual Task Finally()
+    {
+        FinishLongOperationIfStarted();
+        return Task.CompletedTask;
+    }
+
+    protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
+    {
+        base.OnAttachedOnExecutionContext(sender, e);
+
+        if (e.Key == ExecutionContextKeys.DataContext && e.Value is TDataContext dataContext)
+        {
+            OnDataContextAttached(dataContext);
+        }
+    }
+
+    protected virtual void OnDataContextAttached(TDataContext dataContext) => DataContext = dataContext;
+}

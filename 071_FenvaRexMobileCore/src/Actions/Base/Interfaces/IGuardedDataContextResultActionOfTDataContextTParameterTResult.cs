@@ -1,0 +1,5 @@
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+
+public interface IGuardedDataContextResultAction<TDataContext, in TParameter, TResult> : IGuardedResultAction<TParameter, TResult>
+{
+}

@@ -1,0 +1,9 @@
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
+using MvvmCross.Commands;
+
+namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+
+public interface IAsyncGuardedCommandBuilder : IExecutionContextHolder
+{
+    IMvxAsyncCommand BuildCommand();
+}

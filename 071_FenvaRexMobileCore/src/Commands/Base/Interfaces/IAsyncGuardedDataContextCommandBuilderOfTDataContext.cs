@@ -1,0 +1,5 @@
+namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+
+public interface IAsyncGuardedDataContextCommandBuilder<TDataContext> : IAsyncGuardedCommandBuilder
+{
+}

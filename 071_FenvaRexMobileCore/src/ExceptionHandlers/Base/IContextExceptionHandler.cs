@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.ExceptionHandlers.Base;
+
+public interface IContextExceptionHandler : IExceptionHandler
+{
+    void SetContext(object context);
+}

@@ -1,0 +1,40 @@
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
+
+/// <summary>Where in the app an action or command was invoked from (attached to its execution context).</summary>
+public enum InvocationOrigin
+{
+    Unknown,
+    User_Initiated,
+    UI,
+    ClickEvent,
+    Command,
+    ViewModel,
+    PresentationObject,
+    ListControl,
+    NavigationOption,
+    Configuration,
+    Viewer,
+    POSTSHOW,
+    ManagementConsole,
+    Inbox,
+    UnreadInboxCampaignsPO,
+    Markets,
+    Marketscreen,
+    MarketOverview,
+    Watchlist,
+    EmptyWatchlist,
+    EditWatchlistActionSheet,
+    PortfolioPositionsPage,
+    PortfolioPositionsPageMinimumEnabled,
+    PriceAlerts,
+    PriceAlertsRecentView,
+    PriceAlertsOnSwipeMenuDeletion,
+    PriceAlertsOnFullSwipeDeletion,
+    TradeTicket,
+    TradeTicketPO,
+    TradeTicketSubmitBuy,
+    TradeTicketSubmitSell,
+    TradeConfirmation,
+    TradeAgainstQuote,
+    BuySellConfirmation
+}

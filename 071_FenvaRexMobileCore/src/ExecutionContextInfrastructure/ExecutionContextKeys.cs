@@ -1,0 +1,12 @@
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
+
+/// <summary>Keys of the values the framework attaches to an execution context.</summary>
+public static class ExecutionContextKeys
+{
+    public const string ActionSource = "ActionSource";
+    public const string InvocationOrigin = "InvocationOrigin";
+    public const string BusyHandlerType = "BusyHandlerType";
+    public const string DataContext = "DataContext";
+    public const string PayloadProvider = "PayloadProvider";
+    public const string CanExecute = "CanExecute";
+}

@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
+
+public interface IExecutionContextHolder
+{
+    IExecutionContext ExecutionContext { get; }
+}
