@@ -1,0 +1,11 @@
+using System;
+
+namespace FenvaRex.Mobile.Core.Common
+{
+    public class CiInteraction : ICiInteraction
+    {
+        public event EventHandler Requested;
+
+        public void Raise() => Requested?.Invoke(this, EventArgs.Empty);
+    }
+}
