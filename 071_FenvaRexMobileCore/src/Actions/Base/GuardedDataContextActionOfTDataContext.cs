@@ -6,7 +6,7 @@ namespace FenvaRex.Mobile.Core.Actions.Base;
 
 public abstract class GuardedDataContextAction<TDataContext> : GuardedAction, IGuardedDataContextAction<TDataContext>
 {
-    protected TDataContext DataContext { get; private set; }
+    public TDataContext DataContext { get; private set; }
 
     protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
     {

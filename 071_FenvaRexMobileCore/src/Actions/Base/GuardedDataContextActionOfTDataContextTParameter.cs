@@ -7,7 +7,7 @@ namespace FenvaRex.Mobile.Core.Actions.Base;
 public abstract class GuardedDataContextAction<TDataContext, TParameter> : GuardedAction<TParameter>,
     IGuardedDataContextAction<TDataContext, TParameter>
 {
-    protected TDataContext DataContext { get; private set; }
+    public TDataContext DataContext { get; private set; }
 
     protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
     {

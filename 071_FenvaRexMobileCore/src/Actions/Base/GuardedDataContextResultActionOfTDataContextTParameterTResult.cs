@@ -7,7 +7,7 @@ namespace FenvaRex.Mobile.Core.Actions.Base;
 public abstract class GuardedDataContextResultAction<TDataContext, TParameter, TResult> : GuardedResultAction<TParameter, TResult>,
     IGuardedDataContextResultAction<TDataContext, TParameter, TResult>
 {
-    protected TDataContext DataContext { get; private set; }
+    public TDataContext DataContext { get; private set; }
 
     protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
     {

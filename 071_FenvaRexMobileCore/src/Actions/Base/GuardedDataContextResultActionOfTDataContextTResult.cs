@@ -9,7 +9,7 @@ namespace FenvaRex.Mobile.Core.Actions.Base;
 public abstract class GuardedDataContextResultAction<TDataContext, TResult> : GuardedActionBase,
     IGuardedDataContextResultAction<TDataContext, TResult>
 {
-    protected TDataContext DataContext { get; private set; }
+    public TDataContext DataContext { get; private set; }
 
     public Task<TResult> ExecuteGuarded(CancellationToken cancellationToken = default) =>
         RunGuarded(Execute, Finally, cancellationToken);

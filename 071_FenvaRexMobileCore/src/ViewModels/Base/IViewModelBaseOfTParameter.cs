@@ -1,0 +1,9 @@
+using MvvmCross.ViewModels;
+
+namespace FenvaRex.Mobile.Core.ViewModels.Base
+{
+    public interface IViewModelBase<TParameter> : IViewModelBase, IMvxViewModel<TParameter>
+    {
+        TParameter NavigationParameter { get; }
+    }
+}

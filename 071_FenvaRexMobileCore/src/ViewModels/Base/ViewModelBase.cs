@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Mobile.Core.Attributes;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
+using FenvaRex.Mobile.Core.Messenger.Observers.Base;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
+using NLog;
+
+namespace FenvaRex.Mobile.Core.ViewModels.Base
+{
+    /// <summary>
+    /// Base of the app's view models. View events map to: appearing -> <see cref="WillStart"/>; appeared -> <see cref="ViewStart"/>
+    /// (starts the message observers of <see cref="GetObservers"/>) and <see cref="ViewResume"/> (<see cref="OnAttachEvents"/>);
+    /// disappearing -> <see cref="ViewPause"/> (<see cref="OnDetachEvents"/>); disappeared -> <see cref="ViewEnd"/> (stops the observers
+    /// that stop on disappearing); destroy stops the observers that stop on destroy.
+    /// </summary>
+    public abstract class ViewModelBase : MvxViewModel, IViewModelBase
+    {
+        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+
+        private readonly List<IMessageObserver> _observers = new();
+        private ILocalizationProvider _localizationProvider;
+        private IMvxMessenger _messenger;
+        private IExtendedMvxNavigationService _navigationService;
+        private ITaskFactory _taskFactory;
+        private IMvxAsyncCommand _closeCommand;
+        private IMvxAsyncCommand _closeToRootCommand;
+        private bool _observersCreated;
+        private string _title;
+        private bool _isBusy;
+
+        public ILocalizationProvider LocalizationProvider => _localizationProvider ??= Mvx.IoCProvider.Resolve<ILocalizationProvider>();
+
+        protected IMvxMessenger Messenger => _messenger ??= Mvx.IoCProvider.Resolve<IMvxMessenger>();
+
+        protected IExtendedMvxNavigationService NavigationService =>
+            _navigationService ??= Mvx.IoCProvider.Resolve<IExtendedMvxNavigationService>();
+
+        protected ITaskFactory TaskFactory => _taskFactory ??= Mvx.IoCProvider.Resolve<ITaskFactory>();
+
+        /// <summary>The localized text of the class's <see cref="TitleAttribute"/> unless set.</summary>
+        public string Title
+        {
+            get => _title ??= GetType().GetCustomAttribute<TitleAttribute>() is { } title ? LocalizationProvider[title.TitleKey] : null;
+            set => SetProperty(ref _title, value);
+        }
+
+        public virtual bool IsBusy
+        {
+            get => _isBusy;
+            set => SetProperty(ref _isBusy, value);
+        }
+
+        public IMvxAsyncCommand CloseCommand => _closeCommand ??= new MvxAsyncCommand(() => NavigationService.Close(this));
+
+        public IMvxAsyncCommand CloseToRootCommand =>
+            _closeToRootCommand ??= new MvxAsyncCommand(() => NavigationService.ChangePresentation(new MvxPopToRootPresentationHint()));
+
+        /// <summary>Whether <see cref="OnAttachEvents"/> ran without a later <see cref="OnDetachEvents"/>.</summary>
+        protected bool EventsAttached { get; private set; }
+
+        /// <summary>False between <see cref="OnConnectionLost"/> and <see cref="OnConnectionRestored"/>.</summary>
+        protected bool IsConnected { get; private set; } = true;
+
+        public override async Task Initialize()
+        {
+            await base.Initialize();
+            await InitializeViewModel();
+
+            _ = Task.Run(async () =>
+            {
+                try
+                {
+                    await InitializeViewModelInBackground();
+                }
+                catch (Exception exception)
+                {
+                    Logger.Error(exception, $"Background initialization of {GetType().Name} failed");
+                }
+            });
+        }
+
+        protected virtual Task InitializeViewModel() => Task.CompletedTask;
+
+        protected virtual Task InitializeViewModelInBackground() => Task.CompletedTask;
+
+        public override void ViewAppearing()
+        {
+            base.ViewAppearing();
+            WillStart();
+        }
+
+        public override void ViewAppeared()
+        {
+            base.ViewAppeared();
+            ViewStart();
+            ViewResume();
+        }
+
+        public override void ViewDisappearing()
+        {
+            base.ViewDisappearing();
+            ViewPause();
+        }
+
+        public override void ViewDisappeared()
+        {
+            base.ViewDisappeared();
+            ViewEnd();
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            StopObservers(observer => observer.ShouldStopOnDestroy);
+            base.ViewDestroy(viewFinishing);
+        }
+
+        /// <summary>The view is about to show: the title is refreshed (the language may have changed).</summary>
+        public virtual void WillStart() => RaisePropertyChanged(nameof(Title));
+
+        public virtual void ViewStart() => StartObservers();
+
+        public virtual void ViewResume() => OnAttachEvents();
+
+        public virtual void ViewPause() => OnDetachEvents();
+
+        public virtual void ViewEnd() => StopObservers(observer => observer.ShouldStopOnDisappearing);
+
+        public virtual void OnAttachEvents() => EventsAttached = true;
+
+        public virtual void OnDetachEvents() => EventsAttached = false;
+
+        public virtual void OnConnectionLost() => IsConnected = false;
+
+        public virtual void OnConnectionRestored() => IsConnected = true;
+
+        /// <summary>The message observers of this view model, created once and started while its view is shown.</summary>
+        protected virtual IEnumerable<IMessageObserver> GetObservers()
+        {
+            yield break;
+        }
+
+        protected void StartObservers()
+        {
+            if (!_observersCreated)
+            {
+                _observersCreated = true;
+                _observers.AddRange(GetObservers().Where(observer => observer is not null));
+            }
+
+            foreach (var observer in _observers.Where(observer => !observer.IsStarted))
+            {
+                observer.Start(Messenger);
+            }
+        }
+
+        protected void StopObservers(Func<IMessageObserver, bool> predicate)
+        {
+            foreach (var observer in _observers.Where(observer => observer.IsStarted && predicate(observer)))
+            {
+                observer.Stop();
+            }
+        }
+    }
+}
