@@ -8,5 +8,6 @@ public static class ExecutionContextKeys
     public const string BusyHandlerType = "BusyHandlerType";
     public const string DataContext = "DataContext";
     public const string PayloadProvider = "PayloadProvider";
+    public const string ReturnValueProvider = "ReturnValueProvider";
     public const string CanExecute = "CanExecute";
 }

@@ -34,6 +34,11 @@ public static class ExecutionContextHolderExtensions
         where THolder : IExecutionContextHolder =>
         holder.Attach(ExecutionContextKeys.PayloadProvider, payloadProvider);
 
+    /// <summary>Attaches the receiver of a navigation's result (a method group or lambda typed Action of the result).</summary>
+    public static THolder AttachReturnValueProvider<THolder>(this THolder holder, Delegate returnValueReceiver)
+        where THolder : IExecutionContextHolder =>
+        holder.Attach(ExecutionContextKeys.ReturnValueProvider, returnValueReceiver);
+
     public static THolder AttachCanExecute<THolder>(this THolder holder, Func<bool> canExecute)
         where THolder : IExecutionContextHolder =>
         holder.Attach(ExecutionContextKeys.CanExecute, canExecute);

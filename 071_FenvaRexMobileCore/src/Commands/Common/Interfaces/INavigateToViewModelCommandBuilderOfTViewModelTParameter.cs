@@ -1,0 +1,10 @@
+using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+using MvvmCross.ViewModels;
+
+namespace FenvaRex.Mobile.Core.Commands.Common.Interfaces
+{
+    public interface INavigateToViewModelCommandBuilder<TViewModel, TParameter> : IAsyncGuardedCommandBuilder<TParameter>
+        where TViewModel : IMvxViewModel<TParameter>
+    {
+    }
+}

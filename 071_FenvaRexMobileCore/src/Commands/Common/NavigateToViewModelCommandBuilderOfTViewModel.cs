@@ -1,0 +1,24 @@
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Mobile.Core.Commands.Base;
+using FenvaRex.Mobile.Core.Commands.Common.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.NavigationServiceExtensions;
+using MvvmCross.Navigation;
+using MvvmCross.ViewModels;
+
+namespace FenvaRex.Mobile.Core.Commands.Common
+{
+    public class NavigateToViewModelCommandBuilder<TViewModel> : AsyncGuardedCommandBuilder, INavigateToViewModelCommandBuilder<TViewModel>
+        where TViewModel : IMvxViewModel
+    {
+        private readonly IMvxNavigationService _navigationService;
+
+        public NavigateToViewModelCommandBuilder(IMvxNavigationService navigationService)
+        {
+            _navigationService = navigationService;
+        }
+
+        protected override Task ExecuteCommandAction(CancellationToken cancellationToken = default) =>
+            _navigationService.Navigate<TViewModel>(InvocationOrigin, cancellationToken);
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Mobile.Core.Commands.Base;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
+using FenvaRex.Mobile.Core.Services.Navigation;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Base;
+
+namespace FenvaRex.Mobile.Core.Commands.Common
+{
+    /// <summary>Navigates to a result view model with the attached payload provider's parameter and hands the result to the
+    /// attached return value receiver.</summary>
+    public class NavigateToViewModelCommandBuilder<TViewModel, TParameter, TResult> : AsyncGuardedCommandBuilder
+        where TViewModel : IResultViewModelBase<TParameter, TResult>
+        where TParameter : IResultParameter<TResult>
+    {
+        private readonly IExtendedMvxNavigationService _navigationService;
+
+        public NavigateToViewModelCommandBuilder(IExtendedMvxNavigationService navigationService)
+        {
+            _navigationService = navigationService;
+        }
+
+        protected override async Task ExecuteCommandAction(CancellationToken cancellationToken = default)
+        {
+            if (!ExecutionContext.TryRetrieve<Func<TParameter>>(ExecutionContextKeys.PayloadProvider, out var payloadProvider))
+            {
+                throw new InvalidOperationException($"{GetType().Name} needs a payload provider attached.");
+            }
+
+            var result = await _navigationService.Navigate<TViewModel, TParameter, TResult>(payloadProvider(), InvocationOrigin, cancellationToken);
+
+            if (ExecutionContext.TryRetrieve<Delegate>(ExecutionContextKeys.ReturnValueProvider, out var receiver) &&
+                receiver is Action<TResult> returnValueReceiver)
+            {
+                returnValueReceiver(result);
+            }
+        }
+    }
+}
