@@ -1,0 +1,71 @@
+using System;
+using System.Threading.Tasks;
+using MvvmCross.Plugin.Messenger;
+using NLog;
+
+namespace FenvaRex.Mobile.Core.Messenger.Observers.Base
+{
+    /// <summary>
+    /// Subscribes to <typeparamref name="TMessage"/> while started and hands each message it should handle to <see cref="OnMessageArrived"/>.
+    /// </summary>
+    public abstract class MessageObserver<TMessage> : IMessageObserver
+        where TMessage : MvxMessage
+    {
+        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+
+        private readonly bool _subscribeOnMainThread;
+        private MvxSubscriptionToken _subscriptionToken;
+
+        protected MessageObserver(bool subscribeOnMainThread)
+        {
+            _subscribeOnMainThread = subscribeOnMainThread;
+        }
+
+        /// <summary>The messenger it was last started with.</summary>
+        protected IMvxMessenger Messenger { get; private set; }
+
+        public bool IsStarted => _subscriptionToken != null;
+
+        public virtual bool ShouldStopOnDisappearing => true;
+
+        public virtual bool ShouldStopOnDestroy => true;
+
+        public virtual void Start(IMvxMessenger messenger)
+        {
+            if (IsStarted)
+            {
+                return;
+            }
+
+            Messenger = messenger ?? throw new ArgumentNullException(nameof(messenger));
+            _subscriptionToken = _subscribeOnMainThread
+                ? messenger.SubscribeOnMainThread<TMessage>(OnMessage)
+                : messenger.Subscribe<TMessage>(OnMessage);
+        }
+
+        public virtual void Stop()
+        {
+            _subscriptionToken?.Dispose();
+            _subscriptionToken = null;
+        }
+
+        public virtual bool ShouldHandleMessage(TMessage message) => true;
+
+        protected abstract Task OnMessageArrived(TMessage messageToHandle);
+
+        private async void OnMessage(TMessage message)
+        {
+            try
+            {
+                if (IsStarted && ShouldHandleMessage(message))
+                {
+                    await OnMessageArrived(message);
+                }
+            }
+            catch (Exception exception)
+            {
+                Log.Error(exception, "{0} failed to handle {1}", GetType().Name, typeof(TMessage).Name);
+            }
+        }
+    }
+}
