@@ -1,26 +1,13 @@
-using System.Threading;
-using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Base;
 
-public abstract class GuardedDataContextResultAction<TDataContext, TResult> : GuardedActionBase,
+public abstract class GuardedDataContextResultAction<TDataContext, TResult> : GuardedResultAction<TResult>,
     IGuardedDataContextResultAction<TDataContext, TResult>
 {
     public TDataContext DataContext { get; private set; }
-
-    public Task<TResult> ExecuteGuarded(CancellationToken cancellationToken = default) =>
-        RunGuarded(Execute, Finally, cancellationToken);
-
-    protected abstract Task<TResult> Execute(CancellationToken cancellationToken = default);
-
-    protected virtual Task Finally()
-    {
-        FinishLongOperationIfStarted();
-        return Task.CompletedTask;
-    }
 
     protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
     {

@@ -1,10 +1,5 @@
-using System.Threading;
-using System.Threading.Tasks;
-using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-
 namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
-public interface IGuardedDataContextResultAction<TDataContext, TResult> : IExecutionContextHolder
+public interface IGuardedDataContextResultAction<TDataContext, TResult> : IGuardedResultAction<TResult>
 {
-    Task<TResult> ExecuteGuarded(CancellationToken cancellationToken = default);
 }
