@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Models.Common.Interfaces
+{
+    public interface ISelectableCollectionItemsHolder<T> : ICollectionItemsHolder<T>
+    {
+        T SelectedCollectionItem { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Models.Dialogs.Interfaces
+{
+    public interface ITextInputPromptParameter : IInputPromptParameter
+    {
+        string Placeholder { get; }
+    }
+}
