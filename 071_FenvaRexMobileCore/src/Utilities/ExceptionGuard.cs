@@ -73,7 +73,16 @@ public class ExceptionGuard : IExceptionGuard
             }
         }
 
-        if (!handled)
+        if (handled)
+        {
+            return;
+        }
+
+        if (exception is OperationCanceledException)
+        {
+            Logger.Debug($"{source?.GetType().Name} was cancelled");
+        }
+        else
         {
             Logger.Error(exception, $"Unhandled exception in {source?.GetType().Name}");
         }
