@@ -65,11 +65,13 @@ namespace FenvaRex.Mobile.Core
         /// Registers each concrete class under the app's interfaces it implements and under itself, unless a module
         /// registered that service already or the class is marked [ManualIoCRegistration]. The mocks are left to their own module.
         /// [SingleInstanceIoCRegistration] gives one shared instance; every other class a new one per resolve.
+        /// An open generic class is registered under the open generic interfaces that take its type parameters in order.
         /// </summary>
         private void RegisterByConvention(Assembly assembly)
         {
             var classes = assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && !t.IsDefined(typeof(CompilerGeneratedAttribute), false)
+                .Where(t => t.IsClass && !t.IsAbstract && (!t.ContainsGenericParameters || t.IsGenericTypeDefinition)
+                            && !t.IsDefined(typeof(CompilerGeneratedAttribute), false)
                             && !t.IsDefined(typeof(ManualIoCRegistrationAttribute), false) && !typeof(Delegate).IsAssignableFrom(t)
                             && t.Namespace?.Contains(".Mocks") != true && t.Namespace?.StartsWith("Refit") != true)
                 .Select(t => (Type: t, Services: ServiceTypes(t, assembly)))
@@ -90,6 +92,9 @@ namespace FenvaRex.Mobile.Core
         private static Type[] ServiceTypes(Type type, Assembly assembly)
         {
             var interfaces = type.GetInterfaces().Where(i => i.Assembly == assembly);
+            if (type.IsGenericTypeDefinition)
+                return interfaces.Where(i => i.IsGenericType && i.GetGenericArguments().SequenceEqual(type.GetGenericArguments()))
+                    .Select(i => i.GetGenericTypeDefinition()).ToArray();
             var single = type.GetCustomAttribute<SingleInstanceIoCRegistrationAttribute>();
             if (single is { WithInheritedInterfaces: false } && type.BaseType != null)
                 interfaces = interfaces.Except(type.BaseType.GetInterfaces());

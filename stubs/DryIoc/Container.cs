@@ -29,7 +29,7 @@ namespace DryIoc
 
         public void Register(Factory factory, Type serviceType, IfAlreadyRegistered? ifAlreadyRegistered)
         {
-            if (factory.ImplementationType != null && !serviceType.IsAssignableFrom(factory.ImplementationType))
+            if (factory.ImplementationType != null && !IsImplementedBy(serviceType, factory.ImplementationType))
                 throw new ArgumentException($"{factory.ImplementationType} does not implement {serviceType}.");
             lock (_sync)
             {
@@ -124,8 +124,42 @@ namespace DryIoc
             lock (_sync)
             {
                 ThrowIfDisposed();
-                return _factories.TryGetValue(serviceType, out var factories) ? factories.ToArray() : Array.Empty<Factory>();
+                if (_factories.TryGetValue(serviceType, out var factories))
+                    return factories.ToArray();
+                if (!serviceType.IsConstructedGenericType || !_factories.TryGetValue(serviceType.GetGenericTypeDefinition(), out var openFactories))
+                    return Array.Empty<Factory>();
+                var closed = openFactories.Select(open => Close(open, serviceType.GetGenericArguments())).Where(f => f != null).ToList();
+                _factories[serviceType] = closed;
+                return closed.ToArray();
             }
+        }
+
+        /// <summary>An open generic registration made for the service's type arguments, or null where they break its constraints.</summary>
+        private static Factory Close(Factory open, Type[] typeArguments)
+        {
+            try
+            {
+                return new Factory(open.ImplementationType.MakeGenericType(typeArguments), open.Reuse);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        private static bool IsImplementedBy(Type serviceType, Type implementationType)
+        {
+            if (!implementationType.IsGenericTypeDefinition)
+                return serviceType.IsAssignableFrom(implementationType);
+            var definitions = implementationType.GetInterfaces().Concat(BaseTypes(implementationType))
+                .Where(t => t.IsGenericType).Select(t => t.GetGenericTypeDefinition());
+            return serviceType.IsGenericTypeDefinition && definitions.Contains(serviceType);
+        }
+
+        private static IEnumerable<Type> BaseTypes(Type type)
+        {
+            for (var t = type; t != null; t = t.BaseType)
+                yield return t;
         }
 
         private bool CanResolve(Type type)

@@ -11,7 +11,8 @@ namespace DryIoc
 
         public Factory(Type implementationType, IReuse reuse = null)
         {
-            if (implementationType == null || !implementationType.IsClass || implementationType.IsAbstract || implementationType.ContainsGenericParameters)
+            if (implementationType == null || !implementationType.IsClass || implementationType.IsAbstract
+                || implementationType.ContainsGenericParameters && !implementationType.IsGenericTypeDefinition)
                 throw new ArgumentException($"{implementationType} is not a concrete class type that can be constructed.", nameof(implementationType));
             ImplementationType = implementationType;
             Reuse = reuse ?? DryIoc.Reuse.Transient;
