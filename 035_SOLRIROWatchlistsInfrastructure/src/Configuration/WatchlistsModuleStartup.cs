@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using FenvaRex.Domain.Repositories.Interfaces;
+using SOLRIRO.Watchlists.Application.Repositories;
 using DryIoc;
 using SOLRIRO.Watchlists.Infrastructure.Storage;
 using SOLRIRO.Watchlists.Application.API;

@@ -1,7 +1,9 @@
 #nullable enable
 using FenvaRex.Domain.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.Watchlists.Application.Models;
 using FenvaRex.Domain.Repositories.Interfaces;
+using SOLRIRO.Watchlists.Application.Repositories;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

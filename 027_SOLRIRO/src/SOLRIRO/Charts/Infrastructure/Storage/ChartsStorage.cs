@@ -1,4 +1,5 @@
 using FenvaRex.Domain.Enums.Chart;
+using SOLRIRO.Charts.Application.Enums;
 using SOLRIRO.Shared.Abstractions.Storage;
 using SOLRIRO.Charts.Application.Storages;
 

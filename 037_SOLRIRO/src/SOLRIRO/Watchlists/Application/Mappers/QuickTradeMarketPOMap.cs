@@ -29,6 +29,7 @@ using FenvaRex.Domain.Analytics.Factories.Interfaces;
 using FenvaRex.Domain.CrossCutting;
 using FenvaRex.Domain.Adapter.Factories.Interfaces;
 using FenvaRex.Domain.Factories.Interfaces;
+using SOLRIRO.Watchlists.Application.Factories.Interfaces;
 using FenvaRex.Mobile.Core.Managers.Interfaces;
 using SOLRIRO.Shared.Abstractions.Enums;
 using SOLRIRO.Shared.Abstractions;

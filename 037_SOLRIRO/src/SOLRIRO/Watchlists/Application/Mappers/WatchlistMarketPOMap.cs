@@ -16,6 +16,7 @@ using FenvaRex.Mobile.Core.PresentationObjects.TakeProfitStop;
 using FenvaRex.Mobile.Core.Factories.Other.Interfaces;
 using FenvaRex.Mobile.Core.Models.Prices;
 using FenvaRex.Domain.Factories.Interfaces;
+using SOLRIRO.Watchlists.Application.Factories.Interfaces;
 using FenvaRex.Mobile.Core.Enums;
 using FenvaRex.Mobile.Core.Managers.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;

@@ -1,5 +1,6 @@
 using FenvaRex.Domain.Adapter.Maps.Interfaces;
 using FenvaRex.Domain.Factories.Interfaces;
+using SOLRIRO.Watchlists.Application.Factories.Interfaces;
 using MapsterMapper;
 using SOLRIRO.Watchlists.Application.PresentationObjects;
 

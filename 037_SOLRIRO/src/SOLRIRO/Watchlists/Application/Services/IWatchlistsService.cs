@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.Watchlists.Application.Models;
 using FenvaRex.Domain.Models.Interfaces.Ordering;
 using FenvaRex.Mobile.Core.Exceptions;
 

@@ -9,6 +9,7 @@ using FenvaRex.Mobile.Core.Payloads.Snackbars.Interfaces;
 using FenvaRex.Mobile.Core.Utils;
 using FenvaRex.Mobile.Core.Models.Common;
 using FenvaRex.Mobile.Core.PresentationObjects;
+using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.Watchlists.Interfaces;

@@ -6,6 +6,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Mobile.Core.Models.Chart.Interfaces;
+using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 using SOLRIRO.FenvaRex.Common;
 

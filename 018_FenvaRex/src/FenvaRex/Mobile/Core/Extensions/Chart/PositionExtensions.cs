@@ -1,5 +1,7 @@
 using FenvaRex.Mobile.Core.Models.Chart;
+using SOLRIRO.Charts.Contracts.Models;
 using FenvaRex.Mobile.Core.Models.Chart.Interfaces;
+using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 

@@ -1,5 +1,6 @@
-using FenvaRex.Mobile.Core.Algorithms;
+using SOLRIRO.Charts.Infrastructure.Algorithms;
 using FenvaRex.Mobile.Core.Helpers;
+using SOLRIRO.Charts.Infrastructure.Services;
 using FenvaRex.Mobile.Core.Services;
 using FenvaRex.Mobile.Core.Services.Charts;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;

@@ -4,6 +4,7 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Mobile.Core.Managers;
 using FenvaRex.Mobile.Core.Models.Chart.Interfaces;
+using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using Mapster;
 
 namespace FenvaRex.Mobile.Core.Services.Charts.Interfaces
