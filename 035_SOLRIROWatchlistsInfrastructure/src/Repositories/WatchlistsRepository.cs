@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using SOLRIRO.ModularisationBucket.Enums;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
+using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace SOLRIRO.Watchlists.Infrastructure.Repositories;
 

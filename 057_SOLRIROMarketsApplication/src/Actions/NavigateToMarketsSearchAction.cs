@@ -9,6 +9,7 @@ using SOLRIRO.Markets.Application.ViewModels;
 using SOLRIRO.Markets.Contracts.Actions;
 using SOLRIRO.Markets.Contracts.Enums;
 using SOLRIRO.Markets.Contracts.NavigationParams;
+using SOLRIRO.Markets.Contracts.NavigationParams.Interfaces;
 
 namespace SOLRIRO.Markets.Application.Actions
 {

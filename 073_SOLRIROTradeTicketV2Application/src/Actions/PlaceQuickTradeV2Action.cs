@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Enums.OrderRequests;
 using FenvaRex.Domain.Factories.OrderRequestsV2.Interfaces;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.TradeTicketV2.Application.Actions.Base;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;

@@ -7,6 +7,7 @@ using SOLRIRO.TradeTicketV2.Application.Services.DataServices;
 using SOLRIRO.TradeTicketV2.Application.Services.OperationConfirmations.Interfaces;
 using FenvaRex.Domain.Factories.OrderRequestsV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Actions;
 

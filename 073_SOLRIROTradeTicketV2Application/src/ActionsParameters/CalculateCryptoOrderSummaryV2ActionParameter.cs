@@ -1,3 +1,7 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+
 namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 
 public class CalculateCryptoOrderSummaryV2ActionParameter : ICalculateCryptoOrderSummaryV2ActionParameter

@@ -1,3 +1,6 @@
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.ViewModels;
+
 namespace SOLRIRO.TradeTicketV2.Application.Commands;
 
 public class NavigateToDisclosureCommandBuilder : AsyncGuardedCommandBuilder, INavigateToDisclosureCommandBuilder

@@ -1,3 +1,7 @@
+using System.Globalization;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
+
 namespace SOLRIRO.TradeTicketV2.Application.Converters;
 
 public class

@@ -1,3 +1,5 @@
+using FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
+using FenvaRex.Mobile.Core.ExceptionHandlers.Base;
 using NLog;
 using Refit;
 

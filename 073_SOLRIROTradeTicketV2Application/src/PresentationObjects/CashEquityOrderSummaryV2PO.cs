@@ -9,6 +9,7 @@ using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.TradeV2.Interfaces;
 using MvvmCross.Base;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+using FenvaRex.Mobile.Core.Common.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects
 {

@@ -25,6 +25,7 @@ using SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.Models;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Base;
 using SOLRIRO.TradeTicketV2.Application.Storage;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2;
 using Direction = FenvaRex.Domain.Enums.Direction;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects;

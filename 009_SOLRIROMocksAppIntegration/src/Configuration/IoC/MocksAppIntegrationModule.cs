@@ -14,6 +14,7 @@ using SOLRIRO.Mocks.AppIntegration.Services;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.MobileMobile.Domain.Repositories.Concrete;
 using SOLRIRO.Shared.Infrastructure.IoC;
+using FenvaRex.Mobile.Core.Services.Config;
 
 namespace SOLRIRO.Mocks.AppIntegration.Configuration.IoC
 {

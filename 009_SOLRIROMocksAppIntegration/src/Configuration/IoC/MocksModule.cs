@@ -10,6 +10,7 @@ using SOLRIRO.Mocks.AppIntegration.Endpoints.Base;
 using SOLRIRO.Mocks.AppIntegration.Services;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.Shared.Infrastructure.IoC;
+using FenvaRex.Mobile.Core.Services.Config;
 
 namespace SOLRIRO.Mocks.AppIntegration.Configuration.IoC
 {

@@ -35,6 +35,8 @@ using FenvaRex.Mobile.Core.Services.Features.Forex;
 using FenvaRex.Mobile.Core.Configurations.Parts;
 using FenvaRex.Mobile.Core.ViewModels.Market;
 using FenvaRex.Mobile.Core.Models.FormattedText;
+using SOLRIRO.Markets.Contracts.Factories;
+using SOLRIRO.Markets.Contracts.Models;
 
 #endregion
 

@@ -1,3 +1,9 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Values;
+using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
+using FenvaRex.Mobile.Core.Options.Interfaces;
+using FenvaRex.Mobile.Core.Property.Interfaces;
 using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Factories.Transactions

@@ -1,3 +1,6 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Mobile.Core.Options.Interfaces;
+
 namespace FenvaRex.Mobile.Core.Factories.Transactions
 {
     public class StopLimitTransactionFactory : IStopLimitTransactionFactory

@@ -3,6 +3,11 @@ using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.NavigationParams;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 using SOLRIRO.Shared.Abstractions.Factories;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.Interfaces;
+using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Mobile.Core.Options.Interfaces;
+using SOLRIRO.Markets.Contracts.Factories;
 
 namespace FenvaRex.Mobile.Core.Factories.Transactions
 {

@@ -11,6 +11,7 @@ using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
 using FenvaRex.Mobile.Core.ExceptionHandlers.TradeAndOrder;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Actions.Base;
 

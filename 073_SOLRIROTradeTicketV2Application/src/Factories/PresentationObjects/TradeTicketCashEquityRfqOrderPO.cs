@@ -1,3 +1,16 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Mobile.Core.PresentationObjects.Trade;
+using FenvaRex.Mobile.Core.PresentationObjects.Trade.Interfaces;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using SOLRIRO.Markets.Contracts.Factories;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.Models;
+using SOLRIRO.TradeTicketV2.Application.NavigationResults;
+using SOLRIRO.TradeTicketV2.Application.ViewModels;
+
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 
 public class TradeTicketCashEquityRfqOrderPO : TradeTicketCashEquityOrderTypePOBase, ITradeTicketCashEquityRfqOrderPO

@@ -1,3 +1,10 @@
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using SOLRIRO.Markets.Contracts.Factories;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 
 public class TradeTicketCashEquityRfqOrderPOFactory : ITradeTicketCashEquityRFQOrderPOFactory

@@ -1,5 +1,8 @@
+using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using SOLRIRO.TradeTicket.Shared.Factories;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;

@@ -1,5 +1,14 @@
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Pools.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Storage;
+using SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 

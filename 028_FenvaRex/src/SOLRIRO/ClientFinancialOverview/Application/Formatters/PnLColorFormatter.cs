@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Enums.CFO;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;

@@ -19,6 +19,7 @@ using FenvaRex.Mobile.Core.Services.QuickTrade;
 using FenvaRex.Mobile.Parameters.Dialogs.QuickTradeAmount;
 using FenvaRex.Mobile.Parameters.QuickTrade.QuickTradeQuantity;
 using MvvmCross.Navigation;
+using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 

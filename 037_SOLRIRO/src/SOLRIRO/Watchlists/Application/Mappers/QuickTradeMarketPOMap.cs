@@ -35,6 +35,8 @@ using SOLRIRO.Shared.Abstractions.Enums;
 using SOLRIRO.Shared.Abstractions;
 using SOLRIRO.Shared.Abstractions.Services;
 using SOLRIRO.Watchlists.Application.Services;
+using SOLRIRO.Markets.Contracts.Factories;
+using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace SOLRIRO.Watchlists.Application.Mappers
 {

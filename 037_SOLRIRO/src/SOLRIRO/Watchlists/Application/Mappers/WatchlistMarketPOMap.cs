@@ -22,6 +22,7 @@ using FenvaRex.Mobile.Core.Managers.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Shared.Abstractions.Enums;
 using SOLRIRO.Shared.Abstractions.Services;
+using SOLRIRO.Markets.Contracts.Factories;
 
 namespace SOLRIRO.Watchlists.Application.Mappers;
 

@@ -9,6 +9,7 @@ using FenvaRex.Mobile.Core.Commands.Watchlists.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using FenvaRex.Mobile.Core.PresentationObjects.Market.CommandHolders.Interfaces;
 using MvvmCross.Commands;
+using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.PresentationObjects {
   public class QuickTradeMarketCommandsHolder: MarketPOCommandsHolderBase, IQuickTradeMarketCommandsHolder {

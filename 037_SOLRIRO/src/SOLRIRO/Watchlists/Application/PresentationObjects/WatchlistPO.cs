@@ -15,6 +15,7 @@ using FenvaRex.Domain.Analytics.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;
 using SOLRIRO.Watchlists.Contracts.Models;
+using FenvaRex.Mobile.Core.Common;
 
 namespace SOLRIRO.Watchlists.Application.PresentationObjects
 {

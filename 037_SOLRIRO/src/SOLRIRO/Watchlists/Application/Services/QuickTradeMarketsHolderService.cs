@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using FenvaRex.Mobile.Core.Enums.QuickTrade;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.Services {
   public class QuickTradeMarketsHolderService : IQuickTradeMarketsHolderService {

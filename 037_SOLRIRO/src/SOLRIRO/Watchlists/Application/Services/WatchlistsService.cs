@@ -11,6 +11,7 @@ using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Watchlists.Contracts.Models;
+using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace SOLRIRO.Watchlists.Application.Services {
   public class WatchlistsService : IWatchlistsService {

@@ -21,6 +21,7 @@ using SOLRIRO.Watchlists.Application.Models;
 using SOLRIRO.Watchlists.Application.Services;
 using MvvmCross;
 using MvvmCross.Commands;
+using FenvaRex.Mobile.Core.Services.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.ViewModels
 {

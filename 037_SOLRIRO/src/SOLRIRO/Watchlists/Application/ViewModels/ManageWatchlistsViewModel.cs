@@ -30,6 +30,7 @@ using SOLRIRO.Watchlists.Application.Services;
 using SOLRIRO.Watchlists.Application.Adapters;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using SOLRIRO.Watchlists.Domain.ListItems;
+using SOLRIRO.Watchlists.Application.Actions.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.ViewModels
 {

@@ -3,9 +3,9 @@ namespace SOLRIRO.Portfolio.Application.Strategies;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using FenvaRex.Domain.Adapter.Factories.Interfaces;
-using FenvaRex.Domain.Models.Interfaces;
-using FenvaRex.Domain.Repositories.Interfaces;
+using global::FenvaRex.Domain.Adapter.Factories.Interfaces;
+using global::FenvaRex.Domain.Models.Interfaces;
+using global::FenvaRex.Domain.Repositories.Interfaces;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
 
 public class FetchingOrdersStrategyContext : IFetchingOrdersStrategyContext

@@ -3,10 +3,10 @@ namespace SOLRIRO.Portfolio.Application.Strategies;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using FenvaRex.Domain.Adapter.Factories.Interfaces;
-using FenvaRex.Domain.Models.Interfaces;
-using FenvaRex.Domain.Repositories.Interfaces;
-using FenvaRex.Domain.Services.Interfaces;
+using global::FenvaRex.Domain.Adapter.Factories.Interfaces;
+using global::FenvaRex.Domain.Models.Interfaces;
+using global::FenvaRex.Domain.Repositories.Interfaces;
+using global::FenvaRex.Domain.Services.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
 

@@ -15,6 +15,7 @@ using FenvaRex.Mobile.Core.ViewModels.Base;
 using SOLRIRO.Charts.Application.Actions.Settings.Interfaces;
 using SOLRIRO.Charts.Application.Commands.Interfaces;
 using SOLRIRO.Charts.Application.Services.Interfaces;
+using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 
 namespace SOLRIRO.Charts.Application.ViewModels.ChartSettings;
 

@@ -5,6 +5,7 @@ namespace FenvaRex.Mobile.Core.Services.Charts.Interfaces
     using FenvaRex.Domain.Models.Interfaces;
     using FenvaRex.Domain.Settings.ChartSettings.Interfaces;
     using FenvaRex.Mobile.Core.Enums.Chart;
+    using SOLRIRO.Charts.Application.Models;
 
     public interface IMarketChartService
     {

@@ -8,6 +8,7 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header.Interfaces;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.Shared.Abstractions.HelperObjects;
+using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header
 {

@@ -1,5 +1,6 @@
 using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 using MvvmCross.Commands;
+using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Market.CommandHolders.Interfaces
 {
