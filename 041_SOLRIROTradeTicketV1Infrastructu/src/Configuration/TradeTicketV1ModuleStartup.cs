@@ -50,8 +50,8 @@ public static class TradeTicketV1ModuleStartup
         container.Register<IStopLossValidatorFactory, StopLossValidatorFactory>(Reuse.Singleton);
         container.Register<ITakeProfitValidatorFactory, TakeProfitValidatorFactory>(Reuse.Singleton);
 
-        container.Register<FenvaRex.Mobile.Core.Factories.Transactions.Interfaces.IStopLimitTransactionFactory, FenvaRex.Mobile.Core.Factories.Transactions.StopLimitTransactionFactory>();
-        container.Register<FenvaRex.Mobile.Core.Factories.Transactions.Interfaces.ITradeTransactionFactory, FenvaRex.Mobile.Core.Factories.Transactions.TradeTransactionFactory>();
+        container.Register<global::FenvaRex.Mobile.Core.Factories.Transactions.Interfaces.IStopLimitTransactionFactory, global::FenvaRex.Mobile.Core.Factories.Transactions.StopLimitTransactionFactory>();
+        container.Register<global::FenvaRex.Mobile.Core.Factories.Transactions.Interfaces.ITradeTransactionFactory, global::FenvaRex.Mobile.Core.Factories.Transactions.TradeTransactionFactory>();
 
         container.Register<ITransactionTypeFactory, TransactionTypeFactory>();
 
@@ -61,8 +61,8 @@ public static class TradeTicketV1ModuleStartup
 
         container.Register<IHedgingTransactionOptionFactory, HedgingTransactionOptionFactory>(Reuse.Singleton);
 
-        container.Register<ITransactionSummaryPOTradeTicketV1Factory, FenvaRex.Mobile.Core.Factories.PresentationObjects.TransactionSummaryPOTradeTicketV1Factory>();
-        container.Register<FenvaRex.Mobile.Core.Factories.Options.Interfaces.IAutoRolloverTransactionOptionFactory, AutoRolloverTransactionOptionFactory>(Reuse.Singleton);
+        container.Register<ITransactionSummaryPOTradeTicketV1Factory, global::FenvaRex.Mobile.Core.Factories.PresentationObjects.TransactionSummaryPOTradeTicketV1Factory>();
+        container.Register<global::FenvaRex.Mobile.Core.Factories.Options.Interfaces.IAutoRolloverTransactionOptionFactory, AutoRolloverTransactionOptionFactory>(Reuse.Singleton);
 
         container.Register<IKnockoutTransactionOptionFactory, KnockoutTransactionOptionFactory>(Reuse.Singleton);
         container.Register<IStopLossTransactionOptionFactory, StopLossTransactionOptionFactory>(Reuse.Singleton);
@@ -72,7 +72,7 @@ public static class TradeTicketV1ModuleStartup
         container.Register<IOrderTransactionFactory, OrderTransactionFactory>();
         container.Register<ITradeOrderConfirmationMessagePrepareParamsFactory, TradeOrderConfirmationMessagePrepareParamsFactory>();
 
-        container.Register<FenvaRex.Mobile.Core.Services.Interfaces.ITransactionStopLossService, FenvaRex.Mobile.Core.Services.TransactionStopLossService>(Reuse.Singleton);
+        container.Register<global::FenvaRex.Mobile.Core.Services.Interfaces.ITransactionStopLossService, global::FenvaRex.Mobile.Core.Services.TransactionStopLossService>(Reuse.Singleton);
         container.Register<ITransactionTakeProfitService, TransactionTakeProfitService>(Reuse.Singleton);
 
         container.Register<IPaginationService, PaginationService>(Reuse.Singleton);
@@ -110,7 +110,7 @@ public static class TradeTicketV1ModuleStartup
 
         container.RegisterDelegate<IDigitalGoldFxFeeCalculator>(context =>
         {
-            var interestingRepository = context.Resolve<FenvaRex.Domain.Repositories.Interfaces.IInterestingItemsRepository>();
+            var interestingRepository = context.Resolve<global::FenvaRex.Domain.Repositories.Interfaces.IInterestingItemsRepository>();
             var fee = interestingRepository.GetItem<decimal>("DigitalGoldFXConversionFee");
             return new DigitalGoldFxFeeCalculator(fee);
         });

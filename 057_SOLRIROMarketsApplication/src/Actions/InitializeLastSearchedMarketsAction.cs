@@ -43,5 +43,5 @@ public class InitializeLastSearchedMarketsAction : GuardedDataContextAction<ISea
         await DataContext.RaisePropertyChanged(nameof(DataContext.MarketSearchResult));
     }
 
-    private Task<SearchMarketPO[]> CreatePOs(IEnumerable<FenvaRex.Domain.Models.Interfaces.IMarket> sources) => Task.WhenAll(sources.Select(market => _searchMarketPOFactory.Create(market.Id)));
+    private Task<SearchMarketPO[]> CreatePOs(IEnumerable<global::FenvaRex.Domain.Models.Interfaces.IMarket> sources) => Task.WhenAll(sources.Select(market => _searchMarketPOFactory.Create(market.Id)));
 }

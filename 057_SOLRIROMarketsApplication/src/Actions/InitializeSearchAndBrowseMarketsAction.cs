@@ -39,7 +39,7 @@ public class InitializeSearchAndBrowseMarketsAction : GuardedDataContextAction<C
 
         var marketSearchItems = await CreatePOs(sortedMarkets);
 
-        if (_deviceInfoService.Platform == FenvaRex.Mobile.Core.Enums.Platforms.Platform.iOS)
+        if (_deviceInfoService.Platform == global::FenvaRex.Mobile.Core.Enums.Platforms.Platform.iOS)
         {
             items.Add(new MarketsHeaderPO());
         }
@@ -54,9 +54,9 @@ public class InitializeSearchAndBrowseMarketsAction : GuardedDataContextAction<C
         DataContext.ReplaceWith(items);
     }
 
-    private async Task<FenvaRex.Domain.Models.Interfaces.Aggregates.IMarketsAggregate> GetSortedMarketsByTag(int tag, int count, CancellationToken cancellationToken = default)
+    private async Task<global::FenvaRex.Domain.Models.Interfaces.Aggregates.IMarketsAggregate> GetSortedMarketsByTag(int tag, int count, CancellationToken cancellationToken = default)
     {
-        FenvaRex.Domain.Models.Interfaces.Aggregates.IMarketsAggregate? markets;
+        global::FenvaRex.Domain.Models.Interfaces.Aggregates.IMarketsAggregate? markets;
 
         if (tag == DefaultTag)
         {
@@ -70,5 +70,5 @@ public class InitializeSearchAndBrowseMarketsAction : GuardedDataContextAction<C
         return markets;
     }
 
-    private Task<IMarketPO[]> CreatePOs(IEnumerable<FenvaRex.Domain.Models.Interfaces.IMarket> sources) => Task.WhenAll(sources.Select(market => _marketPOFactory.Create(market.Id)));
+    private Task<IMarketPO[]> CreatePOs(IEnumerable<global::FenvaRex.Domain.Models.Interfaces.IMarket> sources) => Task.WhenAll(sources.Select(market => _marketPOFactory.Create(market.Id)));
 }

@@ -127,7 +127,7 @@ public class SearchMarketsAction : GuardedDataContextAction<ISearchMarketsViewMo
     }
 
     private async Task FillDataContextWithResults(
-        System.Collections.Generic.IList<FenvaRex.Domain.Models.Interfaces.IMarket> results
+        System.Collections.Generic.IList<global::FenvaRex.Domain.Models.Interfaces.IMarket> results
     )
     {
         var markets = await GetMarkets(results);
@@ -136,7 +136,7 @@ public class SearchMarketsAction : GuardedDataContextAction<ISearchMarketsViewMo
     }
 
     private Task<SearchMarketPO[]> GetMarkets(
-        System.Collections.Generic.IEnumerable<FenvaRex.Domain.Models.Interfaces.IMarket> sources)
+        System.Collections.Generic.IEnumerable<global::FenvaRex.Domain.Models.Interfaces.IMarket> sources)
     {
         var tasks = sources.Select(market => _searchMarketPOFactory.Create(market.Id));
         return Task.WhenAll(tasks);

@@ -31,10 +31,10 @@ public class MarketKnockoutMap : IMap
         return _marketKnockoutFactory.Create(
         src.BullBear,
             src.KnockoutIncrement,
-            _mapper.Map<FenvaRex.Domain.Enums.KnockoutDistanceUnits>(src.KnockoutIncrementUnits),
+            _mapper.Map<global::FenvaRex.Domain.Enums.KnockoutDistanceUnits>(src.KnockoutIncrementUnits),
             src.KnockoutLevels,
             src.KnockoutMinDistance,
-            _mapper.Map<FenvaRex.Domain.Enums.KnockoutDistanceUnits>(src.KnockoutMinDistanceUnits),
+            _mapper.Map<global::FenvaRex.Domain.Enums.KnockoutDistanceUnits>(src.KnockoutMinDistanceUnits),
             new MarketId(src.PairedMarket));
     }
 }

@@ -32,5 +32,5 @@ public class ClosePositionV2WithoutAdditionalInteractionAction : PlaceTradeV2Act
     /// PlaceTradeAsync.
     /// </summary>
     protected override Task<IPlaceOrderV2Response> Execute(IPlaceTradeV2ActionParams parameter, CancellationToken cancellationToken = default) =>
-        PlaceTradeAsync(parameter, FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.SilentClosePosition);
+        PlaceTradeAsync(parameter, global::FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.SilentClosePosition);
 }

@@ -28,6 +28,6 @@ namespace SOLRIRO.TradeTicketV2.Application.Actions
         /// choice this override makes.
         /// </summary>
         protected override Task<IPlaceOrderV2Response> Execute(IPlaceTradeV2ActionParams parameter, CancellationToken cancellationToken = default) =>
-            PlaceTradeAsync(parameter, FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.QuickPlaceOrder);
+            PlaceTradeAsync(parameter, global::FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.QuickPlaceOrder);
     }
 }

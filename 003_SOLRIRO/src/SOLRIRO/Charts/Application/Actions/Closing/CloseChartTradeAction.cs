@@ -110,7 +110,7 @@ public class CloseChartTradeAction :
         _navigateOrdersListAction.AttachDataContext(dataContext);
     }
 
-    protected override void OnActionSourceAttached(FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums.ActionSource actionSource)
+    protected override void OnActionSourceAttached(global::FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums.ActionSource actionSource)
     {
         base.OnActionSourceAttached(actionSource);
 
@@ -122,7 +122,7 @@ public class CloseChartTradeAction :
         _navigateToTradeTicketAction.AttachActionSource(actionSource);
     }
 
-    protected override void OnInvocationOriginAttached(FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums.InvocationOrigin invocationOrigin)
+    protected override void OnInvocationOriginAttached(global::FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums.InvocationOrigin invocationOrigin)
     {
         base.OnInvocationOriginAttached(invocationOrigin);
         _navigateOrdersListAction.AttachInvocationOrigin(invocationOrigin);
