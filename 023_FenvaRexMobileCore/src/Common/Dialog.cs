@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.Enums.FormattedText;
 using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Models.FormattedText;
-using ResourceLocator = FenvaRex.Mobile.Libs.Miscellaneous.ResourceLocator;
 
 
 namespace FenvaRex.Mobile.Core.Common

@@ -3,6 +3,7 @@ using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.Models.FormattedText.Interfaces;
 using FenvaRex.Mobile.Core.Schemes.Labels;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace FenvaRex.Mobile.Core.Models.FormattedText
 {
@@ -36,12 +37,22 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
             _styledProperties[property] = value;
         }
 
-        public void SetStyledProperties(IList<(StyledProperty property, object value)> properties)
+        public void SetStyledProperties(IList<(StyledProperty, object)> properties)
         {
             foreach (var (property, value) in properties)
             {
                 _styledProperties[property] = value;
             }
+        }
+
+        public T GetStyledProperty<T>(StyledProperty property)
+        {
+            return _styledProperties.TryGetValue(property, out var value) && value is T typedValue ? typedValue : default;
+        }
+
+        public IList<(StyledProperty, object)> GetStyledProperties()
+        {
+            return _styledProperties.Select(pair => (pair.Key, pair.Value)).ToList();
         }
 
         public void UpdateState(object state)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 
@@ -5,6 +6,21 @@ namespace FenvaRex.Mobile.Core.Schemes.Fonts
 {
     public partial class FontComparer : IComparer<string>
     {
-        private static readonly string[] FontsOrderByBoldness;
+        private static readonly string[] FontsOrderByBoldness =
+        {
+            Roboto.Black, Roboto.BlackItalic, Roboto.Bold, Roboto.BoldItalic, Roboto.Medium, Roboto.MediumItalic,
+            Roboto.Regular, Roboto.Italic, Roboto.Light, Roboto.LightItalic, Roboto.Thin, Roboto.ThinItalic
+        };
+
+        /// <summary>
+        /// Greater than zero when <paramref name="y"/> is bolder than <paramref name="x"/>; unknown fonts count as the lightest.
+        /// </summary>
+        public int Compare(string x, string y) => Rank(x).CompareTo(Rank(y));
+
+        private static int Rank(string font)
+        {
+            var index = font == null ? -1 : Array.IndexOf(FontsOrderByBoldness, font);
+            return index < 0 ? FontsOrderByBoldness.Length : index;
+        }
     }
 }

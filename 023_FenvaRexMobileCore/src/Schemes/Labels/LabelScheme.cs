@@ -18,22 +18,23 @@ namespace FenvaRex.Mobile.Core.Schemes.Labels
         private HorizontalTextAlignment horizontalTextAlignment;
         private bool isSuperscript;
 
-        public string TextColor { set => textColor = value; }
-        public int FontSize { set => fontSize = value; }
-        public string Font { set => font = value; }
-        public int MinFontSize { set => minFontSize = value; }
-        public int FontGranularity { set => fontGranularity = value; }
-        public int MaxNumberOfLines { set => maxNumberOfLines = value; }
-        public Dictionary<int, string> StatefulTextColor { set => statefulTextColor = value; }
-        public Dictionary<int, int> StatefulFontSize { set => statefulFontSize = value; }
-        public Dictionary<int, string> StatefulFont { set => statefulFont = value; }
+        public string TextColor { get => textColor; set => textColor = value; }
+        public int FontSize { get => fontSize; set => fontSize = value; }
+        public string Font { get => font; set => font = value; }
+        public int MinFontSize { get => minFontSize; set => minFontSize = value; }
+        public int FontGranularity { get => fontGranularity; set => fontGranularity = value; }
+        public int MaxNumberOfLines { get => maxNumberOfLines; set => maxNumberOfLines = value; }
+        public Dictionary<int, string> StatefulTextColor { get => statefulTextColor; set => statefulTextColor = value; }
+        public Dictionary<int, int> StatefulFontSize { get => statefulFontSize; set => statefulFontSize = value; }
+        public Dictionary<int, string> StatefulFont { get => statefulFont; set => statefulFont = value; }
         public bool IsDynamicFontSizeEnabled { get; }
         public bool IsColorStateSupported { get; }
         public bool IsFontSizeStateSupported { get; }
         public bool IsFontStateSupported { get; }
         public bool ShouldAdjustFontSizeForSmallScreens { get; }
-        public int SmallScreenFontSize { set => smallScreenFontSize = value; }
-        public HorizontalTextAlignment HorizontalTextAlignment { set => horizontalTextAlignment = value; }
-        public bool IsSuperscript { set => isSuperscript = value; }
+        public int SmallScreenFontSize { get => smallScreenFontSize; set => smallScreenFontSize = value; }
+        public HorizontalTextAlignment HorizontalTextAlignment { get => horizontalTextAlignment; set => horizontalTextAlignment = value; }
+        public bool IsSuperscript { get => isSuperscript; set => isSuperscript = value; }
+        public bool Superscript => isSuperscript;
     }
 }

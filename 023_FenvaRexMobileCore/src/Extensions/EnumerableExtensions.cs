@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace FenvaRex.Mobile.Core.Extensions
+{
+    public static class EnumerableExtensions
+    {
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+    }
+}
