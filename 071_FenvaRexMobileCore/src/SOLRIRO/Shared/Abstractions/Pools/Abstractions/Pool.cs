@@ -1,0 +1,81 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
+
+namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
+{
+    /// <summary>
+    /// Pool of one value; initialize, refresh, get and clear run one at a time. Clearing cancels <see cref="CancellationToken"/>.
+    /// </summary>
+    public abstract class Pool<T> : IPool, ITasksSafeOperator, IGet<T>
+    {
+        private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1, 1);
+        private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+
+        public bool Initialized { get; private set; }
+
+        protected CancellationToken CancellationToken => _cancellationTokenSource.Token;
+
+        public Task Initialize() => ExecuteSafe(async () =>
+        {
+            if (Initialized)
+            {
+                return;
+            }
+
+            await InitializeSafe().ConfigureAwait(false);
+            Initialized = true;
+        });
+
+        public Task Refresh() => ExecuteSafe(RefreshSafe);
+
+        public Task<T> Get() => ExecuteSafe(GetSafe);
+
+        public Task Clear()
+        {
+            _cancellationTokenSource.Cancel();
+            return ExecuteSafe(async () =>
+            {
+                await ClearSafe().ConfigureAwait(false);
+                Initialized = false;
+                _cancellationTokenSource.Dispose();
+                _cancellationTokenSource = new CancellationTokenSource();
+            });
+        }
+
+        public async Task ExecuteSafe(Func<Task> operation)
+        {
+            await _semaphore.WaitAsync().ConfigureAwait(false);
+            try
+            {
+                await operation().ConfigureAwait(false);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
+        }
+
+        public async Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation)
+        {
+            await _semaphore.WaitAsync().ConfigureAwait(false);
+            try
+            {
+                return await operation().ConfigureAwait(false);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
+        }
+
+        protected abstract Task InitializeSafe();
+
+        protected abstract Task RefreshSafe();
+
+        protected abstract Task<T> GetSafe();
+
+        protected abstract Task ClearSafe();
+    }
+}
