@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
-using SOLRIRO.AnotarLogger;
 using FenvaRex.Domain.Adapter.Factories.Interfaces;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Services.Interfaces;

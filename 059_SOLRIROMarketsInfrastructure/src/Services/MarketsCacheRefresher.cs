@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Mapster;
 using MapsterMapper;
-using SOLRIRO.AnotarLogger;
 using FenvaRex.Domain.Adapter.Service.BackgroundCallsMonitoringService.Enums;
 using FenvaRex.Domain.Adapter.Service.BackgroundCallsMonitoringService.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
