@@ -5,6 +5,7 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.TradeTicketV2.Application.Models
 {

@@ -35,6 +35,7 @@ using FenvaRex.Mobile.Core.Extensions.Models;
 using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
 using FluentValidation;
 using SOLRIRO.TradeTicketV2.Application.Storage;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 

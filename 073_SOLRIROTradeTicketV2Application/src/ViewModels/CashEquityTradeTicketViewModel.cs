@@ -66,6 +66,7 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Services;
 using Action = System.Action;
 using MarketExtensions = FenvaRex.Domain.Extensions.MarketExtensions;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 {

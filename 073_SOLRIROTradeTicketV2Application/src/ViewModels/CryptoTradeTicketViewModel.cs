@@ -57,6 +57,7 @@ using FenvaRex.Domain.Values;
 using SOLRIRO.Shared.Abstractions.PresentationObjects;
 using SOLRIRO.Markets.Contracts;
 using SOLRIRO.Trading.Contract.Data;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 {

@@ -38,6 +38,7 @@ using SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.Models;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects.Base;
 

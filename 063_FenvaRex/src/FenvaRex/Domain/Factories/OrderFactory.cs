@@ -7,6 +7,7 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.Shared.Abstractions.Factories;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Domain.Factories
 {

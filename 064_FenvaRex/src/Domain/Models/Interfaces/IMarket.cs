@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+using MarketUnderlyingType = FenvaRex.Domain.Enums.MarketUnderlyingType;
+using MarketSettingsType = FenvaRex.Domain.Enums.MarketSettingsType;
 
 namespace FenvaRex.Domain.Models.Interfaces
 {

@@ -1,4 +1,4 @@
-using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+using FenvaRex.Domain.Enums;
 
 namespace FenvaRex.Domain.Models.Interfaces
 {

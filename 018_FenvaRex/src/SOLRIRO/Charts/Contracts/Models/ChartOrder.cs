@@ -4,6 +4,7 @@ using FenvaRex.Domain.Values;
 using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.Shared.Abstractions.Values;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.Charts.Contracts.Models;
 

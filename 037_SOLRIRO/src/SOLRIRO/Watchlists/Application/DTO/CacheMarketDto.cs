@@ -10,6 +10,8 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+using MarketUnderlyingType = FenvaRex.Domain.Enums.MarketUnderlyingType;
+using MarketSettingsType = FenvaRex.Domain.Enums.MarketSettingsType;
 
 namespace SOLRIRO.Watchlists.Application.DTO;
 

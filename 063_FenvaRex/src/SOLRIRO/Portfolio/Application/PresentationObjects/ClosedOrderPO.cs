@@ -8,6 +8,7 @@ using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.Portfolio.Application.PresentationObjects
 {

@@ -3,6 +3,7 @@ using FenvaRex.Domain.Extensions.EnumExtensions;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Mobile.Core.Validators.CashEquity
 {

@@ -6,6 +6,7 @@ using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces
 {
