@@ -6,6 +6,9 @@ namespace FenvaRex.Domain.Extensions
 {
     public static class MarketExtensions
     {
+        /// <summary>Decimal places of the market's prices (0 when unset), as the view models' MarketPrecision.</summary>
+        public static int GetPricePrecision(this IMarket market) => market.PriceDecimalPlaces ?? 0;
+
         public static bool IsOptionMarket(this IMarket market) => market.MarketType == MarketType.Option;
 
         /// <summary>Bull/bear side of a knockout market from its knockout details (None when it has none).</summary>
