@@ -1,0 +1,23 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+
+namespace FenvaRex.Domain.Extensions
+{
+    public static class MarketExtensions
+    {
+        /// <summary>Decimal places of the market's prices (0 when unset), as the view models' MarketPrecision.</summary>
+        public static int GetPricePrecision(this IMarket market) => market.PriceDecimalPlaces ?? 0;
+
+        public static bool IsOptionMarket(this IMarket market) => market.MarketType == MarketType.Option;
+
+        /// <summary>Bull/bear side of a knockout market from its knockout details (None when it has none).</summary>
+        public static KnockoutMarketType GetKnockoutMarketType(this IMarket market) =>
+            market.Knockout?.BullBear?.ToLower() switch
+            {
+                "bull" => KnockoutMarketType.Bull,
+                "bear" => KnockoutMarketType.Bear,
+                _ => KnockoutMarketType.None
+            };
+    }
+}
