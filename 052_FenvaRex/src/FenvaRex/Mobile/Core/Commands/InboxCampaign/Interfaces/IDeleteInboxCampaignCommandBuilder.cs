@@ -1,0 +1,9 @@
+using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.LocalyticsInbox.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Commands.InboxCampaign.Interfaces;
+
+public interface IDeleteInboxCampaignCommandBuilder : IAsyncGuardedDataContextCommandBuilder<IInboxCampaignsHolder, IInboxCampaignPO>
+{
+}

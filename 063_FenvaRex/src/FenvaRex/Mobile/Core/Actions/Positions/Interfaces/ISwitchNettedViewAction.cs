@@ -1,0 +1,10 @@
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces;
+using System.Collections.Generic;
+
+namespace FenvaRex.Mobile.Core.Actions.Positions.Interfaces;
+
+public interface ISwitchNettedViewAction : IGuardedDataContextAction<IPositionsViewModel, IList<IPositionsAggregatePO>>
+{
+}

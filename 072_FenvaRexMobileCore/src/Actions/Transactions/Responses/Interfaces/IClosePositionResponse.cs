@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Actions.Transactions.Responses.Interfaces
+{
+    public interface IClosePositionResponse
+    {
+    }
+}
