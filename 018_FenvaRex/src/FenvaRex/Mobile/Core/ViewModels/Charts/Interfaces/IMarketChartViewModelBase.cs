@@ -1,0 +1,39 @@
+namespace FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces
+{
+    using FenvaRex.Domain.Models.Interfaces;
+    using FenvaRex.Mobile.Core.Common;
+    using FenvaRex.Mobile.Core.Enums.Chart;
+    using FenvaRex.Mobile.Core.Models.Chart.Interfaces;
+    using FenvaRex.Mobile.Core.PresentationObjects.Charts;
+    using MvvmCross.Commands;
+    using SOLRIRO.Charts.Contracts.Models.Interfaces;
+
+    public interface IMarketChartViewModelBase
+    {
+        event EventHandler<int> CloseTradeRequested;
+
+        IMarket Market { get; }
+
+        IChartData ChartData { get; set; }
+
+        IntervalPO CurrentChartIntervalKey { get; set; }
+
+        IChartTransactionsSettings ChartTransactionsSettings { get; }
+
+        bool ShouldShowTakeProfitAndStopLossForOrders { get; set; }
+
+        bool ShouldShowTakeProfitAndStopLossForPositions { get; set; }
+
+        ICiInteraction<string> EvaluateJavaScriptInteraction { get; }
+
+        IMvxAsyncCommand CloseToRootCommand { get; }
+
+        Task<bool> CloseTransaction(int id, CloseChartOrderSource chartOrderSource = default);
+
+        Task TryReloadChart(IMarket market);
+
+        void Clear();
+
+        void SetBlankPage();
+    }
+}

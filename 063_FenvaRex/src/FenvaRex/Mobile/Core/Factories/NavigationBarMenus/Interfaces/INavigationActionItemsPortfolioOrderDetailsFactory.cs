@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Factories.NavigationBarMenus.Interfaces
+{
+    public interface INavigationActionItemsPortfolioOrderDetailsFactory : INavigationActionItemsFactory
+    {
+    }
+}
