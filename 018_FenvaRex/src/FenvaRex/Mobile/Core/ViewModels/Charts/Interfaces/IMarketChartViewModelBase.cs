@@ -2,6 +2,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces
 {
     using FenvaRex.Domain.Models.Interfaces;
     using FenvaRex.Mobile.Core.Common;
+    using FenvaRex.Mobile.Core.Common.Interfaces;
     using FenvaRex.Mobile.Core.Enums.Chart;
     using FenvaRex.Mobile.Core.Models.Chart.Interfaces;
     using FenvaRex.Mobile.Core.PresentationObjects.Charts;
@@ -17,6 +18,18 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces
         IChartData ChartData { get; set; }
 
         IntervalPO CurrentChartIntervalKey { get; set; }
+
+        ICiObservableCollection<IntervalPO> Intervals { get; }
+
+        string Url { get; set; }
+
+        bool IsWebViewVisible { get; set; }
+
+        ChartLoadingState ChartLoadingState { get; set; }
+
+        string OriginalChartSettings { get; set; }
+
+        string UpdatedChartSettings { get; set; }
 
         IChartTransactionsSettings ChartTransactionsSettings { get; }
 

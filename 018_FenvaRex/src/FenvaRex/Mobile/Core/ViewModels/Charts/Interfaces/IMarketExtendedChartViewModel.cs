@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces
+{
+    public interface IMarketExtendedChartViewModel : IMarketChartViewModelBase
+    {
+    }
+}

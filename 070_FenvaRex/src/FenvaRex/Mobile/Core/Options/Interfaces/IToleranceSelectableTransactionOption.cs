@@ -1,0 +1,8 @@
+using FenvaRex.Mobile.Core.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Options.Interfaces
+{
+    public interface IToleranceSelectableTransactionOption : ISelectableTransactionOption, IDirtyStateOwner
+    {
+    }
+}
