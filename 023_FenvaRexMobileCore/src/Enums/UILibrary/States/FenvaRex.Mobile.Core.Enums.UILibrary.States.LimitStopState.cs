@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.Enums.UILibrary.States
+{
+  public enum LimitStopState
+  {
+    None,
+    Enabled,
+    Disabled
+  }
+}
