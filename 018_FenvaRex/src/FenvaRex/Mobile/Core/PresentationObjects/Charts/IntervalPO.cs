@@ -1,5 +1,6 @@
 using FenvaRex.Domain.Enums.Chart;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+using SOLRIRO.FenvaRex.Common.Extensions;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
 {
