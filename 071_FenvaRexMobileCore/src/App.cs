@@ -5,6 +5,7 @@ using FenvaRex.Domain.Adapter.Maps.Interfaces;
 using FenvaRex.Mobile.Core.IoC;
 using FenvaRex.Mobile.Core.Services.Navigation;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using FenvaRex.Mobile.Shared.Abstractions;
 using Mapster;
 using MapsterMapper;
 using MvvmCross;
@@ -64,7 +65,7 @@ namespace FenvaRex.Mobile.Core
         /// <summary>
         /// Registers each concrete class under the app's interfaces it implements and under itself, unless a module
         /// registered that service already or the class is marked [ManualIoCRegistration]. The mocks are left to their own module.
-        /// [SingleInstanceIoCRegistration] gives one shared instance; every other class a new one per resolve.
+        /// [SingleInstanceIoCRegistration] and [AppScoped] give one shared instance; every other class a new one per resolve.
         /// An open generic class is registered under the open generic interfaces that take its type parameters in order.
         /// </summary>
         private void RegisterByConvention(Assembly assembly)
@@ -80,8 +81,8 @@ namespace FenvaRex.Mobile.Core
             var byModules = classes.SelectMany(c => c.Services).Distinct().Where(Container.IsRegistered).ToHashSet();
             foreach (var (type, services) in classes)
             {
-                var single = type.GetCustomAttribute<SingleInstanceIoCRegistrationAttribute>();
-                var factory = new Factory(type, single != null ? Reuse.Singleton : Reuse.Transient);
+                var single = type.IsDefined(typeof(SingleInstanceIoCRegistrationAttribute), false) || type.IsDefined(typeof(AppScopedAttribute), false);
+                var factory = new Factory(type, single ? Reuse.Singleton : Reuse.Transient);
                 foreach (var service in services.Where(s => !byModules.Contains(s)))
                     Container.Register(factory, service, IfAlreadyRegistered.AppendNewImplementation);
                 if (!byModules.Contains(type))
