@@ -1,5 +1,4 @@
 using FenvaRex.Domain.Adapter.Extensions;
-using FenvaRex.Domain.Inputs.Enums;
 using FenvaRex.Domain.Inputs.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
@@ -33,7 +32,6 @@ using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.PriceAlerts.Contracts;
 using SOLRIRO.PriceAlerts.Contracts.Actions;
 using SOLRIRO.PriceAlerts.Contracts.NavigationParams;
-using static SOLRIRO.Markets.Application.PropertyNames;
 
 namespace SOLRIRO.Markets.Application.ViewModels
 {

@@ -4,7 +4,7 @@ using MvvmCross.ViewModels;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Base
 {
-    public interface IViewModelBase : IMvxViewModel, ITextSourceHolder
+    public interface IViewModelBase : IMvxViewModel, ITextSourceHolder, IBindableBase
     {
         string Title { get; }
 

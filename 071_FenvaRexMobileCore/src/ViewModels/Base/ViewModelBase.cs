@@ -7,6 +7,7 @@ using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Observers.Base;
+using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -142,6 +143,15 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         public virtual void OnConnectionLost() => IsConnected = false;
 
         public virtual void OnConnectionRestored() => IsConnected = true;
+
+        /// <summary>Stops the live updates of the given items (e.g. the shown list's items when the view detaches).</summary>
+        protected void UnsubscribeItems(IEnumerable<ISubscriber> items)
+        {
+            foreach (var item in items.Where(item => item != null).ToList())
+            {
+                item.Unsubscribe();
+            }
+        }
 
         /// <summary>The message observers of this view model, created once and started while its view is shown.</summary>
         protected virtual IEnumerable<IMessageObserver> GetObservers()

@@ -1,0 +1,9 @@
+namespace FenvaRex.Mobile.Core.PresentationObjects.Interfaces
+{
+    public interface ISubscriber
+    {
+        void Subscribe();
+
+        void Unsubscribe();
+    }
+}

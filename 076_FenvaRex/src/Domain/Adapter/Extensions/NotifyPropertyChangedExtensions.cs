@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using System.Reactive.Linq;
+
+namespace FenvaRex.Domain.Adapter.Extensions;
+
+public static class NotifyPropertyChangedExtensions
+{
+    /// <summary>The source's PropertyChanged events as an observable sequence of their arguments.</summary>
+    public static IObservable<PropertyChangedEventArgs> FromPropertyChangedEvent(this INotifyPropertyChanged source)
+    {
+        return Observable.FromEventPattern<PropertyChangedEventHandler, PropertyChangedEventArgs>(
+                handler => source.PropertyChanged += handler,
+                handler => source.PropertyChanged -= handler)
+            .Select(pattern => pattern.EventArgs);
+    }
+}
