@@ -31,7 +31,7 @@ using SOLRIRO.Shared.Abstractions.Interfaces;
 namespace SOLRIRO.Markets.Application.ViewModels
 {
     [TabBarTitle("MarketsSearchAndBrowseTitle")]
-    public class MarketsSearchAndBrowseViewModel : CachedViewModel, IMarketsSearchAndBrowseViewModel
+    public class MarketsSearchAndBrowseViewModel : CachedViewModel, IMarketsSearchAndBrowseViewModel, IUnreadInboxCampaignsPOHolderViewModel
     {
         public ICiObservableCollection<IPOBase> Items { get; } = new CiObservableCollection<IPOBase>();
         public ICiInteraction<IUnreadInboxCampaignsPO> UnreadInboxCampaignsUpdated { get; } = new CiInteraction<IUnreadInboxCampaignsPO>();

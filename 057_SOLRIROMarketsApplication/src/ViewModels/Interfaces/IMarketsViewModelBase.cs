@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.Markets.Application.ViewModels.Interfaces;
 

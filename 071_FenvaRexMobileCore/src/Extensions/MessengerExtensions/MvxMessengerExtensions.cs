@@ -14,6 +14,9 @@ namespace FenvaRex.Mobile.Core.Extensions.MessengerExtensions
         public static void RequestDismissingSnackbar(this IMvxMessenger messenger, object sender, params string[] snackbarKeys) =>
             messenger.Publish(SnackbarMessage.HideSnackbars(sender, snackbarKeys));
 
+        public static void RequestDismissingSnackbar<TSender>(this IMvxMessenger messenger, TSender sender, params string[] snackbarKeys) =>
+            messenger.RequestDismissingSnackbar((object)sender, snackbarKeys);
+
         public static void StartLongRunningAction(this IMvxMessenger messenger, object sender, Type busyHandlerType, string message = null) =>
             messenger.Publish(RunningAsyncOperationMessage.Started(sender, busyHandlerType, message));
 

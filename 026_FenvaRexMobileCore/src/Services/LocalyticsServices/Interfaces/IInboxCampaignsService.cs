@@ -19,6 +19,6 @@ namespace FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces
         void Pause();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void RaiseUnreadCampaigns();
+        Task RaiseUnreadCampaigns();
     }
 }
