@@ -1,6 +1,7 @@
 using System;
 using FenvaRex.Domain.Enums;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Domain.ChangesNotifications
 {

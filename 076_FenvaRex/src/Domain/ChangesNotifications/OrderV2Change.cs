@@ -2,6 +2,7 @@ using System;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Domain.ChangesNotifications
 {

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Adapter.Helpers;
+
+namespace FenvaRex.Domain.Adapter.Extensions;
+
+public static class TaskExecutionWrapperExtensions
+{
+    /// <summary>Awaits every wrapper; failed ones keep a null result. Only when all of them failed the first failure is rethrown.</summary>
+    public static async Task ExecuteAllAndThrowIfAllFailed<TKey, TResult>(this IList<TaskExecutionWrapper<TKey, TResult>> wrappers)
+    {
+        await Task.WhenAll(wrappers.Select(wrapper => wrapper.Execute()));
+
+        if (wrappers.Count > 0 && wrappers.All(wrapper => wrapper.IsFailed))
+        {
+            ExceptionDispatchInfo.Capture(wrappers[0].Exception).Throw();
+        }
+    }
+
+    /// <summary>The results of the wrappers that succeeded, by key (a key given twice keeps its last result).</summary>
+    public static IDictionary<TKey, TResult> ToResultsDictionary<TKey, TResult>(this IEnumerable<TaskExecutionWrapper<TKey, TResult>> wrappers)
+    {
+        var results = new Dictionary<TKey, TResult>();
+        foreach (var wrapper in wrappers.Where(wrapper => !wrapper.IsFailed))
+        {
+            results[wrapper.Key] = wrapper.Result;
+        }
+
+        return results;
+    }
+}
