@@ -17,7 +17,7 @@ public interface IUserAccountInformation
     IList<IUserAccountInformation> LinkedClientAccounts { get; }
     IReadOnlyList<IAccountOperator> AccountOperators { get; }
     IList<IClientAccount> ClientAccounts { get; }
-    IReadOnlyList<FenvaRex.Domain.ChangesNotifications.Contract> Contracts { get; }
+    IReadOnlyList<FenvaRex.Domain.Models.Contract> Contracts { get; }
     IEnumerable<IClientAccountToken> ClientAccountsTokens { get; }
     IRegulatory Regulatory { get; }
     IList<IRestrictions> Restrictions { get; }

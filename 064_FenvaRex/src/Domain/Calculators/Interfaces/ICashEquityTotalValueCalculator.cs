@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Calculators.Interfaces
+{
+    public interface ICashEquityTotalValueCalculator : ITotalValueCalculator
+    {
+    }
+}
