@@ -1,0 +1,22 @@
+using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
+
+namespace FenvaRex.Domain.Adapter.Outputs
+{
+    /// <summary>An order (DTO or change) paired with its market and, for an if-done order, the knockout stop that carries its level.</summary>
+    public class OrderWithMarket<T>
+    {
+        public OrderWithMarket(T order, IMarket market, ApiStopLimitOrderDTO knockout = null)
+        {
+            Order = order;
+            Market = market;
+            Knockout = knockout;
+        }
+
+        public T Order { get; }
+
+        public IMarket Market { get; }
+
+        public ApiStopLimitOrderDTO Knockout { get; }
+    }
+}
