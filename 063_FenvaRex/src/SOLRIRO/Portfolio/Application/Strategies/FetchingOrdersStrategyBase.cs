@@ -1,7 +1,7 @@
 namespace SOLRIRO.Portfolio.Application.Strategies;
 
-using FenvaRex.Domain.Repositories.Interfaces;
-using FenvaRex.Domain.Services.Interfaces;
+using global::FenvaRex.Domain.Repositories.Interfaces;
+using global::FenvaRex.Domain.Services.Interfaces;
 using SOLRIRO.FenvaRex.Common.Extensions;
 
 public abstract class FetchingOrdersStrategyBase
