@@ -14,9 +14,13 @@ using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
+using SOLRIRO.Analytics.Configuration;
+using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
+using SOLRIRO.Settings.Infrastructure.Configuration;
+using SOLRIRO.Trading.Infrastructure.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -60,6 +64,10 @@ namespace FenvaRex.Mobile.Core
         {
             Container.RegisterEndpoints(typeof(App).Assembly);
             Container.AddLightstreamerModule();
+            Container.AddAnalyticsModule();
+            Container.AddCFOModule();
+            Container.AddSettingsModule();
+            Container.AddTradingModule();
         }
 
         /// <summary>
