@@ -1,0 +1,8 @@
+using SOLRIRO.Charts.Contracts.Models.Interfaces;
+
+namespace SOLRIRO.Charts.Application.Actions.Adding
+{
+    public interface IAddPositionsOnChartAction : IAddChartOrderActionBase<IChartPosition>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+
+namespace SOLRIRO.MarketOverview.Application.Commands;
+
+public interface IMarketOverviewShowMoreActionsMenuCommandBuilder : IAsyncGuardedCommandBuilder
+{
+}

@@ -1,0 +1,7 @@
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+
+namespace SOLRIRO.Markets.Contracts.Actions;
+
+public interface INavigateToMarketsSearchAndBrowseAction : IGuardedAction
+{
+}
