@@ -1,0 +1,29 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace SOLRIRO.Portfolio.Contracts.Cache;
+
+/// <summary>What the trade confirmation shows of a trade that fully or partly closed a position.</summary>
+public class FullyOrPartialClosedTradeInfoPO
+{
+    public FullyOrPartialClosedTradeInfoPO(Money pnl, string name, IFormattedDecimal executionPrice, IFormattedDecimal originalQuantity,
+        Direction originDirection, string orderId, bool isVirtualTrade)
+    {
+        Pnl = pnl;
+        Name = name;
+        ExecutionPrice = executionPrice;
+        OriginalQuantity = originalQuantity;
+        OriginDirection = originDirection;
+        OrderId = orderId;
+        IsVirtualTrade = isVirtualTrade;
+    }
+
+    public Money Pnl { get; }
+    public string Name { get; }
+    public IFormattedDecimal ExecutionPrice { get; }
+    public IFormattedDecimal OriginalQuantity { get; }
+    public Direction OriginDirection { get; }
+    public string OrderId { get; }
+    public bool IsVirtualTrade { get; }
+}
