@@ -12,7 +12,7 @@ namespace FenvaRex.Domain.Models.Interfaces
 
         string Name { get; }
 
-        decimal? BetPer { get; }
+        decimal BetPer { get; }
 
         decimal? OriginalBetPer { get; }
 
@@ -36,9 +36,9 @@ namespace FenvaRex.Domain.Models.Interfaces
 
         decimal? MaxShortSize { get; }
 
-        decimal? QuantityConversionFactor { get; }
+        decimal QuantityConversionFactor { get; }
 
-        decimal? TrailingStopConversionFactor { get; }
+        decimal TrailingStopConversionFactor { get; }
 
         decimal? OriginalQuantityConversionFactor { get; }
 
