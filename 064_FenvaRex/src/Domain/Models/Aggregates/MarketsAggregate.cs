@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using FenvaRex.Domain.Models.Interfaces;
@@ -13,14 +12,23 @@ namespace FenvaRex.Domain.Models.Aggregates
 
         public MarketsAggregate(IList<IMarket> markets)
         {
-            _markets = markets?.Where(m => m != null).ToList() ?? new List<IMarket>();
+            _markets = markets ?? new List<IMarket>();
         }
 
-        public IList<IMarket> GetMarkets() => _markets;
+        public IList<IMarket> GetMarkets()
+        {
+            return _markets;
+        }
 
-        public IList<IMarket> GetSortedMarkets() =>
-            _markets.OrderBy(m => m.Name, StringComparer.CurrentCultureIgnoreCase).ToList();
+        // Highest weighting first, as the market tags are shown; equal weightings keep the API's order.
+        public IList<IMarket> GetSortedMarkets()
+        {
+            return _markets.OrderByDescending(m => m.Weighting).ToList();
+        }
 
-        public IMarket GetMarketById(MarketId marketId) => _markets.FirstOrDefault(m => m.Id == marketId);
+        public IMarket GetMarketById(MarketId marketId)
+        {
+            return _markets.FirstOrDefault(m => m.Id == marketId);
+        }
     }
 }
