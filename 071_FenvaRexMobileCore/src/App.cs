@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 using DryIoc;
 using FenvaRex.Domain.Adapter.Maps.Interfaces;
 using FenvaRex.Mobile.Core.IoC;
+using FenvaRex.Mobile.Core.Services.Navigation;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
 using Mapster;
 using MapsterMapper;
 using MvvmCross;
@@ -12,6 +14,8 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.FenvaRex.Core.Services;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -45,6 +49,7 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMvxMessenger, MvxMessengerHub>(Reuse.Singleton);
             Container.Register<IMvxViewModelLoader, MvxViewModelLoader>(Reuse.Singleton);
             Container.Register<IMvxNavigationService, MvxNavigationService>(Reuse.Singleton);
+            Container.Register<IExtendedMvxNavigationService, ExtendedMvxNavigationService>(Reuse.Singleton);
         }
 
         /// <summary>
@@ -52,18 +57,23 @@ namespace FenvaRex.Mobile.Core
         /// </summary>
         private void AddModules()
         {
+            Container.RegisterEndpoints(typeof(App).Assembly);
+            Container.AddLightstreamerModule();
         }
 
         /// <summary>
         /// Registers each concrete class under the app's interfaces it implements and under itself, unless a module
-        /// registered that service already or the class is marked [ManualIoCRegistration].
+        /// registered that service already or the class is marked [ManualIoCRegistration]. The mocks are left to their own module.
         /// [SingleInstanceIoCRegistration] gives one shared instance; every other class a new one per resolve.
+        /// An open generic class is registered under the open generic interfaces that take its type parameters in order.
         /// </summary>
         private void RegisterByConvention(Assembly assembly)
         {
             var classes = assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && !t.IsDefined(typeof(CompilerGeneratedAttribute), false)
-                            && !t.IsDefined(typeof(ManualIoCRegistrationAttribute), false) && !typeof(Delegate).IsAssignableFrom(t))
+                .Where(t => t.IsClass && !t.IsAbstract && (!t.ContainsGenericParameters || t.IsGenericTypeDefinition)
+                            && !t.IsDefined(typeof(CompilerGeneratedAttribute), false)
+                            && !t.IsDefined(typeof(ManualIoCRegistrationAttribute), false) && !typeof(Delegate).IsAssignableFrom(t)
+                            && t.Namespace?.Contains(".Mocks") != true && t.Namespace?.StartsWith("Refit") != true)
                 .Select(t => (Type: t, Services: ServiceTypes(t, assembly)))
                 .Where(c => c.Services.Length > 0)
                 .ToList();
@@ -82,6 +92,9 @@ namespace FenvaRex.Mobile.Core
         private static Type[] ServiceTypes(Type type, Assembly assembly)
         {
             var interfaces = type.GetInterfaces().Where(i => i.Assembly == assembly);
+            if (type.IsGenericTypeDefinition)
+                return interfaces.Where(i => i.IsGenericType && i.GetGenericArguments().SequenceEqual(type.GetGenericArguments()))
+                    .Select(i => i.GetGenericTypeDefinition()).ToArray();
             var single = type.GetCustomAttribute<SingleInstanceIoCRegistrationAttribute>();
             if (single is { WithInheritedInterfaces: false } && type.BaseType != null)
                 interfaces = interfaces.Except(type.BaseType.GetInterfaces());

@@ -3,7 +3,10 @@
 using System.Reflection;
 using System.Windows.Input;
 using DryIoc;
+using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -22,6 +25,10 @@ public static class Program
         var app = new App();
         var presenter = new ConsolePresenter(output);
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
+        var platform = new ConsolePlatform(output);
+        app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
+        app.Container.RegisterInstance<IAnalyticsTracker>(platform);
+        app.Container.RegisterInstance<IThemeRepository>(platform);
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
