@@ -13,7 +13,7 @@ namespace FenvaRex.Domain.Models
     /// A market as the app knows it: its static trading settings (set once by the market factory) and its latest
     /// prices and status, which follow the market price stream and refreshes of the market information.
     /// </summary>
-    public class Market : IMarket
+    public class Market : IMarket, ISpreadMarket
     {
         public MarketId Id { get; set; }
         public string Name { get; set; }

@@ -1,0 +1,20 @@
+using System;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Values;
+
+namespace FenvaRex.Domain.Factories
+{
+    /// <summary>Hands out the markets the market maps build and tells listeners (the charts) that a market has been created.</summary>
+    public class MarketFactory : IMarketFactory
+    {
+        public event EventHandler<MarketId> MarketHasBeenCreated;
+
+        public IMarket Create(Market market)
+        {
+            MarketHasBeenCreated?.Invoke(this, market.Id);
+            return market;
+        }
+    }
+}
