@@ -1,0 +1,13 @@
+using System;
+
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface IHeadline
+    {
+        string StoryId { get; }
+
+        string Title { get; }
+
+        DateTime PublishDate { get; }
+    }
+}
