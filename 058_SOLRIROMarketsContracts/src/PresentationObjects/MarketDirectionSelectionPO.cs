@@ -1,16 +1,12 @@
 using FenvaRex.Domain.Enums;
-using FenvaRex.Domain.Models.DTO.FormattedText;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.Resources;
 using FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
-using FenvaRex.Mobile.Shared.Abstractions.FormattedText;
 using MvvmCross.Commands;
 using SOLRIRO.FenvaRex.Common.Exceptions;
-using SOLRIRO.Shared.Abstractions.UiLibrary.Extensions;
-using static FenvaRex.Mobile.Constants.Identifiers.Commands;
 using static FenvaRex.Mobile.Core.PresentationObjects.Abstraction.AbstractionConstants;
 
 namespace SOLRIRO.Markets.Contracts.PresentationObjects;
@@ -45,6 +41,23 @@ public class MarketDirectionSelectionPO : POBase
     private CiMarketDirectionSegmentedControlScheme _scheme;
 
     public event Action<Direction> DirectionChanged;
+
+    public MarketDirectionSelectionPO(CiMarketDirectionSegmentedControlScheme scheme, IMvxAsyncCommand buyButtonCommand,
+        IMvxAsyncCommand sellButtonCommand, bool isSpreadVisible, Direction? direction, bool revertedPrices = false,
+        bool isReadOnly = false)
+    {
+        _scheme = scheme;
+        _buyButtonCommand = buyButtonCommand;
+        _sellButtonCommand = sellButtonCommand;
+        _isSpreadValueVisible = isSpreadVisible;
+        _direction = direction;
+        _directionSelectionMode = direction.HasValue;
+        _revertedPrices = revertedPrices;
+        _isReadOnly = isReadOnly;
+        _acceptedStatesForEnabledButtons = Enumerable.Empty<MarketStatusSummary>();
+        _acceptedStatesForVisibleMarketStatus = Enumerable.Empty<MarketStatusSummary>();
+        _acceptedStatesForVisibleButtonsDivider = Enumerable.Empty<MarketStatusSummary>();
+    }
 
     public IEnumerable<MarketStatusSummary> AcceptedStatesForEnabledButtons
     {

@@ -29,23 +29,24 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector
 
         public Enums.UILibrary.Styles.LabelStyle PriceValueLabelStyle
         {
-            set => priceValueLabelStyle = value ?? throw new ArgumentNullException();
+            get => priceValueLabelStyle;
+            set => priceValueLabelStyle = value;
         }
         public Enums.UILibrary.Styles.LabelStyle PriceValueSuperscriptLabelStyle
         {
-            set => priceValueSuperscriptLabelStyle = value ?? throw new ArgumentNullException();
+            set => priceValueSuperscriptLabelStyle = value;
         }
         public Enums.UILibrary.Styles.LabelStyle PriceLabelStyle
         {
-            set => priceLabelStyle = value ?? throw new ArgumentNullException();
+            set => priceLabelStyle = value;
         }
         public Enums.UILibrary.Styles.LabelStyle SpreadLabelStyle
         {
-            set => spreadLabelStyle = value ?? throw new ArgumentNullException();
+            set => spreadLabelStyle = value;
         }
         public Enums.UILibrary.Styles.LabelStyle MarketStatusLabelStyle
         {
-            set => marketStatusLabelStyle = value ?? throw new ArgumentNullException();
+            set => marketStatusLabelStyle = value;
         }
 
         public int CornerRadius

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using FenvaRex.Mobile.Core.Enums;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
-using LocalyticsXamarin.Common;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.LocalyticsInbox.Interfaces
 {

@@ -13,20 +13,23 @@ namespace FenvaRex.Mobile.Core.Attributes
 
         public bool IsDefault
         {
+            get => _isDefault;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set => _isDefault = value;
         }
 
         public bool IsCashEquityOption
         {
+            get => _isCashEquityOption;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set => _isCashEquityOption = value;
         }
         
         public bool IsCryptoOption
         {
+            get => _isCryptoOption;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set => _isCryptoOption = value;
         }
     }
 }
