@@ -6,6 +6,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Factories.OrderRequestsV2.Interfaces;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.TradeTicketV2.Application.Actions.Base;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
@@ -31,5 +32,5 @@ public class ClosePositionV2WithoutAdditionalInteractionAction : PlaceTradeV2Act
     /// PlaceTradeAsync.
     /// </summary>
     protected override Task<IPlaceOrderV2Response> Execute(IPlaceTradeV2ActionParams parameter, CancellationToken cancellationToken = default) =>
-        PlaceTradeAsync(parameter, FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.SilentClosePosition);
+        PlaceTradeAsync(parameter, global::FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.SilentClosePosition);
 }
