@@ -1,4 +1,5 @@
 using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Base;
+using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 

@@ -1,5 +1,8 @@
+using FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
+using FenvaRex.Mobile.Core.ExceptionHandlers.Base;
 using NLog;
 using Refit;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.ExceptionHandlers;
 

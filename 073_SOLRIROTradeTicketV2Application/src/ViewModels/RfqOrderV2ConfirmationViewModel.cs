@@ -45,6 +45,7 @@ using Observers;
 using PresentationObjects.Interfaces;
 using Providers.Contracts;
 using Services;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 public class RfqOrderV2ConfirmationViewModel
     : TradeOrderV2ConfirmationViewModelBase<IRfqOrderV2ConfirmationViewModelParams>,

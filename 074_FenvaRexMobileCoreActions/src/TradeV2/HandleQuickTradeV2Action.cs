@@ -2,6 +2,7 @@ using FenvaRex.Mobile.Core.Actions.ActionsParameters.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
+using SOLRIRO.TradeTicketV2.Contracts.Actions.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.TradeV2
 {

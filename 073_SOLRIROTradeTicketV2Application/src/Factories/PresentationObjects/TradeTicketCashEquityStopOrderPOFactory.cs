@@ -1,6 +1,7 @@
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 

@@ -1,5 +1,6 @@
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Storage;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 
