@@ -1,3 +1,6 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+
 namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 
 public class GetEstimatedQuantityActionParam
