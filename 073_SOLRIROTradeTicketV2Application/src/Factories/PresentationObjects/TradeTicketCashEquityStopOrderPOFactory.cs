@@ -4,6 +4,7 @@ using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using SOLRIRO.TradeTicket.Shared.Factories;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 

@@ -9,6 +9,7 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Storage;
 using SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 
