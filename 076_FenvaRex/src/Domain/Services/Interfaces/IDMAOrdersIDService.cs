@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Services.Interfaces;
+
+public interface IDMAOrdersIDService
+{
+    string GetNewOrderID();
+}
