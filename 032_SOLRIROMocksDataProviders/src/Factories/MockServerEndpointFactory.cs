@@ -1,5 +1,4 @@
 using System;
-using SOLRIRO.FenvaRex.Common.GUID;
 using SOLRIRO.FenvaRex.Endpoints.MockServer.CurrentSession;
 using SOLRIRO.FenvaRex.Endpoints.MockServer.CurrentSession.DTO;
 using SOLRIRO.FenvaRex.Endpoints.MockServer.Extensions;

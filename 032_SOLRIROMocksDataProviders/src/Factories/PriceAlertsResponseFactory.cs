@@ -1,4 +1,3 @@
-using SOLRIRO.FenvaRex.Common.GUID;
 using SOLRIRO.FenvaRex.Endpoints.PriceAlert.Enums;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Enums;

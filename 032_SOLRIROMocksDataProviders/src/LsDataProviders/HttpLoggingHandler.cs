@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Anotar.NLog;
-using FenvaRex.Mobile.BackdoorsLog;
 using NLog;
 
 namespace SOLRIRO.Mocks.DataProviders.LsDataProviders

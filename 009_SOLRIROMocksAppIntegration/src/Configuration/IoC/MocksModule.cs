@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using FenvaRex.Mobile.Infrastructure.ProxyFactory;
 using FenvaRex.Mobile.Shared.Infrastructure.IoC.Container.Extensions;
 using DryIoc;
 using SOLRIRO.FenvaRex.Core.Services.Interfaces;

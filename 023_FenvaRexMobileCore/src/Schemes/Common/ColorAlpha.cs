@@ -1,4 +1,3 @@
-using FenvaRex.Mobile.Core.Extensions.Rgba;
 
 namespace FenvaRex.Mobile.Core.Schemes.Common
 {

@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces.OrderRequestsV2;
 using FenvaRex.Domain.Models.OrderRequestsV2;
-using FenvaRex.Mobile.Core.Models.TradeTicket;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services.DataServices

@@ -8,7 +8,6 @@ using FenvaRex.Domain.Models.Interfaces.OrderRequests;
 using FenvaRex.Domain.Models.Interfaces.OrderRequestsV2;
 using FenvaRex.Domain.Models.OrderRequestsV2;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
-using FenvaRex.Mobile.Core.Models.TradeTicket;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.TradeTicket.Shared.Services.DataServices;
 

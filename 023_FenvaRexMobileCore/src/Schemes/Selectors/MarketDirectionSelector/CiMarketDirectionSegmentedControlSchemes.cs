@@ -1,4 +1,3 @@
-using FenvaRex.Mobile.Libs.Miscellaneous.Extensions;
 using FenvaRex.Mobile.Core.Enums.UILibrary.States;
 
 namespace FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector

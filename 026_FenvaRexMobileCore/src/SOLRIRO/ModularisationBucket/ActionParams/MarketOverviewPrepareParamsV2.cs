@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using FenvaRex.Mobile.Core.NavigationParams.Enums;
 using FenvaRex.Mobile.Libs.Miscellaneous.Attributes;
-using FenvaRex.Mobile.Shared.Abstractions.Contracts;
 
 namespace SOLRIRO.ModularisationBucket.ActionParams
 {

@@ -1,7 +1,6 @@
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Common.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-using FenvaRex.Mobile.Core.Services.Interfaces.Application;
 using FenvaRex.Mobile.Core.ViewModels.AppSettings.ChartSettings;
 using SOLRIRO.Charts.Application.ViewModels.ChartSettings;
 

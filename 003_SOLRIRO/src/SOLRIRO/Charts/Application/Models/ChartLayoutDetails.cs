@@ -1,6 +1,5 @@
 using FenvaRex.Domain.Enums.Chart;
 using Newtonsoft.Json;
-using SOLRIRO.FenvaRex.Common.Converters;
 
 namespace SOLRIRO.Charts.Application.Models
 {

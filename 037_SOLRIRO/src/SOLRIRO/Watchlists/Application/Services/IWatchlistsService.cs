@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Watchlists.Application.Models;
 using FenvaRex.Domain.Models.Interfaces.Ordering;
-using FenvaRex.Mobile.Core.Exceptions;
 
 namespace SOLRIRO.Watchlists.Application.Services
 {

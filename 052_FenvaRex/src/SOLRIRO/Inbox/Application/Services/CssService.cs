@@ -6,8 +6,6 @@ using System;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Helpers;
-using FenvaRex.Mobile.Core.Services.Abstraction;
-using FenvaRex.Mobile.Core.Services.Base;
 using SOLRIRO.Inbox.Application.Services.Interfaces;
 
 namespace SOLRIRO.Inbox.Application.Services;

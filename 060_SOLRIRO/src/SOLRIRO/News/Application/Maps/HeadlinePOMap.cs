@@ -8,7 +8,6 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.News;
 using FenvaRex.Mobile.Core.PresentationObjects.News.Interfaces;
 using Mapster;
-using SOLRIRO.FenvaRex.Common.Abstractions;
 using SOLRIRO.News.Application.Helpers;
 using SOLRIRO.News.Application.Storage;
 

@@ -1,7 +1,6 @@
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Extensions.Models;
 using FenvaRex.Mobile.Core.Models.Common;
-using FenvaRex.Mobile.Core.Models.Positions;
 using FenvaRex.Mobile.Core.PresentationObjects;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
-using FenvaRex.Mobile.Core.Services.Localisation.TextProvider;
 using SOLRIRO.Markets.Contracts.Models;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 

@@ -1,7 +1,6 @@
 using MvvmCross.Commands;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Common.Interfaces;
-using FenvaRex.Mobile.Core.Common.Interfaces.Messenger;
 using FenvaRex.Mobile.Core.Models.Common;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 

@@ -1,8 +1,6 @@
 using FenvaRex.Mobile.Core.Commands.InboxCampaign.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Menu;
 using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
-using FenvaRex.Mobile.Core.Carriers;
-using FenvaRex.Mobile.Core.PresentationObjects.Menu.SimpleResult;
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Utilities;
 using System;
