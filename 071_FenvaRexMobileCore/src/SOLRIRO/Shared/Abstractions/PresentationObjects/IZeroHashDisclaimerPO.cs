@@ -1,6 +1,6 @@
 namespace SOLRIRO.Shared.Abstractions.PresentationObjects
 {
-    /// <summary>The crypto partner's disclaimer texts shown on the crypto trade ticket and its confirmation.</summary>
+    /// <summary>Disclaimer of the crypto clearing partner shown on crypto order screens.</summary>
     public interface IZeroHashDisclaimerPO
     {
         string TopDisclaimer { get; }
