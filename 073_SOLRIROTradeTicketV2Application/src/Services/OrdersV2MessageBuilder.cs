@@ -13,6 +13,7 @@ using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using ExecutionPolicyType = FenvaRex.Domain.Enums.ExecutionPolicyType;
 using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;

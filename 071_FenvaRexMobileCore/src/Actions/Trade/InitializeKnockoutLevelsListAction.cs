@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Mobile.Core.Actions.ActionsParameters;
 using FenvaRex.Mobile.Core.Actions.Base;

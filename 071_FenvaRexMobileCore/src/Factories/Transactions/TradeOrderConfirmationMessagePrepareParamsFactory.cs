@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Extensions;
 using SOLRIRO.FenvaRex.Common;
 using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.NavigationParams;

@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;

@@ -3,6 +3,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
+using ExecutionPolicyType = FenvaRex.Domain.Enums.ExecutionPolicyType;
 
 namespace FenvaRex.Domain.ChangesNotifications
 {

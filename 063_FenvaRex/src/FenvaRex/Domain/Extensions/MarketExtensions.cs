@@ -1,6 +1,7 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+using MarketSettingsType = FenvaRex.Domain.Enums.MarketSettingsType;
 
 namespace FenvaRex.Domain.Extensions
 {
@@ -19,5 +20,11 @@ namespace FenvaRex.Domain.Extensions
                 "bear" => KnockoutMarketType.Bear,
                 _ => KnockoutMarketType.None
             };
+
+        /// <summary>A bear knockout: its prices run against the underlying's, as KnockoutPriceCalculator deals them.</summary>
+        public static bool IsDownKnockoutMarket(this IMarket market) => market.GetKnockoutMarketType() == KnockoutMarketType.Bear;
+
+        /// <summary>A market of the crypto account type (MarketSettingsType maps to AccountType.Crypto).</summary>
+        public static bool IsCryptoMarket(this IMarket market) => market.MarketSettingsType == MarketSettingsType.Crypto;
     }
 }
