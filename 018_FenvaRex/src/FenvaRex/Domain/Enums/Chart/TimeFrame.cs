@@ -24,8 +24,8 @@ public enum TimeFrame
 
     EightHours,
 
-    Daily,
+    OneDay,
 
-    Weekly,
-    Monthly
+    OneWeek,
+    OneMonth
 }
