@@ -17,6 +17,26 @@ public abstract partial class MarketPOCommandsHolderBase : IMarketPOCommandsHold
 {
     private readonly Func<IMarketTradeAction> _marketTradeActionFactory;
 
+    protected MarketPOCommandsHolderBase(
+        IOpenMarketMenuCommandBuilder openMarketMenuCommandBuilder,
+        Func<IMarketTradeAction> marketTradeActionFactory,
+        Func<INavigateToAddToWatchlistViewModelAction> navigateToAddToWatchlistViewModelActionFactory)
+    {
+        _marketTradeActionFactory = marketTradeActionFactory;
+
+        AddToWatchlistSwipeMenuCommand = new MvxAsyncCommand<MarketId>(marketId =>
+            navigateToAddToWatchlistViewModelActionFactory().AttachActionSource(ActionSource.Automatic).AttachInvocationOrigin(InvocationOrigin.ListControl).ExecuteGuarded(marketId));
+        AddToWatchlistCommand = new MvxAsyncCommand<MarketId>(marketId =>
+            navigateToAddToWatchlistViewModelActionFactory().AttachActionSource(ActionSource.Automatic).AttachInvocationOrigin(InvocationOrigin.ClickEvent).ExecuteGuarded(marketId));
+        OpenMoreMenuCommand = openMarketMenuCommandBuilder.BuildCommand();
+        BuyButtonCommand = new MvxAsyncCommand<MarketId>(marketId => InvokeBuyMarketTradeAction(marketId, InvocationOrigin.ClickEvent));
+        BuySwipeMenuCommand = new MvxAsyncCommand<MarketId>(marketId => InvokeBuyMarketTradeAction(marketId, InvocationOrigin.ListControl));
+        BuyFullSwipeCommand = new MvxAsyncCommand<MarketId>(marketId => InvokeBuyMarketTradeAction(marketId, InvocationOrigin.ListControl));
+        SellButtonCommand = new MvxAsyncCommand<MarketId>(marketId => InvokeSellMarketTradeAction(marketId, InvocationOrigin.ClickEvent));
+        SellSwipeMenuCommand = new MvxAsyncCommand<MarketId>(marketId => InvokeSellMarketTradeAction(marketId, InvocationOrigin.ListControl));
+        SellFullSwipeCommand = new MvxAsyncCommand<MarketId>(marketId => InvokeSellMarketTradeAction(marketId, InvocationOrigin.ListControl));
+    }
+
     public IMvxAsyncCommand<MarketId> AddToWatchlistSwipeMenuCommand { get; }
 
     public IMvxAsyncCommand<MarketId> AddToWatchlistCommand { get; }

@@ -1,7 +1,6 @@
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
-using FenvaRex.Mobile.Core.Messages.Interface;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.Markets.Application.CommandHolders;

@@ -248,6 +248,17 @@ public partial class MarketPO : POBase, IMarketPO
 
     public IMarket Market { get; }
 
+    public void Subscribe()
+    {
+        if (Market is null || Subscribed)
+        {
+            return;
+        }
+
+        _marketPriceSubscription = _marketPriceObservable.Subscribe(OnMarketPriceChanged);
+        Subscribed = true;
+    }
+
     public void Unsubscribe()
     {
         // Does nothing unless Subscribed is true, so a second call disposes nothing.

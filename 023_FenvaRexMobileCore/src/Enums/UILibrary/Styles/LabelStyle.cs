@@ -239,6 +239,8 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
         UnreadInboxCampaignsNoMessages,
         WelcomeSlideBullets,
         WelcomeSlideHeader,
-        ZeroHashTag
+        ZeroHashTag,
+        TextListEntryLight,
+        Watch_Name
     }
 }

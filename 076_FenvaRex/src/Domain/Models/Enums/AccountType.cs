@@ -14,4 +14,8 @@ public enum AccountType
     [Description("All")] All = 7,
     [Description("Crypto")] Crypto = 8,
     [Description("Metals")] Metals = 9,
+    [Description("Financial")] Financial = 10,
+    NotSet = Unknown,
+    Spread = SpreadBetting,
+    CFD = ContractForDifference,
 }

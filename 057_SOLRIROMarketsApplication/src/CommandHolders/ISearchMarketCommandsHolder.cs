@@ -1,0 +1,7 @@
+using SOLRIRO.Markets.Contracts;
+
+namespace SOLRIRO.Markets.Application.CommandHolders;
+
+public interface ISearchMarketCommandsHolder : IMarketPOCommandsHolder
+{
+}
