@@ -101,6 +101,7 @@ namespace com.lightstreamer.client
                     throw new InvalidOperationException("The subscription is already active.");
                 subscription.Id = ++_lastSubscriptionId;
                 _subscriptions.Add(subscription);
+                if (_writer == null) return; // sent on connecting
             }
             SendSubscription(subscription);
         }
@@ -158,16 +159,20 @@ namespace com.lightstreamer.client
             var stream = tcp.GetStream();
             using var reader = new StreamReader(stream, new UTF8Encoding(false));
             var writer = TextWriter.Synchronized(new StreamWriter(stream, new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" });
+            // CONNECT goes first; the subscriptions made before the writer is shared are sent here, later ones by subscribe().
+            writer.WriteLine(string.Join("\t", "CONNECT", connectionDetails.AdapterSet ?? string.Empty, connectionDetails.User ?? string.Empty,
+                connectionDetails.Password ?? string.Empty, connectionOptions.KeepaliveInterval.ToString()));
+            List<Subscription> pending;
             lock (_lock)
             {
                 if (token.IsCancellationRequested) return;
                 _writer = writer;
+                pending = _subscriptions.ToList();
             }
             try
             {
-                Send("CONNECT", connectionDetails.AdapterSet, connectionDetails.User, connectionDetails.Password, connectionOptions.KeepaliveInterval.ToString());
                 SetStatus(Connected, token);
-                foreach (var subscription in Subscriptions)
+                foreach (var subscription in pending)
                     SendSubscription(subscription);
 
                 string line;
