@@ -1,0 +1,154 @@
+using System;
+using System.Reactive.Subjects;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Collections.Interfaces;
+using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
+
+namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
+{
+    /// <summary>
+    /// Base of the restartable pools: operations run one at a time; the data is loaded on first use; clearing and
+    /// restarting cancel <see cref="CancellationToken"/>; every load is announced as Started, then Stopped.
+    /// </summary>
+    public abstract class RestartablePool<T> : IRestartablePool<T>
+    {
+        private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1, 1);
+        private readonly Subject<IRestartablePool.Event> _events = new Subject<IRestartablePool.Event>();
+        private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+
+        public bool Initialized { get; private set; }
+
+        protected CancellationToken CancellationToken => _cancellationTokenSource.Token;
+
+        public Task Initialize() => ExecuteSafe(EnsureInitialized);
+
+        public Task Refresh() => ExecuteSafe(async () =>
+        {
+            if (!Initialized)
+            {
+                await EnsureInitialized().ConfigureAwait(false);
+                return;
+            }
+
+            await RefreshSafe().ConfigureAwait(false);
+        });
+
+        public Task Restart()
+        {
+            RenewCancellationToken();
+            return ExecuteSafe(async () =>
+            {
+                if (!Initialized)
+                {
+                    await EnsureInitialized().ConfigureAwait(false);
+                    return;
+                }
+
+                await Load(RestartSafe).ConfigureAwait(false);
+            });
+        }
+
+        public Task Clear()
+        {
+            RenewCancellationToken();
+            return ExecuteSafe(async () =>
+            {
+                await ClearSafe().ConfigureAwait(false);
+                Initialized = false;
+            });
+        }
+
+        public Task<IReadOnlyObservableCollection<T>> GetAll() => GetInitialized(GetAllSafe);
+
+        public Task<IReadOnlyObservableCollection<T>> GetAllBy(Predicate<T> filter) => GetInitialized(() => GetAllBySafe(filter));
+
+        public Task<int> GetCount() => GetInitialized(GetCountSafe);
+
+        public Task<int> GetCountBy(Predicate<T> filter) => GetInitialized(() => GetCountBySafe(filter));
+
+        public Task<T> Get(int id) => GetInitialized(() => GetSafe(id));
+
+        public IDisposable Subscribe(IObserver<IRestartablePool.Event> observer) => _events.Subscribe(observer);
+
+        public async Task ExecuteSafe(Func<Task> operation)
+        {
+            await _semaphore.WaitAsync().ConfigureAwait(false);
+            try
+            {
+                await operation().ConfigureAwait(false);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
+        }
+
+        public async Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation)
+        {
+            await _semaphore.WaitAsync().ConfigureAwait(false);
+            try
+            {
+                return await operation().ConfigureAwait(false);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
+        }
+
+        protected abstract Task InitializeSafe();
+
+        protected abstract Task RefreshSafe();
+
+        protected abstract Task RestartSafe();
+
+        /// <summary>Drops what the pool holds; the base holds nothing but the state kept by <see cref="Clear"/>.</summary>
+        protected virtual Task ClearSafe() => Task.CompletedTask;
+
+        protected abstract Task<IReadOnlyObservableCollection<T>> GetAllSafe();
+
+        protected abstract Task<IReadOnlyObservableCollection<T>> GetAllBySafe(Predicate<T> filter);
+
+        protected abstract Task<int> GetCountSafe();
+
+        protected abstract Task<int> GetCountBySafe(Predicate<T> filter);
+
+        protected abstract Task<T> GetSafe(int id);
+
+        private Task<TResult> GetInitialized<TResult>(Func<Task<TResult>> get) => ExecuteSafe(async () =>
+        {
+            await EnsureInitialized().ConfigureAwait(false);
+            return await get().ConfigureAwait(false);
+        });
+
+        private async Task EnsureInitialized()
+        {
+            if (Initialized)
+            {
+                return;
+            }
+
+            await Load(InitializeSafe).ConfigureAwait(false);
+            Initialized = true;
+        }
+
+        private async Task Load(Func<Task> load)
+        {
+            _events.OnNext(IRestartablePool.Event.Started);
+            try
+            {
+                await load().ConfigureAwait(false);
+            }
+            finally
+            {
+                _events.OnNext(IRestartablePool.Event.Stopped);
+            }
+        }
+
+        private void RenewCancellationToken()
+        {
+            Interlocked.Exchange(ref _cancellationTokenSource, new CancellationTokenSource()).Cancel();
+        }
+    }
+}
