@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Enums.OrderRequests;
 using FenvaRex.Domain.Factories.OrderRequestsV2.Interfaces;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.TradeTicketV2.Application.Actions.Base;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;
@@ -27,6 +28,6 @@ namespace SOLRIRO.TradeTicketV2.Application.Actions
         /// choice this override makes.
         /// </summary>
         protected override Task<IPlaceOrderV2Response> Execute(IPlaceTradeV2ActionParams parameter, CancellationToken cancellationToken = default) =>
-            PlaceTradeAsync(parameter, FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.QuickPlaceOrder);
+            PlaceTradeAsync(parameter, global::FenvaRex.Mobile.Core.Enums.TradeV2.OrderV2SessionType.QuickPlaceOrder);
     }
 }

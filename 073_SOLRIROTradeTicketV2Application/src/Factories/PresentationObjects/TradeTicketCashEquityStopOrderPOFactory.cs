@@ -1,6 +1,10 @@
+using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using SOLRIRO.TradeTicket.Shared.Factories;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 
