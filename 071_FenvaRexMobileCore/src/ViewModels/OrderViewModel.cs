@@ -28,7 +28,6 @@ namespace FenvaRex.Mobile.Core.ViewModels
     using Commands.Trade.Interfaces;
     using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
     using MvvmCross.Commands;
-    using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
     using SOLRIRO.Charts.Contracts.Models;
     using SOLRIRO.Charts.Contracts.Models.Interfaces;
     using SOLRIRO.Charts.DataAdapter.Extensions;

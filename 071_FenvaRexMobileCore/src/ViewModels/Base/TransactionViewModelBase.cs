@@ -36,7 +36,6 @@ using FluentValidation.Results;
 using MvvmCross.Commands;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using static FenvaRex.Mobile.Core.NavigationParams.Interfaces.ITransactionPrepareParams;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 
 using MvvmCross.Localization;
 using SOLRIRO.TradeTicketV1.Application.Storage;

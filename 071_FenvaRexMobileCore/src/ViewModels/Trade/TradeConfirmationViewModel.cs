@@ -45,7 +45,6 @@ using SOLRIRO.Charts.DataAdapter.Extensions;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Portfolio.Application.Observers.Interfaces;
 using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 using SOLRIRO.Shared.Abstractions.Values;
 using SOLRIRO.TradeTicket.Shared.Actions;
 

@@ -19,7 +19,6 @@ using MvvmCross.Commands;
 using MapsterMapper;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Portfolio.Application.Observers.Interfaces;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicket.Shared.Actions;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Trade;

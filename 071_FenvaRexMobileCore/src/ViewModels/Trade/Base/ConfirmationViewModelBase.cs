@@ -33,7 +33,6 @@ using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Services;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV1.Application.Factories.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Trade.Base

@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using MvvmCross.Commands;
 using System.Runtime.CompilerServices;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.MarketOverview.Application.ViewModels;
 

@@ -17,7 +17,6 @@ using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.Models;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Shared.Abstractions.Factories;
-using SOLRIRO.Shared.Abstractions.UiLibrary.Extensions;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Base
 {

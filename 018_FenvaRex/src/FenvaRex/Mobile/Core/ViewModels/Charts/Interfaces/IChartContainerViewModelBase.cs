@@ -5,7 +5,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces
     using FenvaRex.Mobile.Core.PresentationObjects.Base;
     using FenvaRex.Mobile.Core.ViewModels.Base;
     using MvvmCross.Commands;
-    using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 
     public interface IChartContainerViewModelBase :
         IViewModelBase,

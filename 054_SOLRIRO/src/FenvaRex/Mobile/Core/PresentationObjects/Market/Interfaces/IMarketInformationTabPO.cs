@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Market.Interfaces;
 

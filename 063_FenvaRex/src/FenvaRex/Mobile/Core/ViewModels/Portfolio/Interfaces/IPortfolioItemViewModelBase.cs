@@ -8,7 +8,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Base;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using MvvmCross.Commands;
-using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 using CiInteraction = FenvaRex.Mobile.Core.Common.ICiInteraction;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces
