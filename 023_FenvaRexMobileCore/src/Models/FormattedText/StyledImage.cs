@@ -1,3 +1,4 @@
+using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Models.FormattedText.Interfaces;
 using FenvaRex.Mobile.Core.Schemes.Common;
@@ -7,6 +8,20 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
 {
     public class StyledImage<TState> : StyledTextBase<TState>, IStyledImage
     {
+        public StyledImage(string imageName, LabelStyle style, TState state = default)
+            : base(style, state)
+        {
+            ImageName = imageName ?? string.Empty;
+        }
+
+        public string ImageName { get; }
+
+        public override bool HasContent => !string.IsNullOrEmpty(ImageName);
+
+        public override bool IsContentVisible => HasContent;
+
+        public override string Content => ImageName;
+
         public override void UpdateText(string newText) { }
     }
 }
