@@ -1,0 +1,5 @@
+namespace FenvaRex.Domain.Enums;
+
+public enum ValueMoved
+{
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Interfaces
+{
+    public interface ICloneable<out T>
+    {
+        T Clone();
+    }
+}

@@ -1,0 +1,7 @@
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+
+namespace SOLRIRO.Watchlists.Contracts.Actions;
+
+public interface INavigateToWatchlistsAction : IGuardedAction
+{
+}
