@@ -9,6 +9,11 @@ namespace SOLRIRO.Charts.Application.Services.Themes
         private const string BlueRedLightTheme = "lightblue";
         private const string BlueRedDarkTheme = "darkblue";
 
+        public BlueRedThemeNameProvider(Theme mainTheme, UpDownTheme inputUpDownTheme)
+            : base(mainTheme, inputUpDownTheme)
+        {
+        }
+
         protected override IReadOnlyList<UpDownTheme> SupportedUpDownThemes => new UpDownTheme[]
         {
             UpDownTheme.BlueRed

@@ -9,6 +9,11 @@ namespace SOLRIRO.Charts.Application.Services.Themes
         private const string LightTheme = "light";
         private const string DarkTheme = "dark";
 
+        public DefaultThemeNameProvider(Theme mainTheme, UpDownTheme inputUpDownTheme)
+            : base(mainTheme, inputUpDownTheme)
+        {
+        }
+
         protected override IReadOnlyList<UpDownTheme> SupportedUpDownThemes => new UpDownTheme[]
         {
             UpDownTheme.GreenRed

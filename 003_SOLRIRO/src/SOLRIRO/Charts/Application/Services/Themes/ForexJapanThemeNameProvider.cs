@@ -9,6 +9,11 @@ namespace SOLRIRO.Charts.Application.Services.Themes
         private const string ForexJapanLightTheme = "forexjapanlight";
         private const string ForexJapanDarkTheme = "forexjapandark";
 
+        public ForexJapanThemeNameProvider(Theme mainTheme, UpDownTheme inputUpDownTheme)
+            : base(mainTheme, inputUpDownTheme)
+        {
+        }
+
         protected override IReadOnlyList<UpDownTheme> SupportedUpDownThemes => new UpDownTheme[]
         {
             UpDownTheme.RedBlue

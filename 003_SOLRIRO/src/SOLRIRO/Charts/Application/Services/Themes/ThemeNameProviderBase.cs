@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 using FenvaRex.Mobile.Core.Enums.Theme;
@@ -52,7 +53,17 @@ namespace SOLRIRO.Charts.Application.Services.Themes
         #endregion Properties
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public abstract string ConstructThemeName();
+        public string ConstructThemeName()
+        {
+            return IsUpDownThemeSupported()
+                ? RespectiveThemeNames[MainTheme]
+                : _nextThemeNameProvider?.ConstructThemeName();
+        }
+
+        public bool IsUpDownThemeSupported()
+        {
+            return SupportedUpDownThemes.Contains(InputUpDownTheme);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetNextThemeNameProvider(IThemeNameProvider nextThemeNameProvider)
