@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using FenvaRex.Mobile.Core.Actions.Positions.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Positions.Payloads;
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
 using FenvaRex.Mobile.Core.Commands.Positions.Interfaces;

@@ -3,7 +3,6 @@ using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Domain.Pools.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Positions.Payloads;
 using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Transactions.Payloads;
 using FenvaRex.Mobile.Core.Commands.Base;

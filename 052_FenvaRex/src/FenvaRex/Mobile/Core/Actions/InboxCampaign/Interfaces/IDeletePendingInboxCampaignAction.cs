@@ -1,0 +1,9 @@
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.Actions.InboxCampaign.Parameters.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Actions.InboxCampaign.Interfaces;
+
+public interface IDeletePendingInboxCampaignAction : IGuardedDataContextAction<IInboxCampaignsHolder, IInboxCampaignActionParameter>
+{
+}

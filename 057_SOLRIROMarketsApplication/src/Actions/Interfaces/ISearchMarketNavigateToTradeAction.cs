@@ -1,0 +1,5 @@
+namespace SOLRIRO.Markets.Application.Actions.Interfaces;
+
+public interface ISearchMarketNavigateToTradeAction : IMarketTradeAction
+{
+}
