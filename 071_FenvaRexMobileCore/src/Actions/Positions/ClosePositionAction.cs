@@ -79,7 +79,7 @@ public class ClosePositionAction :
                 parameter.AdjustPriceValue);
         }
 
-        return new List<ITradeOrder>();
+        return tradeOrders;
     }
 
     private async Task ClosePosition(

@@ -14,7 +14,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
-using FenvaRex.Mobile.Core.Extensions.MvxCommandExtensions;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 
 namespace FenvaRex.Mobile.Core.Commands.InboxCampaign;
