@@ -1,6 +1,7 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 

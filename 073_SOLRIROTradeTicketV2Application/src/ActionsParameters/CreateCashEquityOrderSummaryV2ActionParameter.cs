@@ -1,5 +1,6 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 

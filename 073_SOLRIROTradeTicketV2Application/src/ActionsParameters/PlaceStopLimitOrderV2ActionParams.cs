@@ -3,6 +3,7 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Base;
 using FenvaRex.Mobile.Core.Enums;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 
