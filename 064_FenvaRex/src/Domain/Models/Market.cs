@@ -58,6 +58,7 @@ namespace FenvaRex.Domain.Models
         public string IdentifierCode { get; set; }
         public MarketState? MarketState { get; set; }
         public MarketStatusSummary MarketStatusSummary { get; set; }
+        public bool MarketPriceUpdatedAtLeastOnce { get; private set; }
         public DateTime? TradingStartTimeUtc { get; set; }
         public DateTime? TradingEndTimeUtc { get; set; }
         public int? CorporateActionId { get; set; }
@@ -131,6 +132,7 @@ namespace FenvaRex.Domain.Models
             BidPrice = marketPrice.RawSellPrice ?? BidPrice;
             OfferPrice = marketPrice.RawBuyPrice ?? OfferPrice;
             MarketStatusSummary = marketPrice.MarketStatusSummary;
+            MarketPriceUpdatedAtLeastOnce = true;
         }
 
         public void UpdatePriceTolerance(decimal? priceTolerance) => PriceTolerance = priceTolerance;

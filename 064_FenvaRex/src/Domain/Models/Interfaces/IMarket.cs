@@ -96,6 +96,8 @@ namespace FenvaRex.Domain.Models.Interfaces
 
         MarketStatusSummary MarketStatusSummary { get; }
 
+        bool MarketPriceUpdatedAtLeastOnce { get; }
+
         DateTime? TradingStartTimeUtc { get; }
 
         DateTime? TradingEndTimeUtc { get; }

@@ -7,5 +7,11 @@ namespace FenvaRex.Domain.Models.Interfaces
         string BullBear { get; }
 
         MarketId PairedMarket { get; }
+
+        decimal? KnockoutIncrement { get; }
+
+        int KnockoutLevels { get; }
+
+        decimal? KnockoutMinDistance { get; }
     }
 }

@@ -1,0 +1,9 @@
+using System;
+
+namespace FenvaRex.Domain.Interfaces.Observers
+{
+    public interface IChangesObserver<TChange>
+    {
+        IDisposable SubscribeFor(int entityId, Action<TChange> onChange);
+    }
+}
