@@ -1,13 +1,14 @@
-// Part of the stand-in for the phone platform: device facts, the light theme and the analytics sink, printed instead of sent.
+// Part of the stand-in for the phone platform: device facts, the light theme, the analytics sink and the in-app review prompt, printed instead of sent.
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Platforms;
 using FenvaRex.Mobile.Core.Enums.Theme;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using SOLRIRO.Shared.Abstractions.Services;
 
 namespace FenvaRex.Host;
 
-public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository
+public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository, IInAppReviewService
 {
     private readonly TextWriter _output;
 
@@ -26,4 +27,10 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRep
 
     public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) =>
         _output.WriteLine($"[analytics] {eventName} {string.Join(", ", attributes.Select(a => $"{a.Key}={a.Value}"))}");
+
+    public Task HandlePositiveAction()
+    {
+        _output.WriteLine("[in-app review] positive action");
+        return Task.CompletedTask;
+    }
 }

@@ -12,6 +12,7 @@ using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
+using SOLRIRO.Shared.Abstractions.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -29,6 +30,7 @@ public static class Program
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
         app.Container.RegisterInstance<IAnalyticsTracker>(platform);
         app.Container.RegisterInstance<IThemeRepository>(platform);
+        app.Container.RegisterInstance<IInAppReviewService>(platform);
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
