@@ -7,6 +7,7 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -19,6 +20,8 @@ namespace FenvaRex.Host;
 
 public static class Program
 {
+    private static readonly JsonSerializer Json = JsonSerializer.Create(new JsonSerializerSettings { ContractResolver = new AppContractResolver() });
+
     public static async Task<int> Main()
     {
         var output = Console.Out;
@@ -29,6 +32,7 @@ public static class Program
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
         app.Container.RegisterInstance<IAnalyticsTracker>(platform);
         app.Container.RegisterInstance<IThemeRepository>(platform);
+        app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
@@ -59,7 +63,8 @@ public static class Program
                         break;
                     case "run":
                         await Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
-                        ScreenPrinter.Print(output, presenter.Current);
+                        if (presenter.Current != null)
+                            ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "show":
                         if (presenter.Current == null)
@@ -106,7 +111,7 @@ public static class Program
             await navigation.Navigate(type);
             return;
         }
-        var parameter = json == null ? null : JToken.Parse(json).ToObject(ConcreteType(parameterType));
+        var parameter = json == null ? null : JToken.Parse(json).ToObject(ConcreteType(parameterType), Json);
         var navigate = typeof(IMvxNavigationService).GetMethods()
             .Single(m => m.Name == nameof(IMvxNavigationService.Navigate) && m.GetGenericArguments().Length == 1
                          && m.GetParameters().FirstOrDefault()?.ParameterType == typeof(Type));
@@ -162,11 +167,11 @@ public static class Program
             return text;
         try
         {
-            return JToken.Parse(text).ToObject(ConcreteType(type));
+            return JToken.Parse(text).ToObject(ConcreteType(type), Json);
         }
         catch (JsonReaderException)
         {
-            return JToken.FromObject(text).ToObject(ConcreteType(type));
+            return JToken.FromObject(text).ToObject(ConcreteType(type), Json);
         }
     }
 }
