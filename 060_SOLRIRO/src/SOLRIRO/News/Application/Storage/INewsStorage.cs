@@ -4,5 +4,5 @@ namespace SOLRIRO.News.Application.Storage;
 
 public interface INewsStorage
 {
-    Dictionary<string, HashSet<(string, DateTime)>> ReadNews { get; set; }
+    Dictionary<string, HashSet<(string headline, DateTime readAt)>> ReadNews { get; set; }
 }
