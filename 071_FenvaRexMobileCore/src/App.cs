@@ -25,7 +25,7 @@ using SOLRIRO.Trading.Infrastructure.Configuration;
 namespace FenvaRex.Mobile.Core
 {
     /// <summary>
-    /// The composition root: builds the container, registers the services of every part and names the first screen.
+    /// The composition root: builds the container and registers the services of every part.
     /// The platform (host) registers its own services (the view presenter among them) in <see cref="Container"/> before
     /// <see cref="Initialize"/>.
     /// </summary>
