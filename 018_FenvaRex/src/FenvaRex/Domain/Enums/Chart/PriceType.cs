@@ -1,8 +1,0 @@
-namespace FenvaRex.Domain.Enums.Chart;
-
-public enum PriceType
-{
-    Mid,
-    Bid,
-    Ask
-}
