@@ -8,27 +8,21 @@ namespace Anotar.NLog;
 
 public static class LogTo
 {
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void Debug(string format, params object[] args) => CallerLogger().Debug(format, args);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void Info(string format, params object[] args) => CallerLogger().Info(format, args);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void Error(string format, params object[] args) => CallerLogger().Error(format, args);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void Error(Exception exception, string format, params object[] args) => CallerLogger().Error(exception, format, args);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void DebugException(string message, Exception exception) => CallerLogger().Debug(exception, message);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void ErrorException(string message, Exception exception) => CallerLogger().Error(exception, message);
 
     private static Logger CallerLogger()
     {
-        var type = new StackFrame(2, false).GetMethod()?.DeclaringType;
+        var type = new StackTrace(false).GetFrames().Select(f => f.GetMethod()?.DeclaringType).FirstOrDefault(t => t != typeof(LogTo));
         while (type?.DeclaringType != null && type.IsDefined(typeof(CompilerGeneratedAttribute), false))
             type = type.DeclaringType;
         return LogManager.GetLogger(type?.FullName ?? nameof(LogTo));
