@@ -1,7 +1,10 @@
+using FenvaRex.Domain.Adapter.Extensions;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using MarketSettingsType = FenvaRex.Domain.Enums.MarketSettingsType;
+using MarketUnderlyingType = FenvaRex.Domain.Enums.MarketUnderlyingType;
 
 namespace FenvaRex.Domain.Extensions
 {
@@ -26,5 +29,13 @@ namespace FenvaRex.Domain.Extensions
 
         /// <summary>A market of the crypto account type (MarketSettingsType maps to AccountType.Crypto).</summary>
         public static bool IsCryptoMarket(this IMarket market) => market.MarketSettingsType == MarketSettingsType.Crypto;
+
+        /// <summary>A market on an FX underlying (distances in pips rather than points).</summary>
+        public static bool IsForexMarket(this IMarket market) =>
+            market.MarketUnderlyingType is MarketUnderlyingType.FX or MarketUnderlyingType.JPY_LargeOrder_FX;
+
+        /// <summary>The spread is shown except to cash equity users and on crypto markets, as the watchlist shows it.</summary>
+        public static bool ShowSpread(this IMarket market, IUserRepository userRepository) =>
+            !userRepository.IsCashEquityUserLoggedIn() && !market.IsCryptoMarket();
     }
 }
