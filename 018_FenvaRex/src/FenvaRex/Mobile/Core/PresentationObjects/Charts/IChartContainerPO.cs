@@ -5,6 +5,7 @@ using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
 {
