@@ -8,9 +8,8 @@ namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
     /// <summary>
     /// Pool of one value; initialize, refresh, get and clear run one at a time. Clearing cancels <see cref="CancellationToken"/>.
     /// </summary>
-    public abstract class Pool<T> : IPool, ITasksSafeOperator, IGet<T>
+    public abstract class Pool<T> : TasksSafeOperator, IPool, IGet<T>
     {
-        private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1, 1);
         private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
         public bool Initialized { get; private set; }
@@ -44,31 +43,6 @@ namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
             });
         }
 
-        public async Task ExecuteSafe(Func<Task> operation)
-        {
-            await _semaphore.WaitAsync().ConfigureAwait(false);
-            try
-            {
-                await operation().ConfigureAwait(false);
-            }
-            finally
-            {
-                _semaphore.Release();
-            }
-        }
-
-        public async Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation)
-        {
-            await _semaphore.WaitAsync().ConfigureAwait(false);
-            try
-            {
-                return await operation().ConfigureAwait(false);
-            }
-            finally
-            {
-                _semaphore.Release();
-            }
-        }
 
         protected abstract Task InitializeSafe();
 

@@ -11,9 +11,8 @@ namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
     /// Base of the restartable pools: operations run one at a time; the data is loaded on first use; clearing and
     /// restarting cancel <see cref="CancellationToken"/>; every load is announced as Started, then Stopped.
     /// </summary>
-    public abstract class RestartablePool<T> : IRestartablePool<T>
+    public abstract class RestartablePool<T> : TasksSafeOperator, IRestartablePool<T>
     {
-        private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1, 1);
         private readonly Subject<IRestartablePool.Event> _events = new Subject<IRestartablePool.Event>();
         private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
@@ -71,31 +70,6 @@ namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
 
         public IDisposable Subscribe(IObserver<IRestartablePool.Event> observer) => _events.Subscribe(observer);
 
-        public async Task ExecuteSafe(Func<Task> operation)
-        {
-            await _semaphore.WaitAsync().ConfigureAwait(false);
-            try
-            {
-                await operation().ConfigureAwait(false);
-            }
-            finally
-            {
-                _semaphore.Release();
-            }
-        }
-
-        public async Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation)
-        {
-            await _semaphore.WaitAsync().ConfigureAwait(false);
-            try
-            {
-                return await operation().ConfigureAwait(false);
-            }
-            finally
-            {
-                _semaphore.Release();
-            }
-        }
 
         protected abstract Task InitializeSafe();
 
