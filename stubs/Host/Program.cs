@@ -124,8 +124,7 @@ public static class Program
     private static Type ConcreteType(Type type) =>
         !type.IsInterface && !type.IsAbstract
             ? type
-            : typeof(App).Assembly.GetTypes().SingleOrDefault(t => t.IsClass && !t.IsAbstract && type.IsAssignableFrom(t))
-              ?? throw new ArgumentException($"no class implements {type.Name}");
+            : AppContractResolver.ImplementationOf(type) ?? throw new ArgumentException($"no single app class implements {type.Name}");
 
     private static void Set(object viewModel, string name, string value)
     {
