@@ -430,5 +430,18 @@ namespace SOLRIRO.DebugTools.Helpers
         };
 
         private static Action<string> _outputTarget;
+
+        private static string GetStopWatchInfo(object target)
+        {
+            return target != null && Time.Times.TryGetValue(target, out var stopwatch)
+                ? $"[Stopwatch: {stopwatch.Elapsed.TotalMilliseconds}ms]"
+                : string.Empty;
+        }
+
+        private static double GetStandardDeviation(IList<double> values)
+        {
+            var average = values.Average();
+            return Math.Sqrt(values.Sum(v => (v - average) * (v - average)) / values.Count);
+        }
     }
 }

@@ -3,5 +3,7 @@ namespace SOLRIRO.FenvaRex.Common.Extensions
     public static class StringExtensions
     {
         public static bool IsNullOrEmpty(this string value) => string.IsNullOrEmpty(value);
+
+        public static bool IsNullOrWhiteSpace(this string value) => string.IsNullOrWhiteSpace(value);
     }
 }

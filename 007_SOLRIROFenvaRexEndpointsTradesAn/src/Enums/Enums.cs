@@ -3,7 +3,8 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
     public enum PlaceOrderStatus
     {
         Success,
-        Failure
+        Failure,
+        Failed
     }
 
 

@@ -3,6 +3,7 @@ namespace SOLRIRO.FenvaRex.Mocks.Common.Enums
     public enum ActionType
     {
         ApiResponse = 1,
-        LsResponse = 2
+        LsResponse = 2,
+        PlaceOrderApiAction = 3
     }
 }

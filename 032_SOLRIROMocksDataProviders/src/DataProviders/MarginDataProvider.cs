@@ -7,6 +7,10 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
 {
     public class MarginDataProvider : MockedDataProvider<string, IMarginEndpoint>
     {
+        public MarginDataProvider(bool shouldUseMocks) : base(shouldUseMocks)
+        {
+        }
+
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

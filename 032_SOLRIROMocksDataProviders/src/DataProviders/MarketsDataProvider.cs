@@ -7,6 +7,10 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
 {
     public class MarketsDataProvider : MockedDataProvider<string, IMarketEndpoint>
     {
+        public MarketsDataProvider(bool shouldUseMocks) : base(shouldUseMocks)
+        {
+        }
+
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

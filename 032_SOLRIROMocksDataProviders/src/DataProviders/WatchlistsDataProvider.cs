@@ -9,6 +9,10 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
     {
         private const string DefaultWatchlistResponse = "default_watchlist.json";
 
+        public WatchlistsDataProvider(bool shouldUseMocks) : base(shouldUseMocks)
+        {
+        }
+
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
