@@ -16,6 +16,7 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.Analytics.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
+using SOLRIRO.DevTools.Configuration;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
@@ -68,6 +69,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddCFOModule();
             Container.AddSettingsModule();
             Container.AddTradingModule();
+            Container.AddDevToolsModule();
         }
 
         /// <summary>
