@@ -5,11 +5,9 @@ using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request;
 using SOLRIRO.Shared.Abstractions.Storage.Secure;
-using SOLRIRO.Watchlists.Application.API;
 using SOLRIRO.Watchlists.Contracts;
 using SOLRIRO.Watchlists.Application.Storage;
 using FenvaRex.Domain.Models.Interfaces;
-using SOLRIRO.Watchlists.Domain.Models;
 
 namespace SOLRIRO.Watchlists.Infrastructure.Storage;
 
@@ -20,4 +18,15 @@ public class WatchlistsStorage : IWatchlistsStorage
     public WatchlistsStorage(ISecureStorage secureStorage) {
         this._secureStorage = secureStorage;
     }
+
+    public Task SetLastUsedWatchlist(int tradingAccountId, int watchlistId)
+    {
+        _secureStorage.AddOrUpdateValue(LastUsedWatchlistKey(tradingAccountId), watchlistId);
+        return Task.CompletedTask;
+    }
+
+    public Task<int?> GetLastUsedWatchlist(int tradingAccountId) =>
+        Task.FromResult(_secureStorage.GetValueOrDefault<int?>(LastUsedWatchlistKey(tradingAccountId)));
+
+    private static string LastUsedWatchlistKey(int tradingAccountId) => $"{nameof(SetLastUsedWatchlist)}_{tradingAccountId}";
 }

@@ -4,5 +4,8 @@ public enum MarketType
 {
     Option = 1,
     Ordinary = 2,
-    Binary = 4
+    Binary = 4,
+    Share,
+    Equities,
+    DynamicSpreadSvg
 }

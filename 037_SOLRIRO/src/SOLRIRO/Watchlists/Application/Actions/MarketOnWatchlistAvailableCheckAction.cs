@@ -9,14 +9,13 @@ using System.Collections.Generic;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-using FenvaRex.Mobile.Core.Managers.Interfaces;
-using FenvaRex.Mobile.Core.PresentationObjects.Market;
-using FenvaRex.Mobile.Core.Actions.Markets;
+using FenvaRex.Domain.Values;
 using SOLRIRO.Watchlists.Application.Services;
+using SOLRIRO.Watchlists.Contracts.Actions;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
-public class MarketOnWatchlistAvailableCheckAction : GuardedAction<IEnumerable<IMarketPO>>, IMarketOnWatchlistAvailableCheckAction
+public class MarketOnWatchlistAvailableCheckAction : GuardedResultAction<MarketId, bool>, IMarketOnWatchlistAvailableCheckAction
 {
     private readonly IWatchlistsService _watchlistsService;
 
@@ -25,15 +24,10 @@ public class MarketOnWatchlistAvailableCheckAction : GuardedAction<IEnumerable<I
         _watchlistsService = watchlistsService;
     }
 
-    protected override async Task ExecuteCoreAsync(CancellationToken cancellationToken, IEnumerable<IMarketPO> parameter)
+    protected override async Task<bool> Execute(MarketId parameter, CancellationToken cancellationToken = default)
     {
-        var watchlists = await _watchlistsService.GetWatchlistsAsync(cancellationToken);
+        var watchlists = await _watchlistsService.GetAll(cancellationToken);
 
-        foreach (var marketPo in parameter)
-        {
-            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.Id == marketPo.WatchlistMarket.Id));
-
-            marketPo.IsOnWatchlist = isOnAnyWatchlist;
-        }
+        return watchlists.Any(watchlist => watchlist.HasMarket(parameter));
     }
 }

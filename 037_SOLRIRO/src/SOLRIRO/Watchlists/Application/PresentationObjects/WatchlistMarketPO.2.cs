@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using FenvaRex.Mobile.Core.Enums.UILibrary.States.Common;
 using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.Extensions.MessengerExtensions;

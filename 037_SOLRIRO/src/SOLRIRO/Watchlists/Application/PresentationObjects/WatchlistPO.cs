@@ -1,20 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.Specialized;
-using MapsterMapper;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Watchlists.Application.Models;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
-using FenvaRex.Mobile.Core.PresentationObjects.Market.Base;
-using FenvaRex.Mobile.Core.PresentationObjects.ScreenInformation;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;
-using FenvaRex.Domain.Analytics.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;
-using SOLRIRO.Watchlists.Contracts.Models;
 using FenvaRex.Mobile.Core.Common;
 
 namespace SOLRIRO.Watchlists.Application.PresentationObjects
@@ -29,14 +24,14 @@ namespace SOLRIRO.Watchlists.Application.PresentationObjects
         private int _displayOrder;
         private bool _isInEditMode;
 
-        public WatchlistPO(IWatchlist sourceWatchlist, IMapper mapper)
+        public WatchlistPO(int id, string name, int displayOrder, IEnumerable<IWatchlistMarketPO> markets)
         {
-            _id = sourceWatchlist.WatchlistId;
-            _name = sourceWatchlist.Name;
+            _id = id;
+            _name = name;
 
-            _displayOrder = sourceWatchlist.DisplayOrder;
+            _displayOrder = displayOrder;
 
-            _markets = new CiObservableCollection<IWatchlistMarketPO>(mapper.Map<IList<IWatchlistMarketPO>>(sourceWatchlist.Markets));
+            _markets = new CiObservableCollection<IWatchlistMarketPO>(markets);
         }
 
         public int Id => _id;

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Watchlists.Application.Models;
-using FenvaRex.Domain.Models.Interfaces.Ordering;
 
 namespace SOLRIRO.Watchlists.Application.Services
 {

@@ -5,5 +5,6 @@ public enum MarketOverviewInitialScreen
     First,
     Second,
     Third,
-    Fourth
+    Fourth,
+    Details = First
 }

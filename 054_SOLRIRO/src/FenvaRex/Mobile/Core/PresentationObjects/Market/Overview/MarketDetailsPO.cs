@@ -11,6 +11,7 @@ using System;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using FenvaRex.Mobile.Core.Commands.MarketDetails.Interfaces;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;

@@ -1,0 +1,5 @@
+namespace SOLRIRO.Markets.Contracts.PresentationObjects;
+
+public interface IMarketCommandsHolder : IMarketPOCommandsHolder
+{
+}
