@@ -3,7 +3,8 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using SOLRIRO.Watchlists.Application.Repositories;
 using DryIoc;
 using SOLRIRO.Watchlists.Infrastructure.Storage;
-using SOLRIRO.Watchlists.Application.API;
+using SOLRIRO.Watchlists.Application.Services;
+using SOLRIRO.Watchlists.Contracts.Actions;
 using SOLRIRO.Watchlists.Application.Storage;
 using SOLRIRO.Watchlists.Infrastructure.Repositories;
 
@@ -11,9 +12,9 @@ namespace SOLRIRO.Watchlists.Infrastructure.Configuration;
 
 public static class WatchlistsModuleAssemblies
 {
-    public static readonly System.Reflection.Assembly Application = typeof(IWatchlistsModule).Assembly;
+    public static readonly System.Reflection.Assembly Application = typeof(IWatchlistsService).Assembly;
     public static readonly System.Reflection.Assembly Infrastructure = typeof(WatchlistsModuleStartup).Assembly;
-    public static readonly System.Reflection.Assembly Contracts = typeof(SOLRIRO.Watchlists.Contracts.WatchlistsConstants).Assembly;
+    public static readonly System.Reflection.Assembly Contracts = typeof(INavigateToWatchlistsAction).Assembly;
 }
 
 [ExcludeFromCodeCoverage]
