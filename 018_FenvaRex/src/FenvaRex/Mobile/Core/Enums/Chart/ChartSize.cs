@@ -4,10 +4,10 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
     {
         Simple,
         Extended,
-        Small,
-        Big,
-        Full,
-        Large,
-        Fullscreen
+        Small = Simple,
+        Big = Extended,
+        Full = Extended,
+        Large = Simple,
+        Fullscreen = Extended
     }
 }
