@@ -8,6 +8,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request;
+using SOLRIRO.Watchlists.Domain.Models;
 using MapsterMapper;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -15,8 +16,6 @@ using System.Collections.Generic;
 using SOLRIRO.ModularisationBucket.Enums;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
-using FenvaRex.Domain.Values;
-using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO;
 using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace SOLRIRO.Watchlists.Infrastructure.Repositories;
@@ -29,7 +28,7 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
     private readonly IMarketsRepository _marketsRepository;
     private readonly IUserRepository _userRepository;
     private readonly IMapper _mapper;
-    private readonly SemaphoreSlim _getDataSemaphore = new(1, 1);
+    private readonly Semaphore _getDataSemaphore;
     private bool _isInitialized;
     private ConcurrentDictionary<int, IWatchlist> _watchlists;
 
@@ -48,138 +47,144 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
         protected set => status = value;
     }
 
-    public IList<IWatchlist> AllWatchlists => (_watchlists?.Values ?? Enumerable.Empty<IWatchlist>()).OrderBy(w => w.DisplayOrder).ToList();
+    public IList<IWatchlist> AllWatchlists
+    {
+        get;
+    }
 
     private void SetWatchlists(IEnumerable<IWatchlist> watchlists)
     {
-        _watchlists = new ConcurrentDictionary<int, IWatchlist>(watchlists.Select(w => new KeyValuePair<int, IWatchlist>(w.Id, w)));
-        _isInitialized = true;
     }
 
-    public async Task Initialize(IList<ClientAccountWatchlist>? watchlists = null)
+    public async Task<IList<IWatchlist>> GetAllWatchlists(bool refreshLocalCache = false, CancellationToken token = default)
     {
-        watchlists ??= await LoadWatchlists();
-        SetWatchlists(await ProcessCALWatchlists(watchlists));
-    }
-
-    public async Task<IList<IWatchlist>> GetAll(CancellationToken token, bool forceRefresh = false)
-    {
-        await _getDataSemaphore.WaitAsync(token);
         try
         {
-            if (!_isInitialized || forceRefresh)
-            {
-                await Initialize(await LoadWatchlists(token));
-            }
+            var watchlists = await LoadWatchlists(token);
 
-            Status = InitializationStatus.Successful;
+            return watchlists;
         }
-        catch (Exception) when (!token.IsCancellationRequested)
+        catch (Exception)
         {
-            Status = InitializationStatus.Error;
+            return new List<IWatchlist>();
         }
-        finally
-        {
-            _getDataSemaphore.Release();
-        }
-
-        return AllWatchlists;
     }
-
-    public IWatchlist GetById(int watchlistId) =>
-        _watchlists != null && _watchlists.TryGetValue(watchlistId, out var watchlist) ? watchlist : null!;
 
     public async Task<IWatchlist> CreateWatchlist(string watchlistName, CancellationToken token = default)
     {
-        if (string.IsNullOrWhiteSpace(watchlistName))
-            throw new ArgumentException($"{nameof(watchlistName)} cannot be empty");
+        IWatchlist? watchlist;
 
-        var watchlist = new Watchlist(0, watchlistName, DefaultWatchlistDisplayOrder, new List<WatchlistMarket>());
-        var saveResult = await _watchlistEndpoint.SaveWatchlist(CreateSaveRequest(watchlist), token);
+        try
+        {
+            if (string.IsNullOrWhiteSpace(watchlistName))
+                throw new ArgumentException($"{nameof(watchlistName)} cannot be empty");
 
-        var created = new Watchlist(saveResult.WatchlistId, watchlistName, DefaultWatchlistDisplayOrder, new List<WatchlistMarket>());
-        Watchlists[created.Id] = created;
-        return created;
-    }
+            var saveResult = await _watchlistEndpoint.SaveWatchlist(new ApiCreateWatchlistRequestDTO
+            {
+                WatchlistName = watchlistName,
+                DisplayOrder = DefaultWatchlistDisplayOrder
+            }, token);
 
-    public async Task SaveWatchlist(IWatchlist watchlist, CancellationToken token)
-    {
-        if (watchlist == null)
-            throw new ArgumentException($"{nameof(watchlist)} cannot be NULL");
+            if (token.IsCancellationRequested)
+            {
+                return CreateEmptyWatchlist();
+            }
 
-        await _watchlistEndpoint.SaveWatchlist(CreateSaveRequest(watchlist), token);
-        Watchlists[watchlist.Id] = watchlist;
+            watchlist = _mapper.Map<ClientAccountWatchlist>(saveResult.Data);
+        }
+        catch (Exception)
+        {
+            watchlist = CreateEmptyWatchlist();
+        }
+
+        return watchlist!;
     }
 
     public async Task<bool> DeleteWatchlist(int watchlistId, CancellationToken token = default)
     {
-        var deleteWatchlistResponse = await _watchlistEndpoint.DeleteWatchlist(new ApiDeleteWatchlistRequestDTO
+        try
         {
-            ClientAccountId = ClientAccountId,
-            WatchlistId = watchlistId
-        }, token);
-
-        if (deleteWatchlistResponse.Deleted)
-        {
-            Watchlists.TryRemove(watchlistId, out _);
-        }
-
-        return deleteWatchlistResponse.Deleted;
-    }
-
-    public void InvalidateCache()
-    {
-        _isInitialized = false;
-        _watchlists = null;
-    }
-
-    private ConcurrentDictionary<int, IWatchlist> Watchlists => _watchlists ??= new ConcurrentDictionary<int, IWatchlist>();
-
-    private int ClientAccountId => _userRepository.TryGetUser(out var user) ? user.CurrentClientAccountId : 0;
-
-    private ApiSaveWatchlistRequestDTO CreateSaveRequest(IWatchlist watchlist) => new()
-    {
-        ClientAccountId = ClientAccountId,
-        Watchlist = new ApiClientAccountWatchlistDTO
-        {
-            WatchlistId = watchlist.Id,
-            WatchlistDescription = watchlist.Name,
-            DisplayOrder = watchlist.DisplayOrder,
-            Items = watchlist.Markets.Select(m => new ApiClientAccountWatchlistItemDTO
+            var deleteWatchlistResponse = await _watchlistEndpoint.DeleteWatchlist(new ApiDeleteWatchlistRequestDTO
             {
-                WatchlistId = watchlist.Id,
-                MarketId = m.MarketId,
-                DisplayOrder = m.DisplayOrder
-            }).ToArray()
-        }
-    };
+                WatchlistId = watchlistId
+            }, token);
 
-    private async Task<IList<ClientAccountWatchlist>> LoadWatchlists(CancellationToken token = default)
+            return deleteWatchlistResponse.IsSuccess;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+    
+    public async Task UpdateWatchlist(IWatchlist watchlist, CancellationToken token = default)
     {
-        var result = await _watchlistEndpoint.GetAllWatchlists(ClientAccountId, token);
-        return _mapper.Map<IList<ClientAccountWatchlist>>(result.ClientAccountWatchlists ?? Array.Empty<ApiClientAccountWatchlistDTO>());
+        try
+        {
+            if (watchlist == null)
+                throw new ArgumentException($"{nameof(watchlist)} cannot be NULL");
+
+            await _watchlistEndpoint.SaveWatchlist(new ApiSaveWatchlistRequestDTO
+            {
+                WatchlistId = watchlist.WatchlistId,
+                WatchlistName = watchlist.WatchlistName,
+                DisplayOrder = watchlist.DisplayOrder,
+            }, token);
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    private async Task<IList<IWatchlist>> LoadWatchlists(CancellationToken token = default)
+    {
+        var result = await _watchlistEndpoint.ListWatchlist(new ApiListWatchlistRequestDTO(), token);
+        return await ProcessCALWatchlists(result.Data, token);
     }
 
     private async Task<IList<IWatchlist>> ProcessCALWatchlists(IList<ClientAccountWatchlist> watchlists, CancellationToken token = default)
     {
-        var marketsIds = watchlists.SelectMany(x => x.Items ?? new List<ClientAccountWatchlistItem>()).Select(x => new MarketId(x.MarketId)).Distinct().ToList();
-        var marketsAggregate = marketsIds.Count > 0 ? await _marketsRepository.GetMarketsByIds(marketsIds, token) : null;
+        await ProcessCALWatchlistMarkets(watchlists.SelectMany(x => x.WatchlistMarkets).ToList(), token);
 
-        return watchlists.Select(watchlist => (IWatchlist)new Watchlist(
-            watchlist.WatchlistId,
-            watchlist.WatchlistDescription,
-            watchlist.DisplayOrder,
-            ProcessCALWatchlistMarkets(watchlist.Items ?? new List<ClientAccountWatchlistItem>(), marketsAggregate))).ToList();
+        return new List<IWatchlist>(_watchlists.Values);
     }
 
     /// <summary>
-    /// Process CIL watchlists items. Convert CIL entity to WatchlistMarket. Items whose market is not found are left out.
+    /// Process CIL watchlists items. Convert CIL entity to IWatchlistMarket. If watchlists market doesn't exists, watchlist market is empty.
     /// </summary>
-    private static IList<WatchlistMarket> ProcessCALWatchlistMarkets(IList<ClientAccountWatchlistItem> watchlistsItems, IMarketsAggregate? marketsAggregate) =>
-        watchlistsItems
-            .OrderBy(item => item.DisplayOrder)
-            .Select(item => (market: marketsAggregate?.GetMarketById(new MarketId(item.MarketId)), displayOrder: item.DisplayOrder))
-            .Where(x => x.market != null)
-            .Select(x => new WatchlistMarket(x.market!, x.displayOrder))
-            .ToList();
+    private async Task<Dictionary<int, IList<IWatchlistMarket>>> ProcessCALWatchlistMarkets(IList<ClientAccountWatchlistItem> watchlistsItems, CancellationToken cancellationToken = default)
+    {
+        var marketsGroupedByWatchlistsIds = new Dictionary<int, IList<IWatchlistMarket>>();
+        foreach (var marketsGroupedByWatchlistId in watchlistsItems.GroupBy(c => c.WatchlistId))
+        {
+            var watchlistId = marketsGroupedByWatchlistId.Key;
+            var marketsIds = marketsGroupedByWatchlistId.Select(ci => ci.MarketId).ToList();
+
+            var marketsAggregate = await _marketsRepository.GetByMarketIds(marketsIds, true, cancellationToken);
+
+            var watchlistAggregate = _watchlists[watchlistId];
+            var watchlistMarkets = new List<IWatchlistMarket>();
+
+            for (var i = 0; i < marketsAggregate.Count; i++)
+            {
+                var marketAggregate = marketsAggregate[i];
+
+                var watchlistItem = new ClientAccountWatchlistItem(watchlistId, marketAggregate);
+                var watchlistGroupItemDisplayOrderInFromCIL = marketsGroupedByWatchlistId.FirstOrDefault(d => d.MarketId == marketAggregate.MarketId)?.WatchlistMarketDisplayOrder;
+
+                watchlistItem.UpdateDisplayOrder(watchlistGroupItemDisplayOrderInFromCIL ?? i);
+
+                watchlistAggregate.AddOrUpdate(watchlistItem);
+                watchlistMarkets.Add(watchlistItem);
+            }
+
+            marketsGroupedByWatchlistsIds.Add(watchlistId, watchlistMarkets);
+        }
+
+        return marketsGroupedByWatchlistsIds;
+    }
+
+    public void InvalidateCache()
+    {
+    }
 }

@@ -9,13 +9,14 @@ using System.Collections.Generic;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-using FenvaRex.Domain.Values;
+using FenvaRex.Mobile.Core.Managers.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.Market;
+using FenvaRex.Mobile.Core.Actions.Markets;
 using SOLRIRO.Watchlists.Application.Services;
-using SOLRIRO.Watchlists.Contracts.Actions;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
-public class MarketOnWatchlistAvailableCheckAction : GuardedResultAction<MarketId, bool>, IMarketOnWatchlistAvailableCheckAction
+public class MarketOnWatchlistAvailableCheckAction : GuardedAction<IEnumerable<IMarketPO>>, IMarketOnWatchlistAvailableCheckAction
 {
     private readonly IWatchlistsService _watchlistsService;
 
@@ -24,10 +25,15 @@ public class MarketOnWatchlistAvailableCheckAction : GuardedResultAction<MarketI
         _watchlistsService = watchlistsService;
     }
 
-    protected override async Task<bool> Execute(MarketId parameter, CancellationToken cancellationToken = default)
+    protected override async Task ExecuteCoreAsync(CancellationToken cancellationToken, IEnumerable<IMarketPO> parameter)
     {
-        var watchlists = await _watchlistsService.GetAll(cancellationToken);
+        var watchlists = await _watchlistsService.GetWatchlistsAsync(cancellationToken);
 
-        return watchlists.Any(watchlist => watchlist.HasMarket(parameter));
+        foreach (var marketPo in parameter)
+        {
+            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.Id == marketPo.WatchlistMarket.Id));
+
+            marketPo.IsOnWatchlist = isOnAnyWatchlist;
+        }
     }
 }

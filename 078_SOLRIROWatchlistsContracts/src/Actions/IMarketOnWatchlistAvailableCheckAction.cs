@@ -1,8 +1,0 @@
-using FenvaRex.Domain.Values;
-using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-namespace SOLRIRO.Watchlists.Contracts.Actions;
-
-public interface IMarketOnWatchlistAvailableCheckAction : IGuardedResultAction<MarketId, bool>
-{
-}
