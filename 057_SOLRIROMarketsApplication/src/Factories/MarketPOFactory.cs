@@ -1,5 +1,4 @@
 using FenvaRex.Domain.Values;
-using FenvaRex.Mobile.Core.Messages.Interface;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Markets.Contracts;
 using SOLRIRO.Markets.Contracts.Factories;

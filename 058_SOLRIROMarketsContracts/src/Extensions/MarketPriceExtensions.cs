@@ -1,5 +1,5 @@
 using FenvaRex.Domain.Values;
-using SOLRIRO.Markets.Contracts.PresentationObjects.MarketDirectionSelectionPO;
+using static SOLRIRO.Markets.Contracts.PresentationObjects.MarketDirectionSelectionPO;
 
 namespace SOLRIRO.Markets.Contracts.Extensions;
 

@@ -13,8 +13,6 @@ using FenvaRex.Domain.Adapter.Factories.Interfaces;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
-using FenvaRex.Domain.TradingCalendar.Interfaces;
-using FenvaRex.Domain.Utilities.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Enums.UILibrary.States.Common;
 using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.Factories.Other;

@@ -5,7 +5,6 @@ using SOLRIRO.Markets.Application;
 using SOLRIRO.Markets.Application.Actions;
 using SOLRIRO.Markets.Application.Actions.Interfaces;
 using SOLRIRO.Markets.Application.Factories;
-using SOLRIRO.Markets.Application.Pools;
 using SOLRIRO.Markets.Application.Repositories;
 using SOLRIRO.Markets.Application.Services;
 using SOLRIRO.Markets.Application.Services.Interfaces;

@@ -107,7 +107,7 @@ public class MarketMap : IMap
     }
 
     private static IList<ITradingDayTimes> MapTradingDayTimes(IEnumerable<ApiTradingDayTimesDTO> times) =>
-        times?.Select(t => (ITradingDayTimes)new TradingDayTimes(t.StartTimeUtc?.UtcDateTime, t.EndTimeUtc?.UtcDateTime)).ToList()
+        times?.Select(t => (ITradingDayTimes)new TradingDayTimes(t.DayOfWeek, t.StartTimeUtc?.UtcDateTime, t.EndTimeUtc?.UtcDateTime)).ToList()
         ?? new List<ITradingDayTimes>();
 
     // The digits after the pip (the price's last digits beyond 10^n, n = log10 of the pips multiplier) are the fractional pip.

@@ -4,7 +4,6 @@ using SOLRIRO.Markets.Application.Services.Interfaces;
 using SOLRIRO.Markets.Contracts.Inputs;
 using SOLRIRO.Markets.Infrastructure.Models;
 using SOLRIRO.Markets.Infrastructure.Services;
-using SOLRIRO.User.Contracts.Services;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Factories.Interfaces;
 using SOLRIRO.Markets.Contracts.Repositories;

@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using MvvmCross.Commands;
 using SOLRIRO.PriceAlerts.Application.Actions.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
-using SOLRIRO.PriceAlerts.Application.Extensions;
 using SOLRIRO.PriceAlerts.Application.Models;
 using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
 

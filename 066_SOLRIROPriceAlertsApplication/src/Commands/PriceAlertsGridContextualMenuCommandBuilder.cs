@@ -1,8 +1,6 @@
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
-using FenvaRex.Mobile.Core.FeatureFlagsInfrastructure.FeatureFlags;
-using FenvaRex.Mobile.Core.FeatureFlagsInfrastructure.FeatureFlags.Providers.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
 using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;

@@ -11,7 +11,6 @@ using SOLRIRO.FenvaRex.Common.Exceptions;
 using SOLRIRO.PriceAlerts.Application.Actions;
 using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
 using SOLRIRO.PriceAlerts.Application.ExceptionHandlers;
-using SOLRIRO.PriceAlerts.Application.Extensions;
 using SOLRIRO.PriceAlerts.Application.Factories.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Models.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Repositories;

@@ -2,7 +2,6 @@ using System;
 using FluentValidation;
 using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Enums;
-using SOLRIRO.PriceAlerts.Application.Extensions;
 using FenvaRex.Domain.Interfaces.Validators;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using FenvaRex.Mobile.Core.ExceptionHandlers.Base;
-using FenvaRex.Mobile.Core.Startup.Modules;
 using DryIoc;
 using SOLRIRO.PriceAlerts.Application.Actions;
 using SOLRIRO.PriceAlerts.Application.Actions.Interfaces;

@@ -1,4 +1,3 @@
-using FenvaRex.Domain.Adapter.Helpers.Interfaces;
 using FenvaRex.Domain.Adapter.Maps.Interfaces;
 using FenvaRex.Domain.Exceptions;
 using FenvaRex.Domain.Models.Interfaces;

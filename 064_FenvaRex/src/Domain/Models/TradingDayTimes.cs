@@ -5,11 +5,14 @@ namespace FenvaRex.Domain.Models
 {
     public class TradingDayTimes : ITradingDayTimes
     {
-        public TradingDayTimes(DateTime? startTimeUtc, DateTime? endTimeUtc)
+        public TradingDayTimes(DayOfWeek dayOfWeek, DateTime? startTimeUtc, DateTime? endTimeUtc)
         {
+            DayOfWeek = dayOfWeek;
             StartTimeUtc = startTimeUtc;
             EndTimeUtc = endTimeUtc;
         }
+
+        public DayOfWeek DayOfWeek { get; }
 
         public DateTime? StartTimeUtc { get; }
 

@@ -4,9 +4,10 @@ using MvvmCross.Commands;
 using SOLRIRO.PriceAlerts.Application.Models;
 using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
 using IPOBase = FenvaRex.Mobile.Core.PresentationObjects.Abstraction.IPOBase;
+using ITextSourceHolder = FenvaRex.Mobile.Core.PresentationObjects.Abstraction.ITextSourceHolder;
 
 namespace SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces {
-	public interface IPriceAlertsPO : IPOBase {
+	public interface IPriceAlertsPO : IPOBase, ITextSourceHolder {
 		ICiConcurrentObservableCollection<IPriceAlertItemPO> PriceAlerts { get; }
 
 		IMvxCommand<IPriceAlertItemPO> PriceAlertSelectedCommand { get; }
@@ -28,5 +29,9 @@ namespace SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces {
 		void AddOrRemovePriceAlertFooterPO();
 
 		void DeletePriceAlert(int id);
+
+		void Initialize();
+
+		void Cleanup();
 	}
 }

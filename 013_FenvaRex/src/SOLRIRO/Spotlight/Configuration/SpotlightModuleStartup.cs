@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.Services;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.Spotlight.Services;
 using SOLRIRO.Spotlight.Storage;
-using Shared.Infrastructure.Initialization;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SOLRIRO.Spotlight.Configuration

@@ -16,11 +16,13 @@ namespace SOLRIRO.Spotlight.Storage
 
         public HashSet<SpotlightScreen> ShownSpotlights
         {
+            get => new HashSet<SpotlightScreen>(_storage.GetValueOrDefault(SpotlightKeys.ShownSpotlights, new List<SpotlightScreen>()));
             set => _storage.Set(SpotlightKeys.ShownSpotlights, value.ToList());
         }
 
         public bool IsSpotlightEnabled
         {
+            get => _storage.GetValueOrDefault(SpotlightKeys.ShowSpotlights, true);
             set => _storage.Set(SpotlightKeys.ShowSpotlights, value);
         }
     }

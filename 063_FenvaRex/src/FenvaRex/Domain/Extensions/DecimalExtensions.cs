@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace FenvaRex.Domain.Extensions
 {
@@ -16,6 +17,9 @@ namespace FenvaRex.Domain.Extensions
 
         /// <summary>Number of decimal places the value needs (trailing zeros not counted).</summary>
         public static int GetDecimalFractionCount(this decimal value) => (decimal.GetBits(value.TruncateTrailingZeros())[3] >> 16) & 0xFF;
+
+        /// <summary>A fraction written as a percentage with two decimal places (0.0123m becomes "1.23%").</summary>
+        public static string FromDecimalToPercentsString(this decimal value) => value.ToString("0.00%", CultureInfo.CurrentCulture);
 
         public static bool IsGreaterThanOne(this decimal value) => value > 1m;
     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Domain.Values;
@@ -23,7 +24,7 @@ namespace FenvaRex.Domain.Models.Aggregates
         // Highest weighting first, as the market tags are shown; equal weightings keep the API's order.
         public IList<IMarket> GetSortedMarkets()
         {
-            return _markets.OrderByDescending(m => m.Weighting).ToList();
+            return _markets.SortMarkets();
         }
 
         public IMarket GetMarketById(MarketId marketId)

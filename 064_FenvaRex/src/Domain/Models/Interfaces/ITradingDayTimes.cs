@@ -4,6 +4,8 @@ namespace FenvaRex.Domain.Models.Interfaces
 {
     public interface ITradingDayTimes
     {
+        DayOfWeek DayOfWeek { get; }
+
         DateTime? StartTimeUtc { get; }
 
         DateTime? EndTimeUtc { get; }

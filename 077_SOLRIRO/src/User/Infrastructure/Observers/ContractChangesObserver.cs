@@ -1,5 +1,4 @@
 using FenvaRex.Domain.Adapter.Observers;
-using FenvaRex.Domain.Adapter.Observers.Interfaces;
 using FenvaRex.Domain.ChangesNotifications;
 using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO;

@@ -1,8 +1,6 @@
 using FenvaRex.Mobile.Core.Enums.Spotlight;
-using FenvaRex.Mobile.Core.Images.Enums;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Spotlight.Interfaces;
-using FenvaRex.Mobile.Shared.UiTools.Extensions;
 using DryIoc;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Spotlight

@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Enums.Spotlight
+{
+    public enum SpotlightScreen
+    {
+        Watchlist
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Linq;
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Extensions
+{
+    public static class MarketListExtensions
+    {
+        /// <summary>Highest weighting first; equal weightings keep the given order.</summary>
+        public static IList<IMarket> SortMarkets(this IEnumerable<IMarket> markets) =>
+            markets.OrderByDescending(m => m.Weighting).ToList();
+    }
+}
