@@ -28,7 +28,7 @@ namespace SOLRIRO.User.Infrastructure.Maps
                 account.ClientAccountId,
                 account.TradingAccountId,
                 account.TradingAccountCode,
-                account.TradingAccountStatus,
+                _mapper.Map<TradingAccountStatus>(account.TradingAccountStatus),
                 _mapper.Map<AccountType>(account.TradingAccountType),
                 account.TradingAccountName)
             {
