@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using SOLRIRO.FenvaRex.Common.Extensions;
 using SOLRIRO.FenvaRex.Common.Extensions.CiExceptionExtensions;
-using FenvaRex.Domain.Adapter.Interfaces.Wrappers;
 using FenvaRex.Domain.Interfaces.Validators;
 using FenvaRex.Mobile.Core.Extensions;
 using SOLRIRO.FenvaRex.Common.Providers;
