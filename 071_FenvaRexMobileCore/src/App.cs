@@ -20,8 +20,10 @@ using SOLRIRO.DevTools.Configuration;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
+using SOLRIRO.Inbox.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
+using SOLRIRO.User.Infrastructure.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -70,6 +72,8 @@ namespace FenvaRex.Mobile.Core
             Container.AddSettingsModule();
             Container.AddTradingModule();
             Container.AddDevToolsModule();
+            Container.AddUserModule();
+            Container.AddInboxModule();
         }
 
         /// <summary>
