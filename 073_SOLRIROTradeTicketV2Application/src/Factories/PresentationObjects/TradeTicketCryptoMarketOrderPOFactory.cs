@@ -2,7 +2,6 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
-using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
@@ -12,6 +11,7 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Storage;
 using SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 
