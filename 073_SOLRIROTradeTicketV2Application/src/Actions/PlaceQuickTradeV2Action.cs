@@ -5,7 +5,6 @@
  */
 using System.Threading;
 using System.Threading.Tasks;
-using FenvaRex.Domain.Enums.OrderRequests;
 using FenvaRex.Domain.Factories.OrderRequestsV2.Interfaces;
 using FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;

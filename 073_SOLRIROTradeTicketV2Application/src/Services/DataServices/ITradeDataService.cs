@@ -4,12 +4,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.ChangesNotifications;
 using FenvaRex.Domain.Models;
-using FenvaRex.Domain.Models.Interfaces.OrderRequests;
 using FenvaRex.Domain.Models.Interfaces.OrderRequestsV2;
 using FenvaRex.Domain.Models.OrderRequestsV2;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
-using SOLRIRO.TradeTicket.Shared.Services.DataServices;
 
 #endregion
 

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Enums
+{
+    public enum RequestType
+    {
+        OrderCancel
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Adapter.Service.BackgroundCallsMonitoringService.Enums
+{
+    public enum TaskMonitoringKey
+    {
+        Refresh_AllCachedMarkets
+    }
+}
