@@ -76,7 +76,7 @@ namespace FenvaRex.Domain.Factories
             IFormattedDecimalFactory formattedDecimalFactory,
             decimal? quantity,
             decimal? fillLevel,
-            string corporateActionType)
+            string corporateActionType = "")
         {
             return new StopLimitOrderHistory(
                 market,

@@ -48,6 +48,6 @@ namespace FenvaRex.Domain.Factories.Interfaces
                IFormattedDecimalFactory formattedDecimalFactory,
                decimal? quantity,
                decimal? fillLevel,
-               string corporateActionType);
+               string corporateActionType = "");
     }
 }
