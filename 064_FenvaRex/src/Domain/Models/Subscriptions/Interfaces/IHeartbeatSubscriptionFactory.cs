@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Subscriptions.Interfaces
+{
+    public interface IHeartbeatSubscriptionFactory
+    {
+        IHeartbeatSubscription Create();
+    }
+}

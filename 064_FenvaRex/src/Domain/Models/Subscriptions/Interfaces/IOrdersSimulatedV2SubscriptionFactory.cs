@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Models.Subscriptions.Interfaces
+{
+    public interface IOrdersSimulatedV2SubscriptionFactory
+    {
+        IOrdersSimulatedV2Subscription Create();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace FenvaRex.Domain.ChangesNotifications
+{
+    public class HeartbeatChange
+    {
+        public DateTime? CurrentDate { get; set; }
+    }
+}
