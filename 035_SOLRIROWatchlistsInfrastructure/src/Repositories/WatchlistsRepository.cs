@@ -8,7 +8,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request;
-using SOLRIRO.Watchlists.Domain.Models;
 using MapsterMapper;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -17,6 +16,8 @@ using SOLRIRO.ModularisationBucket.Enums;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO;
+using FenvaRex.Domain.Values;
 
 namespace SOLRIRO.Watchlists.Infrastructure.Repositories;
 
@@ -54,7 +55,27 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
 
     private void SetWatchlists(IEnumerable<IWatchlist> watchlists)
     {
+        _watchlists = new ConcurrentDictionary<int, IWatchlist>(watchlists.ToDictionary(w => w.Id));
+        _isInitialized = true;
     }
+
+    public async Task Initialize(IList<ClientAccountWatchlist>? watchlists = null)
+    {
+        if (watchlists == null)
+            await LoadWatchlists();
+        else
+            await ProcessCALWatchlists(watchlists);
+    }
+
+    public async Task<IList<IWatchlist>> GetAll(CancellationToken token, bool forceRefresh = false) =>
+        _isInitialized && !forceRefresh ? new List<IWatchlist>(_watchlists.Values) : await GetAllWatchlists(forceRefresh, token);
+
+    public IWatchlist GetById(int watchlistId) =>
+        _watchlists != null && _watchlists.TryGetValue(watchlistId, out var watchlist) ? watchlist : null!;
+
+    public Task SaveWatchlist(IWatchlist watchlist, CancellationToken token) => UpdateWatchlist(watchlist, token);
+
+    private static IWatchlist CreateEmptyWatchlist() => new Watchlist(0, string.Empty, DefaultWatchlistDisplayOrder, new List<WatchlistMarket>());
 
     public async Task<IList<IWatchlist>> GetAllWatchlists(bool refreshLocalCache = false, CancellationToken token = default)
     {
@@ -79,10 +100,13 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
             if (string.IsNullOrWhiteSpace(watchlistName))
                 throw new ArgumentException($"{nameof(watchlistName)} cannot be empty");
 
-            var saveResult = await _watchlistEndpoint.SaveWatchlist(new ApiCreateWatchlistRequestDTO
+            var saveResult = await _watchlistEndpoint.SaveWatchlist(new ApiSaveWatchlistRequestDTO
             {
-                WatchlistName = watchlistName,
-                DisplayOrder = DefaultWatchlistDisplayOrder
+                Watchlist = new ApiClientAccountWatchlistDTO
+                {
+                    WatchlistDescription = watchlistName,
+                    DisplayOrder = DefaultWatchlistDisplayOrder
+                }
             }, token);
 
             if (token.IsCancellationRequested)
@@ -90,7 +114,7 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
                 return CreateEmptyWatchlist();
             }
 
-            watchlist = _mapper.Map<ClientAccountWatchlist>(saveResult.Data);
+            watchlist = new Watchlist(saveResult.WatchlistId, watchlistName, DefaultWatchlistDisplayOrder, new List<WatchlistMarket>());
         }
         catch (Exception)
         {
@@ -109,7 +133,7 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
                 WatchlistId = watchlistId
             }, token);
 
-            return deleteWatchlistResponse.IsSuccess;
+            return deleteWatchlistResponse.Deleted;
         }
         catch (Exception)
         {
@@ -126,9 +150,13 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
 
             await _watchlistEndpoint.SaveWatchlist(new ApiSaveWatchlistRequestDTO
             {
-                WatchlistId = watchlist.WatchlistId,
-                WatchlistName = watchlist.WatchlistName,
-                DisplayOrder = watchlist.DisplayOrder,
+                Watchlist = new ApiClientAccountWatchlistDTO
+                {
+                    WatchlistId = watchlist.Id,
+                    WatchlistDescription = watchlist.Name,
+                    DisplayOrder = watchlist.DisplayOrder,
+                    Items = watchlist.Markets.Select(m => new ApiClientAccountWatchlistItemDTO { WatchlistId = watchlist.Id, MarketId = m.MarketId, DisplayOrder = m.DisplayOrder }).ToArray()
+                }
             }, token);
         }
         catch (Exception)
@@ -138,13 +166,14 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
 
     private async Task<IList<IWatchlist>> LoadWatchlists(CancellationToken token = default)
     {
-        var result = await _watchlistEndpoint.ListWatchlist(new ApiListWatchlistRequestDTO(), token);
-        return await ProcessCALWatchlists(result.Data, token);
+        var result = await _watchlistEndpoint.GetWatchlists(new ListWatchlistRequestDTO { IncludeItems = true }, token);
+        return await ProcessCALWatchlists(_mapper.Map<IList<ClientAccountWatchlist>>(result.ClientAccountWatchlists), token);
     }
 
     private async Task<IList<IWatchlist>> ProcessCALWatchlists(IList<ClientAccountWatchlist> watchlists, CancellationToken token = default)
     {
-        await ProcessCALWatchlistMarkets(watchlists.SelectMany(x => x.WatchlistMarkets).ToList(), token);
+        SetWatchlists(watchlists.Select(x => new Watchlist(x.WatchlistId, x.WatchlistDescription, x.DisplayOrder, new List<WatchlistMarket>())));
+        await ProcessCALWatchlistMarkets(watchlists.SelectMany(x => x.Items ?? new List<ClientAccountWatchlistItem>()).ToList(), token);
 
         return new List<IWatchlist>(_watchlists.Values);
     }
@@ -152,32 +181,33 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
     /// <summary>
     /// Process CIL watchlists items. Convert CIL entity to IWatchlistMarket. If watchlists market doesn't exists, watchlist market is empty.
     /// </summary>
-    private async Task<Dictionary<int, IList<IWatchlistMarket>>> ProcessCALWatchlistMarkets(IList<ClientAccountWatchlistItem> watchlistsItems, CancellationToken cancellationToken = default)
+    private async Task<Dictionary<int, IList<WatchlistMarket>>> ProcessCALWatchlistMarkets(IList<ClientAccountWatchlistItem> watchlistsItems, CancellationToken cancellationToken = default)
     {
-        var marketsGroupedByWatchlistsIds = new Dictionary<int, IList<IWatchlistMarket>>();
+        var marketsGroupedByWatchlistsIds = new Dictionary<int, IList<WatchlistMarket>>();
         foreach (var marketsGroupedByWatchlistId in watchlistsItems.GroupBy(c => c.WatchlistId))
         {
             var watchlistId = marketsGroupedByWatchlistId.Key;
-            var marketsIds = marketsGroupedByWatchlistId.Select(ci => ci.MarketId).ToList();
+            var marketsIds = marketsGroupedByWatchlistId.Select(ci => new MarketId(ci.MarketId)).ToList();
 
-            var marketsAggregate = await _marketsRepository.GetByMarketIds(marketsIds, true, cancellationToken);
+            var marketsAggregate = (await _marketsRepository.GetMarketsByIds(marketsIds, cancellationToken)).GetMarkets();
 
             var watchlistAggregate = _watchlists[watchlistId];
-            var watchlistMarkets = new List<IWatchlistMarket>();
+            var watchlistMarkets = new List<WatchlistMarket>();
 
             for (var i = 0; i < marketsAggregate.Count; i++)
             {
                 var marketAggregate = marketsAggregate[i];
 
-                var watchlistItem = new ClientAccountWatchlistItem(watchlistId, marketAggregate);
-                var watchlistGroupItemDisplayOrderInFromCIL = marketsGroupedByWatchlistId.FirstOrDefault(d => d.MarketId == marketAggregate.MarketId)?.WatchlistMarketDisplayOrder;
+                var watchlistItem = new WatchlistMarket(marketAggregate, i);
+                var watchlistGroupItemDisplayOrderInFromCIL = marketsGroupedByWatchlistId.FirstOrDefault(d => d.MarketId == marketAggregate.Id)?.DisplayOrder;
 
-                watchlistItem.UpdateDisplayOrder(watchlistGroupItemDisplayOrderInFromCIL ?? i);
+                watchlistItem.DisplayOrder = watchlistGroupItemDisplayOrderInFromCIL ?? i;
 
-                watchlistAggregate.AddOrUpdate(watchlistItem);
+                watchlistAggregate.TryAddMarket(marketAggregate);
                 watchlistMarkets.Add(watchlistItem);
             }
 
+            watchlistAggregate.ReorderMarkets(watchlistMarkets.ToDictionary(m => m.MarketId, m => m.DisplayOrder));
             marketsGroupedByWatchlistsIds.Add(watchlistId, watchlistMarkets);
         }
 
@@ -186,5 +216,6 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
 
     public void InvalidateCache()
     {
+        _isInitialized = false;
     }
 }

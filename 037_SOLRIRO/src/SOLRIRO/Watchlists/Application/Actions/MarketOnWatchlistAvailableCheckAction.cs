@@ -9,10 +9,10 @@ using System.Collections.Generic;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-using FenvaRex.Mobile.Core.Managers.Interfaces;
-using FenvaRex.Mobile.Core.PresentationObjects.Market;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
 using FenvaRex.Mobile.Core.Actions.Markets;
 using SOLRIRO.Watchlists.Application.Services;
+using SOLRIRO.Watchlists.Contracts.Actions;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
@@ -27,11 +27,11 @@ public class MarketOnWatchlistAvailableCheckAction : GuardedAction<IEnumerable<I
 
     protected override async Task ExecuteCoreAsync(CancellationToken cancellationToken, IEnumerable<IMarketPO> parameter)
     {
-        var watchlists = await _watchlistsService.GetWatchlistsAsync(cancellationToken);
+        var watchlists = await _watchlistsService.GetAll(cancellationToken);
 
         foreach (var marketPo in parameter)
         {
-            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.Id == marketPo.WatchlistMarket.Id));
+            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.MarketId == marketPo.WatchlistMarket.Id));
 
             marketPo.IsOnWatchlist = isOnAnyWatchlist;
         }
