@@ -24,6 +24,7 @@ using SOLRIRO.Inbox.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
+using SOLRIRO.Watchlists.Infrastructure.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -74,6 +75,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddDevToolsModule();
             Container.AddUserModule();
             Container.AddInboxModule();
+            Container.AddWatchlistsModule();
         }
 
         /// <summary>
