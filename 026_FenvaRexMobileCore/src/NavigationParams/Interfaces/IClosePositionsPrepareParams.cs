@@ -6,7 +6,7 @@ namespace FenvaRex.Mobile.Core.NavigationParams.Interfaces
 {
     public interface IClosePositionsPrepareParams : IMarketHolder
     {
-        IList<IPosition> PositionsToClose { get; }
+        IList<long> PositionToCloseIds { get; }
         decimal? QuantityToClose { get; }
         MvxMessage MessageToRethrow { get; }
     }

@@ -16,26 +16,31 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Menu
 
         public IMvxCommand<bool> SwitchOnChangedCommand
         {
+            get => _switchOnChangedCommand;
             set { _switchOnChangedCommand = value; }
         }
 
         public bool IsOn
         {
+            get => _isOn;
             set => SetPropertyValue(ref _isOn, value);
         }
 
         public string Text
         {
+            get => _text;
             set => SetPropertyValue(ref _text, Translate.String(value));
         }
 
         public string Description
         {
+            get => _description;
             set => SetPropertyValue(ref _description, Translate.String(value));
         }
 
         public bool IsSecondaryOption
         {
+            get => _isSecondaryOption;
             set { _isSecondaryOption = value; }
         }
 

@@ -13,7 +13,6 @@ using SOLRIRO.Markets.Contracts.Models;
 using SOLRIRO.Markets.Contracts.Pools;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Shared.Abstractions;
-using SOLRIRO.Shared.Abstractions.Base;
 using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace FenvaRex.Mobile.Core.Actions.Trade;
@@ -44,7 +43,7 @@ public class InitializeKnockoutLevelsListAction(
 
         var marketPrice = await _marketPriceObserver.GetMarketPrice(market.Id);
 
-        var knockoutLevelPOs = _knockoutLevelCalculator.CalculateFirstKnockoutLevels(
+        IList<IKnockoutLevelPO> knockoutLevelPOs = _knockoutLevelCalculator.CalculateFirstKnockoutLevels(
                 marketPrice.RawBuyPrice,
                 marketPrice.RawSellPrice,
                 knockoutMinDistance,

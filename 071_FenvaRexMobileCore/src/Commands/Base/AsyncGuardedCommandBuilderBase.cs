@@ -13,6 +13,9 @@ public abstract class AsyncGuardedCommandBuilderBase : ExecutionContextHolderBas
 
     protected virtual void AssignContextToExceptionHandlers(object context) => ExceptionGuard.SetContext(context);
 
+    /// <summary>Actions run once the current command run has finished (after <see cref="Finally"/>).</summary>
+    protected Queue<Action> InvokeAfterCommandExecutedTaskQueue { get; } = new();
+
     protected virtual void Finally() => FinishLongOperationIfStarted();
 
     protected bool CanExecuteAttached() =>
@@ -30,6 +33,11 @@ public abstract class AsyncGuardedCommandBuilderBase : ExecutionContextHolderBas
         return ExceptionGuard.Guard(this, () => execute(cancellationToken), () =>
         {
             Finally();
+            while (InvokeAfterCommandExecutedTaskQueue.TryDequeue(out var action))
+            {
+                action();
+            }
+
             return Task.CompletedTask;
         }, RetrieveActionSource());
     }

@@ -31,6 +31,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.Abstractions
 
         public ISelectableOptionPO<T> SelectedOptionPO
         {
+            get => _selectedOptionPO;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {

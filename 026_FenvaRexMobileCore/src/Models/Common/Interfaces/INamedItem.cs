@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Models.Common.Interfaces
+{
+    public interface INamedItem
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using FluentValidation;
+
+namespace FenvaRex.Mobile.Core.Factories.Validators.Interfaces
+{
+    public interface IValidatorFactory<in TProperties>
+    {
+        IValidator Create(TProperties properties);
+    }
+}

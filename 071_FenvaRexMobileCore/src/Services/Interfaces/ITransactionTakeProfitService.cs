@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Services.Interfaces
+{
+    public interface ITransactionTakeProfitService : ITransactionLimitService
+    {
+    }
+}
