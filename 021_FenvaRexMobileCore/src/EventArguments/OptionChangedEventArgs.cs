@@ -10,6 +10,7 @@ namespace FenvaRex.Mobile.Core.EventArguments
         [MethodImpl(MethodImplOptions.NoInlining)]
         public OptionChangedEventArgs(string optionName)
         {
+            OptionName = optionName;
         }
 
         public string OptionName

@@ -3,6 +3,14 @@ namespace FenvaRex.Mobile.Core.Enums
     public enum State
     {
         Create,
-        Update
+        Update,
+        New,
+        Add,
+        Amend,
+        Edit,
+        Pending,
+        Open,
+        Simple,
+        Advanced
     }
 }

@@ -3,6 +3,9 @@ namespace FenvaRex.Mobile.Core.Enums
     public enum TradeTicketType
     {
         Full,
-        Mini
+        Mini,
+        FullKnockoutTerm,
+        MiniKnockoutTerm,
+        SprAndMob
     }
 }

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
 using FenvaRex.Mobile.Core.Options.Abstractions;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using FenvaRex.Mobile.Core.Validators.Interfaces;
 using MvvmCross;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Interfaces.Validators;

@@ -1,6 +1,8 @@
 using System.Globalization;
 using FenvaRex.Domain.Enums;
+using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
+using MvvmCross.Converters;
 
 namespace SOLRIRO.TradeTicketV2.Application.Converters;
 

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Knockouts.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
+using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.Markets.Contracts.Repositories;
@@ -41,7 +42,7 @@ public class LoadPairedMarketAction :
             .Knockout
             .PairedMarket;
 
-        IMarketsCollection marketsCollection = await _marketsRepository.GetMarketsByIds(new[] { pairedMarketId }).ConfigureAwait(false);
+        IMarketsAggregate marketsCollection = await _marketsRepository.GetMarketsByIds(new[] { pairedMarketId }).ConfigureAwait(false);
         return marketsCollection.GetMarketById(pairedMarketId);
     }
 }

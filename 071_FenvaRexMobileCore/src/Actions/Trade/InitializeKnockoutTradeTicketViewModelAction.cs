@@ -3,6 +3,7 @@ using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 using FenvaRex.Mobile.Core.Schemes.Selectors;
+using MarketDirectionSelector = FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.Markets.Contracts.PresentationObjects;

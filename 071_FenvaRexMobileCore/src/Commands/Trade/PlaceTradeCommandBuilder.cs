@@ -19,7 +19,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using FenvaRex.Mobile.Core.ViewModels.Transactions;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.Markets.Contracts.Services;
 

@@ -9,6 +9,8 @@ using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.Models;
 using SOLRIRO.TradeTicketV2.Application.NavigationResults;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Base;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.ViewModels;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;

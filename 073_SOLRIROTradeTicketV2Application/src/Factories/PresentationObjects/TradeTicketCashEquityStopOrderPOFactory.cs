@@ -1,4 +1,7 @@
 using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;

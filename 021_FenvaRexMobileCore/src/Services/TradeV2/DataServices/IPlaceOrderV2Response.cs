@@ -12,7 +12,7 @@ namespace FenvaRex.Mobile.Core.Services.TradeV2.DataServices
 
         OrderStatus? OrderStatus { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
-        string OrderRejectReason { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        int OrderRejectionReasonId { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
         long OrderId { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 

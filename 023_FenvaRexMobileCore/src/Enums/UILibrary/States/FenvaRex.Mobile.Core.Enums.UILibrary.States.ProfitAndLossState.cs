@@ -6,6 +6,8 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.States
     Profit,
     Loss,
     Positive = Profit,
-    Negative = Loss
+    Negative = Loss,
+    Initial,
+    Standard
   }
 }

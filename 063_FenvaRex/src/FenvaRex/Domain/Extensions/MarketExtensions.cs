@@ -27,6 +27,12 @@ namespace FenvaRex.Domain.Extensions
         /// <summary>A bear knockout: its prices run against the underlying's, as KnockoutPriceCalculator deals them.</summary>
         public static bool IsDownKnockoutMarket(this IMarket market) => market.GetKnockoutMarketType() == KnockoutMarketType.Bear;
 
+        /// <summary>The knockout's price for an underlying price: its distance beyond the knockout level (price - level for a bull,
+        /// level - price for a bear), as TransactionService shows knockout prices; null without a level.</summary>
+        public static decimal? GetKnockoutPrice(this IMarket market, decimal price, decimal? knockoutLevel) =>
+            knockoutLevel is not { } level ? null
+            : market.IsDownKnockoutMarket() ? level - price : price - level;
+
         /// <summary>A market of the crypto account type (MarketSettingsType maps to AccountType.Crypto).</summary>
         public static bool IsCryptoMarket(this IMarket market) => market.MarketSettingsType == MarketSettingsType.Crypto;
 

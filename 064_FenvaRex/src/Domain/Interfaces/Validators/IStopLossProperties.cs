@@ -19,5 +19,7 @@ namespace FenvaRex.Domain.Interfaces.Validators
         bool IsTrailingStop { get; }
 
         decimal? PointsForTrailingValue { get; }
+
+        bool ShouldValidate { get; }
     }
 }

@@ -13,7 +13,7 @@ namespace FenvaRex.Mobile.Core.Actions.Transactions.Interfaces
             QuoteChange Quote,
             Direction CloseOrderDirection,
             long[] PositionIds,
-            decimal Quantity,
+            decimal? Quantity,
             decimal AdjustPriceValue,
             Direction OrderDirection)
         {

@@ -71,6 +71,12 @@ public partial class DataServiceBase
 		}
 	}
 
+	private OrderV2Change? SearchForExpectedChange(IList<OrderV2Change> changes)
+	{
+		var snapshot = _currentTransactionSnapshot;
+		return snapshot == null ? null : changes.FirstOrDefault(change => IsAssociatedChange(snapshot.TransactionId, change));
+	}
+
 	private void UnsubscribeDelivered()
 	{
 		_deliveredSubscription?.Dispose();

@@ -4,5 +4,9 @@ public enum TransactionGeneralType
 {
     Trade,
     Order,
-    Disabled
+    Disabled,
+    Orders,
+    BetNow,
+    AddFunds,
+    Failed
 }

@@ -6,5 +6,19 @@ public enum TransactionMode
     NewOrder,
     NewTrade,
     EditOrder,
-    EditTrade
+    EditTrade,
+    New,
+    Create,
+    Edit,
+    Add,
+    Close,
+    Amend,
+    Trade,
+    TradeAmend,
+    OneClick,
+    NormalOrder,
+    AdvancedOrder,
+    NormalTrade,
+    AdvancedTrade,
+    RemoveStopLoss
 }

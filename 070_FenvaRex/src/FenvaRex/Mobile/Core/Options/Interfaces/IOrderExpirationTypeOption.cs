@@ -12,6 +12,10 @@ public interface IOrderExpirationTypeOption : ITransactionOption, IExpirationTyp
 
     DateTime? MaximumDate { get; }
 
+    string Error { get; }
+
+    bool Validate();
+
     void SetInitialValues(OrderApplicability orderApplicability,
         DateTime? expiryDateTimeUtc,
         bool isNewOrder,

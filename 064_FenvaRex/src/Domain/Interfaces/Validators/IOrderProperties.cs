@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Interfaces.Validators
+{
+    public interface IOrderProperties : ITransactionProperties
+    {
+        decimal? OrderPrice { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenvaRex.Domain.Interfaces.Validators
+{
+    public interface IStopLimitCashEquityProperties
+    {
+        decimal? Quantity { get; }
+
+        decimal? Price { get; }
+    }
+}

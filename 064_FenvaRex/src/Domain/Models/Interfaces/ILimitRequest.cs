@@ -1,0 +1,6 @@
+namespace FenvaRex.Domain.Models.Interfaces
+{
+    public interface ILimitRequest : IStopLimitRequest
+    {
+    }
+}

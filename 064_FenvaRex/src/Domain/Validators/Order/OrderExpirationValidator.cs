@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Domain.Validators.Base;
+using FluentValidation;
+using SOLRIRO.FenvaRex.Common.Providers;
+
+namespace FenvaRex.Domain.Validators.Order
+{
+    /// <summary>A good-till-date expiry must not lie in the past (date and time).</summary>
+    public class OrderExpirationValidator : ValidatorBase<IOrderExpirationProperties>
+    {
+        public OrderExpirationValidator(Dictionary<string, string> errorMessages) : base(errorMessages)
+        {
+            When(x => x.ExpiryType == OrderApplicability.GoodTillDate, () =>
+                RuleFor(x => x.ExpiryDateTimeUtc)
+                    .Must(expiry => expiry >= DateTimeProvider.UtcNow)
+                    .WithMessage(ErrorMessages["OrderExpirationValidatorDateIsInThePast"]));
+        }
+    }
+}

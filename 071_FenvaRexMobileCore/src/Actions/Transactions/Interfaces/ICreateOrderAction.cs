@@ -1,0 +1,10 @@
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.Options.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Actions.Transactions.Interfaces
+{
+    public interface ICreateOrderAction : IGuardedResultAction<IEditOrderViewModel, ITradeOrder>
+    {
+    }
+}

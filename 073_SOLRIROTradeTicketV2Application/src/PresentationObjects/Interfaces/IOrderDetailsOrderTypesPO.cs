@@ -1,0 +1,11 @@
+using FenvaRex.Mobile.Core.Models.Common.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Interfaces;
+
+namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+
+/// <summary>
+/// Order type tabs of the order details screen
+/// </summary>
+public interface IOrderDetailsOrderTypesPO : ISelectableCollectionItemsHolder<ICollectionItem>, IDisposable
+{
+}
