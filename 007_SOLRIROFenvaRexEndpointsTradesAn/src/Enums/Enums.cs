@@ -3,7 +3,14 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
     public enum PlaceOrderStatus
     {
         Success,
-        Failure
+        Failure,
+        Succeeded = Success,
+        OrderAccepted = Success,
+        Failed = Failure,
+        Rejected = Failure,
+        GeneralError = Failure,
+        FatalError = Failure,
+        Error = Failure
     }
 
 
@@ -37,7 +44,8 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
         Unknown = 0,
         GTT = 1,
         GTC = 2,
-        GFD = 3
+        GFD = 3,
+        GoodForDay = GFD
     }
 
     public enum OrderLevelBasisType

@@ -4,6 +4,14 @@ namespace FenvaRex.Mobile.Core.Enums {
         Market,
         Limit,
         Stop,
-        RequestForQuote
+        RequestForQuote,
+        Derivatives,
+        CashEquity,
+        BookOrder,
+        CashEquityMarket = Market,
+        CashEquityLimit = Limit,
+        CashEquityStop = Stop,
+        CashEquityRFQOrder = RequestForQuote,
+        Trade = Market
     }
 }

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Enums.Trade;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 
@@ -17,7 +18,22 @@ namespace FenvaRex.Mobile.Core.NavigationParams
         public NavigateToTradeTicketParams(IMarket market, Direction direction,
             TradeTicketV2Source tradeTicketSource = TradeTicketV2Source.Default, decimal quantity = 0)
         {
+            Market = market;
+            MarketId = market.Id;
+            Direction = direction;
+            TradeTicketSource = tradeTicketSource;
+            Quantity = quantity;
         }
+
+        /// <summary>Opens the ticket of a market known by its id only; a missing quantity leaves the ticket's quantity empty (0).</summary>
+        public NavigateToTradeTicketParams(MarketId marketId, Direction direction, decimal? quantity)
+        {
+            MarketId = marketId;
+            Direction = direction;
+            Quantity = quantity ?? 0;
+        }
+
+        public MarketId MarketId { get; }
 
         public IMarket Market
         {

@@ -3,6 +3,23 @@ namespace FenvaRex.Mobile.Core.Enums.TradeV2 {
         Confirmed,
         Cancelled,
         Rejected,
-        TimeOut
+        TimeOut,
+        Error,
+        FatalError,
+        BusinessError,
+        FailedWithReason,
+        ParsingFailed,
+        UnhandledFailure,
+        OrderFailed,
+        OrderSubmitted,
+        QuoteExpired,
+        InvalidToken,
+        Success = Confirmed,
+        Successful = Confirmed,
+        Accepted = Confirmed,
+        OrderExecutedSuccessfully = Confirmed,
+        Cancel = Cancelled,
+        ConfirmationCancelled = Cancelled,
+        Timeout = TimeOut
     }
 }

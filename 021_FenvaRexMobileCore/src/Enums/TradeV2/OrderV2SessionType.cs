@@ -5,6 +5,11 @@ namespace FenvaRex.Mobile.Core.Enums.TradeV2 {
         CancelOrderV2,
         CloseOrderV2,
         CloseAllOrdersV2,
-        ViewOrderV2Details
+        ViewOrderV2Details,
+        QuickPlaceOrder,
+        SilentClosePosition,
+        NewOrder = PlaceOrderV2,
+        V2 = PlaceOrderV2,
+        CloseOrder = CloseOrderV2
     }
 }

@@ -4,6 +4,8 @@ namespace FenvaRex.Mobile.Core.Enums.FormattedText
   {
     Standard,
     Price,
-    PriceSuperscript
+    PriceSuperscript,
+    PriceLeftColumn,
+    Bold
   }
 }

@@ -11,6 +11,7 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Storage;
 using SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 
 namespace SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 

@@ -1,5 +1,6 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.Models;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
@@ -7,7 +8,7 @@ namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 /// <summary>
 /// Trade ticket cash equity order type presentation object
 /// </summary>
-public interface ITradeTicketCashEquityOrderTypePOBase: ITradeTicketOrderTypePOBase
+public interface ITradeTicketCashEquityOrderTypePOBase: ITradeTicketOrderTypePOBase, IMarketStatusPresenter
 {
     /// <summary>
     /// Gets cash equity order summary

@@ -22,6 +22,12 @@ namespace FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2.Base
             decimal quantity,
             TransactionTypeV2 orderType, IOrderSummaryV2PO orderSummaryPO = null)
         {
+            TransactionId = transactionId;
+            Market = market;
+            Direction = direction;
+            Quantity = quantity;
+            TransactionType = orderType;
+            OrderSummaryPO = orderSummaryPO;
         }
 
         public Guid TransactionId

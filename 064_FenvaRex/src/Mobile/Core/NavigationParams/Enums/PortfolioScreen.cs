@@ -5,5 +5,6 @@ public enum PortfolioScreen
     Positions,
     Orders,
     OpenPositions = Positions,
-    OpenOrders = Orders
+    OpenOrders = Orders,
+    Order = Orders
 }

@@ -1,0 +1,11 @@
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Extensions
+{
+    public static class CurrencyExtensions
+    {
+        /// <summary>Whether there is no currency, or only an empty one (no id or no ISO code).</summary>
+        public static bool IsNullOrEmpty(this ICurrency currency) =>
+            currency == null || currency.Id == 0 || string.IsNullOrEmpty(currency.ISO);
+    }
+}

@@ -1,0 +1,8 @@
+using FenvaRex.Domain.Models.Interfaces.Aggregates;
+
+namespace FenvaRex.Mobile.Core.Services.LocalizedFormattedText.Interfaces
+{
+    public interface IClosePositionTradeInfoLocalizedService : ILocalizedFormattedTextService<IPositionsAggregate>
+    {
+    }
+}
