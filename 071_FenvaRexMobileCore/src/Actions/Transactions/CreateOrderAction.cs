@@ -11,7 +11,6 @@ using FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
 using FenvaRex.Mobile.Core.ExceptionHandlers.TradeAndOrder;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
-using FenvaRex.Mobile.Core.Extensions.MobileTransaction;
 using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Property.Interfaces;

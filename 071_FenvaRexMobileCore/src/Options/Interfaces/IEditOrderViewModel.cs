@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Interfaces.Validators;
 using FenvaRex.Mobile.Core.ViewModels.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Trade.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
@@ -14,7 +15,8 @@ namespace FenvaRex.Mobile.Core.Options.Interfaces
         IOrderStateHolder,
         IDirtyStateOwner,
         IRefreshable,
-        IAdvancedTicketStateHolder
+        IAdvancedTicketStateHolder,
+        IOrderProperties
     {
         public IOrderExpirationTypeOption ExpirationTypeOption { get; }
         void NotifyVolatileProperties();

@@ -1,6 +1,6 @@
 namespace FenvaRex.Domain.Models.Interfaces
 {
-    public interface IOrderRequest : IMarketHolder
+    public interface IOrderRequest : ITransactionRequest
     {
         decimal? TriggerPrice { get; }
     }

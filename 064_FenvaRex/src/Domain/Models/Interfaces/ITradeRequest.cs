@@ -1,6 +1,9 @@
+using FenvaRex.Domain.ChangesNotifications;
+
 namespace FenvaRex.Domain.Models.Interfaces
 {
-    public interface ITradeRequest : IMarketHolder
+    public interface ITradeRequest : ITransactionRequest
     {
+        QuoteChange Quote { get; }
     }
 }
