@@ -1,3 +1,4 @@
+using System.Globalization;
 using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
@@ -17,5 +18,11 @@ namespace FenvaRex.Domain.Models
         public ICurrency Currency { get; }
 
         public bool IsEmpty => Currency == null;
+
+        /// <summary>The amount in the current culture with the currency's decimal digits, the sign before the symbol (e.g. -£1,234.50).</summary>
+        public string FormattedWithCurrencySymbol => IsEmpty
+            ? string.Empty
+            : (Value < 0 ? "-" : string.Empty) + Currency.Symbol
+              + System.Math.Abs(Value).ToString("N" + System.Math.Max(Currency.DecimalDigits, 0), NumberFormatInfo.CurrentInfo);
     }
 }

@@ -4,6 +4,10 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.States
   {
     Neutral,
     Profit,
-    Loss
+    Loss,
+    Positive = Profit,
+    Negative = Loss,
+    Initial,
+    Standard
   }
 }

@@ -7,7 +7,6 @@ using FenvaRex.Domain.Models.Interfaces.Base;
 using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.FenvaRex.Common.Extensions;
-using SOLRIRO.FenvaRex.Common.Tasks;
 using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace SOLRIRO.Portfolio.Application.Pools

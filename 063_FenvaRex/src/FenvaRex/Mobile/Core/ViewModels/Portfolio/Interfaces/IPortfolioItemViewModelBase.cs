@@ -8,6 +8,7 @@ using FenvaRex.Mobile.Core.PresentationObjects.Base;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using MvvmCross.Commands;
+using SOLRIRO.Shared.Abstractions.PresentationObjects.Interfaces;
 using CiInteraction = FenvaRex.Mobile.Core.Common.ICiInteraction;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces
@@ -34,7 +35,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces
 
         ICiInteraction<bool> RefreshListInteraction { get; }
 
-        ICiInteraction<(Enum, string)> SecondaryTabTitleChangedInteraction { get; }
+        ICiInteraction<(Enum Tab, string Title)> SecondaryTabTitleChangedInteraction { get; }
 
         bool IsNoItemsInfoVisible { get; }
 

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Adapter.Pools.LightstreamerListeners.Interfaces;
+using FenvaRex.Domain.Adapter.Pools.LightstreamerListeners.Interfaces.Listeners;
+using FenvaRex.Domain.Pools.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.Shared.Abstractions.Pools.Abstractions;
+using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
+
+namespace FenvaRex.Domain.Adapter.Pools
+{
+    /// <summary>
+    /// Items per trading account, loaded on first use (with retries) and kept current by the pool's Lightstreamer listener.
+    /// Operations run one at a time. The pool is up to date after a successful load while no enqueued update is outstanding.
+    /// </summary>
+    public abstract class TransactionsPool<T> : TasksSafeOperator, ITransactionsPool, ITransactionsPoolInteractor<T>, IGet<T>
+    {
+        private readonly ITransactionPoolLSUpdatesListener<T> _lightstreamerUpdatesListener;
+        private readonly ITryAgainService _tryAgainService;
+        private readonly ConcurrentDictionary<string, bool> _pendingUpdates = new ConcurrentDictionary<string, bool>();
+        private readonly CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+        private bool _initialized;
+        private bool _isUpToDate;
+
+        protected TransactionsPool(ITransactionPoolLSUpdatesListener<T> lightstreamerUpdatesListener, ITryAgainService tryAgainService)
+        {
+            _lightstreamerUpdatesListener = lightstreamerUpdatesListener;
+            _tryAgainService = tryAgainService;
+        }
+
+        public event EventHandler ItemsUpdated;
+
+        public event EventHandler IncomingDataAvailable;
+
+        public IDictionary<int, IList<T>> Items { get; } = new ConcurrentDictionary<int, IList<T>>();
+
+        protected CancellationToken CancellationToken => _cancellationTokenSource.Token;
+
+        public Task Refresh() => base.ExecuteSafe(() => _initialized ? LoadItemsForAllTradingAccounts(true) : EnsureInitialized());
+
+        public Task<bool> EnsureUpToDateAsync() => ExecuteSafe(async () =>
+        {
+            if (!_isUpToDate || !_pendingUpdates.IsEmpty)
+                await LoadItemsForAllTradingAccounts(true);
+
+            return _isUpToDate;
+        });
+
+        /// <summary>The first item the pool holds.</summary>
+        public Task<T> Get() => ExecuteSafe(() => Items.Values.SelectMany(x => x).FirstOrDefault());
+
+        public void AddItem(int tradingAccountId, T item)
+        {
+            Items.TryGetValue(tradingAccountId, out var items);
+            Items[tradingAccountId] = (items ?? Enumerable.Empty<T>()).Append(item).ToList();
+        }
+
+        public void RemoveItem(int tradingAccountId, T item)
+        {
+            if (Items.TryGetValue(tradingAccountId, out var items) && items != null)
+                Items[tradingAccountId] = items.Where(x => !Equals(x, item)).ToList();
+        }
+
+        public Task ForceUpdateItems(IList<int> tradingAccountIds) =>
+            base.ExecuteSafe(() => _initialized ? UpdateItems(tradingAccountIds, true) : Task.CompletedTask);
+
+        void ITransactionsPoolInteractor<T>.LightstreamerUpdateEnqueued(string id) => LightstreamerUpdateEnqueued(id);
+
+        void ITransactionsPoolInteractor<T>.SetOrderAsUpdated(string orderId) => SetOrderAsUpdated(orderId);
+
+        public void NotifyItemsUpdated() => ItemsUpdated?.Invoke(this, EventArgs.Empty);
+
+        protected abstract Task InitializeItems();
+
+        protected abstract Task<IDictionary<int, IList<T>>> GetItems(IList<int> tradingAccountIds);
+
+        /// <summary>Stores the loaded items; false when there was nothing to store.</summary>
+        protected abstract bool ReplaceItems(IDictionary<int, IList<T>> newItems);
+
+        /// <summary>Runs <paramref name="operation"/> alone, after the items have been loaded once.</summary>
+        protected new Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation) => base.ExecuteSafe(async () =>
+        {
+            await EnsureInitialized();
+            return await operation();
+        });
+
+        protected Task<TResult> ExecuteSafe<TResult>(Func<TResult> operation) => ExecuteSafe(() => Task.FromResult(operation()));
+
+        protected new Task ExecuteSafe(Func<Task> operation) => base.ExecuteSafe(async () =>
+        {
+            await EnsureInitialized();
+            await operation();
+        });
+
+        protected Task LoadItemsForAllTradingAccounts(bool isForcingUpdate) => UpdateItems(null, isForcingUpdate);
+
+        /// <summary>Loads the items of the given trading accounts (all when null); without forcing, only while the pool is not up to date.</summary>
+        protected async Task UpdateItems(IList<int> tradingAccountIds, bool isForcingUpdate)
+        {
+            if (!isForcingUpdate && _isUpToDate)
+                return;
+
+            var newItems = await _tryAgainService.ExecuteWithRetryAsync(_ => GetItems(tradingAccountIds), CancellationToken);
+            _isUpToDate = ReplaceItems(newItems);
+            if (!_isUpToDate)
+                return;
+
+            if (tradingAccountIds == null)
+                _pendingUpdates.Clear();
+
+            NotifyItemsUpdated();
+        }
+
+        protected virtual void LightstreamerUpdateEnqueued(string id)
+        {
+            if (id != null)
+                _pendingUpdates[id] = true;
+
+            IncomingDataAvailable?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected virtual void SetOrderAsUpdated(string orderId)
+        {
+            if (orderId != null)
+                _pendingUpdates.TryRemove(orderId, out _);
+        }
+
+        private async Task EnsureInitialized()
+        {
+            if (_initialized)
+                return;
+
+            _lightstreamerUpdatesListener.StartListening(this);
+            await InitializeItems();
+            _initialized = true;
+        }
+    }
+}

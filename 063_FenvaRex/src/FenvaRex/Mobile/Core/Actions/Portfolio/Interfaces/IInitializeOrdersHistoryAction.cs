@@ -1,0 +1,8 @@
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Actions.Portfolio.Interfaces;
+
+public interface IInitializeOrdersHistoryAction : IGuardedDataContextAction<IOrdersViewModel>
+{
+}

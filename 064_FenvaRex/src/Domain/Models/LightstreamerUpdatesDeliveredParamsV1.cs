@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Listeners.Interfaces;
+
+namespace FenvaRex.Domain.Models
+{
+    /// <summary>Delivered updates of the first stream version: which pages changed on which trading accounts.</summary>
+    public class LightstreamerUpdatesDeliveredParamsV1 : ILightstreamerUpdatesDeliveredParams
+    {
+        public LightstreamerUpdatesDeliveredParamsV1(LightstreamerUpdateAffectedPages affectedPages, IList<int> tradingAccountIds)
+        {
+            AffectedPages = affectedPages;
+            TradingAccountIds = tradingAccountIds;
+        }
+
+        public LightstreamerUpdateAffectedPages AffectedPages { get; }
+
+        public IList<int> TradingAccountIds { get; }
+    }
+}
