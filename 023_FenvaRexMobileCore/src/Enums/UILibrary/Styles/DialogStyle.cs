@@ -6,6 +6,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
     Information,
     QuickTradingConfirmation,
     OrderDeletion,
+    ConfirmWagerBet,
     Default = 100
   }
 }

@@ -42,8 +42,8 @@ namespace FenvaRex.Domain.Extensions
                                          order.TriggerPrice,
                                          order.UnderlyingTriggerPrice,
                                          order.Direction,
-                                         expiryDateTime: order.ExpiryDateTimeUtc,
-                                         applicability: order.Applicability,
+                                         expiryDateTimeUtc: order.ExpiryDateTimeUtc,
+                                         orderApplicability: order.Applicability,
                                          originalQuantity: order.OriginalQuantity,
                                          transactionId: order.TransactionId.Value);
         }

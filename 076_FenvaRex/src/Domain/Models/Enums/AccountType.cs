@@ -18,4 +18,8 @@ public enum AccountType
     NotSet = Unknown,
     Spread = SpreadBetting,
     CFD = ContractForDifference,
+    SpreadBet = SpreadBetting,
+    DMA = 11,
+    DM = DMA,
+    DMAClient = DMA,
 }

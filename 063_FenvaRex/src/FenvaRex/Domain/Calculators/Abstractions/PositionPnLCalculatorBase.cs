@@ -2,7 +2,6 @@ using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
 using System;
-using FenvaRex.Domain.Models.Validation;
 using SOLRIRO.FenvaRex.Common.Exceptions;
 
 namespace FenvaRex.Domain.Calculators.Abstractions

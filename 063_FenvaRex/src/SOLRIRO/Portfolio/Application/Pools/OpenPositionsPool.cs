@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;

@@ -2,7 +2,6 @@ using System;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
-using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Extensions;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using global::FenvaRex.Domain.Adapter.Extensions;
 using global::FenvaRex.Domain.Adapter.Helpers;
-using global::FenvaRex.Domain.Core;
 using global::FenvaRex.Domain.Models.Enums;
 using global::FenvaRex.Domain.Models.Interfaces;
 using global::FenvaRex.Domain.Repositories.Interfaces;

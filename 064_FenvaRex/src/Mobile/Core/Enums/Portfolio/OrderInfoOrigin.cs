@@ -13,5 +13,14 @@ public enum OrderInfoOrigin
     NewOrder,
     PositionDetails,
     [XmlEnum(Name = "PositionDetailsv2")]
-    PositionDetailsV2
+    PositionDetailsV2,
+    Position,
+    OpenOrders,
+    Order,
+    Trade,
+    ClosePosition,
+    CloseOrder,
+    UpdateOrder,
+    TriggerDMAOrder,
+    TriggerDMAPosition
 }

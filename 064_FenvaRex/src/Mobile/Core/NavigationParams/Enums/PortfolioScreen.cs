@@ -3,5 +3,7 @@ namespace FenvaRex.Mobile.Core.NavigationParams.Enums;
 public enum PortfolioScreen
 {
     Positions,
-    Orders
+    Orders,
+    OpenPositions = Positions,
+    OpenOrders = Orders
 }

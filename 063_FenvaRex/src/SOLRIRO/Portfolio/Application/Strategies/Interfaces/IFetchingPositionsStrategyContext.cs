@@ -7,6 +7,6 @@ namespace SOLRIRO.Portfolio.Application.Strategies.Interfaces
 {
     public interface IFetchingPositionsStrategyContext
     {
-        public Task<IDictionary<int, IList<IPosition>>> GetPositions(IList<int> tradingAccountIds, int? maxResults = null, CancellationToken ct = default);
+        public Task<IDictionary<int, IList<IPosition>>> GetPositions(IList<int> tradingAccountIds, int? maxResults = null, CancellationToken cancellationToken = default);
     }
 }

@@ -38,12 +38,12 @@ namespace FenvaRex.Domain.Adapter.Maps.LightstreamerChanges
         {
             return _orderFactory.CreateV2(
                 market: src.Market,
-                status: src.Order.StatusId,
+                orderStatus: src.Order.StatusId,
                 orderType: src.Order.OrderTypeId,
                 orderId: src.Order.OrderId,
                 quantity: _formattedDecimalFactory.Create(src.Order.Quantity, src.Market.QuantityDecimalPlaces),
-                price: _transactionService.GetFormattedPrice(src.Order.TriggerPrice, src.Market),
-                triggerPrice: src.Order.TriggerPrice,
+                triggerPrice: _transactionService.GetFormattedPrice(src.Order.TriggerPrice, src.Market),
+                underlyingTriggerPrice: src.Order.TriggerPrice,
                 orderDirection: src.Order.OrderDirectionId,
                 expiryDateTimeUtc: src.Order.ExpiryDateTimeUtc,
                 orderApplicability: _mapper.Map<OrderApplicability>(src.Order.OrderExpiryId),

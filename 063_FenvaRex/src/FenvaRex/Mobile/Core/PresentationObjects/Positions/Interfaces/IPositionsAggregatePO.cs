@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
+using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using MvvmCross.Commands;
@@ -16,6 +17,10 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces
         IReadOnlyList<IPositionPO> Positions { get; }
 
         int TradesCount { get; }
+
+        string MarketName { get; }
+
+        MarketId MarketId { get; }
 
         ProfitAndLossFormattedText ProfitAndLoss { get; }
 
