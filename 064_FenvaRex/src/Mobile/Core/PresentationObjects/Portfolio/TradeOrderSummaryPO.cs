@@ -12,6 +12,8 @@ using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 using SOLRIRO.FenvaRex.Common.Providers;
 using SOLRIRO.Markets.Contracts.Models;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
+using SOLRIRO.Shared.Abstractions.Factories.Interfaces;
+using SOLRIRO.Shared.Abstractions.UiLibrary.Extensions;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Portfolio;
 

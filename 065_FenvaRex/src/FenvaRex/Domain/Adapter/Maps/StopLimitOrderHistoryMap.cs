@@ -1,5 +1,6 @@
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Infrastructure.Extensions;
 using FenvaRex.Domain.Repositories.Interfaces;
 using MapsterMapper;
 using System.Collections.Generic;

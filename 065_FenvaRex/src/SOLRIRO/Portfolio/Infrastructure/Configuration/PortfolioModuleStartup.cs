@@ -14,6 +14,7 @@ using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
 using FenvaRex.Mobile.Core.Services;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using DryIoc;
+using SOLRIRO.Portfolio.Application.Actions;
 using SOLRIRO.Portfolio.Application.Factories;
 using SOLRIRO.Portfolio.Application.Factories.PresentationObjects.Interfaces;
 using SOLRIRO.Portfolio.Application.Observers;

@@ -2,6 +2,7 @@ using System;
 using FenvaRex.Domain.Adapter.Observers;
 using FenvaRex.Domain.ChangesNotifications;
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Domain.Storages;
 using MapsterMapper;
 using System.Collections.Generic;
 using System.Reactive.Subjects;

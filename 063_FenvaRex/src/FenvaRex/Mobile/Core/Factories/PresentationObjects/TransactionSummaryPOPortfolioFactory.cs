@@ -8,6 +8,7 @@ using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Converters.Interfaces;
 using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Helpers.OrderConfirmation;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Domain.Repositories.Interfaces;

@@ -17,6 +17,7 @@ using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 using MvvmCross.Commands;
 using MapsterMapper;
+using SOLRIRO.Markets.Contracts.Models.Interfaces;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Portfolio.Contracts.Models.Interfaces;
 using SOLRIRO.Portfolio.Contracts.Observers;
