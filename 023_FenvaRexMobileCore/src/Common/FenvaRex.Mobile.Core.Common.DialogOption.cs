@@ -5,6 +5,7 @@ namespace FenvaRex.Mobile.Core.Common
     First,
     Second,
 
-    Canceled
+    Canceled,
+    Option1 = First
   }
 }

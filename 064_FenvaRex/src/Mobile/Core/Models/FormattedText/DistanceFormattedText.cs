@@ -35,15 +35,15 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
             StyledTexts[FormattedDistanceIndex].UpdateText(formattedDistance);
         }
 
-        public static DistanceFormattedText CreateWithDistanceLabel(string formattedDistance, string distanceLabel, string emptyText, LabelStyle style)
+        public static DistanceFormattedText CreateWithDistanceLabel(string waitingForDistance, string distanceLabel, string distance, LabelStyle labelStyle)
         {
-            if (string.IsNullOrEmpty(formattedDistance))
-                return new DistanceFormattedText(emptyText, style);
+            if (string.IsNullOrEmpty(distance))
+                return new DistanceFormattedText(waitingForDistance, labelStyle);
 
             return new DistanceFormattedText(
-                StyledTextFactory.Create(formattedDistance, style),
+                StyledTextFactory.Create(distance, labelStyle),
                 StyledTextFactory.Space,
-                StyledTextFactory.Create(distanceLabel, style));
+                StyledTextFactory.Create(distanceLabel, labelStyle));
         }
     }
 }

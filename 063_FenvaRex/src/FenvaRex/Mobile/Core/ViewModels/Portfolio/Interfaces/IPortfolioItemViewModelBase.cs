@@ -42,5 +42,13 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces
         PortfolioItemStatus ItemsStatus { get; set; }
 
         NavigationBarActions TopMenu { get; set; }
+
+        void ViewStart();
+
+        void ViewResume();
+
+        void ViewPause();
+
+        void ViewDestroy(bool viewFinishing = true);
     }
 }
