@@ -16,11 +16,14 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.Analytics.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
+using SOLRIRO.DevTools.Configuration;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
+using SOLRIRO.Inbox.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
+using SOLRIRO.User.Infrastructure.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
@@ -68,6 +71,9 @@ namespace FenvaRex.Mobile.Core
             Container.AddCFOModule();
             Container.AddSettingsModule();
             Container.AddTradingModule();
+            Container.AddDevToolsModule();
+            Container.AddUserModule();
+            Container.AddInboxModule();
         }
 
         /// <summary>
