@@ -82,18 +82,14 @@ namespace FenvaRex.Domain.Adapter.Pools
         protected abstract bool ReplaceItems(IDictionary<int, IList<T>> newItems);
 
         /// <summary>Runs <paramref name="operation"/> alone, after the items have been loaded once.</summary>
-        protected new Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation) => base.ExecuteSafe(async () =>
-        {
-            await EnsureInitialized();
-            return await operation();
-        });
+        protected new Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation) => ExecuteInitialized(operation);
 
-        protected Task<TResult> ExecuteSafe<TResult>(Func<TResult> operation) => ExecuteSafe(() => Task.FromResult(operation()));
+        protected Task<TResult> ExecuteSafe<TResult>(Func<TResult> operation) => ExecuteInitialized(() => Task.FromResult(operation()));
 
-        protected new Task ExecuteSafe(Func<Task> operation) => base.ExecuteSafe(async () =>
+        protected new Task ExecuteSafe(Func<Task> operation) => ExecuteInitialized(async () =>
         {
-            await EnsureInitialized();
             await operation();
+            return true;
         });
 
         protected Task LoadItemsForAllTradingAccounts(bool isForcingUpdate) => UpdateItems(null, isForcingUpdate);
@@ -128,6 +124,12 @@ namespace FenvaRex.Domain.Adapter.Pools
             if (orderId != null)
                 _pendingUpdates.TryRemove(orderId, out _);
         }
+
+        private Task<TResult> ExecuteInitialized<TResult>(Func<Task<TResult>> operation) => base.ExecuteSafe(async () =>
+        {
+            await EnsureInitialized();
+            return await operation();
+        });
 
         private async Task EnsureInitialized()
         {
