@@ -21,6 +21,7 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.News.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
@@ -76,6 +77,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddUserModule();
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
+            Container.AddNewsModule();
         }
 
         /// <summary>
