@@ -18,14 +18,16 @@ namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Storage
 
                 public IDictionary<ClientFinancialOverviewType, Dictionary<ClientFinancialOverviewOptionType, int>> ClientFinancialOverviewOrder
                 {
+                        get => _storage.GetValueOrDefault<IDictionary<ClientFinancialOverviewType, Dictionary<ClientFinancialOverviewOptionType, int>>>(nameof(ClientFinancialOverviewOrder));
                         [MethodImpl(MethodImplOptions.NoInlining)]
-                        set { }
+                        set => _storage.AddOrUpdateValue(nameof(ClientFinancialOverviewOrder), value);
                 }
 
                 public bool ShouldShowDefaultCfoOptions
                 {
+                        get => _storage.GetValueOrDefault<bool>(nameof(ShouldShowDefaultCfoOptions));
                         [MethodImpl(MethodImplOptions.NoInlining)]
-                        set { }
+                        set => _storage.AddOrUpdateValue(nameof(ShouldShowDefaultCfoOptions), value);
                 }
         }
 }

@@ -5,6 +5,8 @@ namespace FenvaRex.Mobile.Core.Common
     First,
     Second,
 
-    Canceled
+    Canceled,
+
+    Ok = First
   }
 }

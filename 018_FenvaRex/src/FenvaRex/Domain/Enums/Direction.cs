@@ -4,4 +4,6 @@ public enum Direction
 {
     Buy = 1,
     Sell = 2,
+    Long = Buy,
+    Short = Sell,
 }

@@ -8,6 +8,7 @@ namespace FenvaRex.Domain.Factories.Interfaces
     {
         Task CreateAndRun(Action action);
         Task CreateAndRun(Func<Task> action);
+        Task CreateAndRun(Func<Task> action, CancellationToken cancellationToken);
         Task Run(Func<Task> action);
         Task GetTask(Func<Task> action);
         Task Delay(int millisecondsDelay, CancellationToken cancellationToken = default);

@@ -13,5 +13,7 @@ namespace FenvaRex.Domain.Models.Interfaces
         decimal? Price { get; }
 
         bool IsSuccessfullyClosed { get; }
+
+        bool IsSuccessfullyCancelled { get; }
     }
 }

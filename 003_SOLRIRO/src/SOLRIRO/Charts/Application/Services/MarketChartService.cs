@@ -2,7 +2,6 @@ using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Chart;
 using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
-using FenvaRex.Mobile.Core.Services.Touch.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
 using System;
 using System.Threading;

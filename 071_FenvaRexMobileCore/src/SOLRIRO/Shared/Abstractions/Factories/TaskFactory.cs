@@ -16,6 +16,8 @@ namespace SOLRIRO.Shared.Abstractions.Factories
 
         public Task CreateAndRun(Func<Task> action) => Task.Run(action);
 
+        public Task CreateAndRun(Func<Task> action, CancellationToken cancellationToken) => Task.Run(action, cancellationToken);
+
         public Task Run(Func<Task> action) => Task.Run(action);
 
         public Task GetTask(Func<Task> action) => action();

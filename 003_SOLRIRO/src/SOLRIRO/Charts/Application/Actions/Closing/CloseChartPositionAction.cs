@@ -17,8 +17,6 @@ using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Chart;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
-using FenvaRex.Mobile.Core.Extensions.Positions;
-using FenvaRex.Mobile.Core.Infrastructure.Extensions;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.Charts.Application.Actions.Closing.Interfaces;
 using SOLRIRO.Charts.Application.ActionsParams.Interfaces;

@@ -3,6 +3,11 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
     public enum ChartSize
     {
         Simple,
-        Extended
+        Extended,
+        Small = Simple,
+        Big = Extended,
+        Full = Extended,
+        Large = Simple,
+        Fullscreen = Extended
     }
 }

@@ -4,5 +4,10 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
     {
         Unknown,
         TradeOrderConfirmation,
+        ChartPrice,
+        CloseAllPosition,
+        Confirmation,
+        ConfirmationWindowAction,
+        Trade
     }
 }

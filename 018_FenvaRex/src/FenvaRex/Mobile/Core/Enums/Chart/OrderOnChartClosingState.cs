@@ -8,6 +8,16 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
         Error,
         OrderDeletedV2,
         ClosePositionV2,
-        QuoteRequested
+        QuoteRequested,
+        Aborted,
+        ClosingProblems,
+        Failed,
+        NavigateToOrders,
+        NavigateToTradeTicket,
+        None,
+        Processing,
+        Success,
+        Unsuccessful,
+        WentToStub
     }
 }

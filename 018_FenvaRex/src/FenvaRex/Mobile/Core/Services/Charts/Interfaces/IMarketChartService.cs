@@ -3,18 +3,10 @@ namespace FenvaRex.Mobile.Core.Services.Charts.Interfaces
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
     using FenvaRex.Domain.Models.Interfaces;
-    using FenvaRex.Domain.Settings.ChartSettings.Interfaces;
     using FenvaRex.Mobile.Core.Enums.Chart;
-    using SOLRIRO.Charts.Application.Models;
 
     public interface IMarketChartService
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        string PrepareSimpleChartUrl(IMarket market, IChartUrlSettings settings);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        string PrepareExtendedChartUrl(IMarket market, IChartUrlSettings settings);
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         Task<string> GetChartSettings(int marketId);
 
