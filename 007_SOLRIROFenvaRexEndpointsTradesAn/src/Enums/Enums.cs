@@ -22,7 +22,8 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
         Market = 1,
         Stop = 2,
         Limit = 3,
-        Balance = 4
+        Balance = 4,
+        Components
     }
 
     public enum OrderDirectionType

@@ -9,7 +9,6 @@ using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using FenvaRex.Mobile.Core.PresentationObjects.Menu.Interfaces;
-using FenvaRex.Mobile.Core.Services.Messages.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.AppSettings.ChartSettings;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using SOLRIRO.Charts.Application.Actions.Settings.Interfaces;

@@ -4,6 +4,8 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
     {
         NotLoaded,
         Loaded,
-        Loading
+        Loading,
+        None = NotLoaded,
+        Ok = Loaded
     }
 }

@@ -41,6 +41,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces
 
         IMvxAsyncCommand CloseToRootCommand { get; }
 
+        IMvxAsyncCommand<IntervalPO> SetChartIntervalCommand { get; }
+
         Task<bool> CloseTransaction(int id, CloseChartOrderSource chartOrderSource = default);
 
         Task TryReloadChart(IMarket market);
