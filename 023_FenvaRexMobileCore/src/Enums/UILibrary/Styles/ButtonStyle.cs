@@ -35,6 +35,8 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
     TextButton,
     WelcomeScreenDisclaimer,
     MarketsCircleButton,
-    NegativeCallToAction
+    NegativeCallToAction,
+    FloatingChartButtonOpened,
+    FloatingChartButtonClosed
   }
 }

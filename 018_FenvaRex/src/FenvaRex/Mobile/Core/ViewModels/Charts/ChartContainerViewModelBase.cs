@@ -6,9 +6,7 @@ using FenvaRex.Mobile.Core.Factories.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Charts;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
-using FenvaRex.Mobile.Core.Utilities.Helpers;
 using FenvaRex.Mobile.Core.ViewModels.Base;
-using FenvaRex.Mobile.Core.ViewModels.Charts.Detail;
 using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using MvvmCross.Commands;
@@ -27,9 +25,10 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts
     protected ChartContainerViewModelBase(IChartContainerPOFactory chartContainerPOFactory)
     {
       _changeChartVisibility = new MvxCommand(OnChartVisibilityChanged);
+      _chartContainerPO = chartContainerPOFactory.Create(ChartSize);
     }
 
-    public bool ChartHookVisible
+    public virtual bool ChartHookVisible
     {
       get => _chartHookVisible;
       protected set => SetProperty(ref _chartHookVisible, value);
@@ -56,6 +55,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts
 
     public bool ChangeChartVisibilityCanExecute
     {
+      get => _changeChartVisibilityCanExecute;
       set => SetProperty(ref _changeChartVisibilityCanExecute, value);
     }
 
@@ -81,6 +81,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Charts
 
     private void OnChartVisibilityChanged()
     {
+      ChartVisible = !ChartVisible;
     }
   }
 }
