@@ -4,7 +4,13 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
     {
         Success,
         Failure,
-        Failed
+        Succeeded = Success,
+        OrderAccepted = Success,
+        Failed = Failure,
+        Rejected = Failure,
+        GeneralError = Failure,
+        FatalError = Failure,
+        Error = Failure
     }
 
 
@@ -39,7 +45,8 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
         Unknown = 0,
         GTT = 1,
         GTC = 2,
-        GFD = 3
+        GFD = 3,
+        GoodForDay = GFD
     }
 
     public enum OrderLevelBasisType
