@@ -6,6 +6,7 @@ namespace FenvaRex.Mobile.Core.Common
     Second,
 
     Canceled,
-    Option1 = First
+    Option1 = First,
+    Ok = First
   }
 }
