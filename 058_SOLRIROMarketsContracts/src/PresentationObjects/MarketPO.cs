@@ -17,6 +17,7 @@ using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using FenvaRex.Mobile.Core.Extensions.MessengerExtensions;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Markets.Contracts.Calculators;

@@ -3,6 +3,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
+using Mapster;
 using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
 
@@ -17,5 +18,13 @@ public class MarketTagMap : IMap
     {
         _marketTagFactory = marketTagFactory;
         _mapper = mapper;
+    }
+
+    public void Register()
+    {
+        TypeAdapterConfig<ApiMarketTagDTO, IMarketTag>.NewConfig()
+            .MapWith(src => _marketTagFactory.Create(src.MarketTagId, src.Name, src.Weighting, null));
+        TypeAdapterConfig<ApiPrimaryMarketTagDTO, IMarketTag>.NewConfig()
+            .MapWith(src => _marketTagFactory.Create(src.MarketTagId, src.Name, src.Weighting, _mapper.Map<IList<IMarketTag>>(src.Children)));
     }
 }
