@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Models;
@@ -31,15 +32,32 @@ namespace FenvaRex.Domain.Adapter.Repositories
                 return null;
             }
 
-            return new Preference<T>(typeof(T) == typeof(string) ? (T)(object)value : JsonConvert.DeserializeObject<T>(value));
+            return new Preference<T>(FromText<T>(value));
         }
 
         public async Task<bool> Save<T>(string key, T value)
         {
-            var text = value is string s ? s : JsonConvert.SerializeObject(value);
+            var text = IsPlain(typeof(T)) ? Convert.ToString(value, CultureInfo.InvariantCulture) : JsonConvert.SerializeObject(value);
             var request = new SaveClientPreferenceRequestDTO(_userRepository.GetUser().CurrentClientAccountId, new ClientPreferenceDTO(key, text));
             var response = await _clientPreferencesEndpoint.Value.Save(request);
             return response?.Successful ?? false;
+        }
+
+        private static bool IsPlain(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsEnum || type.IsPrimitive || type == typeof(string) || type == typeof(decimal);
+        }
+
+        private static T FromText<T>(string text)
+        {
+            var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            if (type.IsEnum)
+            {
+                return (T)Enum.Parse(type, text, true);
+            }
+
+            return IsPlain(type) ? (T)Convert.ChangeType(text, type, CultureInfo.InvariantCulture) : JsonConvert.DeserializeObject<T>(text);
         }
     }
 }
