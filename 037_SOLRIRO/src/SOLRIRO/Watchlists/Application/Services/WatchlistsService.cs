@@ -10,7 +10,8 @@ using SOLRIRO.Watchlists.Application.Repositories;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using MvvmCross.Plugin.Messenger;
-using SOLRIRO.Watchlists.Contracts.Models;
+using SOLRIRO.Watchlists.Application.Messages;
+using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace SOLRIRO.Watchlists.Application.Services {
@@ -31,7 +32,55 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , IMarketsRepository marketsRepository
       , ITaskFactory taskFactory
       , IMvxMessenger mvxMessenger
-    ) { }
+    ) {
+      _localizationProvider = localizationProvider;
+      _analyticsService = analyticsService;
+      _watchlistsRepository = watchlistsRepository;
+      _marketsRepository = marketsRepository;
+      _taskFactory = taskFactory;
+      _mvxMessenger = mvxMessenger;
+      _semaphoreSlim = new SemaphoreSlim(1, 1);
+    }
+
+    public Task<IList<IWatchlist>> GetAll(CancellationToken token, bool refreshLocalCache = false, bool canCreateDefaultWatchlist = false) =>
+      GetWatchlistsAsync(refreshLocalCache, canCreateDefaultWatchlist, token);
+
+    public Task RearrangeMarketInWatchlists(int marketId, int[] watchlistsToAdd, int[] watchlistsToRemove, CancellationToken token) =>
+      UpdateWatchlistsWithMarketChangesAsync(marketId, watchlistsToAdd, watchlistsToRemove, token);
+
+    public Task<int> CreateWatchlistWithMarket(string watchlistName, int marketId, CancellationToken token) =>
+      CreateNewWatchlistAsync(watchlistName, token, marketId);
+
+    public Task<int> CreateWatchlist(string watchlistName, bool notify, CancellationToken token) =>
+      CreateWatchlistFromPortfolioAsync(watchlistName, token, notify);
+
+    public Task RenameWatchlist(int watchlistId, string newName, CancellationToken token) =>
+      EditWatchlistAsync(watchlistId, newName, token);
+
+    public Task ReorderWatchlistMarkets(int watchlistId, Dictionary<int, int> marketsIdsAndDisplayOrders, CancellationToken token) =>
+      UpdateMarketsOrderInWatchlistAsync(watchlistId, marketsIdsAndDisplayOrders, token);
+
+    public Task ReorderAllWatchlists(Dictionary<int, int> watchlistsIdsAndDisplayOrders, CancellationToken token) =>
+      UpdateWatchlistsOrderAsync(watchlistsIdsAndDisplayOrders, token);
+
+    public Task<bool> DeleteWatchlist(int watchlistId, CancellationToken token) =>
+      RemoveWatchlist(watchlistId, token);
+
+    private async Task<int> CreateAndPublishAsync(string watchlistName, int? marketId, bool notify, CancellationToken token) {
+      var watchlist = await _watchlistsRepository.CreateWatchlist(watchlistName, token);
+      if (watchlist.Id == 0) {
+        return 0;
+      }
+      if (marketId.HasValue && watchlist.TryAddMarket(await _marketsRepository.GetMarketById(new MarketId(marketId.Value), token))) {
+        await _watchlistsRepository.SaveWatchlist(watchlist, token);
+      }
+      var watchlists = await GetWatchlistsAsync(true, false, token);
+      if (notify) {
+        var index = watchlists.Select(w => w.Id).ToList().IndexOf(watchlist.Id);
+        _mvxMessenger.Publish(new WatchlistsCollectionImmediateChangedMessage(this, watchlists, ImmediateChangeType.CreateWatchlist, index));
+      }
+      return watchlist.Id;
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task<IList<IWatchlist>> GetWatchlistsAsync(
@@ -39,7 +88,12 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , bool canCreateDefaultWatchlist
       , CancellationToken token
     ) {
-      return null;
+      await _semaphoreSlim.WaitAsync(token);
+      try {
+        return (await _watchlistsRepository.GetAll(token, refreshLocalCache)).OrderBy(w => w.DisplayOrder).ToList();
+      } finally {
+        _semaphoreSlim.Release();
+      }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,7 +102,7 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , CancellationToken token
       , int marketId
     ) {
-      return default;
+      return await CreateAndPublishAsync(watchlistName, marketId, true, token);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,7 +111,7 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , CancellationToken token
       , bool notify
     ) {
-      return default;
+      return await CreateAndPublishAsync(watchlistName, null, notify, token);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,32 +119,66 @@ namespace SOLRIRO.Watchlists.Application.Services {
       int watchlistId
       , string newName
       , CancellationToken token
-    ) { }
+    ) {
+      var watchlist = _watchlistsRepository.GetById(watchlistId);
+      if (watchlist == null) {
+        return;
+      }
+      watchlist.Name = newName;
+      await _watchlistsRepository.SaveWatchlist(watchlist, token);
+      _mvxMessenger.Publish(new WatchlistRenamedMessage(this, watchlistId, newName));
+    }
     
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task UpdateWatchlistsOrderAsync(
       Dictionary<int, int> watchlistsIdsAndDisplayOrders
       , CancellationToken token
-    ) { }
+    ) {
+      foreach (var watchlist in await GetWatchlistsAsync(false, false, token)) {
+        if (watchlistsIdsAndDisplayOrders.TryGetValue(watchlist.Id, out var displayOrder) && watchlist.DisplayOrder != displayOrder) {
+          watchlist.DisplayOrder = displayOrder;
+          await _watchlistsRepository.SaveWatchlist(watchlist, token);
+        }
+      }
+      PublishImmediateUpdatedAllWatchlists(await GetWatchlistsAsync(false, false, token));
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task UpdateMarketsOrderInWatchlistAsync(
       int watchlistId
       , Dictionary<int, int> marketsIdsAndDisplayOrders
       , CancellationToken token
-    ) { }
+    ) {
+      var watchlist = _watchlistsRepository.GetById(watchlistId);
+      if (watchlist == null) {
+        return;
+      }
+      watchlist.ReorderMarkets(marketsIdsAndDisplayOrders.ToDictionary(p => new MarketId(p.Key), p => p.Value));
+      await _watchlistsRepository.SaveWatchlist(watchlist, token);
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task<bool> RemoveWatchlist(
       int watchlistId
       , CancellationToken token
     ) {
-      return default;
+      var watchlists = await GetWatchlistsAsync(false, false, token);
+      var index = watchlists.Select(w => w.Id).ToList().IndexOf(watchlistId);
+      if (!await _watchlistsRepository.DeleteWatchlist(watchlistId, token)) {
+        return false;
+      }
+      _watchlistsRepository.InvalidateCache();
+      if (index >= 0) {
+        _mvxMessenger.Publish(new WatchlistsCollectionImmediateChangedMessage(this, watchlists, ImmediateChangeType.RemoveWatchlist, index));
+      }
+      _mvxMessenger.Publish(new WatchlistDeletedMessage(this, watchlistId));
+      return true;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void InvalidateCache() {
+      _watchlistsRepository.InvalidateCache();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -99,17 +187,20 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , int[] watchlistsToAdd
       , int[] watchlistsToRemove
       , CancellationToken token
-    ) { }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public async Task<IMarketMembershipAggregate> GetMarketsWatchlistsAndSuggestedWatchlistAsync(
-      int marketId
-      , CancellationToken token
     ) {
-      return default;
+      var market = await _marketsRepository.GetMarketById(new MarketId(marketId), token);
+      foreach (var watchlist in await GetWatchlistsAsync(false, false, token)) {
+        var changed = watchlistsToAdd.Contains(watchlist.Id) && watchlist.TryAddMarket(market);
+        changed |= watchlistsToRemove.Contains(watchlist.Id) && watchlist.TryRemoveMarket(new MarketId(marketId));
+        if (changed) {
+          await _watchlistsRepository.SaveWatchlist(watchlist, token);
+        }
+      }
+      PublishImmediateUpdatedAllWatchlists(await GetWatchlistsAsync(false, false, token));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void PublishImmediateUpdatedAllWatchlists(IList<IWatchlist> watchlists) { }
+    private void PublishImmediateUpdatedAllWatchlists(IList<IWatchlist> watchlists) =>
+      _mvxMessenger.Publish(new WatchlistsCollectionImmediateChangedMessage(this, watchlists, ImmediateChangeType.UpdatedAllWatchlists, -1));
   }
 }
