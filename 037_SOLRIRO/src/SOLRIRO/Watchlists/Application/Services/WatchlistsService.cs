@@ -11,6 +11,7 @@ using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Watchlists.Application.Messages;
+using SOLRIRO.Watchlists.Contracts;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Repositories;
 
@@ -196,7 +197,8 @@ namespace SOLRIRO.Watchlists.Application.Services {
           await _watchlistsRepository.SaveWatchlist(watchlist, token);
         }
       }
-      PublishImmediateUpdatedAllWatchlists(await GetWatchlistsAsync(false, false, token));
+      var isOnAnyWatchlist = (await GetWatchlistsAsync(false, false, token)).Any(w => w.HasMarket(market.Id));
+      _mvxMessenger.Publish(new MarketOnWatchlistChangedMessage(this, market, isOnAnyWatchlist, watchlistsToAdd, watchlistsToRemove));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
