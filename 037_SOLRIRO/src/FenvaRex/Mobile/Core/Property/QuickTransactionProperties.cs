@@ -13,21 +13,25 @@ namespace FenvaRex.Mobile.Core.Property
 
         public IMarket Market
         {
+            get => _market;
             set => _market = value;
         }
 
         public Direction Direction
         {
+            get => _direction;
             set => _direction = value;
         }
 
         public decimal? Quantity
         {
+            get => _quantity;
             set => _quantity = value;
         }
 
         public bool IsHedgeSelected
         {
+            get => _isHedgeSelected;
             set => _isHedgeSelected = value;
         }
     }
