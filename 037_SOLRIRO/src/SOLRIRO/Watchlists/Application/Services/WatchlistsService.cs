@@ -89,6 +89,7 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , bool canCreateDefaultWatchlist
       , CancellationToken token
     ) {
+      // canCreateDefaultWatchlist: the code doesn't state the default watchlist's name, so no default watchlist is created here.
       await _semaphoreSlim.WaitAsync(token);
       try {
         return (await _watchlistsRepository.GetAll(token, refreshLocalCache)).OrderBy(w => w.DisplayOrder).ToList();
