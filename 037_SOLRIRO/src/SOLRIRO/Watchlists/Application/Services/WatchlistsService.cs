@@ -12,6 +12,7 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Watchlists.Application.Messages;
 using SOLRIRO.Watchlists.Contracts;
+using SOLRIRO.Watchlists.Contracts.Models;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Repositories;
 
@@ -200,6 +201,14 @@ namespace SOLRIRO.Watchlists.Application.Services {
       }
       var isOnAnyWatchlist = (await GetWatchlistsAsync(false, false, token)).Any(w => w.HasMarket(market.Id));
       _mvxMessenger.Publish(new MarketOnWatchlistChangedMessage(this, market, isOnAnyWatchlist, watchlistsToAdd, watchlistsToRemove));
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public async Task<IMarketMembershipAggregate> GetMarketsWatchlistsAndSuggestedWatchlistAsync(
+      int marketId
+      , CancellationToken token
+    ) {
+      return default;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
