@@ -5,6 +5,9 @@ namespace SOLRIRO.PriceAlerts.Application.Enums
         Added = 0,
         Updated = 1,
         Deleted = 2,
-        Triggered = 3
+        Triggered = 3,
+        None,
+        Active,
+        Inactive
     }
 }

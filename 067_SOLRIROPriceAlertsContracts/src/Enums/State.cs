@@ -3,5 +3,8 @@ namespace SOLRIRO.PriceAlerts.Contracts.Enums;
 public enum State
 {
     Create,
-    Update
+    Update,
+    Creating = Create,
+    Editing = Update,
+    Edit = Update
 }
