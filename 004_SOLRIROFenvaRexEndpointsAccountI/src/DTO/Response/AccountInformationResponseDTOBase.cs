@@ -49,6 +49,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO.Response
         [DataMember]
         public List<RestrictionsDTO> Restrictions { get; set; }
 
+        [DataMember]
+        public CashEquityDto CashEquity { get; set; }
+
         /// <summary>
         /// Gets the number of active accounts in this response
         /// </summary>

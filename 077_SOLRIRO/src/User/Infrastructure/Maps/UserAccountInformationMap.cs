@@ -41,20 +41,20 @@ public class UserAccountInformationMap : IMap
         var (accountHolder, legalParty) = GetLegalPartyMatchingWithAccountHoldersPartyId(dto, logonUserName);
         
         return new UserAccountInformation(
-            username: logonUserName,
-            contactEmailAddress: legalParty.PersonalEmailAddress,
+            logonUserName: logonUserName,
+            emailAddress: legalParty.PersonalEmailAddress,
             hasMultipleEmailAddresses: legalParty.HasMultipleEmailAddresses,
-            legalPartyId: legalParty.LegalPartyUniqueReference,
+            legalPartyUniqueReference: legalParty.LegalPartyUniqueReference,
             tradingAccounts: GetTradingAccounts(dto.TradingAccounts, dto.ClientAccounts),
             accountHolders: _mapper.Map<IList<IAccountHolder>>(dto.AccountHolders),
-            linkedAccounts: _mapper.Map<IList<IUserAccountInformation>>(linkedAccounts),
+            linkedClientAccounts: _mapper.Map<IList<IUserAccountInformation>>(linkedAccounts),
             clientAccounts: _mapper.Map<IList<IClientAccount>>(dto.ClientAccounts),
             accountOperators: _mapper.Map<IList<IAccountOperator>>(dto.AccountOperators),
             contracts: _mapper.Map<IList<Contract>>(dto.Contracts),
             regulatory: _mapper.Map<IRegulatory>(dto),
-            accountHolder: _mapper.Map<IAccountHolder>(accountHolder),
+            accountHolderWithLegalPartyAvailable: _mapper.Map<IAccountHolder>(accountHolder),
             restrictions: _mapper.Map<IList<IRestrictions>>(dto.Restrictions),
-            clientAccountTokens: _mapper.Map<IEnumerable<IClientAccountToken>>(dto.CashEquity?.ClientAccountTokens));
+            clientAccountsTokens: _mapper.Map<IEnumerable<IClientAccountToken>>(dto.CashEquity?.ClientAccountTokens));
     }
 
     private Tuple<AccountHolderDTO, LegalPartiesDTO> GetLegalPartyMatchingWithAccountHoldersPartyId(AccountInformationResponseDTOBase dto, string logonUserName)

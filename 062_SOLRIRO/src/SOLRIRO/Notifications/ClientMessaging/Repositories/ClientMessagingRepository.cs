@@ -37,7 +37,7 @@ namespace SOLRIRO.Notifications.ClientMessaging.Repositories
         {
             IUser currentUser = _userRepository.GetUser();
 
-            if (currentUser == null || currentUser == User.Empty)
+            if (currentUser == null || currentUser == global::FenvaRex.Domain.Models.User.Empty)
             {
                 return false;
             }
