@@ -6,5 +6,7 @@ namespace FenvaRex.Mobile.Core.Enums.PushNotifications
         Trade = 2,
         PriceAlert = 3,
         SettingsNotifications = 4,
+        CreatePriceAlert,
+        Alerts,
     }
 }
