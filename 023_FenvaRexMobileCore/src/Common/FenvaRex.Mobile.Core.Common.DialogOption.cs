@@ -7,6 +7,9 @@ namespace FenvaRex.Mobile.Core.Common
 
     Canceled,
     Option1 = First,
-    Ok = First
+    Ok = First,
+    OK = First,
+    One = First,
+    FirstButton = First
   }
 }

@@ -3,6 +3,7 @@ using SOLRIRO.FenvaRex.Core.DTO.Request;
 using SOLRIRO.FenvaRex.Core.DTO.Response;
 using SOLRIRO.FenvaRex.Core.Services.Interfaces;
 using SOLRIRO.Mocks.DataProviders.Endpoints.Base;
+using SOLRIRO.FenvaRex.Endpoints.Mocks;
 using System.Threading;
 using System.Runtime.CompilerServices;
 
@@ -10,6 +11,11 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class AuthenticationServiceMock : EndpointMockBase, IAuthenticationService
     {
+        public AuthenticationServiceMock(IMockServerEndpoint mockServerEndpoint)
+            : base(mockServerEndpoint)
+        {
+        }
+
         protected override string ApiServiceName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

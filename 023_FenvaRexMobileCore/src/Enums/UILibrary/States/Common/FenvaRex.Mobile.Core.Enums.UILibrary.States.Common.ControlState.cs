@@ -4,6 +4,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.States.Common
   {
     Enabled,
     Disabled,
-    Touched
+    Touched,
+    Normal
   }
 }

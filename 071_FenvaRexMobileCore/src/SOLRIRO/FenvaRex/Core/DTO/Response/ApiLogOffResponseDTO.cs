@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace SOLRIRO.FenvaRex.Core.DTO.Response;
+
+/// <summary>The response body of the authentication service's LogOff call.</summary>
+[DataContract]
+public class ApiLogOffResponseDTO
+{
+}
