@@ -1,4 +1,4 @@
-// Part of the stand-in for the phone platform: device facts, the light theme, the analytics sink and the in-app review prompt, printed instead of sent.
+// Part of the stand-in for the phone platform: device facts, the light theme, the analytics sink, the in-app review prompt and the browser, printed instead of sent.
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Platforms;
 using FenvaRex.Mobile.Core.Enums.Theme;
@@ -8,7 +8,7 @@ using SOLRIRO.Shared.Abstractions.Services;
 
 namespace FenvaRex.Host;
 
-public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository, IInAppReviewService
+public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository, IInAppReviewService, ISecureBrowserService
 {
     private readonly TextWriter _output;
 
@@ -31,6 +31,12 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRep
     public Task HandlePositiveAction()
     {
         _output.WriteLine("[in-app review] positive action");
+        return Task.CompletedTask;
+    }
+
+    public Task OpenAsync(string url)
+    {
+        _output.WriteLine($"[browser] {url}");
         return Task.CompletedTask;
     }
 }

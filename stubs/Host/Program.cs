@@ -34,6 +34,7 @@ public static class Program
         app.Container.RegisterInstance<IAnalyticsTracker>(platform);
         app.Container.RegisterInstance<IThemeRepository>(platform);
         app.Container.RegisterInstance<IInAppReviewService>(platform);
+        app.Container.RegisterInstance<ISecureBrowserService>(platform);
         app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
