@@ -7,6 +7,7 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -35,6 +36,7 @@ public static class Program
         app.Container.RegisterInstance<IThemeRepository>(platform);
         app.Container.RegisterInstance<IInAppReviewService>(platform);
         app.Container.RegisterInstance<ISecureBrowserService>(platform);
+        app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
         app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
