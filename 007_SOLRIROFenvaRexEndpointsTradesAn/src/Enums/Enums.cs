@@ -20,7 +20,9 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
         Trade = 1,
         Stop = 2,
         Limit = 3,
-        Balance = 4
+        Balance = 4,
+        Market = Trade,
+        TS = Trade
     }
 
     public enum OrderV2Type
@@ -30,7 +32,10 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
         Stop = 2,
         Limit = 3,
         Balance = 4,
-        Components
+        Components,
+        DEFAULT,
+        LIMIT,
+        STOP
     }
 
     public enum OrderDirectionType

@@ -58,9 +58,9 @@ namespace FenvaRex.Mobile.Core.Extensions
         }
 
         public static FormattedText GetFormattedTextWithSuperscript(this IFormattedDecimal value, LabelStyle style = LabelStyle.Default,
-            LabelStyle? superscriptStyle = null, object state = null)
+            LabelStyle? superscriptStyle = null, object marketStatusSummary = null)
         {
-            return new FormattedText(value.GetStyledTextsWithSuperscript(style, superscriptStyle, state).ToArray());
+            return new FormattedText(value.GetStyledTextsWithSuperscript(style, superscriptStyle, marketStatusSummary).ToArray());
         }
 
         /// <summary>

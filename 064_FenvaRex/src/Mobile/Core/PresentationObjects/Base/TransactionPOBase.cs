@@ -300,7 +300,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Base
             return Limit.TriggerPrice
                 .GetFormattedTextWithSuperscript(
                     LabelStyle.OrderTypeOrDirection,
-                    state: (int)LimitState);
+                    null, (int)LimitState);
         }
 
         private FormattedText GetStopLossFormattedText()
@@ -313,7 +313,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Base
             var stop = Stop.TriggerPrice
                 .GetFormattedTextWithSuperscript(
                     LabelStyle.OrderTypeOrDirection,
-                    state: (int)StopState);
+                    null, (int)StopState);
 
             return Stop.IsGuaranteed
                 ? _formattedTextFactory.CreateGuaranteedTakeProfitStopLoss(

@@ -1,0 +1,7 @@
+namespace FenvaRex.Domain.Adapter.Service.Interfaces
+{
+    public interface IClearable
+    {
+        void Clear();
+    }
+}
