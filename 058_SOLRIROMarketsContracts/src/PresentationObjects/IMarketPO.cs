@@ -34,6 +34,7 @@ public interface IMarketPO : IPOBase, IBindableBase, ITextSourceHolder, ISubscri
     PriceState BuyPriceState { get; }
     PriceState SellPriceState { get; }
     FormattedText NameFormatted { get; }
+    string Name { get; }
 
     Task<bool> WaitForSubscription();
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Adapter.Pools.LightstreamerListeners.Interfaces;
@@ -16,6 +17,7 @@ namespace FenvaRex.Domain.Adapter.Pools
     /// <summary>
     /// Items per trading account, loaded on first use (with retries) and kept current by the pool's Lightstreamer listener.
     /// Operations run one at a time. The pool is up to date after a successful load while no enqueued update is outstanding.
+    /// The first load is announced to observers as Started, then Stopped.
     /// </summary>
     public abstract class TransactionsPool<T> : TasksSafeOperator, ITransactionsPool, ITransactionsPoolInteractor<T>, IGet<T>
     {
@@ -23,6 +25,7 @@ namespace FenvaRex.Domain.Adapter.Pools
         private readonly ITryAgainService _tryAgainService;
         private readonly ConcurrentDictionary<string, bool> _pendingUpdates = new ConcurrentDictionary<string, bool>();
         private readonly CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+        private readonly Subject<IRestartablePool.Event> _events = new Subject<IRestartablePool.Event>();
         private bool _initialized;
         private bool _isUpToDate;
 
@@ -73,6 +76,8 @@ namespace FenvaRex.Domain.Adapter.Pools
         void ITransactionsPoolInteractor<T>.SetOrderAsUpdated(string orderId) => SetOrderAsUpdated(orderId);
 
         public void NotifyItemsUpdated() => ItemsUpdated?.Invoke(this, EventArgs.Empty);
+
+        public IDisposable Subscribe(IObserver<IRestartablePool.Event> observer) => _events.Subscribe(observer);
 
         protected abstract Task InitializeItems();
 
@@ -136,9 +141,17 @@ namespace FenvaRex.Domain.Adapter.Pools
             if (_initialized)
                 return;
 
-            _lightstreamerUpdatesListener.StartListening(this);
-            await InitializeItems();
-            _initialized = true;
+            _events.OnNext(IRestartablePool.Event.Started);
+            try
+            {
+                _lightstreamerUpdatesListener.StartListening(this);
+                await InitializeItems();
+                _initialized = true;
+            }
+            finally
+            {
+                _events.OnNext(IRestartablePool.Event.Stopped);
+            }
         }
     }
 }

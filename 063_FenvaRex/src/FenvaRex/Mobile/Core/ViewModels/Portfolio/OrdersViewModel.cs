@@ -16,14 +16,12 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
     using Extensions;
     using Extensions.ExecutionContextExtensions;
     using Extensions.TaskExtensions;
-    using Constants.Commands;
     using Domain.Adapter.Extensions;
     using Domain.Adapter.Factories.Interfaces;
     using Domain.Models.Interfaces;
     using Domain.Pools.Interfaces;
     using Domain.Repositories.Interfaces;
     using Factories.NavigationBarMenus.Interfaces;
-    using Mobile.Infrastructure.Actions.Base;
     using Orchestrators;
     using MvvmCross.Base;
     using MvvmCross.Commands;
@@ -39,7 +37,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
     using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
 
     [Title("Orders")]
-    public class OrdersViewModel : PortfolioItemViewModelBase, IOrdersViewModel
+    public class OrdersViewModel : PortfolioItemViewModelBase, IOrdersViewModel, ISwitchAccountHandler
     {
         private const string RefreshActiveOrdersActionName = "RefreshActiveOrdersActionName";
         private const string RefreshOrdersHistoryActionName = "RefreshOrdersHistoryActionName";

@@ -57,7 +57,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
     using SOLRIRO.UX.Actions.Home;
 
     [Title("Positions")]
-    public class PositionsViewModel : PortfolioItemViewModelBase, IPositionsViewModel
+    public class PositionsViewModel : PortfolioItemViewModelBase, IPositionsViewModel, ISwitchAccountHandler
     {
         private const int TradesRefreshThrottleMs = 200;
         private readonly IReplacePositionsWithNewSourceAction _replacePositionsWithNewSourceAction;
