@@ -10,6 +10,7 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Factories.NavigationBarMenus;
 using FenvaRex.Mobile.Core.Factories.NavigationBarMenus.Interfaces;
 using FenvaRex.Mobile.Core.Factories.PresentationObjects;
+using FenvaRex.Mobile.Core.Factories.Validators;
 using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
 using FenvaRex.Mobile.Core.Services;
 using FenvaRex.Mobile.Core.Services.Interfaces;
