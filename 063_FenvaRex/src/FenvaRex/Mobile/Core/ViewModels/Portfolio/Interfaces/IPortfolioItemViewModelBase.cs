@@ -50,5 +50,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces
         void ViewPause();
 
         void ViewDestroy(bool viewFinishing = true);
+
+        System.Threading.Tasks.Task Initialize();
     }
 }
