@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
 using FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header.Interfaces;
 using SOLRIRO.FenvaRex.Common;
@@ -15,6 +16,21 @@ namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header
             IClientFinancialOverviewHeaderCashEquityStrategy clientFinancialOverviewHeaderCashEquityStrategy,
             IClientFinancialOverviewHeaderCryptoStrategy clientFinancialOverviewHeaderCryptoStrategy)
         {
+            _headerStrategies = new Dictionary<ClientFinancialOverviewType, IClientFinancialOverviewHeaderStrategy>
+            {
+                [ClientFinancialOverviewType.Default] = clientFinancialOverviewHeaderDefaultStrategy,
+                [ClientFinancialOverviewType.CashEquity] = clientFinancialOverviewHeaderCashEquityStrategy,
+                [ClientFinancialOverviewType.Crypto] = clientFinancialOverviewHeaderCryptoStrategy
+            };
         }
+
+        public string GetOptionFormattedText(ClientFinancialOverviewType overviewType, ClientFinancialOverviewOptionType optionType, IMargin margin) =>
+            _headerStrategies[overviewType].GetOptionFormattedText(optionType, margin);
+
+        public string GetMarginPropertyName(ClientFinancialOverviewType overviewType, ClientFinancialOverviewOptionType optionType) =>
+            _headerStrategies[overviewType].GetMarginPropertyName(optionType);
+
+        public string GetOptionTranslation(ClientFinancialOverviewType overviewType, ClientFinancialOverviewOptionType optionType) =>
+            _headerStrategies[overviewType].GetOptionTranslation(optionType);
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
+using FenvaRex.Mobile.Core.PresentationObjects.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Options.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Options
@@ -13,6 +14,15 @@ namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Options
             IClientFinancialOverviewOptionCashEquityStrategy clientFinancialOverviewOptionCashEquityStrategy,
             IClientFinancialOverviewOptionCryptoStrategy clientFinancialOverviewOptionCryptoStrategy)
         {
+            _optionsStrategies = new Dictionary<ClientFinancialOverviewType, IClientFinancialOverviewOptionsStrategy>
+            {
+                [ClientFinancialOverviewType.Default] = clientFinancialOverviewOptionDefaultStrategy,
+                [ClientFinancialOverviewType.CashEquity] = clientFinancialOverviewOptionCashEquityStrategy,
+                [ClientFinancialOverviewType.Crypto] = clientFinancialOverviewOptionCryptoStrategy
+            };
         }
+
+        public IList<IClientFinancialOverviewOption> CreateClientFinancialOverviewOptionsFor(ClientFinancialOverviewType type) =>
+            _optionsStrategies[type].CreateClientFinancialOverviewOptions();
     }
 }
