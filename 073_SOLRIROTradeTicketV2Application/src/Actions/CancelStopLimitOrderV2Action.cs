@@ -9,7 +9,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.Markets.Contracts.Services;
 using IMarketPriceObserver = SOLRIRO.Markets.Contracts.Services.IMarketPriceObserver;
-using SOLRIRO.TradeTicketV2.Contracts.Services.DataServices;
 using IOrderDataService = SOLRIRO.TradeTicketV2.Application.Services.DataServices.IOrderDataService;
 
 namespace SOLRIRO.TradeTicketV2.Application.Actions;

@@ -1,5 +1,4 @@
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
-using SOLRIRO.TradeTicketV2.Application.NavigationParams.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 

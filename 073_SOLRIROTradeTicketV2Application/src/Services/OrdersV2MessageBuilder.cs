@@ -5,7 +5,6 @@ using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
-using FenvaRex.Domain.Models.Order;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.Extensions;

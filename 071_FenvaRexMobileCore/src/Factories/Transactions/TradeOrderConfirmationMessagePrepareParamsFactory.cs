@@ -9,6 +9,7 @@ using FenvaRex.Mobile.Core.Actions.ActionsParameters.Interfaces;
 using FenvaRex.Mobile.Core.Enums;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using SOLRIRO.Markets.Contracts.Factories;
+using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Factories.Transactions
 {

@@ -1,4 +1,3 @@
-using SOLRIRO.TradeTicketV2.Application.Actions.Base.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Factories;

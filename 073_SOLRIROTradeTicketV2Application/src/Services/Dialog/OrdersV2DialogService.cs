@@ -13,7 +13,6 @@ using MvvmCross.Navigation;
 using MvvmCross.Presenters.Hints;
 using SOLRIRO.Portfolio.Contracts.Actions;
 using SOLRIRO.Shared.Abstractions.Factories;
-using SOLRIRO.TradeTicketV2.Contracts.Services.Dialog;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services.Dialog;
 

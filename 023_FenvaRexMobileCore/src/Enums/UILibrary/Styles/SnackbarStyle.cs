@@ -4,6 +4,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
     {
         Normal,
         LongText,
-        MessagesV2Text
+        MessagesV2Text,
+        AfterCompact
     }
 }
