@@ -2,7 +2,6 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
-using SOLRIRO.TradeTicket.Contract;
 using SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties

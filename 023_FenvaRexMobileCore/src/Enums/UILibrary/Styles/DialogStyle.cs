@@ -7,6 +7,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
     QuickTradingConfirmation,
     OrderDeletion,
     ConfirmWagerBet,
-    Default = 100
+    Default = 100,
+    Alert
   }
 }
