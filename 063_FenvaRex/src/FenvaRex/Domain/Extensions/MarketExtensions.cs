@@ -43,5 +43,9 @@ namespace FenvaRex.Domain.Extensions
         /// <summary>The spread is shown except to cash equity users and on crypto markets, as the watchlist shows it.</summary>
         public static bool ShowSpread(this IMarket market, IUserRepository userRepository) =>
             !userRepository.IsCashEquityUserLoggedIn() && !market.IsCryptoMarket();
+
+        /// <summary>The market's minimum size (WebMinSize, 0 when unset) cut to the market's quantity decimal places.</summary>
+        public static decimal GetTruncatedMinSizeValue(this IMarket market) =>
+            market.WebMinSize.GetValueOrDefault().TruncateWithSpecifiedDecimalPlaces(market.QuantityDecimalPlaces);
     }
 }

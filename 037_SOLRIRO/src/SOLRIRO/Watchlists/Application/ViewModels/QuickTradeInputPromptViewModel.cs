@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.Factories.CommandBuilders.Interfaces;
 using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages.Common;
 using FenvaRex.Mobile.Core.Models.Dialogs.TextInputPrompt;
-using FenvaRex.Mobile.Core.Services.Busy.Attributes;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.Dialogs;
 using FenvaRex.Domain.Extensions;
