@@ -3,6 +3,7 @@ using FenvaRex.Domain.ChangesNotifications;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
 
 namespace FenvaRex.Mobile.Core.Models.Trade
 {
@@ -19,36 +20,41 @@ namespace FenvaRex.Mobile.Core.Models.Trade
             QuoteChange quote,
             decimal? quantityToClose)
         {
+            _positionsAggregate = positionsAggregate;
+            _market = positionsAggregate.Market;
+            _marketPO = marketPO;
+            _quote = quote;
+            _quantityToClose = quantityToClose;
         }
 
         public IPositionsAggregate PositionsAggregate
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => _positionsAggregate;
         }
 
         public IMarket Market
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => _market;
         }
 
         public IMarketPO MarketPO
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => _marketPO;
         }
 
         public QuoteChange Quote
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => _quote;
         }
 
         public decimal? QuantityToClose
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => _quantityToClose;
         }
     }
 }
