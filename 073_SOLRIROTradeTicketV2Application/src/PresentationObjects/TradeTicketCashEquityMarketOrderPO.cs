@@ -17,7 +17,6 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
-using SOLRIRO.TradeTicket.Shared.Enums;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 using SOLRIRO.TradeTicketV2.Application.Factories;

@@ -10,7 +10,6 @@ using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Factories.Orchestrators.Interfaces;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Orchestrators.Interfaces;
-using FenvaRex.Mobile.Core.PresentationObjects.Markets.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FluentValidation;
 using System;

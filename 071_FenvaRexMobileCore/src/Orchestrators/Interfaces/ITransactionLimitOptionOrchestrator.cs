@@ -5,6 +5,8 @@ namespace FenvaRex.Mobile.Core.Orchestrators.Interfaces
 {
     public interface ITransactionLimitOptionOrchestrator : ISubscriber
     {
+        bool Subscribed { get; }
+
         bool IsConstantProperty([CallerMemberName] string propertyName = null);
         void RaiseSubjectOnPropertyChanged([CallerMemberName] string propertyName = null);
     }

@@ -24,6 +24,15 @@ namespace FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2
         {
         }
 
+        public PlaceTradeV2ActionParams(Guid transactionId, IMarket market, Direction direction, decimal quantity,
+            MarketOrderQuantityType amountType, IOrderSummaryV2PO orderSummary, TransactionTypeV2 transactionType,
+            TimeSpan? operationTimeout = null)
+            : base(transactionId, market, direction, quantity, transactionType, orderSummary)
+        {
+            QuantityType = amountType;
+            OperationTimeout = operationTimeout;
+        }
+
         public int? NotionalValueCurrencyId
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
