@@ -11,7 +11,7 @@ namespace SOLRIRO.TradeTicketV2.Application.Services
     {
         OrderV2SessionType? GetActiveSessionType(Guid? sessionId);
 
-        void StartSession(Guid? sessionId, OrderV2SessionType sessionType);
+        void StartSession(Guid? sessionId, OrderV2SessionType sessionType = OrderV2SessionType.NewOrder);
 
         void EndSession(Guid? sessionId);
     }
