@@ -138,13 +138,14 @@ namespace SOLRIRO.Watchlists.Application.Services {
       Dictionary<int, int> watchlistsIdsAndDisplayOrders
       , CancellationToken token
     ) {
-      foreach (var watchlist in await GetWatchlistsAsync(false, false, token)) {
+      var watchlists = await GetWatchlistsAsync(false, false, token);
+      foreach (var watchlist in watchlists) {
         if (watchlistsIdsAndDisplayOrders.TryGetValue(watchlist.Id, out var displayOrder) && watchlist.DisplayOrder != displayOrder) {
           watchlist.DisplayOrder = displayOrder;
           await _watchlistsRepository.SaveWatchlist(watchlist, token);
         }
       }
-      PublishImmediateUpdatedAllWatchlists(await GetWatchlistsAsync(false, false, token));
+      PublishImmediateUpdatedAllWatchlists(watchlists.OrderBy(w => w.DisplayOrder).ToList());
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,14 +193,15 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , CancellationToken token
     ) {
       var market = await _marketsRepository.GetMarketById(new MarketId(marketId), token);
-      foreach (var watchlist in await GetWatchlistsAsync(false, false, token)) {
+      var watchlists = await GetWatchlistsAsync(false, false, token);
+      foreach (var watchlist in watchlists) {
         var changed = watchlistsToAdd.Contains(watchlist.Id) && watchlist.TryAddMarket(market);
         changed |= watchlistsToRemove.Contains(watchlist.Id) && watchlist.TryRemoveMarket(new MarketId(marketId));
         if (changed) {
           await _watchlistsRepository.SaveWatchlist(watchlist, token);
         }
       }
-      var isOnAnyWatchlist = (await GetWatchlistsAsync(false, false, token)).Any(w => w.HasMarket(market.Id));
+      var isOnAnyWatchlist = watchlists.Any(w => w.HasMarket(market.Id));
       _mvxMessenger.Publish(new MarketOnWatchlistChangedMessage(this, market, isOnAnyWatchlist, watchlistsToAdd, watchlistsToRemove));
     }
 
