@@ -2,13 +2,19 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
+using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Response;
+using SOLRIRO.FenvaRex.Endpoints.Mocks;
 using SOLRIRO.Mocks.DataProviders.Endpoints.Base;
 
 namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class ClientStartupEndpointMock : EndpointMockBase, IClientStartupEndpoint
     {
+        public ClientStartupEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint)
+        {
+        }
+
         protected override string ApiServiceName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -16,13 +22,13 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        async Task<InitialCallResponseDTO> IClientStartupEndpoint.Initialize(string ct)
+        public async Task<InitialCallResponseDTO> Initialize(InitialCallRequestDto requestDTO)
         {
-            return await ((IClientStartupEndpoint)this).Initialize(ct, default);
+            return await ((IClientStartupEndpoint)this).Initialize(requestDTO, default);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        async Task<InitialCallResponseDTO> IClientStartupEndpoint.Initialize(string ct, CancellationToken cancellationToken)
+        async Task<InitialCallResponseDTO> IClientStartupEndpoint.Initialize(InitialCallRequestDto requestDTO, CancellationToken cancellationToken)
         {
             return await Task.FromResult(new InitialCallResponseDTO());
         }

@@ -3,12 +3,17 @@ using System.Threading;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.Margin;
 using SOLRIRO.FenvaRex.Endpoints.Margin.DTO.Response;
+using SOLRIRO.FenvaRex.Endpoints.Mocks;
 using SOLRIRO.Mocks.DataProviders.Endpoints.Base;
 
 namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class MarginEndpointMock : EndpointMockBase, IMarginEndpoint
     {
+        public MarginEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint)
+        {
+        }
+
         protected override string ApiServiceName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -16,13 +21,13 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        async Task<ApiClientAccountMarginResponseDTO> IMarginEndpoint.GetClientAccountMargin(string ct)
+        public async Task<ApiClientAccountMarginResponseDTO> GetClientAccountMargin(int clientAccountId)
         {
-            return await ((IMarginEndpoint)this).GetClientAccountMargin(ct, default);
+            return await ((IMarginEndpoint)this).GetClientAccountMargin(clientAccountId, default);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        async Task<ApiClientAccountMarginResponseDTO> IMarginEndpoint.GetClientAccountMargin(string ct, CancellationToken cancellationToken)
+        async Task<ApiClientAccountMarginResponseDTO> IMarginEndpoint.GetClientAccountMargin(int clientAccountId, CancellationToken cancellationToken)
         {
             return await Task.FromResult(new ApiClientAccountMarginResponseDTO());
         }

@@ -1,11 +1,5 @@
 using System;
-using SOLRIRO.FenvaRex.Endpoints.MockServer.CurrentSession;
-using SOLRIRO.FenvaRex.Endpoints.MockServer.CurrentSession.DTO;
-using SOLRIRO.FenvaRex.Endpoints.MockServer.Extensions;
-using SOLRIRO.FenvaRex.Endpoints.MockServer.Generic.DTO;
-using SOLRIRO.FenvaRex.Endpoints.Quote;
 using SOLRIRO.FenvaRex.Mocks.Common;
-using SOLRIRO.FenvaRex.Mocks.Common.DTO;
 using SOLRIRO.FenvaRex.Mocks.Common.Enums;
 using NLog;
 

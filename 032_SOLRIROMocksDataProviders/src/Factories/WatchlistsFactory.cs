@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response;
-using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Response;
 using SOLRIRO.Mocks.DataProviders.Constants;
 using SOLRIRO.Mocks.DataProviders.Delegates;
 
