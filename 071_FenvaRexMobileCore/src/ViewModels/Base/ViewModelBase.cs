@@ -7,6 +7,7 @@ using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Observers.Base;
+using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
 using MvvmCross;
@@ -37,6 +38,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         private IMvxAsyncCommand _closeToRootCommand;
         private bool _observersCreated;
         private string _title;
+        private FormattedText _titleFormatted;
         private bool _isBusy;
 
         public ILocalizationProvider LocalizationProvider => _localizationProvider ??= Mvx.IoCProvider.Resolve<ILocalizationProvider>();
@@ -53,6 +55,12 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         {
             get => _title ??= GetType().GetCustomAttribute<TitleAttribute>() is { } title ? LocalizationProvider[title.TitleKey] : null;
             set => SetProperty(ref _title, value);
+        }
+
+        public FormattedText TitleFormatted
+        {
+            get => _titleFormatted;
+            set => SetProperty(ref _titleFormatted, value);
         }
 
         public virtual bool IsBusy
