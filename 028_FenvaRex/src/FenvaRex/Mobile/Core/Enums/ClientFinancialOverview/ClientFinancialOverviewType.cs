@@ -4,6 +4,7 @@ namespace FenvaRex.Mobile.Core.Enums.ClientFinancialOverview
     {
         Default,
         CashEquity,
-        Crypto
+        Crypto,
+        DigitalGold
     }
 }

@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header.Interfaces
+{
+    public interface IClientFinancialOverviewHeaderDigitalGoldStrategy : IClientFinancialOverviewHeaderStrategy
+    {
+    }
+}

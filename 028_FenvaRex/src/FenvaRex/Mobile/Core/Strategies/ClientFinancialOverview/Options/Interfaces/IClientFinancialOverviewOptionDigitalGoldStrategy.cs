@@ -1,0 +1,6 @@
+namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Options.Interfaces
+{
+    public interface IClientFinancialOverviewOptionDigitalGoldStrategy : IClientFinancialOverviewOptionsStrategy
+    {
+    }
+}
