@@ -1,7 +1,11 @@
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Interfaces.Validators;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.TransactionOptionExtensions;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Property.Interfaces;
 using SOLRIRO.FenvaRex.Common;

@@ -1,5 +1,11 @@
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.Options.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Factories.Transactions
 {

@@ -8,7 +8,6 @@ using FenvaRex.Mobile.Core.Extensions.TransactionOptionExtensions;
 using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Property.Interfaces;
-using SOLRIRO.Markets.Contracts.Providers;
 
 namespace FenvaRex.Mobile.Core.Factories.Transactions
 {

@@ -11,5 +11,6 @@ public enum OrderApplicability
     Gtd = GoodTillDate,
     Gtt = GoodTillDate,
     Cancelled = GoodTillCancelled,
+    GoodTilCancelled = GoodTillCancelled,
     Day = GoodForDay,
 }

@@ -12,6 +12,8 @@ namespace FenvaRex.Domain.Extensions
             return Math.Truncate(value * factor) / factor;
         }
 
+        public static decimal Truncate(this decimal value, int decimalPlaces) => value.TruncateWithSpecifiedDecimalPlaces(decimalPlaces);
+
         /// <summary>The same value without trailing zeros in its scale (1.500m becomes 1.5m).</summary>
         public static decimal TruncateTrailingZeros(this decimal value) => value / 1.000000000000000000000000000000000m;
 

@@ -1,17 +1,7 @@
-using FenvaRex.Domain.Models.Interfaces;
-
 namespace FenvaRex.Domain.Interfaces.Validators
 {
-    public interface ITakeProfitProperties
+    public interface ITakeProfitProperties : IStopLimitProperties
     {
-        IMarket Market { get; }
-
-        decimal? PriceValue { get; }
-
-        decimal? OrderPrice { get; }
-
-        decimal? KnockoutLevel { get; }
-
         bool IsDirty { get; }
     }
 }

@@ -1,0 +1,10 @@
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Commands.Trade.Interfaces
+{
+    public interface ITransactionViewModelPrepareCommandBuilder : IAsyncGuardedDataContextCommandBuilder<ITradeTicketViewModelBase, IMarket>
+    {
+    }
+}
