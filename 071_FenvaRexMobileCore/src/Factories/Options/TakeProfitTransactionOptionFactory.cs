@@ -11,7 +11,6 @@ using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
 using FenvaRex.Mobile.Core.Options;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using SOLRIRO.Common.Utilities;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Shared.Abstractions.Factories;
@@ -134,9 +133,9 @@ namespace FenvaRex.Mobile.Core.Factories.Options
             option.SetInitialValues(
                 direction: transactionResultBase.Direction,
                 orderId: (int?)transactionResultBase.LimitOrder?.OrderId,
-                points: _triggerPriceValue,
+                price: _triggerPriceValue,
                 quantity: transactionResultBase.Quantity.Value,
-                isAssociatedStop: transactionResultBase.LimitOrder?.OrderId is not null
+                isSelected: transactionResultBase.LimitOrder?.OrderId is not null
             );
         }
     }

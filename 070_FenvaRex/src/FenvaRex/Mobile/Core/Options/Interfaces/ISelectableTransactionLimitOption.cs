@@ -1,5 +1,6 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Enums;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 
@@ -7,6 +8,18 @@ namespace FenvaRex.Mobile.Core.Options.Interfaces
 {
     public interface ISelectableTransactionLimitOption : ISelectableTransactionOption, IStopLimitProperties, ISubscriber
     {
+        new IMarket Market { get; set; }
+
+        new Direction Direction { get; set; }
+
+        new decimal? Quantity { get; set; }
+
+        new decimal? PriceValue { get; set; }
+
+        new decimal? OrderPrice { get; set; }
+
+        new decimal? KnockoutLevel { get; set; }
+
         string Error { get; }
 
         int MarketPrecision { get; }
