@@ -3,7 +3,6 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels;
 using global::FenvaRex.Domain.Adapter.Factories.Interfaces;
 using global::FenvaRex.Domain.ChangesNotifications;
 using global::FenvaRex.Domain.Enums;
-using global::FenvaRex.Domain.MessageFactoriesSelector.InvalidateObserversMessages.Interfaces;
 using global::FenvaRex.Domain.Models;
 using global::FenvaRex.Domain.Models.Interfaces;
 using global::FenvaRex.Domain.Models.Subscriptions.Interfaces;
@@ -18,14 +17,8 @@ using global::FenvaRex.Mobile.Core.Models.FormattedText;
 using global::FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using global::FenvaRex.Mobile.Core.ViewModels.Base;
 using MvvmCross.ViewModels;
-using Shared.Abstractions.Commands;
 using Shared.Abstractions.Factories;
-using Shared.Abstractions.HttpRequestProcessing.Exceptions;
-using Shared.Abstractions.JsonUtils.String.Converter;
-using Shared.Abstractions.MessageFactoriesSelector.InvalidateMessages;
-using Shared.Abstractions.MessageFactoriesSelector.InvalidateMessages.Interfaces;
 using Shared.Abstractions.Timers;
-using Shared.Abstractions.Timers.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,9 +36,9 @@ using NavigationParams;
 using NavigationResults;
 using Observers;
 using PresentationObjects.Interfaces;
-using Providers.Contracts;
 using Services;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
+using global::SOLRIRO.TradeTicket.Shared.Services;
 
 public class RfqOrderV2ConfirmationViewModel
     : TradeOrderV2ConfirmationViewModelBase<IRfqOrderV2ConfirmationViewModelParams>,

@@ -1,13 +1,16 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.PresentationObjects.Trade;
 using FenvaRex.Mobile.Core.PresentationObjects.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using SOLRIRO.FenvaRex.Common.Extensions;
 using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.Models;
+using SOLRIRO.TradeTicketV2.Application.NavigationParams;
 using SOLRIRO.TradeTicketV2.Application.NavigationResults;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Base;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;

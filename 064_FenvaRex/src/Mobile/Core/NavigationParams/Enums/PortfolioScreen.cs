@@ -6,5 +6,6 @@ public enum PortfolioScreen
     Orders,
     OpenPositions = Positions,
     OpenOrders = Orders,
-    Order = Orders
+    Order = Orders,
+    CompletedOrders
 }
