@@ -1,4 +1,6 @@
+using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using SOLRIRO.Shared.Abstractions.Providers;
 using SOLRIRO.TradeTicketV2.Application.ViewModels;
 
 namespace SOLRIRO.TradeTicketV2.Application.Commands;
