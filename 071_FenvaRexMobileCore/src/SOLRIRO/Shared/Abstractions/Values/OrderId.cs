@@ -13,7 +13,7 @@ public sealed class OrderId : IEquatable<OrderId>
 
     public long Value { get; }
 
-    public static explicit operator long(OrderId id) => id.Value;
+    public static implicit operator long(OrderId id) => id.Value;
 
     public static bool operator ==(OrderId left, OrderId right) => Equals(left, right);
 
