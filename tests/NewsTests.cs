@@ -1,0 +1,71 @@
+using DryIoc;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Actions.News.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.News.Interfaces;
+using MapsterMapper;
+using SOLRIRO.News.Application.Storage;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+// Run alone: the maps sit in Mapster's global config, bound to the last app started, and the
+// storage file under the user's profile is shared by every app instance.
+[CollectionDefinition("AppGlobals", DisableParallelization = true)]
+public class AppGlobalsCollection;
+
+[Collection("AppGlobals")]
+public class NewsTests
+{
+    private record Headline(string StoryId, string Title, DateTime PublishDate) : IHeadline;
+
+    private static (DryIoc.IContainer Container, string User) StartSignedIn(string username)
+    {
+        var container = AppTests.StartApp().Container;
+        var user = container.Resolve<IUserFactory>().Create();
+        user.Authenticate(username, "session1", false);
+        container.Resolve<IUserRepository>().SetUser(user);
+        return (container, username);
+    }
+
+    [Fact]
+    public async Task Clearing_outdated_news_drops_the_users_read_marks_older_than_a_month_only()
+    {
+        var (container, user) = StartSignedIn("news-reader");
+        var storage = container.Resolve<INewsStorage>();
+        var now = DateTime.UtcNow;
+        storage.ReadNews = new()
+        {
+            [user] = [("old", now.AddMonths(-1).AddMinutes(-1)), ("recent", now.AddDays(-27))],
+            ["someone-else"] = [("old", now.AddMonths(-2))],
+        };
+
+        await container.Resolve<IClearOutdatedNewsAction>().ExecuteGuarded();
+
+        Assert.Equal(new[] { "recent" }, storage.ReadNews[user].Select(n => n.headline));
+        Assert.Equal(new[] { "old" }, storage.ReadNews["someone-else"].Select(n => n.headline));
+    }
+
+    [Fact]
+    public void Headlines_are_shown_read_only_when_this_user_read_that_story_at_that_publish_date()
+    {
+        var (container, user) = StartSignedIn("headline-reader");
+        var published = new DateTime(2026, 12, 1, 9, 30, 0, DateTimeKind.Utc);
+        container.Resolve<INewsStorage>().ReadNews = new()
+        {
+            [user] = [("s1", published), ("s2", published.AddHours(-1))],
+            ["someone-else"] = [("s3", published)],
+        };
+
+        var headlines = container.Resolve<IMapper>().Map<IEnumerable<IHeadlinePO>>(new IHeadline[]
+        {
+            new Headline("s1", "<Origin Href=\"QuoteRef\">Gold</Origin> rises\nagain", published),
+            new Headline("s2", "Oil", published),
+            new Headline("s3", "FX", published),
+        }).ToList();
+
+        Assert.Equal(new[] { ("s1", true), ("s2", false), ("s3", false) }, headlines.Select(h => (h.StoryId, h.IsReadByUser)));
+        Assert.Equal("Gold rises<br>again", headlines[0].Title);
+    }
+}

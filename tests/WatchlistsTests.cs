@@ -1,0 +1,104 @@
+using DryIoc;
+using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
+using FenvaRex.Mobile.Core.Models.Dialogs.TextInputPrompt;
+using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
+using MvvmCross.Presenters;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
+using SOLRIRO.Watchlists.Application.Models;
+using SOLRIRO.Watchlists.Application.Storage;
+using SOLRIRO.Watchlists.Application.ViewModels;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+[Collection("AppGlobals")]
+public class WatchlistsTests
+{
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+
+    private class RecordingViews : IMvxViewPresenter
+    {
+        public TaskCompletionSource<IMvxViewModel> Shown { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
+        public Task<bool> Show(MvxViewModelRequest request)
+        {
+            Shown.TrySetResult(((MvxViewModelInstanceRequest)request).ViewModelInstance);
+            return Task.FromResult(true);
+        }
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+    }
+
+    // As the watchlists screen does for "create watchlist": the name prompt, opened for a result.
+    private static async Task<(WatchlistNameInputPromptViewModel Prompt, Task<IWatchlistNameInputPromptResult> Result, App App)> OpenNamePrompt(
+        string currentName, params string[] existing)
+    {
+        var app = new App();
+        var views = new RecordingViews();
+        app.Container.RegisterInstance<IMvxViewPresenter>(views);
+        app.Initialize();
+        var parameter = new WatchlistNameInputPromptParameter("Create watchlist", "Name", "Create", existing, currentName);
+        var result = app.Container.Resolve<IExtendedMvxNavigationService>()
+            .Navigate<WatchlistNameInputPromptViewModel, IWatchlistNameInputPromptParameter, IWatchlistNameInputPromptResult>(parameter, InvocationOrigin.Watchlist);
+        var prompt = Assert.IsType<WatchlistNameInputPromptViewModel>(await views.Shown.Task.WaitAsync(Wait));
+        return (prompt, result, app);
+    }
+
+    [Fact]
+    public async Task Name_prompt_submit_hands_the_typed_name_back_to_the_screen_that_opened_it()
+    {
+        var (prompt, result, _) = await OpenNamePrompt(null, "Main");
+
+        prompt.WatchlistName = "Metals";
+        Assert.True(prompt.SubmitCommand.CanExecute(null));
+        prompt.SubmitCommand.Execute(null);
+
+        var reply = Assert.IsType<WatchlistNameInputPromptResult>(await result.WaitAsync(Wait));
+        Assert.Equal(("Metals", TextInputCloseOrigin.Submit, true), (reply.Result, reply.CloseOrigin, reply.IsSuccessful));
+    }
+
+    [Fact]
+    public async Task Name_prompt_cancel_hands_back_an_unsuccessful_empty_result()
+    {
+        var (prompt, result, _) = await OpenNamePrompt("Main");
+
+        prompt.WatchlistName = "Metals";
+        prompt.CancelCommand.Execute(null);
+
+        var reply = Assert.IsType<WatchlistNameInputPromptResult>(await result.WaitAsync(Wait));
+        Assert.Equal(("", TextInputCloseOrigin.Cancel, false), (reply.Result, reply.CloseOrigin, reply.IsSuccessful));
+    }
+
+    [Theory]
+    [InlineData("", false, false)]
+    [InlineData("   ", false, false)]
+    [InlineData(" main ", false, false)] // unchanged name (rename), case and spaces ignored
+    [InlineData("INDICES", false, true)] // taken by another watchlist
+    [InlineData(" fx ", false, true)]
+    [InlineData("Metals", true, false)]
+    public async Task Name_prompt_submits_only_a_new_name_that_no_other_watchlist_has(string typed, bool canSubmit, bool takenMessage)
+    {
+        var (prompt, _, app) = await OpenNamePrompt("Main", "Main", "Indices", "FX ");
+
+        prompt.WatchlistName = typed;
+
+        Assert.Equal(canSubmit, prompt.SubmitCommand.CanExecute(null));
+        Assert.Equal(takenMessage ? app.Container.Resolve<ILocalizationProvider>()["NameIsTaken"] : "", prompt.ErrorMessage);
+    }
+
+    [Fact]
+    public async Task Last_used_watchlist_is_remembered_per_trading_account()
+    {
+        var app = AppTests.StartApp();
+        var storage = app.Container.Resolve<IWatchlistsStorage>();
+        const int account = 7001;
+
+        await storage.SetLastUsedWatchlist(account, 41);
+        await storage.SetLastUsedWatchlist(account, 42);
+
+        Assert.Equal(42, await storage.GetLastUsedWatchlist(account));
+        Assert.Null(await storage.GetLastUsedWatchlist(account + 1));
+    }
+}
