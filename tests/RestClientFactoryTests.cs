@@ -23,7 +23,7 @@ public class RestClientFactoryTests
         public Uri GetBaseAddress(ApiRoot root) => root == ApiRoot.Onboarding ? onboarding : tradingApi;
     }
 
-    private static (HttpListener Listener, Uri Address) StartListener()
+    internal static (HttpListener Listener, Uri Address) StartListener()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -36,7 +36,7 @@ public class RestClientFactoryTests
         return (listener, address);
     }
 
-    private static async Task<(string Method, string Path, string Body)> ReplyOnce(HttpListener listener, string json)
+    internal static async Task<(string Method, string Path, string Body)> ReplyOnce(HttpListener listener, string json)
     {
         var context = await listener.GetContextAsync();
         using var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8);
