@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Settings.Interfaces;
@@ -26,6 +27,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.Abstractions
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected OptionsViewModelBase()
         {
+            _options = new CiObservableCollection<ISelectableOptionPO<T>>();
             _selectedCommand = new MvxCommand<ISelectableOptionPO<T>>(OnItemSelected);
         }
 
