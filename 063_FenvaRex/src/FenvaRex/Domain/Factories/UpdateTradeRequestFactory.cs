@@ -1,0 +1,15 @@
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Factories
+{
+    public class UpdateTradeRequestFactory : IUpdateTradeRequestFactory
+    {
+        /// <summary>Null when there is no trade request (its quantity was not set).</summary>
+        public IUpdateTradeRequest Create(ITradeRequest tradeRequest, int orderId)
+        {
+            return tradeRequest == null ? null : new UpdateTradeRequest(tradeRequest, orderId);
+        }
+    }
+}
