@@ -3,15 +3,19 @@ using System.Net.Sockets;
 using System.Text;
 using DryIoc;
 using FenvaRex.Domain.Adapter.Service.Interfaces;
+using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.ChangesNotifications;
+using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
 using SOLRIRO.Portfolio.Application.Observers.Interfaces;
+using SOLRIRO.Shared.Abstractions.Factories;
 using SOLRIRO.User.Application.Models;
 using SOLRIRO.User.Contracts.Models;
 using Xunit;
@@ -103,5 +107,56 @@ public class TradingTests
 
         app.Container.Resolve<IClearCachesService>().Clear();
         Assert.Equal(new[] { "UNSUB", sub[1] }, await server.ReadLine());
+    }
+
+    private static IPosition Position(App app, IMarket market, long orderId, decimal quantity, decimal openPrice, int createdDay)
+    {
+        var decimals = app.Container.Resolve<IFormattedDecimalFactory>();
+        return app.Container.Resolve<IPositionFactory>().Create(market, OrderV2Type.Market, orderId, decimals.Create(quantity, 0),
+            decimals.CreatePrice(openPrice, 2, null), decimals.CreatePrice(openPrice, 2, null), Direction.Buy, Direction.Buy, new DateTime(2024, 1, createdDay),
+            null, null, false, FenvaRex.Domain.Enums.PositionMethod.OneWay);
+    }
+
+    // The trade ticket's stop/limit options: size and average open price of the market's positions once the trade is done.
+    // Held: order 1, 10 @ 100 and order 2, 10 @ 130 (buys). A sell closes the oldest order first.
+    [Theory]
+    [InlineData(Direction.Buy, 20.0, 120.0, 40.0, false, 117.5)]
+    [InlineData(Direction.Sell, 5.0, 95.0, 15.0, false, 120.0)]
+    [InlineData(Direction.Sell, 15.0, 95.0, 5.0, false, 130.0)]
+    [InlineData(Direction.Sell, 20.0, 95.0, 0.0, false, 95.0)]
+    [InlineData(Direction.Sell, 30.0, 95.0, 10.0, true, 95.0)]
+    [InlineData(Direction.Sell, null, 95.0, 20.0, false, 115.0)]
+    public void Associated_positions_give_the_size_and_weighted_open_price_after_the_trade(Direction trade, double? quantity, double price,
+        double expectedQuantity, bool expectedReversing, double expectedPrice)
+    {
+        var app = AppTests.StartApp();
+        var calculator = app.Container.Resolve<IAssociatedPositionsCalculator>();
+        var positions = new List<IPosition> { Position(app, null, 2, 10, 130, 2), Position(app, null, 1, 10, 100, 1) };
+        var tradeQuantity = (decimal?)quantity;
+
+        var size = calculator.CalculateAssociatedQuantity(positions, tradeQuantity, trade == Direction.Buy, out var reversing);
+        var average = calculator.CalculateWeightedPrice(positions, tradeQuantity, (decimal)price, trade, Direction.Buy, size, reversing);
+
+        Assert.Equal(((decimal)expectedQuantity, expectedReversing, (decimal)expectedPrice), (size, reversing, average));
+    }
+
+    // The netted position's open price. Held, oldest first: A 10 @ 100, B 2 @ 112, C 10 @ 120 (listed C, A, B).
+    // NFA (FIFO) accounts: the oldest position of exactly that size, else the oldest positions' average up to that size.
+    [Theory]
+    [InlineData(true, 10.0, 100.0)]
+    [InlineData(true, 12.0, 102.0)]
+    [InlineData(true, 15.0, 105.6)]
+    [InlineData(false, 12.0, 120.0)]
+    public void Netted_position_open_price_follows_the_accounts_rule(bool nfa, double quantity, double expected)
+    {
+        var app = AppTests.StartApp();
+        var market = new Market { PriceDecimalPlaces = 2 };
+        var positions = new[] { Position(app, market, 3, 10, 120, 3), Position(app, market, 1, 10, 100, 1), Position(app, market, 2, 2, 112, 2) };
+
+        var price = app.Container.Resolve<INettedPositionPriceCalculator>().Calculate(market, (decimal)quantity, positions, nfa);
+
+        Assert.Equal((decimal)expected, price.Value);
+        Assert.Equal(((decimal)expected).ToString("N2"), price.FormattedValue);
+        Assert.Same(FormattedDecimal.Empty, app.Container.Resolve<INettedPositionPriceCalculator>().Calculate(market, null, positions, nfa));
     }
 }
