@@ -9,6 +9,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Models.Subscriptions.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
@@ -106,6 +107,34 @@ public class TradingTests
         Assert.Equal(7m, (await late.Task.WaitAsync(Wait)).MarginRequirementConverted);
 
         app.Container.Resolve<IClearCachesService>().Clear();
+        Assert.Equal(new[] { "UNSUB", sub[1] }, await server.ReadLine());
+    }
+
+    [Fact]
+    public async Task Trade_simulation_results_stream_for_the_current_account_while_the_ticket_listens()
+    {
+        var app = AppTests.StartApp();
+        await using var server = new StreamingServer(app);
+        var factory = app.Container.Resolve<IOrdersSimulatedV2SubscriptionFactory>();
+        EventHandler<OrderSimulatedV2Change> none = (_, _) => { };
+        factory.Create().ValueChanged += none; // no user loaded yet: nothing to subscribe to
+        SignIn(app, 9);
+        var simulation = factory.Create();
+        var received = new TaskCompletionSource<OrderSimulatedV2Change>(TaskCreationOptions.RunContinuationsAsynchronously);
+        EventHandler<OrderSimulatedV2Change> handler = (_, c) => received.TrySetResult(c);
+
+        simulation.ValueChanged += handler;
+        var sub = await server.ReadLine();
+        Assert.Equal(("SUB", "RAW", "ORDERS_SIMULATED_V2", "ID.9"), (sub[0], sub[2], sub[3], sub[4]));
+        var transaction = Guid.NewGuid();
+        await server.Send("U", "ORDERS_SIMULATED_V2", "ID.9", "market_id=400", "order_direction_id=2", "commission=1.5", "tax=0.25",
+            "status_id=2", $"transaction_id={transaction}", "total_value=1001.75", "order_value=1000", "fx_conversion=0.5");
+        var change = await received.Task.WaitAsync(Wait);
+        Assert.Equal((Direction.Sell, 1.5m, 0.25m, transaction, 1001.75m, 1000m, 0.5m),
+            (change.OrderDirectionId, change.Commission, change.Tax, change.TransactionId, change.TotalValue, change.OrderValue, change.FxConversion));
+        Assert.Equal(FenvaRex.Domain.Enums.OrderStatus.Accepted, change.StatusId);
+
+        simulation.ValueChanged -= handler;
         Assert.Equal(new[] { "UNSUB", sub[1] }, await server.ReadLine());
     }
 
