@@ -7,6 +7,10 @@ using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using Xunit;
 
+// Tests run one at a time: every app started shares MvvmCross's IoC provider, Mapster's global maps and the
+// storage file under the user's profile.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FenvaRex.Tests;
 
 public class AppTests

@@ -10,12 +10,6 @@ using Xunit;
 
 namespace FenvaRex.Tests;
 
-// Run alone: the maps sit in Mapster's global config, bound to the last app started, and the
-// storage file under the user's profile is shared by every app instance.
-[CollectionDefinition("AppGlobals", DisableParallelization = true)]
-public class AppGlobalsCollection;
-
-[Collection("AppGlobals")]
 public class NewsTests
 {
     private record Headline(string StoryId, string Title, DateTime PublishDate) : IHeadline;

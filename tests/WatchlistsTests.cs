@@ -14,7 +14,6 @@ using Xunit;
 
 namespace FenvaRex.Tests;
 
-[Collection("AppGlobals")]
 public class WatchlistsTests
 {
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
