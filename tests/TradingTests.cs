@@ -38,7 +38,7 @@ public class TradingTests
         app.Container.Resolve<IUserRepository>().SetUser(user);
     }
 
-    private sealed class StreamingServer : IAsyncDisposable
+    internal sealed class StreamingServer : IAsyncDisposable
     {
         private readonly TcpListener _server = new(IPAddress.Loopback, 0);
         private TcpClient _connection;
