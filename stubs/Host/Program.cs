@@ -3,6 +3,7 @@
 using System.Reflection;
 using System.Windows.Input;
 using DryIoc;
+using FenvaRex.Domain.Adapter.Service.Services;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
@@ -41,7 +42,7 @@ public static class Program
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -76,6 +77,12 @@ public static class Program
                             output.WriteLine("(no screen)");
                         else
                             ScreenPrinter.Print(output, presenter.Current);
+                        break;
+                    case "signin":
+                        // Stands in for the sign-in service (not in the first commit): the user name and session id
+                        // it would return start the session.
+                        var user = await app.Container.Resolve<InitialCallService>().Start(parts[1], parts.Length > 2 ? parts[2] : "");
+                        output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
                         break;
                     case "back":
                         if (presenter.Current != null)

@@ -9,6 +9,7 @@ using DryIoc;
 using FenvaRex.Mobile.Shared.Infrastructure.IoC.Container.Extensions;
 using SOLRIRO.User.Infrastructure.Observers;
 using FenvaRex.Domain.Adapter.Service;
+using FenvaRex.Domain.Adapter.Service.Services;
 using SOLRIRO.Markets.Infrastructure.Configuration;
 
 namespace SOLRIRO.User.Infrastructure.Configuration;
@@ -25,6 +26,8 @@ public static class UserModuleStartup
         container.Register<IUserFactory, StandardUserFactory>();
 
         container.Register<IUserAccountIdsProvider, UserAccountIdsProvider>();
+
+        container.Register<InitialCallService>();
 
         var assemblies = new List<Assembly> { UserModuleAssemblies.Infrastructure };
         container.RegisterMappers(assemblies);

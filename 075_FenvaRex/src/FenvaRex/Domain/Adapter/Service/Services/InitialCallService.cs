@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Adapter.Repositories;
+using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using MapsterMapper;
+using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
+using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request;
+using SOLRIRO.User.Contracts.Models;
+
+namespace FenvaRex.Domain.Adapter.Service.Services
+{
+    /// <summary>
+    ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies.
+    /// </summary>
+    public class InitialCallService
+    {
+        private readonly Lazy<IClientStartupEndpoint> _clientStartupEndpoint;
+        private readonly IUserFactory _userFactory;
+        private readonly IUserRepository _userRepository;
+        private readonly IMapper _mapper;
+        private readonly InterestingItemsRepository _interestingItemsRepository;
+        private readonly CurrencyRepository _currencyRepository;
+
+        public InitialCallService(Lazy<IClientStartupEndpoint> clientStartupEndpoint, IUserFactory userFactory, IUserRepository userRepository,
+            IMapper mapper, InterestingItemsRepository interestingItemsRepository, CurrencyRepository currencyRepository)
+        {
+            _clientStartupEndpoint = clientStartupEndpoint;
+            _userFactory = userFactory;
+            _userRepository = userRepository;
+            _mapper = mapper;
+            _interestingItemsRepository = interestingItemsRepository;
+            _currencyRepository = currencyRepository;
+        }
+
+        public async Task<IUser> Start(string username, string sessionId, CancellationToken cancellationToken = default)
+        {
+            var request = new InitialCallRequestDto { InterestingItems = InterestingItemsRepository.Keys.ToList() };
+            var response = await _clientStartupEndpoint.Value.Initialize(request, cancellationToken);
+
+            var user = _userFactory.Create();
+            user.Authenticate(username, sessionId, false);
+            user.FillWithAccountDetails(_mapper.Map<IUserAccountInformation>(response.ClientAndTradingAccount?.AccountResult), false, false, VenueType.Default);
+            _interestingItemsRepository.Load(response.TranslationInterestingItems?.TranslationKeyValuePairs);
+            _currencyRepository.Load(response.CurrencyLookup?.ApiLookupDTOList);
+            _userRepository.SetUser(user);
+            return user;
+        }
+    }
+}
