@@ -1,0 +1,19 @@
+using FenvaRex.Domain.Adapter.Maps.Interfaces;
+using Mapster;
+using ApiDirection = SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums.Direction;
+using Direction = FenvaRex.Domain.Enums.Direction;
+
+namespace FenvaRex.Domain.Adapter.Maps
+{
+    /// <summary>
+    /// The API's direction (Buy = 0, Sell = 1) read as the app's (Buy = 1, Sell = 2): by name, not by number.
+    /// </summary>
+    public class DirectionMap : IMap
+    {
+        public void Register()
+        {
+            // Mapster's by-name strategy cannot read the app's enum (Long and Short repeat Buy's and Sell's numbers).
+            TypeAdapterConfig<ApiDirection, Direction>.NewConfig().MapWith(src => src == ApiDirection.Sell ? Direction.Sell : Direction.Buy);
+        }
+    }
+}
