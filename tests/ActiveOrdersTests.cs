@@ -1,0 +1,28 @@
+using DryIoc;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Repositories.Interfaces;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+public class ActiveOrdersTests
+{
+    [Fact]
+    public async Task Active_orders_of_a_trading_account_come_from_the_api_with_their_markets()
+    {
+        var app = AppTests.StartApp();
+        using var listener = UserTests.ServeApi(app);
+        await UserTests.SignIn(app, listener, UserTests.Account(100, $"[{UserTests.Trading(100, 401, 0, "CFD")}]"));
+
+        var orders = app.Container.Resolve<IOrdersRepository>().GetActiveOrders(401);
+        var request = await RestClientFactoryTests.ReplyOnce(listener, "{\"ActiveOrders\":[" +
+            "{\"TypeId\":2,\"StopLimitOrder\":{\"OrderId\":9,\"MarketId\":77,\"Direction\":\"Sell\",\"Quantity\":2,\"TriggerPrice\":7400,\"StatusId\":3,\"Applicability\":\"GoodTillCancelled\",\"LastChangedDateTimeUTC\":\"2026-12-01T10:00:00Z\"}}]}");
+        Assert.Equal("/tradingapi/order/activeorders", request.Path);
+        Assert.Contains("\"TradingAccountId\":401", request.Body);
+        await RestClientFactoryTests.ReplyOnce(listener, "{\"MarketInformations\":[{\"MarketId\":77,\"Name\":\"UK 100\"}]}");
+
+        var order = Assert.Single(await orders);
+        Assert.Equal((9L, 77, Direction.Sell, OrderStatus.Open, 7400m, OrderApplicability.GoodTillCancelled),
+            (order.OrderId, (int)order.Market.Id.Value, order.Direction, order.OrderStatus, order.UnderlyingTriggerPrice, order.Applicability));
+    }
+}
