@@ -1,14 +1,16 @@
-// Part of the stand-in for the phone platform: device facts, the light theme, the analytics sink, the in-app review prompt and the browser, printed instead of sent.
+// Part of the stand-in for the phone platform: device facts, the light theme, the analytics sink, the in-app review prompt, the browser and the developer options (shown: this is a developer's console), printed instead of sent.
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Config;
 using FenvaRex.Mobile.Core.Enums.Platforms;
 using FenvaRex.Mobile.Core.Enums.Theme;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using SOLRIRO.Shared.Abstractions.Dev;
 using SOLRIRO.Shared.Abstractions.Services;
 
 namespace FenvaRex.Host;
 
-public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository, IInAppReviewService, ISecureBrowserService
+public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRepository, IInAppReviewService, ISecureBrowserService, IDevOptionsService
 {
     private readonly TextWriter _output;
 
@@ -33,6 +35,10 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRep
         _output.WriteLine("[in-app review] positive action");
         return Task.CompletedTask;
     }
+
+    public bool DevOptionsVisible => true;
+
+    public void SwitchEnvironment(EnvironmentConfig.EnvironmentType environment) => _output.WriteLine($"[dev options] switch environment to {environment}");
 
     public Task OpenAsync(string url)
     {

@@ -15,6 +15,7 @@ using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
+using SOLRIRO.Shared.Abstractions.Dev;
 using SOLRIRO.Shared.Abstractions.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -37,6 +38,7 @@ public static class Program
         app.Container.RegisterInstance<IThemeRepository>(platform);
         app.Container.RegisterInstance<IInAppReviewService>(platform);
         app.Container.RegisterInstance<ISecureBrowserService>(platform);
+        app.Container.RegisterInstance<IDevOptionsService>(platform);
         app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
         app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
         app.Initialize();
