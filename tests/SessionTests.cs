@@ -1,10 +1,13 @@
 using System.Net;
+using System.Net.Sockets;
 using DryIoc;
 using FenvaRex.Domain.Adapter.Service.Services;
 using FenvaRex.Domain.Interfaces.Plugins;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -26,14 +29,24 @@ public class SessionTests
     }
 
     [Fact]
-    public async Task Session_start_loads_the_user_the_interesting_items_and_the_currencies_from_the_initial_call()
+    public async Task Session_start_loads_the_user_the_interesting_items_and_the_currencies_then_connects_the_streams()
     {
         var app = AppTests.StartApp();
         using var listener = UserTests.ServeApi(app);
+        var streaming = new TcpListener(IPAddress.Loopback, 0);
+        streaming.Start();
+        app.Container.RegisterInstance<IStreamingSettings>(new StreamingSettings($"http://127.0.0.1:{((IPEndPoint)streaming.LocalEndpoint).Port}", null, null, "ADAPTERS"));
         var items = app.Container.Resolve<IInterestingItemsRepository>();
         Assert.False(items.AreInterestingItemsLoaded);
 
         await StartSession(app, listener, "{\"Key\":\"CalcPnL_NonIFX\",\"Value\":\"True\"},{\"Key\":\"ChartsDataCutOffPeriod\",\"Value\":\"30\"},{\"Key\":\"NotionalBuffer\",\"Value\":\"0.05\"}");
+        using (var connection = await streaming.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(10)))
+        {
+            var connect = (await new StreamReader(connection.GetStream()).ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(10)))!.Split('\t');
+            Assert.Equal(new[] { "CONNECT", "ADAPTERS", "trader", "session-1" }, connect[..4]);
+        }
+        streaming.Stop();
+        app.Container.Resolve<IStreamingClient>().Dispose();
 
         var user = app.Container.Resolve<IUserRepository>().GetUser();
         Assert.Equal((true, 100, "trader"), (user.IsAuthenticated, user.CurrentClientAccountId, user.Username));

@@ -9,12 +9,15 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
 using SOLRIRO.User.Contracts.Models;
 
 namespace FenvaRex.Domain.Adapter.Service.Services
 {
     /// <summary>
-    ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies.
+    ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies;
+    ///     then the streaming client connects with the session's credentials.
     /// </summary>
     public class InitialCallService
     {
@@ -24,9 +27,12 @@ namespace FenvaRex.Domain.Adapter.Service.Services
         private readonly IMapper _mapper;
         private readonly InterestingItemsRepository _interestingItemsRepository;
         private readonly CurrencyRepository _currencyRepository;
+        private readonly IStreamingSettings _streamingSettings;
+        private readonly IStreamingClientSettings _streamingClientSettings;
 
         public InitialCallService(Lazy<IClientStartupEndpoint> clientStartupEndpoint, IUserFactory userFactory, IUserRepository userRepository,
-            IMapper mapper, InterestingItemsRepository interestingItemsRepository, CurrencyRepository currencyRepository)
+            IMapper mapper, InterestingItemsRepository interestingItemsRepository, CurrencyRepository currencyRepository,
+            IStreamingSettings streamingSettings, IStreamingClientSettings streamingClientSettings)
         {
             _clientStartupEndpoint = clientStartupEndpoint;
             _userFactory = userFactory;
@@ -34,6 +40,8 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _mapper = mapper;
             _interestingItemsRepository = interestingItemsRepository;
             _currencyRepository = currencyRepository;
+            _streamingSettings = streamingSettings;
+            _streamingClientSettings = streamingClientSettings;
         }
 
         public async Task<IUser> Start(string username, string sessionId, CancellationToken cancellationToken = default)
@@ -47,6 +55,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _interestingItemsRepository.Load(response.TranslationInterestingItems?.TranslationKeyValuePairs);
             _currencyRepository.Load(response.CurrencyLookup?.ApiLookupDTOList);
             _userRepository.SetUser(user);
+            _streamingClientSettings.ReplaceSettings(new StreamingSettings(_streamingSettings.ServerUrl, username, sessionId, _streamingSettings.Adapter));
             return user;
         }
     }
