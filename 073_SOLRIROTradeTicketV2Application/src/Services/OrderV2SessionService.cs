@@ -2,9 +2,11 @@ using System;
 using System.Collections.Concurrent;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;
 
+[SingleInstanceIoCRegistration]
 public class OrderV2SessionService : IOrderV2SessionService
 {
     private readonly ConcurrentDictionary<Guid?, OrderV2SessionType> _activeSessions = new ConcurrentDictionary<Guid?, OrderV2SessionType>();
