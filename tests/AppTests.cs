@@ -7,8 +7,7 @@ using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using Xunit;
 
-// Tests run one at a time: every app started shares MvvmCross's IoC provider, Mapster's global maps and the
-// storage file under the user's profile.
+// Tests run one at a time: every app started shares MvvmCross's IoC provider and Mapster's global maps.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FenvaRex.Tests;
@@ -22,8 +21,10 @@ public class AppTests
         public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
     }
 
+    // Each app keeps its files (settings, secure storage, caches) in a folder of its own.
     public static App StartApp()
     {
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory("fenvarex-test-").FullName);
         var app = new App();
         app.Container.RegisterInstance<IMvxViewPresenter>(new NoViews());
         app.Initialize();

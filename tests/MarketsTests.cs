@@ -17,7 +17,6 @@ using SOLRIRO.Markets.Application.ViewModels;
 using SOLRIRO.Markets.Contracts.Inputs;
 using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.Markets.Application.Repositories;
-using SOLRIRO.Shared.Abstractions.Storage;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -25,7 +24,6 @@ namespace FenvaRex.Tests;
 public sealed class MarketsTests : IDisposable
 {
     // The app's own file storage (the markets caches persist there), kept in a file of this test's own.
-    private sealed class TestFileStorage(string name) : FileStorage(name);
 
     // Answers every request by its path and records the request line and body.
     private sealed class Api : IDisposable
@@ -55,14 +53,9 @@ public sealed class MarketsTests : IDisposable
         public void Dispose() => _listener.Close();
     }
 
-    private readonly string _file = $"markets-{Guid.NewGuid():N}.json";
     private Api _api;
 
-    public void Dispose()
-    {
-        _api?.Dispose();
-        File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "FenvaRex", _file));
-    }
+    public void Dispose() => _api?.Dispose();
 
     private static string Market(int id, string name, int weighting) => $"{{\"MarketId\":{id},\"Name\":\"{name}\",\"Weighting\":{weighting}}}";
 
@@ -74,7 +67,6 @@ public sealed class MarketsTests : IDisposable
     private async Task<App> StartSession(string items, Func<string, string, string> reply)
     {
         var app = AppTests.StartApp();
-        app.Container.RegisterInstance<IStorage>(new TestFileStorage(_file));
         _api = new Api(app, (path, body) => path == "/v2/initialize"
             ? $"{{\"ClientAndTradingAccount\":{{\"AccountResult\":{UserTests.Account(100, $"[{UserTests.Trading(100, 401, 0, "CFD")}]")}}}," +
               $"\"TranslationInterestingItems\":{{\"TranslationKeyValuePairs\":[{items}]}}}}"
@@ -86,7 +78,7 @@ public sealed class MarketsTests : IDisposable
 
     private static string Item(string key, string value) => $"{{\"Key\":\"{key}\",\"Value\":\"{value}\"}}";
 
-    private static string MaxAge(string hours) => Item("Mobile_Market_Cache_Max_Age_In_Hours", hours);
+    private static string MaxAge(string hours) => hours == null ? "" : Item("Mobile_Market_Cache_Max_Age_In_Hours", hours);
 
     [Fact]
     public async Task Markets_by_id_are_fetched_for_the_client_account_once_then_read_from_the_cache()
@@ -112,6 +104,7 @@ public sealed class MarketsTests : IDisposable
     }
 
     [Theory]
+    [InlineData(null, 1)] // no item: the 2 h default
     [InlineData("3", 1)]
     [InlineData("0", 2)] // a max age of 0 h: every read goes to the API
     public async Task Cached_markets_are_kept_for_the_max_age_the_interesting_items_set(string maxAgeInHours, int requests)

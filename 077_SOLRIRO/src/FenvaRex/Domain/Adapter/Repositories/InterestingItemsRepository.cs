@@ -68,7 +68,8 @@ namespace FenvaRex.Domain.Adapter.Repositories
 
         public bool GetItemAsBool(string key) => bool.TryParse(GetItem(key), out var value) && value;
 
-        public int GetItemAsInt(string key) => int.TryParse(GetItem(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : 0;
+        /// <summary>An item that is missing or not a number reads as <see cref="int.MinValue"/>, which callers take for "not set".</summary>
+        public int GetItemAsInt(string key) => int.TryParse(GetItem(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : int.MinValue;
 
         public IEnumerable<IInterestingItem> GetCollection() => _items.Values.ToList();
 
