@@ -21,10 +21,14 @@ public class AppTests
         public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
     }
 
+    private static readonly string DataRoot = Directory.CreateTempSubdirectory("fenvarex-tests-").FullName;
+
+    static AppTests() => AppDomain.CurrentDomain.ProcessExit += (_, _) => Directory.Delete(DataRoot, true);
+
     // Each app keeps its files (settings, secure storage, caches) in a folder of its own.
     public static App StartApp()
     {
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory("fenvarex-test-").FullName);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(DataRoot, Guid.NewGuid().ToString("N"))).FullName);
         var app = new App();
         app.Container.RegisterInstance<IMvxViewPresenter>(new NoViews());
         app.Initialize();
