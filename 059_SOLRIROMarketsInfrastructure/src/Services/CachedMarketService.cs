@@ -7,6 +7,7 @@ using FenvaRex.Domain.Interfaces.Plugins;
 using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
 using NLog;
+using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Common.Exceptions;
 using SOLRIRO.FenvaRex.Common.Providers;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
@@ -16,6 +17,7 @@ using SOLRIRO.Shared.Abstractions.Storage;
 
 namespace SOLRIRO.Markets.Infrastructure.Services;
 
+[SingleInstanceIoCRegistration]
 public class CachedMarketService : ICachedMarketsService, ILocalStorageCachedItemsService<CachedApiMarketInformationDto>
 {
     private const int DefaultCacheMaxAgeInHours = 2;
