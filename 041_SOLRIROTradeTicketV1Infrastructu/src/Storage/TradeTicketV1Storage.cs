@@ -1,8 +1,10 @@
 using SOLRIRO.TradeTicketV1.Application.Storage;
 using SOLRIRO.Shared.Abstractions.Storage;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV1.Infrastructure.Storage;
 
+[SingleInstanceIoCRegistration]
 public class TradeTicketV1Storage : ITradeTicketV1Storage
 {
     private readonly IStorage _storage;

@@ -10,7 +10,9 @@ using SOLRIRO.FenvaRex.Common.Exceptions;
 using System;
 using System.Linq;
 using System.Collections.Generic;
+using SOLRIRO.FenvaRex.Common;
 
+[SingleInstanceIoCRegistration]
 public class FxConversionRepository : IFxConversionRepository
 {
     private readonly IFxCurrencyRatesRefresher _fxCurrencyRatesRefresher;       

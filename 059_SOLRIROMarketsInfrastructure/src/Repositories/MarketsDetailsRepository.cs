@@ -9,7 +9,9 @@ namespace SOLRIRO.Markets.Infrastructure.Repositories;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using SOLRIRO.FenvaRex.Common;
 
+[SingleInstanceIoCRegistration]
 public class MarketsDetailsRepository : IMarketsDetailsRepository
 {
     private readonly IMapper _mapper;

@@ -23,7 +23,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using SOLRIRO.FenvaRex.Common;
 
+[SingleInstanceIoCRegistration]
 public class MarketsRepository : IMarketsRepository
 {
     private readonly IInterestingItemsRepository _interestingItemsRepository;

@@ -6,9 +6,11 @@ using FenvaRex.Domain.Values;
 using SOLRIRO.FenvaRex.Common.Providers;
 using SOLRIRO.Markets.Infrastructure.Models;
 using SOLRIRO.Shared.Abstractions.Storage;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Markets.Infrastructure.Services;
 
+[SingleInstanceIoCRegistration]
 public class CachedTagMarketsService : ICachedTagMarketsService, ILocalStorageCachedItemsService<CachedTagMarketsInfo>
 {
     private readonly ICachedMarketsService _cachedMarketsService;

@@ -13,9 +13,11 @@ using SOLRIRO.Markets.Application.Repositories;
 using SOLRIRO.Markets.Contracts.Models;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Shared.Abstractions.Timers;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Markets.Infrastructure.Services;
 
+[SingleInstanceIoCRegistration]
 public class FxCurrencyRatesRefresher : IFxCurrencyRatesRefresher
 {
     private const int DefaultRefreshMinutes = 30;

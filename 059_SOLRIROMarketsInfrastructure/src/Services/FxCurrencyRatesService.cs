@@ -8,9 +8,11 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Services.Interfaces;
 using SOLRIRO.Markets.Contracts.Models;
 using SOLRIRO.Markets.Contracts.Services;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Markets.Infrastructure.Services;
 
+[SingleInstanceIoCRegistration]
 public class FxCurrencyRatesService : IFxCurrencyRatesService
 {
     private readonly IInterestingItemsRepository _interestingItemsRepository;

@@ -15,6 +15,7 @@ using SOLRIRO.Markets.Application.Repositories;
 
 namespace SOLRIRO.Markets.Infrastructure.Services;
 
+[SingleInstanceIoCRegistration]
 public class KnockoutMinDistancePool(IMarketsDetailsRepository marketsDetailsRepository,
         ITimeSpanProvider timeSpanProvider,
         ITimerWrapperFactory timerWrapperFactory) 

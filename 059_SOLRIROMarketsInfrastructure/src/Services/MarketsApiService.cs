@@ -14,9 +14,11 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Inputs.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Markets.Infrastructure.Services;
 
+[SingleInstanceIoCRegistration]
 public class MarketsApiService(Lazy<IMarketEndpoint> marketEndpoint,
     IUserRepository userRepository,
     IFilterSettingsBuilder filterSettingsBuilder) : IMarketsAPIService

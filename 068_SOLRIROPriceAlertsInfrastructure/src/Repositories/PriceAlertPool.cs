@@ -10,9 +10,11 @@ using SOLRIRO.FenvaRex.Common.Extensions;
 using FenvaRex.Domain.Adapter.Collections;
 using FenvaRex.Domain.Adapter.Extensions;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.PriceAlerts.Infrastructure.Repositories;
 
+[SingleInstanceIoCRegistration]
 public class PriceAlertPool : RestartablePool<IPriceAlert>, IPriceAlertPool
 {
     private readonly IPriceAlertFactory _priceAlertFactory;

@@ -1,8 +1,10 @@
 using System;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services
 {
+    [SingleInstanceIoCRegistration]
     public class PaginationService : IPaginationService
     {
         // returns total page count. 

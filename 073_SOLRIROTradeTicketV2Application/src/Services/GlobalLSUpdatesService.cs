@@ -9,9 +9,11 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Processors.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using Mapster;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services
 {
+    [SingleInstanceIoCRegistration]
     public class GlobalLSUpdatesService : IGlobalLSUpdatesService,
         ILightstreamerChangeListener
     {

@@ -7,9 +7,11 @@ using FenvaRex.Mobile.Core.Services.TradeV2;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.Snackbar;
 using MvvmCross.Plugin.Messenger;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;
 
+[SingleInstanceIoCRegistration]
 public class OrdersV2SnackbarService : IOrdersV2SnackbarService
 {
     private readonly IMvxMessenger _messenger;

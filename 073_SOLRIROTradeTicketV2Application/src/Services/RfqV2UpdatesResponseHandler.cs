@@ -11,9 +11,11 @@ using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using MvvmCross.Plugin.Messenger;
 using NLog;
 using SOLRIRO.TradeTicketV2.Application.Messages;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;
 
+[SingleInstanceIoCRegistration]
 public class RfqV2UpdatesResponseHandler : IRfqV2UpdatesResponseHandler
 {
     private static Logger AnotarLogger = LogManager.GetLogger(typeof(RfqV2UpdatesResponseHandler).FullName);

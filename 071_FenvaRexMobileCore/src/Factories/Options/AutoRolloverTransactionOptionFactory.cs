@@ -7,6 +7,7 @@ using SOLRIRO.FenvaRex.Common;
 namespace FenvaRex.Mobile.Core.Factories.Options;
 
 [ManualIoCRegistration]
+[SingleInstanceIoCRegistration]
 public class AutoRolloverTransactionOptionFactory : IAutoRolloverTransactionOptionFactory
 {
     public IAutoRolloverSelectableTransactionOption Create(IMarket market, bool isAutoRolloverSelected = false)

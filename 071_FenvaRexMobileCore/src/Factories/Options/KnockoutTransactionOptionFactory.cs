@@ -8,6 +8,7 @@ using SOLRIRO.FenvaRex.Common;
 namespace FenvaRex.Mobile.Core.Factories.Options;
 
 [ManualIoCRegistration]
+[SingleInstanceIoCRegistration]
 public class KnockoutTransactionOptionFactory : IKnockoutTransactionOptionFactory
 {
     public IKnockoutTransactionOption Create(

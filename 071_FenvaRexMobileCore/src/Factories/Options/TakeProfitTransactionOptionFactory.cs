@@ -18,6 +18,7 @@ using SOLRIRO.Shared.Abstractions.Factories;
 namespace FenvaRex.Mobile.Core.Factories.Options
 {
     [ManualIoCRegistration]
+    [SingleInstanceIoCRegistration]
     public class TakeProfitTransactionOptionFactory : TransactionOptionFactory, ITakeProfitTransactionOptionFactory
     {
         private readonly ITakeProfitValidatorFactory _validatorFactory;

@@ -6,6 +6,7 @@ using SOLRIRO.FenvaRex.Common;
 namespace FenvaRex.Mobile.Core.Factories.Options
 {
     [ManualIoCRegistration]
+    [SingleInstanceIoCRegistration]
     public class ToleranceTransactionOptionFactory : IToleranceTransactionOptionFactory
     {
         public IToleranceSelectableTransactionOption Create()

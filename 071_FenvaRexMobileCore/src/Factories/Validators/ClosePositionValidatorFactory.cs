@@ -8,6 +8,7 @@ using FluentValidation;
 namespace FenvaRex.Mobile.Core.Factories.Validators
 {
     [ManualIoCRegistration]
+    [SingleInstanceIoCRegistration]
     public class ClosePositionValidatorFactory : ValidatorFactory, IClosePositionValidatorFactory
     {
         public ClosePositionValidatorFactory(ILocalizationProvider localizationProvider) : base(localizationProvider) { }

@@ -2,9 +2,11 @@ using FenvaRex.Mobile.Core.Enums.Spotlight;
 using System.Collections.Generic;
 using System.Linq;
 using SOLRIRO.Shared.Abstractions.Storage;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Spotlight.Storage
 {
+    [SingleInstanceIoCRegistration]
     internal class SpotlightStorage : ISpotlightStorage
     {
         private readonly IStorage _storage;

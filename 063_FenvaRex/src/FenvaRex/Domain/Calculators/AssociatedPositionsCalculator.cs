@@ -4,9 +4,11 @@ using System.Linq;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
+    [SingleInstanceIoCRegistration]
     public class AssociatedPositionsCalculator : IAssociatedPositionsCalculator
     {
         public decimal CalculateAssociatedQuantity(IEnumerable<IPosition> positionsForMarket, decimal? currentQuantity, bool isTradeSameDirection, out bool isReversingPosition)

@@ -7,7 +7,9 @@ namespace FenvaRex.Domain.Calculators;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Utilities.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
+[SingleInstanceIoCRegistration]
 public class CashEquityPositionPnLCalculator : PositionPnLCalculator, ICashEquityPositionPnLCalculator, IPnLCalculator
 {
     /// <summary>

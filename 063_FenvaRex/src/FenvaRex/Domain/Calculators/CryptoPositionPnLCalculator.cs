@@ -3,9 +3,11 @@ using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
+    [SingleInstanceIoCRegistration]
     public class CryptoPositionPnLCalculator : PositionPnLCalculatorBase, ICryptoPositionPnLCalculator
     {
         private readonly IMoneyFactory _moneyFactory;

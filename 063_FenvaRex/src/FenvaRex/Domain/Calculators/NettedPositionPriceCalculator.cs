@@ -5,9 +5,11 @@ using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Shared.Abstractions.Factories;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
+    [SingleInstanceIoCRegistration]
     public class NettedPositionPriceCalculator : INettedPositionPriceCalculator
     {
         private readonly IFormattedDecimalFactory _formattedDecimalFactory;

@@ -4,9 +4,11 @@ using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Utilities.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
+    [SingleInstanceIoCRegistration]
     public class PositionPnLCalculator : PositionPnLCalculatorBase, IPositionPnLCalculator
     {
         private readonly IInterestingItemsRepository _interestingItemsRepository;

@@ -5,9 +5,11 @@ using FenvaRex.Domain.Models.Aggregates;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using SOLRIRO.Shared.Abstractions.Factories;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Factories
 {
+    [SingleInstanceIoCRegistration]
     public class PositionsAggregateFactory : IPositionsAggregateFactory
     {
         private readonly IFormattedDecimalFactory _formattedDecimalFactory;

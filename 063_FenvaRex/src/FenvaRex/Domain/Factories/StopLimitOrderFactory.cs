@@ -6,11 +6,13 @@ using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 using SOLRIRO.Shared.Abstractions.Factories;
+using SOLRIRO.FenvaRex.Common;
 using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Domain.Factories
 {
+    [SingleInstanceIoCRegistration]
     public class StopLimitOrderFactory : IStopLimitOrderFactory
     {
         public IStopLimitOrderHistory Create(

@@ -1,8 +1,10 @@
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services
 {
+    [SingleInstanceIoCRegistration]
     internal class InitialSpotlightInformationService : IInitialSpotlightInformationService
     {
         private TaskCompletionSource<bool> _spotlightDisplayingTcs;

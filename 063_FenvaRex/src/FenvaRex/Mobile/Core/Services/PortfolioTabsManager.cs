@@ -17,9 +17,11 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces;
 using MvvmCross.ViewModels;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services;
 
+[SingleInstanceIoCRegistration]
 public class PortfolioTabsManager : IPortfolioTabsManager, INotifyPropertyChanged, IDisposable
 {
     public event PropertyChangedEventHandler PropertyChanged;

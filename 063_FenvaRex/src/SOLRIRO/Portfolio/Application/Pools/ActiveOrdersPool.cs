@@ -15,9 +15,11 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.FenvaRex.Common.Extensions;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Pools
 {
+    [SingleInstanceIoCRegistration]
     public class ActiveOrdersPool : ActiveTransactionsPool<IOrder>, IActiveOrdersPool
     {
         private readonly IOrdersRepository _ordersRepository;

@@ -9,9 +9,11 @@ using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Pools;
 
+[SingleInstanceIoCRegistration]
 public class OpenPositionsPool : ActiveTransactionsPool<IPosition>, IOpenPositionsPool
 {
     private readonly IPositionsRepository _positionsRepository;

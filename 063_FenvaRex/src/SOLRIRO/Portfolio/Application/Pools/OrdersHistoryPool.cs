@@ -5,9 +5,11 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Pools;
 
+[SingleInstanceIoCRegistration]
 public class OrdersHistoryPool :
     TransactionsPool<IStopLimitOrderHistory>,
     IOrdersHistoryPool,

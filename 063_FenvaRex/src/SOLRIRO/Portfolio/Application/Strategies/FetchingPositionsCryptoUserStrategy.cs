@@ -6,9 +6,11 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Services.Interfaces;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Strategies;
 
+[SingleInstanceIoCRegistration]
 public class FetchingPositionsCryptoUserStrategy : FetchingPositionsStrategyBase, IFetchingPositionsCryptoUserStrategy
 {
     public FetchingPositionsCryptoUserStrategy(IPositionsRepository positionsRepository, IUserAccountIdsProvider userAccountIdsProvider)

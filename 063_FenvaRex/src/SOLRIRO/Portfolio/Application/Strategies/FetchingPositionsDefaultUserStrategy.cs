@@ -5,10 +5,12 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Services.Interfaces;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Strategies;
 
 
+[SingleInstanceIoCRegistration]
 public class FetchingPositionsDefaultUserStrategy : FetchingPositionsStrategyBase, IFetchingPositionsDefaultUserStrategy
 {
     public FetchingPositionsDefaultUserStrategy(IPositionsRepository positionsRepository, IUserAccountIdsProvider userAccountIdsProvider)

@@ -6,7 +6,9 @@ using System.Threading.Tasks;
 using global::FenvaRex.Domain.Models.Interfaces;
 using global::FenvaRex.Domain.Repositories.Interfaces;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
+[SingleInstanceIoCRegistration]
 public class FetchingPositionsStrategyContext : IFetchingPositionsStrategyContext
 {
     private readonly IUserRepository _userRepository;

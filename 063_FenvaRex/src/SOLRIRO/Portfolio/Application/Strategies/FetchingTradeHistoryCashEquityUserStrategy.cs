@@ -9,7 +9,9 @@ using global::FenvaRex.Domain.Repositories.Interfaces;
 using global::FenvaRex.Domain.Services.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
+[SingleInstanceIoCRegistration]
 public class FetchingTradeHistoryCashEquityUserStrategy : FetchingTradeHistoryStrategyBase<List<ApiTradeHistoryV2DTO>>,
     IFetchingTradeHistoryCashEquityUserStrategy
 {

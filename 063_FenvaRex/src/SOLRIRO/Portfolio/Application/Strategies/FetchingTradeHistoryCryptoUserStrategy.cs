@@ -13,9 +13,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Strategies
 {
+    [SingleInstanceIoCRegistration]
     public class FetchingTradeHistoryCryptoUserStrategy : FetchingTradeHistoryStrategyBase<List<ApiTradeHistoryV2DTO>>, IFetchingTradeHistoryCryptoUserStrategy
     {
         public FetchingTradeHistoryCryptoUserStrategy(

@@ -6,9 +6,11 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Strategies
 {
+    [SingleInstanceIoCRegistration]
     public class FetchingTradeHistoryStrategyContext : IFetchingTradeHistoryStrategyContext
     {
         private readonly IUserRepository _userRepository;

@@ -11,9 +11,11 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces;
 using SOLRIRO.Portfolio.Application.Observers.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Infrastructure.Observers
 {
+    [SingleInstanceIoCRegistration]
     public class TradeMarginObserver : LsMessagesObserverBase<TradeMarginDTO, TradeMarginChange>, ITradeMarginObserver, IClearable
     {
         private readonly ITradeMarginChangesLsTableSubscriptionDataFactory _tradeMarginChangesLsTableSubscriptionDataFactory;

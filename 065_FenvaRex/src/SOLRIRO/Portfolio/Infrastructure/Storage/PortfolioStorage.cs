@@ -1,8 +1,10 @@
 using SOLRIRO.Portfolio.Application.Storage;
 using SOLRIRO.Shared.Abstractions.Storage;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Infrastructure.Storage;
 
+[SingleInstanceIoCRegistration]
 public class PortfolioStorage : IPortfolioStorage
 {
     private readonly IStorage _storage;

@@ -14,9 +14,11 @@ using SOLRIRO.FenvaRex.Common.Extensions.CiExceptionExtensions;
 using MapsterMapper;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners;
 using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners;
 
+[SingleInstanceIoCRegistration]
 public class OpenPositionsPoolLSUpdatesListener : TransactionPoolLSUpdatesListener<IPosition, PositionV2Change>,
     IOpenPositionsPoolLSUpdatesListener
 {

@@ -12,9 +12,11 @@ using MapsterMapper;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces;
 using SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners;
 using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners;
 
+[SingleInstanceIoCRegistration]
 public class OrdersHistoryPoolLSUpdatesListener : TransactionPoolLSUpdatesListener<IStopLimitOrderHistory, OrderV2Change>,
     IOrdersHistoryPoolLSUpdatesListener
 {
