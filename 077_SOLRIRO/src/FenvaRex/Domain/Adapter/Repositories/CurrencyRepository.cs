@@ -17,6 +17,13 @@ namespace FenvaRex.Domain.Adapter.Repositories
     [SingleInstanceIoCRegistration]
     public class CurrencyRepository : ICurrencyRepository
     {
+        // Symbol and decimal digits per ISO code, from the first specific culture whose region uses that currency; built once.
+        private static readonly Lazy<Dictionary<string, (string Symbol, int DecimalDigits)>> PlatformCurrencies = new(() =>
+            CultureInfo.GetCultures(CultureTypes.SpecificCultures)
+                .Select(culture => (Culture: culture, Region: new RegionInfo(culture.Name)))
+                .GroupBy(pair => pair.Region.ISOCurrencySymbol)
+                .ToDictionary(group => group.Key, group => (group.First().Region.CurrencySymbol, group.First().Culture.NumberFormat.CurrencyDecimalDigits)));
+
         private readonly IUserRepository _userRepository;
         private List<ICurrency> _currencies = new();
 
@@ -53,11 +60,9 @@ namespace FenvaRex.Domain.Adapter.Repositories
         private static ICurrency Create(int id, string iso)
         {
             iso = iso.Trim().ToUpperInvariant();
-            var culture = CultureInfo.GetCultures(CultureTypes.SpecificCultures)
-                .FirstOrDefault(c => !c.IsNeutralCulture && new RegionInfo(c.Name).ISOCurrencySymbol == iso);
-            return culture == null
-                ? new Currency(id, iso, iso, NumberFormatInfo.InvariantInfo.CurrencyDecimalDigits)
-                : new Currency(id, iso, new RegionInfo(culture.Name).CurrencySymbol, culture.NumberFormat.CurrencyDecimalDigits);
+            return PlatformCurrencies.Value.TryGetValue(iso, out var platform)
+                ? new Currency(id, iso, platform.Symbol, platform.DecimalDigits)
+                : new Currency(id, iso, iso, NumberFormatInfo.InvariantInfo.CurrencyDecimalDigits);
         }
     }
 }
