@@ -2,6 +2,7 @@
 // The stand-in has no Java SDK behind it: each Java call is printed ("java: ...") and returns nothing,
 // so objects the Java SDK would hand back (the config builder, MarketingCloudSdk.Instance) are null and
 // the facade reports that through RegistrationConfig.ExceptionCaught.
+// Then it attaches handlers to the 042 binding's listener events (TeldaVo) and lets Java call the listeners back.
 using BindingsExample;
 using Java.Interop;
 using Salesforce.MarketingCloud.Android.Notifications;
@@ -9,6 +10,8 @@ using Salesforce.MarketingCloud.Core;
 using Salesforce.MarketingCloud.Core.Registration;
 using Salesforce.MarketingCloud.Core.Shared.Config;
 using Salesforce.MarketingCloud.Core.Shared.EventManager;
+using Android.Runtime;
+using TeldaVo.Android;
 
 const int SmallIconResId = 0x7f080001; // an app passes its Resource.Drawable id here
 
@@ -72,5 +75,31 @@ sdk.EventManager.TrackEvent(new Event("watchlist_opened", new Dictionary<string,
 Console.WriteLine("9. MelleVexRequester.RequestSdkAsync");
 var request = MelleVexRequester.RequestSdkAsync();
 Console.WriteLine($"   SDK request {(request.IsCompleted ? "answered" : "waits for the SDK's ready callback")}");
+
+Console.WriteLine("10. TeldaVo analytics listener (042): session and tagged-event handlers");
+// The part binds no SDK class with listener setters and no invoker for AnalyticsListener (its [Register] names
+// one), so the app attaches its handlers to the implementor and the SDK's calls land on the implementor's methods.
+var analytics = new IAnalyticsListenerImplementor(null);
+analytics.SessionWillOpenHandler += (_, e) => Console.WriteLine($"   session will open: first {e.First}, upgrade {e.Upgrade}, resume {e.Resume}");
+analytics.SessionDidOpenHandler += (_, e) => Console.WriteLine($"   session did open: first {e.First}, upgrade {e.Upgrade}, resume {e.Resume}");
+analytics.DidTagEventHandler += (_, e) => Console.WriteLine($"   tagged {e.EventName} ({string.Join(", ", e.Attributes.Select(a => a.Key + "=" + a.Value))}), customer value {e.CustomerValue}");
+analytics.SessionWillCloseHandler += (_, _) => Console.WriteLine("   session will close");
+analytics.SessionWillOpen(true, false, false);
+analytics.SessionDidOpen(true, false, false);
+analytics.DidTagEvent("watchlist_opened", new Dictionary<string, string> { ["Source"] = "example" }, 250);
+analytics.SessionWillClose();
+
+Console.WriteLine("11. TeldaVo call-to-action listener (042): Java calls back through the binding's connectors");
+var callToAction = new ICallToActionListenerImplementor(null);
+callToAction.LocalyticsShouldDeeplinkHandler += (_, e) =>
+{
+	Console.WriteLine($"   deeplink {e.P0} from {e.P1.GetType().Name}, describeContents {e.P1.DescribeContents()}; the app opens it itself");
+	e.Handled = false;
+};
+callToAction.LocalyticsDidOptOutHandler += (_, e) => Console.WriteLine($"   opted out: {e.P0}, from {e.P1.GetType().Name}");
+var campaign = new InAppCampaign(JNIEnv.StartCreateInstance("com/localytics/androidx/InAppCampaign", "()V"), JniHandleOwnership.TransferLocalRef);
+var deeplink = JavaCallbacks.Call(callToAction, typeof(ICallToActionListener), "GetLocalyticsShouldDeeplink_Ljava_lang_String_Lcom_localytics_androidx_Campaign_Handler", "example://markets/42", campaign);
+Console.WriteLine($"   Java gets back: should deeplink {deeplink}");
+JavaCallbacks.Call(callToAction, typeof(ICallToActionListener), "GetLocalyticsDidOptOut_ZLcom_localytics_androidx_Campaign_Handler", true, campaign);
 
 Console.WriteLine("example finished");
