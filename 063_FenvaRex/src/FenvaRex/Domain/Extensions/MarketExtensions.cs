@@ -47,5 +47,28 @@ namespace FenvaRex.Domain.Extensions
         /// <summary>The market's minimum size (WebMinSize, 0 when unset) cut to the market's quantity decimal places.</summary>
         public static decimal GetTruncatedMinSizeValue(this IMarket market) =>
             market.WebMinSize.GetValueOrDefault().TruncateWithSpecifiedDecimalPlaces(market.QuantityDecimalPlaces);
+
+        /// <summary>A share of the London stock exchange (its exchange named "LSE").</summary>
+        public static bool IsLondonStockMarket(this IMarket market) =>
+            string.Equals(market.ExchangeName, LondonStockExchangeName, System.StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>A knockout on a JPY FX market (large-order JPY underlying, priced in JPY), as the price observer tells Japan FX markets.</summary>
+        public static bool IsJapanKnockoutFXMarket(this IMarket market) =>
+            market.IsKnockout && market.MarketUnderlyingType == MarketUnderlyingType.JPY_LargeOrder_FX &&
+            market.MarketCurrencyId == (int)CurrencyCode.JYE;
+
+        /// <summary>Quantities of a market traded in fractions (quantity decimal places) are shown without trailing zeroes.</summary>
+        public static bool CanTruncateTrailingZeroes(this IMarket market) => market.QuantityDecimalPlaces > 0;
+
+        /// <summary>The direction the direction selector starts on: a knockout market's own (bull buys, bear sells), else the one asked for.</summary>
+        public static Direction GetDirectionForSegmentedControl(this IMarket market, Direction direction) =>
+            market.GetKnockoutMarketType() switch
+            {
+                KnockoutMarketType.Bull => Direction.Buy,
+                KnockoutMarketType.Bear => Direction.Sell,
+                _ => direction
+            };
+
+        private const string LondonStockExchangeName = "LSE";
     }
 }

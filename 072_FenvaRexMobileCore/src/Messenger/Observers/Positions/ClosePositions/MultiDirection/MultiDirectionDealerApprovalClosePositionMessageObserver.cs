@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Extensions.OrderStatusReasonExtensions;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages.Base;
 using FenvaRex.Mobile.Core.Messenger.Messages.Positions;

@@ -1,0 +1,15 @@
+namespace FenvaRex.Domain.Enums;
+
+/// <summary>Reason codes of an order's status (the StatusReason/ReasonId the server sends), numbered in turn from Normal.</summary>
+public enum OrderStatusReasonCode
+{
+    Normal = 1,
+    DealerApprovalNeeded = 2,
+    DealerToReview = 3,
+    DealersDiscretion = 4,
+    DealApproved = 5,
+    ExecutionApproved = 6,
+    Requoted = 7,
+    QuoteIntervened = 8,
+    QuoteOutsideMarketSpread = 9,
+}
