@@ -7,7 +7,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
-using FenvaRex.Mobile.Core.Schemes.Selectors;
+using MarketDirectionSelector = FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
 using SOLRIRO.FenvaRex.Common.Exceptions;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.PriceAlerts.Application.Actions.Interfaces;
@@ -69,9 +69,7 @@ public class InitializePriceAlertDetailsAction : GuardedDataContextAction<IPrice
             null,
             null,
             shouldSpreadBeVisible,
-            priceAlert.Direction,
-            useMarketSummaryState: true,
-            shouldFallbackToDefaultSchemeUponFailure: false)
+            priceAlert.Direction)
         {
             AcceptedStatesForEnabledButtons = new[] { MarketStatusSummary.Active, MarketStatusSummary.Suspended, MarketStatusSummary.Closed },
             AcceptedStatesForVisibleMarketStatus = new[] { MarketStatusSummary.Closed },
@@ -90,9 +88,7 @@ public class InitializePriceAlertDetailsAction : GuardedDataContextAction<IPrice
             null,
             null,
             shouldSpreadBeVisible,
-            Direction.Buy,
-            useMarketSummaryState: true,
-            shouldFallbackToDefaultSchemeUponFailure: false)
+            Direction.Buy)
         {
             AcceptedStatesForEnabledButtons = new[] { MarketStatusSummary.Active, MarketStatusSummary.Suspended, MarketStatusSummary.Closed },
             AcceptedStatesForVisibleMarketStatus = new[] { MarketStatusSummary.Closed },

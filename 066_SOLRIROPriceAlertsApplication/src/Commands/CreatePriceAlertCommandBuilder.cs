@@ -16,6 +16,7 @@ using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Enums;
 using SOLRIRO.PriceAlerts.Application.Factories.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Storage;
+using SOLRIRO.PriceAlerts.Application.Validators;
 using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Repositories;
 using SOLRIRO.PriceAlerts.Contracts.NavigationParams;
@@ -95,7 +96,7 @@ public class CreatePriceAlertCommandBuilder: AsyncGuardedDataContextCommandBuild
 
     protected override bool CanExecute()
     {
-        var validatorOptions = new Action<ValidationStrategy<IPriceAlertDetailsViewModel>>((options) => options.IncludeRuleSets(PriceAlertValidationRules.Create));
+        var validatorOptions = new Action<ValidationStrategy<IPriceAlertDetailsViewModel>>((options) => options.IncludeRuleSets(PriceAlertValidator.RuleSets.Create));
         var validationResult = _validator.Validate(DataContext, validatorOptions);
 
         return base.CanExecute() && validationResult.IsValid;

@@ -15,6 +15,7 @@ using SOLRIRO.PriceAlerts.Application.Factories.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Models.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Repositories;
 using SOLRIRO.PriceAlerts.Application.Storage;
+using SOLRIRO.PriceAlerts.Application.Validators;
 using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
 using SOLRIRO.Shared.Abstractions.Factories;
 using SOLRIRO.Shared.Abstractions.Services;
@@ -78,7 +79,7 @@ public class UpdatePriceAlertCommandBuilder
     {
         var validationResult = _validator.Validate(DataContext, options =>
         {
-            options.IncludeRuleSets(nameof(IPriceAlertDetailsViewModel.Update));
+            options.IncludeRuleSets(PriceAlertValidator.RuleSets.Update);
         });
 
         return base.CanExecute() && validationResult.IsValid;
@@ -120,5 +121,5 @@ public class UpdatePriceAlertCommandBuilder
     }
 
     private Task ShowNotificationConfirmationIfRequired()
-        => _priceAlertNotificationConfirmationTriggerAction.ExecuteGuarded(source: NotificationConfirmationSource.Alerts);
+        => _priceAlertNotificationConfirmationTriggerAction.ExecuteGuarded(NotificationConfirmationSource.Alerts);
 }

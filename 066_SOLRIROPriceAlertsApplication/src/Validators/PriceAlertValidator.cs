@@ -7,9 +7,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Validators;
-using FenvaRex.Domain.Validators.Rules;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
-using SOLRIRO.FenvaRex.Common.Extensions;
 using SOLRIRO.FenvaRex.Common.Providers;
 using SOLRIRO.PriceAlerts.Contracts.Enums;
 

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Collections;
 using FenvaRex.Domain.Collections.Interfaces;
-using FenvaRex.Domain.Collections.ReadOnly;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Factories.Interfaces;
@@ -18,7 +17,6 @@ using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using FenvaRex.Mobile.Core.Extensions.MessengerExtensions;
-using FenvaRex.Mobile.Core.Messaging;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Factories.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels;
@@ -34,19 +32,17 @@ using SOLRIRO.PriceAlerts.Application.Enums;
 using SOLRIRO.PriceAlerts.Application.Factories.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Models.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Options;
-using SOLRIRO.PriceAlerts.Application.Options.Interfaces;
 using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
 
 using SOLRIRO.PriceAlerts.Contracts;
 using SOLRIRO.PriceAlerts.Contracts.Enums;
 using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
 using SOLRIRO.Markets.Contracts.Services;
-using SOLRIRO.Shared.Messages;
 using SOLRIRO.Markets.Contracts.Extensions;
 
 namespace SOLRIRO.PriceAlerts.Application.ViewModels
 {
-    [Title(nameof(Title.AlertEditTitle))]
+    [Title("AlertEditTitle")]
     public class PriceAlertDetailsViewModel
         : ChartContainerViewModelBase<IPriceAlertPrepareParams>, IPriceAlertDetailsViewModel
     {

@@ -9,8 +9,9 @@ namespace SOLRIRO.PriceAlerts.Infrastructure.Maps
     {
         public void Register()
         {
-            TypeAdapterConfig<AlertDirection, Direction>.NewConfig().EnumMappingStrategy(EnumMappingStrategy.ByName);
-            TypeAdapterConfig<Direction, AlertDirection>.NewConfig().EnumMappingStrategy(EnumMappingStrategy.ByName);
+            // By name, as a match: Mapster's by-name strategy cannot read the app's enum (Long and Short repeat Buy's and Sell's numbers).
+            TypeAdapterConfig<AlertDirection, Direction>.NewConfig().MapWith(src => src == AlertDirection.Sell ? Direction.Sell : Direction.Buy);
+            TypeAdapterConfig<Direction, AlertDirection>.NewConfig().MapWith(src => src == Direction.Sell ? AlertDirection.Sell : AlertDirection.Buy);
         }
     }
 }

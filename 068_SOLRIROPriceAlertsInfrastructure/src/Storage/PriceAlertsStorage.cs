@@ -28,7 +28,7 @@ public class PriceAlertsStorage(NotificationsStorage notificationsStorage) : IPr
     {
         if (notificationsStorage is { EmailNotificationsEnabled: true, PushNotificationsEnabled: true })
         {
-            return AlertNotificationMethod.Both;
+            return AlertNotificationMethod.EmailAndPushNotification;
         }
 
         if (notificationsStorage.EmailNotificationsEnabled)
@@ -38,7 +38,7 @@ public class PriceAlertsStorage(NotificationsStorage notificationsStorage) : IPr
 
         if (notificationsStorage.PushNotificationsEnabled)
         {
-            return AlertNotificationMethod.Push;
+            return AlertNotificationMethod.PushNotification;
         }
 
         return null;

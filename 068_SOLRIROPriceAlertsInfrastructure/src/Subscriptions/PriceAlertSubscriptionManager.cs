@@ -54,6 +54,8 @@ public class PriceAlertSubscriptionManager : SubscriptionManagerWithSnapshotsBas
 
     protected override int[] GetUnsubscribingIds(IPriceAlertsAggregate entity) => LastValues.Select(l => l.Key).ToArray();
 
+    protected override int GetSnapshotId(AlertStateChange change) => change.AlertId;
+
     protected override ILsTableSubscriptionData? CreateLsTableSubscriptionData(IPriceAlertsAggregate subscription)
     {
         if (!_userRepository.TryGetUser(out var user))

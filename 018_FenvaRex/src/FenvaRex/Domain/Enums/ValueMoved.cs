@@ -2,4 +2,7 @@ namespace FenvaRex.Domain.Enums;
 
 public enum ValueMoved
 {
+    None,
+    Up,
+    Down
 }

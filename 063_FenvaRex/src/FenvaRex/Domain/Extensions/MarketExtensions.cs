@@ -33,6 +33,14 @@ namespace FenvaRex.Domain.Extensions
             knockoutLevel is not { } level ? null
             : market.IsDownKnockoutMarket() ? level - price : price - level;
 
+        /// <summary>The market's price in a direction: the offer for a buy, the bid for a sell (0 before the first price); with a
+        /// knockout level (and <paramref name="applyKnockoutLevel"/>), the knockout's price over that level.</summary>
+        public static decimal GetPriceForDirection(this IMarket market, Direction direction, decimal? knockoutLevel = null, bool applyKnockoutLevel = true)
+        {
+            market.TryGetInitialPrice(direction, out var price);
+            return applyKnockoutLevel && market.GetKnockoutPrice(price, knockoutLevel) is { } knockoutPrice ? knockoutPrice : price;
+        }
+
         /// <summary>A market of the crypto account type (MarketSettingsType maps to AccountType.Crypto).</summary>
         public static bool IsCryptoMarket(this IMarket market) => market.MarketSettingsType == MarketSettingsType.Crypto;
 

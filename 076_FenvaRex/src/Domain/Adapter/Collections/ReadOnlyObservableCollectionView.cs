@@ -1,11 +1,12 @@
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using FenvaRex.Domain.Collections.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Collections;
 
-/// <summary>Read-only view of an observable collection, optionally filtered; it follows the source's changes.</summary>
+/// <summary>Read-only view of an observable collection, optionally filtered; it follows the source's changes (and tells of its Count and items).</summary>
 public class ReadOnlyObservableCollectionView<T> : IReadOnlyObservableCollection<T>
 {
     private readonly ObservableCollection<T> _source;
@@ -21,6 +22,8 @@ public class ReadOnlyObservableCollectionView<T> : IReadOnlyObservableCollection
     }
 
     public event NotifyCollectionChangedEventHandler CollectionChanged;
+
+    public event PropertyChangedEventHandler PropertyChanged;
 
     public int Count => _items.Count;
 
@@ -38,10 +41,14 @@ public class ReadOnlyObservableCollectionView<T> : IReadOnlyObservableCollection
         {
             _items = _source.ToList();
             CollectionChanged?.Invoke(this, e);
-            return;
+        }
+        else
+        {
+            _items = Select();
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
-        _items = Select();
-        CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Count)));
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Item[]"));
     }
 }

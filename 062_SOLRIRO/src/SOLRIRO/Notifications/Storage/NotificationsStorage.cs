@@ -1,0 +1,29 @@
+using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.Shared.Abstractions.Storage;
+
+namespace SOLRIRO.Notifications.Storage
+{
+    /// <summary>The user's notification settings (email, push), kept in local storage.</summary>
+    [SingleInstanceIoCRegistration]
+    public class NotificationsStorage
+    {
+        private readonly IStorage _storage;
+
+        public NotificationsStorage(IStorage storage)
+        {
+            _storage = storage;
+        }
+
+        public bool EmailNotificationsEnabled
+        {
+            get => _storage.GetValueOrDefault(nameof(EmailNotificationsEnabled), false);
+            set => _storage.Set(nameof(EmailNotificationsEnabled), value);
+        }
+
+        public bool PushNotificationsEnabled
+        {
+            get => _storage.GetValueOrDefault(nameof(PushNotificationsEnabled), false);
+            set => _storage.Set(nameof(PushNotificationsEnabled), value);
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.Linq;
+using FenvaRex.Domain.ChangesNotifications.Interfaces;
+
+namespace FenvaRex.Domain.Adapter.Subscriptions.Base
+{
+    /// <summary>The latest change of each entity id, as a stream's snapshot for subscribers that join later.</summary>
+    public class SnapshotContainer<TChange> where TChange : ISnapshot
+    {
+        private readonly Dictionary<int, TChange> _values = new();
+
+        public IReadOnlyDictionary<int, TChange> Values
+        {
+            get
+            {
+                lock (_values) return new Dictionary<int, TChange>(_values);
+            }
+        }
+
+        public void Set(int id, TChange change)
+        {
+            lock (_values) _values[id] = change;
+        }
+
+        /// <summary>Forgets the given ids, but those whose last change asks to be kept alive.</summary>
+        public void Remove(IEnumerable<int> ids)
+        {
+            lock (_values)
+            {
+                foreach (var id in ids.Where(id => _values.TryGetValue(id, out var value) && !value.ShouldKeepSnapshotAlive).ToList())
+                {
+                    _values.Remove(id);
+                }
+            }
+        }
+    }
+}
