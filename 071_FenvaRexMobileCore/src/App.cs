@@ -21,6 +21,8 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.Mocks.AppIntegration.Services;
+using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.News.Infrastructure.Configuration;
 using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
@@ -79,6 +81,8 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            // The mock switch that the price alerts' subscription manager consults (off unless a UI test turns it on).
+            Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton);
             Container.AddPriceAlertsModule();
         }
 

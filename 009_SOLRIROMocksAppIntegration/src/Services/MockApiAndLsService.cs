@@ -1,33 +1,15 @@
-using FenvaRex.Domain.ApiClients;
+using Anotar.NLog;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using FenvaRex.Mobile.Shared.Abstractions.Extensions;
-using FenvaRex.Mobile.Shared.Abstractions.Threading;
-using FenvaRex.Mobile.Shared.Infrastructure.IoC.Container.Extensions;
-using FenvaRex.Shared.Logging.Infrastructure;
-using Lightstreamer.DotNetStandard.Client;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using SOLRIRO.FenvaRex.Common.Extensions;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
-using SOLRIRO.FenvaRex.Endpoints.Models;
-using SOLRIRO.FenvaRex.Endpoints.SimulationsApi;
-using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders;
-using SOLRIRO.FenvaRex.Mocks.Common.Extensions;
-using SOLRIRO.FenvaRex.Mocks.Common.Models;
-using SOLRIRO.FenvaRex.Services.Lightstreamer;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.CallbackHandlers;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionProvider.Listeners;
-using SOLRIRO.Mocks.AppIntegration.Endpoints;
-using SOLRIRO.Mocks.AppIntegration.Lightstreamer;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
-using SOLRIRO.Mocks.DataProviders;
 
 namespace SOLRIRO.Mocks.AppIntegration.Services
 {
@@ -35,14 +17,14 @@ namespace SOLRIRO.Mocks.AppIntegration.Services
     public class MockApiAndLsService : IMockApiAndLsService
     {
         private readonly IConfigService _configService;
-        private readonly IDictionary<string, LsListenerMock> _lsListenerMocks;
+        private readonly IDictionary<string, IListenerBase> _lsListenerMocks;
         private readonly TaskCompletionSource<bool> _taskCompletionSource = new TaskCompletionSource<bool>();
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MockApiAndLsService(IConfigService configService)
         {
             _configService = configService;
-            _lsListenerMocks = new Dictionary<string, LsListenerMock>();
+            _lsListenerMocks = new Dictionary<string, IListenerBase>();
         }
 
         /// <inheritdoc />
@@ -69,31 +51,29 @@ namespace SOLRIRO.Mocks.AppIntegration.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetupMockedLsListener(IUserRepository userRepository, IMockServerEndpoint mockServerEndpoint, ILsTableSubscriptionData lsTableSubscriptionData)
         {
-            if (_lsListenerMocks.ContainsKey(lsTableSubscriptionData.BaseSchema))
+            if (_lsListenerMocks.ContainsKey(lsTableSubscriptionData.Schema))
             {
-                LogService.Log.Error($"Subscription for {lsTableSubscriptionData.BaseSchema} has been added already");
+                LogTo.Error($"Subscription for {lsTableSubscriptionData.Schema} has been added already");
                 return;
             }
             
-            LogService.Log.Info($"Add LS subscription mock for {lsTableSubscriptionData.BaseSchema}");
-            
-            var mapperSchema = global::Lightstreamer.DotNetStandard.Client.LsAdapterMapper.SchemaMapper.GetSchema(lsTableSubscriptionData.BaseSchema);
-            var lsService = ServiceContainer.Instance.Resolve<ILSService>();
-            Action<IUpdateInfo> update = updateInfo => global::FenvaRex.Mobile.Shared.Abstractions.Extensions.EventExtensions.FireAndForgetWithoutContinueOnCapturedContext(lsService.PublisherClient.Update(updateInfo));
+            LogTo.Info($"Add LS subscription mock for {lsTableSubscriptionData.Schema}");
 
-            var lsListenerMock = new LsListenerMock(lsTableSubscriptionData.ListenerInstance, mapperSchema, update, mockServerEndpoint, userRepository.User.ClientAccountId, UseMocksForSimulations);
-            _lsListenerMocks.Add(lsTableSubscriptionData.BaseSchema, lsListenerMock);
+            // The built streaming client's listener takes mocked updates only (OnMockedUpdate) from now on.
+            var listener = lsTableSubscriptionData.UpdatesListener;
+            listener.SetIsListenerMocked(true);
+            _lsListenerMocks.Add(lsTableSubscriptionData.Schema, listener);
         }
 
         /// <inheritdoc />
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveMockedLsListener(ILsTableSubscriptionData lsTableSubscriptionData)
         {
-            if (_lsListenerMocks.TryGetValue(lsTableSubscriptionData.BaseSchema, out var lsListenerMock))
+            if (_lsListenerMocks.TryGetValue(lsTableSubscriptionData.Schema, out var listener))
             {
-                lsListenerMock.Dispose();
-                _lsListenerMocks.Remove(lsTableSubscriptionData.BaseSchema);
-                LogService.Log.Info($"Remove LS subscription mock for {lsTableSubscriptionData.BaseSchema}");
+                listener.SetIsListenerMocked(false);
+                _lsListenerMocks.Remove(lsTableSubscriptionData.Schema);
+                LogTo.Info($"Remove LS subscription mock for {lsTableSubscriptionData.Schema}");
             }
         }
         
