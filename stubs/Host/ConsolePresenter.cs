@@ -54,6 +54,15 @@ public class ConsolePresenter : IMvxViewPresenter
         return Task.FromResult(true);
     }
 
+    /// <summary>Closes every screen (a switch of tabs starts a new stack).</summary>
+    public Task CloseAll()
+    {
+        foreach (var viewModel in Enumerable.Reverse(_stack.ToList()))
+            Destroy(viewModel);
+        _stack.Clear();
+        return Task.CompletedTask;
+    }
+
     private void ShowCurrent()
     {
         if (Current != null)

@@ -6,6 +6,7 @@ using DryIoc;
 using FenvaRex.Domain.Adapter.Service.Services;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
@@ -17,6 +18,7 @@ using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 using SOLRIRO.Shared.Abstractions.Dev;
 using SOLRIRO.Shared.Abstractions.Services;
+using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -42,6 +44,8 @@ public static class Program
         app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
         app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
         app.Initialize();
+        var session = new SessionHeaders();
+        app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
         output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
@@ -63,6 +67,8 @@ public static class Program
                             output.WriteLine($"  {type.Name}{ParameterHint(type)}");
                         break;
                     case "open":
+                        if (TabTypes().Any(t => t.Name == parts[1]))
+                            await presenter.CloseAll();
                         await Open(navigation, parts[1], parts.Length > 2 ? parts[2] : null);
                         break;
                     case "set":
@@ -83,8 +89,10 @@ public static class Program
                     case "signin":
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
                         // it would return start the session.
-                        var user = await app.Container.Resolve<InitialCallService>().Start(parts[1], parts.Length > 2 ? parts[2] : "");
+                        (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
+                        var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        await OpenTabs(output, presenter, navigation);
                         break;
                     case "back":
                         if (presenter.Current != null)
@@ -107,6 +115,30 @@ public static class Program
         typeof(App).Assembly.GetTypes()
             .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(IMvxViewModel).IsAssignableFrom(t))
             .OrderBy(t => t.Name);
+
+    /// <summary>The platform's tab bar: the screens marked [TabBarTitle], by name.</summary>
+    private static IEnumerable<Type> TabTypes() => ViewModelTypes().Where(t => t.GetCustomAttribute<TabBarTitleAttribute>() != null);
+
+    /// <summary>Names the tabs and opens the first that can be constructed (`open` switches tabs).</summary>
+    private static async Task OpenTabs(TextWriter output, ConsolePresenter presenter, IMvxNavigationService navigation)
+    {
+        var tabs = TabTypes().ToList();
+        output.WriteLine("tabs: " + string.Join(" | ", tabs.Select(t => $"{t.Name} ({t.GetCustomAttribute<TabBarTitleAttribute>().TitleKey})")));
+        await presenter.CloseAll();
+        foreach (var tab in tabs)
+        {
+            try
+            {
+                await navigation.Navigate(tab);
+                if (presenter.Current?.GetType() == tab)
+                    return;
+            }
+            catch (Exception e)
+            {
+                output.WriteLine($"tab {tab.Name} cannot be opened: {e.GetBaseException().Message}");
+            }
+        }
+    }
 
     private static Type ParameterType(Type viewModelType) =>
         viewModelType.GetInterfaces()

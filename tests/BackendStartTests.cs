@@ -1,0 +1,81 @@
+using DryIoc;
+using FenvaRex.Domain.Adapter.Service.Services;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core;
+using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
+using SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces;
+using SOLRIRO.FenvaRex.Core.Settings;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Factories.Interfaces;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
+using FenvaRex.Domain.Models.Interfaces;
+using Xunit;
+using BackendServer = FenvaRex.Backend.Backend;
+
+namespace FenvaRex.Tests;
+
+public class BackendStartTests
+{
+    // The sign-in service's part in the REST calls (not in the first commit): each request names the signed-in user.
+    private sealed class UserHeader(string user) : IHttpRequestModifier
+    {
+        public void Modify(HttpRequestMessage request)
+        {
+            request.Headers.Remove(BackendServer.UserHeader);
+            request.Headers.Add(BackendServer.UserHeader, user);
+        }
+    }
+
+    /// <summary>Starts the backend stand-in on free loopback ports and points the app's REST and streaming clients at it.</summary>
+    internal static async Task<BackendServer> StartBackend(App app)
+    {
+        var backend = await BackendServer.Start();
+        app.Container.RegisterInstance<IRestApiSettings>(new UserTests.LoopbackApi(backend.ApiAddress));
+        app.Container.RegisterInstance<IStreamingSettings>(new StreamingSettings(backend.StreamingAddress, null, null, null));
+        return backend;
+    }
+
+    /// <summary>Signs in a user of the backend's data file (cfd, equity, crypto) through the app's session start.</summary>
+    internal static Task<IUser> SignIn(App app, string user)
+    {
+        app.Container.Resolve<IRestClientFactory>().AddRequestModifier(new UserHeader(user));
+        return app.Container.Resolve<InitialCallService>().Start(user, "session-" + user);
+    }
+
+    [Fact]
+    public async Task Each_user_of_the_backend_signs_in_and_a_price_the_backend_moves_reaches_the_app()
+    {
+        var signedIn = new List<(string, int, bool, bool)>();
+        foreach (var name in new[] { "cfd", "equity", "crypto" })
+        {
+            var app = AppTests.StartApp();
+            await using var backend = await StartBackend(app);
+            var user = await SignIn(app, name);
+            signedIn.Add((user.Username, user.CurrentClientAccountId, user.Roles.IsCashEquityUser, user.Roles.IsCryptoUser));
+            Assert.True(app.Container.Resolve<IInterestingItemsRepository>().AreInterestingItemsLoaded);
+            if (name != "cfd")
+            {
+                app.Container.Resolve<IStreamingClient>().Dispose();
+                continue;
+            }
+
+            var prices = new System.Collections.Concurrent.BlockingCollection<PriceDTO>();
+            var client = app.Container.Resolve<IStreamingClient>();
+            client.AddSubscription(app.Container.Resolve<IPriceLsTableSubscriptionDataFactory>().Create(400, prices.Add));
+            var market = backend.Store.FindMarket(400);
+            Assert.True(prices.TryTake(out var first, TimeSpan.FromSeconds(10)));
+            PriceDTO moved;
+            do
+                Assert.True(prices.TryTake(out moved, TimeSpan.FromSeconds(10)));
+            while (moved.AuditId == first.AuditId);
+            client.Dispose();
+
+            Assert.Equal(400, moved.MarketId);
+            Assert.True(moved.AuditId > first.AuditId);
+            Assert.Equal(moved.Offer - moved.Bid, market.Seed.Spread, 4);
+        }
+
+        Assert.Equal(new[] { ("cfd", 100, false, false), ("equity", 200, true, false), ("crypto", 300, false, true) }, signedIn);
+    }
+}
