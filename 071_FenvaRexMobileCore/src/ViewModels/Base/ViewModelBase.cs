@@ -34,6 +34,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         private IMvxMessenger _messenger;
         private IExtendedMvxNavigationService _navigationService;
         private ITaskFactory _taskFactory;
+        private INavigationHistoryService _historyService;
         private IMvxAsyncCommand _closeCommand;
         private IMvxAsyncCommand _closeToRootCommand;
         private bool _observersCreated;
@@ -49,6 +50,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
             _navigationService ??= Mvx.IoCProvider.Resolve<IExtendedMvxNavigationService>();
 
         protected ITaskFactory TaskFactory => _taskFactory ??= Mvx.IoCProvider.Resolve<ITaskFactory>();
+
+        protected INavigationHistoryService HistoryService => _historyService ??= Mvx.IoCProvider.Resolve<INavigationHistoryService>();
 
         /// <summary>The localized text of the class's <see cref="TitleAttribute"/> unless set.</summary>
         public string Title

@@ -15,6 +15,7 @@ namespace SOLRIRO.User.Infrastructure.Maps
         private const string CashEquity = "Cash Equity";
         private const string Crypto = "Crypto";
         private const string Metals = "Metals";
+        private const string DMA = "DMA";
 
         private readonly IUserRepository _userRepository;
 
@@ -82,6 +83,7 @@ namespace SOLRIRO.User.Infrastructure.Maps
                 CashEquity => AccountType.CashEquity,
                 Crypto => AccountType.Crypto,
                 Metals => AccountType.CFD,
+                DMA => AccountType.DMA,
                 _ => AccountType.Unknown
             };
         }

@@ -26,6 +26,7 @@ using SOLRIRO.Portfolio.Application.Storage;
 using SOLRIRO.Portfolio.Application.Strategies;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
 using SOLRIRO.Portfolio.Contracts.Actions;
+using FenvaRex.Mobile.Core.Actions.Portfolio;
 using SOLRIRO.Portfolio.Contracts.Observers;
 using SOLRIRO.Portfolio.Infrastructure.Observers;
 using SOLRIRO.Portfolio.Infrastructure.Storage;

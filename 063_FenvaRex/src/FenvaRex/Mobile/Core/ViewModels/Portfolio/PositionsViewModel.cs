@@ -27,8 +27,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
     using Extensions.TaskExtensions;
     using Factories.NavigationBarMenus.Interfaces;
     using Interfaces;
-    using Messenger.Messages.Positions.MultiDirectionPositionsClose;
-    using Messenger.Messages.Positions.SameDirectionPositionsClose.ClickedPositionClose;
     using Messenger.Observers.Base;
     using Messenger.Observers.Positions.ClosePositions.MultiDirection;
     using Messenger.Observers.Positions.ClosePositions.SameDirection;
@@ -39,7 +37,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
     using PresentationObjects.Portfolio.Interfaces;
     using PresentationObjects.Positions.Interfaces;
     using Services.Analytics.Interfaces;
-    using Storage;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -47,14 +44,11 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
     using ViewModels.Interfaces;
     using SOLRIRO.FenvaRex.Common;
     using SOLRIRO.FenvaRex.Common.Extensions;
-    using SOLRIRO.FenvaRex.Common.UIModels.Portfolio;
     using SOLRIRO.Markets.Contracts.Services;
     using SOLRIRO.Portfolio.Application.Storage;
-    using SOLRIRO.Shared.Abstractions.DataServices;
     using SOLRIRO.Shared.Abstractions.Interfaces;
     using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
     using SOLRIRO.Trading.Contract.Actions;
-    using SOLRIRO.UX.Actions.Home;
 
     [Title("Positions")]
     public class PositionsViewModel : PortfolioItemViewModelBase, IPositionsViewModel, ISwitchAccountHandler
@@ -413,9 +407,9 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
         /// </summary>
         private IEnumerable<IMessageObserver> GetMultiDirectionObservers()
         {
-            var positionClosingTransactionObserver = new MultiDirectionQuoteClosePositionTransactionObserver(LocalizationProvider: LocalizationProvider, analyticsService: _analyticsService);
-            var successfulPositionClosingTransactionObserver = new MultiDirectionSuccessfulClosePositionsMessageObserver(LocalizationProvider: LocalizationProvider, analyticsService: _analyticsService);
-            var unsuccessfulPositionClosingTransactionObserver = new MultiDirectionUnsuccessfulClosePositionsMessageObserver(LocalizationProvider: LocalizationProvider, analyticsService: _analyticsService, positionClosingTransactionObserver, successfulPositionClosingTransactionObserver);
+            var positionClosingTransactionObserver = new MultiDirectionQuoteClosePositionTransactionObserver(closeCommand: null, localizationProvider: LocalizationProvider, analyticsService: _analyticsService);
+            var successfulPositionClosingTransactionObserver = new MultiDirectionSuccessfulClosePositionsMessageObserver(closeCommand: null, localizationProvider: LocalizationProvider, analyticsService: _analyticsService);
+            var unsuccessfulPositionClosingTransactionObserver = new MultiDirectionUnsuccessfulClosePositionsMessageObserver(null, LocalizationProvider, _analyticsService, positionClosingTransactionObserver, successfulPositionClosingTransactionObserver);
 
             return new IMessageObserver[]{positionClosingTransactionObserver, successfulPositionClosingTransactionObserver, unsuccessfulPositionClosingTransactionObserver };
         }
@@ -426,8 +420,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
         private IEnumerable<IMessageObserver> GetSameDirectionObservers()
         {
             var reverseTransactionObserver = new SameDirectionQuoteQuickClosePositionObserver(_navigateToClosePositionAction);
-            var successfulPositionClosingTransactionObserver = new SameDirectionSuccessfulClosePositionsMessageObserver(LocalizationProvider: LocalizationProvider, analyticsService: _analyticsService);
-            var unsuccessfulPositionClosingTransactionObserver = new SameDirectionUnsuccessfulClosePositionsMessageObserver(LocalizationProvider: LocalizationProvider, analyticsService: _analyticsService, reverseTransactionObserver, successfulPositionClosingTransactionObserver);
+            var successfulPositionClosingTransactionObserver = new SameDirectionSuccessfulClosePositionsMessageObserver(closeCommand: null, localizationProvider: LocalizationProvider, analyticsService: _analyticsService);
+            var unsuccessfulPositionClosingTransactionObserver = new SameDirectionUnsuccessfulClosePositionsMessageObserver(null, LocalizationProvider, _analyticsService, reverseTransactionObserver, successfulPositionClosingTransactionObserver);
 
             return new IMessageObserver[] { reverseTransactionObserver, successfulPositionClosingTransactionObserver, unsuccessfulPositionClosingTransactionObserver };
         }
