@@ -22,6 +22,7 @@ using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
 using SOLRIRO.News.Infrastructure.Configuration;
+using SOLRIRO.Portfolio.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
@@ -78,6 +79,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddPortfolioModule();
         }
 
         /// <summary>

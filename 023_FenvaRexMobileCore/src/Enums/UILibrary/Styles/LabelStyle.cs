@@ -341,6 +341,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
         WhiteBold,
         WhiteBold160,
         ZeroHashTag,
-        ZeroNet
+        ZeroNet,
+        PriceLargeType
     }
 }

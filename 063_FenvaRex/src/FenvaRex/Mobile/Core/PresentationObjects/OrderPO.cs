@@ -268,7 +268,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects
             var distance = Order.CalculateDistance(marketPrice);
             var distanceFormattedText = !ReferenceEquals(distance, FormattedDecimalFactory.EmptyDecimal) ? distance.FormattedValue : WaitingForDistance;
 
-            Distance.UpdateDistance(distanceText: distanceFormattedText, distanceLabel: _distanceLabel);
+            Distance.UpdateDistance(formattedDistance: distanceFormattedText, distanceLabel: _distanceLabel);
             RaisePropertyChanged(nameof(Distance));
         }
 

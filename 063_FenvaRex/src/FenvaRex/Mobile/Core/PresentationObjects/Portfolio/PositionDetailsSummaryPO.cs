@@ -1,3 +1,4 @@
+using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
 using System.Linq;
 using FenvaRex.Mobile.Core.Constants;
 using FenvaRex.Mobile.Core.Enums.Portfolio;
@@ -92,7 +93,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Portfolio
             var currentPrice = PositionsAggregate.GetCurrentPrice(marketPrice);
 
             return currentPrice.GetFormattedTextWithSuperscript(
-                StyleNames.PriceLargeType,
+                LabelStyle.PriceLargeType,
                 marketStatusSummary: marketPrice.MarketStatusSummary);
         }
 

@@ -27,6 +27,6 @@ namespace FenvaRex.Mobile.Core.Messenger.Observers.Positions.ClosePositions.Same
                 new ClosePositionsPrepareParams(
                     messageToHandle.PositionIds,
                     messageToHandle.Market,
-                    requestQuoteMessageToPropagate: messageToHandle));
+                    messageToRethrow: messageToHandle));
     }
 }
