@@ -23,6 +23,7 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
 using SOLRIRO.News.Infrastructure.Configuration;
 using SOLRIRO.Portfolio.Infrastructure.Configuration;
+using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
@@ -80,6 +81,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
             Container.AddPortfolioModule();
+            Container.AddPriceAlertsModule();
         }
 
         /// <summary>
