@@ -14,6 +14,7 @@ using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
+using SOLRIRO.TradeTicket.Shared.Configuration;
 using SOLRIRO.Analytics.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
 using SOLRIRO.DevTools.Configuration;
@@ -78,6 +79,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddTradeTicketSharedModule();
         }
 
         /// <summary>

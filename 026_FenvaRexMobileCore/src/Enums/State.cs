@@ -11,6 +11,7 @@ namespace FenvaRex.Mobile.Core.Enums
         Pending,
         Open,
         Simple,
-        Advanced
+        Advanced,
+        NewOffer
     }
 }

@@ -15,7 +15,6 @@ using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Commands.TradeConfirmation;
 using FenvaRex.Mobile.Core.Commands.TradeConfirmation.Interfaces;
 using FenvaRex.Mobile.Core.Converters.Interfaces;
-using FenvaRex.Mobile.Core.Converters.Trade;
 using FenvaRex.Mobile.Core.Factories.Transactions;
 using FenvaRex.Mobile.Core.Factories.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.Factories.Options.Interfaces;

@@ -10,7 +10,6 @@ using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Orchestrators.Abstractions;
 using FenvaRex.Mobile.Core.Orchestrators.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using FenvaRex.Mobile.Core.UIHelper;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
@@ -21,11 +20,10 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Services;
 using FenvaRex.Domain.Interfaces.Validators;
-using FenvaRex.Mobile.Core.PresentationObjects.Exceptions;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
-using FenvaRex.Mobile.Utilities;
 using FenvaRex.Domain.Models.Interfaces.Base;
 using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
+using FenvaRex.Mobile.Utilities;
 
 namespace FenvaRex.Mobile.Core.Orchestrators
 {

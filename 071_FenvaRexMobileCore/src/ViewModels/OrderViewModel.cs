@@ -35,7 +35,6 @@ namespace FenvaRex.Mobile.Core.ViewModels
     using SOLRIRO.Shared.Abstractions.Factories;
     using SOLRIRO.Shared.Abstractions.Values;
     using SOLRIRO.TradeTicket.Shared.Factories;
-    using ValidationExtensions = FenvaRex.Mobile.Core.Extensions.ValidationExtensions;
     using OrderApplicability = FenvaRex.Domain.Enums.OrderApplicability;
 
     public class OrderViewModel

@@ -49,12 +49,10 @@ using SOLRIRO.Charts.Contracts.Models;
 using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Extensions;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
-using SOLRIRO.FenvaRex.Extensions;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Shared.Abstractions.Factories;
 using SOLRIRO.Shared.Abstractions.Values;
 using SOLRIRO.TradeTicketV1.Application.Converters;
-using SOLRIRO.TradeTicketV1.Contracts.ViewModels;
 
 namespace FenvaRex.Mobile.Core.ViewModels
 {

@@ -182,7 +182,7 @@ namespace FenvaRex.Mobile.Core.Actions.Trade
                 }
 
                 TaskUtils.RunOnBackgroundThread(() =>
-                    _tradeResponseService.SaveSuccessfulResult(response, request.Quantity, parameters.TransactionProperties.Market.Id)).FireAndForget();
+                    _tradeResponseService.SaveSuccessfulResult(response, request.Quantity, parameters.TransactionProperties.Market.Id, State.New)).FireAndForget();
 
                 var tradeResponse = new SuccessfulTransactionResponse(response, parameters.TransactionProperties.Market, OrderType.Trade,
                     parameters.TransactionProperties.Direction,

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Base;
-using FenvaRex.Domain.Models.Interfaces.ProductSummaries;
 using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Enums;
@@ -17,7 +16,6 @@ using FenvaRex.Mobile.Core.Options;
 using FenvaRex.Mobile.Core.Options.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.FenvaRex.Common;
-using SOLRIRO.Common.Utilities;
 using SOLRIRO.Markets.Contracts.Services;
 
 namespace FenvaRex.Mobile.Core.Factories.Options
@@ -128,12 +126,12 @@ namespace FenvaRex.Mobile.Core.Factories.Options
             option.SetInitialValues(
                 direction: transactionResultBase.Direction,
                 orderId: (int?)transactionResultBase.StopOrder?.OrderId,
-                points: transactionResultBase.GetPrice(),
+                price: transactionResultBase.GetPrice(),
                 quantity: transactionResultBase.Quantity.Value,
-                isAssociatedStop: transactionResultBase.StopOrder?.OrderId is not null,
+                isSelected: transactionResultBase.StopOrder?.OrderId is not null,
                 stopLossType: transactionResultBase.GetStopLossType(defaultStopLossType),
-                trailingPoints: transactionResultBase.GetTrailingPoints(defaultStopLossType),
-                shouldUsePriceForStopPosition: true
+                pointsForTrailingValue: transactionResultBase.GetTrailingPoints(defaultStopLossType),
+                isTypeSelectionActive: true
             );
         }
 

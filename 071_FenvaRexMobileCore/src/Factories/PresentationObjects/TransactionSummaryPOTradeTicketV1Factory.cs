@@ -13,7 +13,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Trade.Interfaces;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
-using SOLRIRO.Markets.Contracts.Providers;
 using SOLRIRO.TradeTicketV1.Application.Factories.PresentationObjects.Interfaces;
 using SOLRIRO.Shared.Abstractions.Factories;
 

@@ -15,7 +15,6 @@ using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Trade;
 using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
-using FenvaRex.Mobile.Shared.Aspects;
 using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV1.Application.Actions.Trade;

@@ -1,0 +1,25 @@
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Mobile.Core.Models.Trade;
+
+/// <summary>The market, size, direction and hedging of a trade being placed.</summary>
+public class TransactionProperties : ITransactionProperties
+{
+    public TransactionProperties(IMarket market, decimal? quantity, Direction direction, bool isHedgeSelected)
+    {
+        Market = market;
+        Quantity = quantity;
+        Direction = direction;
+        IsHedgeSelected = isHedgeSelected;
+    }
+
+    public IMarket Market { get; }
+
+    public Direction Direction { get; }
+
+    public decimal? Quantity { get; }
+
+    public bool IsHedgeSelected { get; }
+}
