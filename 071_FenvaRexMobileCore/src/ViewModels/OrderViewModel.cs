@@ -251,8 +251,8 @@ namespace FenvaRex.Mobile.Core.ViewModels
             {
                 var isAbovePrice = OrderPrice >= Market.GetPriceForDirection(Direction);
                 var orderType = isAbovePrice == (Direction == Direction.Buy)
-                    ? OrderV2Type.UpperCIRangeWatch
-                    : OrderV2Type.LowerCIRangeWatch;
+                    ? OrderV2Type.Stop
+                    : OrderV2Type.Limit;
 
                 return orderType;
             }
@@ -268,7 +268,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
                 this._formattedDecimalFactory.Create(Quantity.Value, Market.QuantityDecimalPlaces, false).Value,
                 Direction,
                 this._formattedDecimalFactory.Create(OrderPrice.Value, Market.GetPricePrecision(), false).Value,
-                type: otype);
+                otype, null, null);
 
 
             var stopLossOrders = this.GetOrders(3, otype);
@@ -337,7 +337,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
 
         private void OptionOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(IsDirty) || e.PropertyName == nameof(IPropertyValidatable.Error))
+            if (e.PropertyName == nameof(IsDirty) || e.PropertyName == nameof(ISelectableTransactionLimitOption.Error))
             {
                 RaisePropertyChanged(nameof(IsDirty));
             }

@@ -6,6 +6,7 @@ using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 using FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
 using JetBrains.Annotations;
 using MvvmCross.ViewModels;
@@ -33,14 +34,10 @@ public class TransactionViewModelPrepareCommandBuilder : AsyncGuardedDataContext
     protected override async Task ExecuteCommandAction(IMarket market, CancellationToken cancellationToken = default)
     {
         var latestPrice =  await _marketPriceObserver.GetMarketPrice(market.Id);
-        var marketStatusSummaries = latestPrice?.MarketStatus ?? Array.Empty<MarketStatusSummary>();
-        var isAmendingPrice = market is IWebFormMarket webFormMarket && webFormMarket.CanBeAmended && marketStatusSummaries.Contains(MarketStatusSummary.Amending);
-        CiMarketDirectionSegmentedControlScheme marketDirectionSegmentedControlScheme =
-            isAmendingPrice 
-                ? new CiMarketDirectionSegmentedControlScheme(Direction.CreateNewInstance(QuoteDirection.Buy))
-                : new CiMarketDirectionSegmentedControlScheme(Direction.CreateNewInstance(QuoteDirection.Unknown));
-        LoadKnockoutTradeTicketViewModel(market, marketDirectionSegmentedControlScheme.Direction,
-        marketDirectionSegmentedControlScheme.IsDirectionReadOnly);
+        // While the price is being amended the ticket opens on a buy that cannot be switched.
+        var isAmendingPrice = latestPrice?.MarketStatusSummary == MarketStatusSummary.Amending;
+        var direction = isAmendingPrice ? Direction.Buy : market.GetDirectionForSegmentedControl(Direction.Buy);
+        LoadKnockoutTradeTicketViewModel(market, direction, isAmendingPrice);
     }
 
     private void LoadKnockoutTradeTicketViewModel(IMarket market, Direction direction, bool isDirectionReadOnly)

@@ -943,9 +943,9 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
 
             switch(sender)
             {
-                case ISelectableTransactionLimitOption limitOption when (e.OptionName == nameof(ITransactionLimitOption.PriceValue) && limitOption.IsPriceSelected):
-                case ISelectableTransactionLimitOption limitOption2 when (e.OptionName == nameof(ITransactionLimitOption.PointsValue) && limitOption2.IsPointsSelected):
-                case ISelectableTransactionLimitOption limitOption3 when (e.OptionName == nameof(ITransactionLimitOption.ProfitLossValue) && limitOption3.IsProfitLossSelected):
+                case ISelectableTransactionLimitOption limitOption when (e.OptionName == nameof(ISelectableTransactionLimitOption.PriceValue) && limitOption.IsPriceSelected):
+                case ISelectableTransactionLimitOption limitOption2 when (e.OptionName == nameof(ISelectableTransactionLimitOption.PointsValue) && limitOption2.IsPointsSelected):
+                case ISelectableTransactionLimitOption limitOption3 when (e.OptionName == nameof(ISelectableTransactionLimitOption.ProfitLossValue) && limitOption3.IsProfitLossSelected):
                 case IStopLossProperties when (e.OptionName == nameof(IStopLossProperties.PointsForTrailingValue)):
                     TryTriggerSimulation().FireAndForget();
                     break;

@@ -7,5 +7,6 @@ public enum PortfolioScreen
     OpenPositions = Positions,
     OpenOrders = Orders,
     Order = Orders,
+    OrderSubmitted = Orders,
     CompletedOrders
 }
