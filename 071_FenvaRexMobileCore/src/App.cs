@@ -14,6 +14,7 @@ using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
+using SOLRIRO.TradeTicket.Shared.Configuration;
 using SOLRIRO.Analytics.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
 using SOLRIRO.DevTools.Configuration;
@@ -82,6 +83,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddNewsModule();
             Container.AddPortfolioModule();
             Container.AddPriceAlertsModule();
+            Container.AddTradeTicketSharedModule();
         }
 
         /// <summary>
