@@ -5,6 +5,7 @@ namespace FenvaRex.Mobile.Core.Enums.FormattedText
     Rotation,
     ForegroundColor,
     FontSize,
-    TextType
+    TextType,
+    TextColor = ForegroundColor
   }
 }
