@@ -376,8 +376,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.MarketDetails
                     new MvxAsyncCommand(() => _marketCommands.BuyButtonCommand.ExecuteAsync(Market.Id)),
                     new MvxAsyncCommand(() => _marketCommands.SellButtonCommand.ExecuteAsync(Market.Id)),
                     false,
-                    knockoutMarketEditDirection: null,
-                    isMarketKnockout: true);
+                    direction: null);
             }
             else
             {
@@ -395,8 +394,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.MarketDetails
                     schemeForCurrentState,
                     new MvxAsyncCommand(() => _marketCommands.BuyButtonCommand.ExecuteAsync(Market.Id)),
                     new MvxAsyncCommand(() => _marketCommands.SellButtonCommand.ExecuteAsync(Market.Id)),
-                    isMultipleQuoteDisclaimerVisible: false,
-                    knockoutMarketEditDirection: null)
+                    isSpreadVisible: false,
+                    direction: null)
                 {
                     AcceptedStatesForVisibleMarketStatus = marketHalted
                 };
