@@ -35,6 +35,7 @@ public interface IMarketPO : IPOBase, IBindableBase, ITextSourceHolder, ISubscri
     PriceState SellPriceState { get; }
     FormattedText NameFormatted { get; }
     string Name { get; }
+    bool IsOnWatchlist { get; set; }
 
     Task<bool> WaitForSubscription();
 }

@@ -60,6 +60,7 @@ public partial class MarketPO : POBase, IMarketPO
     private MarketStatusSummary _marketStatusSummary;
     private FormattedText? _formattedDailyChange;
     private IMvxCommand? _swipeStartedCommand;
+    private bool _isOnWatchlist;
 
     public MarketPO(
         IMarket market,
@@ -187,6 +188,21 @@ public partial class MarketPO : POBase, IMarketPO
     }
 
     public bool ShowChange { get; }
+
+    public bool IsOnWatchlist
+    {
+        get => _isOnWatchlist;
+        set
+        {
+            if (_isOnWatchlist == value)
+            {
+                return;
+            }
+
+            _isOnWatchlist = value;
+            RaisePropertyChanged(() => IsOnWatchlist);
+        }
+    }
 
     public FormattedText? FormattedDailyChange
     {

@@ -28,6 +28,7 @@ using FenvaRex.Mobile.Core.ViewModels.Base;
 using SOLRIRO.MarketOverview.Application.Commands;
 using SOLRIRO.MarketOverview.Application.Factories.Interfaces;
 using SOLRIRO.Markets.Contracts;
+using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.News.Contracts.Factories;
@@ -60,6 +61,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.MarketDetails
         private readonly IMarketPriceObserver _marketPriceObserver;
         private readonly INavigateToAddToWatchlistViewModelAction _navigateToAddToWatchlistViewModelAction;
         private readonly IMarketCommandsHolder _marketCommands;
+        private readonly IMarketPOFactory _marketPOFactory;
 
         private IConnectableObservable<MarketPrice> _marketPriceConnectableObservable;
         private MarketPrice _marketPrice = MarketPrice.Uninitialized();
@@ -87,8 +89,10 @@ namespace FenvaRex.Mobile.Core.ViewModels.MarketDetails
             IMarketOnWatchlistAvailableCheckAction marketOnWatchlistAvailableCheckAction,
             INavigateToAddToWatchlistViewModelAction navigateToAddToWatchlistViewModelAction,
             IMarketPriceObserver marketPriceObserver,
-            IMarketCommandsHolder marketCommands)
+            IMarketCommandsHolder marketCommands,
+            IMarketPOFactory marketPOFactory)
         {
+            _marketPOFactory = marketPOFactory;
             _analyticsService = analyticsService;
             _userRepository = userRepository;
             _marketDetailsPOFactory = marketDetailsPOFactory;
@@ -297,8 +301,9 @@ namespace FenvaRex.Mobile.Core.ViewModels.MarketDetails
             await base.InitializeViewModel();
             _marketPrice = await _marketPriceObserver.GetMarketPrice(Market.Id);
             CreateMarketDirectionSelectionPO();
-            var isMarketAddedToAnyWatchlist = await _marketOnWatchlistAvailableCheckAction.ExecuteGuarded(Market.Id);
-            IsMarketAddedToAnyWatchlist = isMarketAddedToAnyWatchlist;
+            var marketPO = await _marketPOFactory.Create(Market.Id);
+            await _marketOnWatchlistAvailableCheckAction.ExecuteGuarded(new[] { marketPO });
+            IsMarketAddedToAnyWatchlist = marketPO.IsOnWatchlist;
         }
 
         private void OnMarketPriceUpdate(MarketPrice marketPrice)
