@@ -1,4 +1,5 @@
-// Part of the stand-in for the phone platform: device facts, the light theme, the analytics sink, the in-app review prompt, the browser and the developer options (shown: this is a developer's console), printed instead of sent.
+// Part of the stand-in for the phone platform: device facts, the light theme (one neutral colour set: backgrounds white, texts black, all else grey), the analytics sink, the in-app review prompt, the browser and the developer options (shown: this is a developer's console), printed instead of sent.
+using System.Drawing;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Config;
 using FenvaRex.Mobile.Core.Enums.Platforms;
@@ -26,6 +27,11 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRep
     public string OsVersion => Environment.OSVersion.VersionString;
 
     public Theme CurrentTheme => Theme.Light;
+
+    public Color this[string colorKey] =>
+        colorKey.Contains("Background", StringComparison.OrdinalIgnoreCase) ? Color.White
+        : colorKey.Contains("Text", StringComparison.OrdinalIgnoreCase) ? Color.Black
+        : Color.Gray;
 
     public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) =>
         _output.WriteLine($"[analytics] {eventName} {string.Join(", ", attributes.Select(a => $"{a.Key}={a.Value}"))}");

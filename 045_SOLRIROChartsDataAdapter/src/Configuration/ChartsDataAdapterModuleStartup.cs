@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using DryIoc;
 using JetBrains.Annotations;
+using SOLRIRO.Charts.DataAdapter;
 using SOLRIRO.Charts.DataAdapter.Adapters;
 using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Services;
