@@ -23,6 +23,7 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
 using SOLRIRO.News.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
+using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
@@ -78,6 +79,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddSpotlightModule();
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
+using MvvmCross.Plugin.Messenger;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 using SOLRIRO.Shared.Abstractions.Dev;
@@ -40,11 +41,13 @@ public static class Program
         app.Container.RegisterInstance<ISecureBrowserService>(platform);
         app.Container.RegisterInstance<IDevOptionsService>(platform);
         app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
-        app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
+        var inbox = new ConsoleInbox(output);
+        app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
         app.Initialize();
+        var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -85,6 +88,14 @@ public static class Program
                         // it would return start the session.
                         var user = await app.Container.Resolve<InitialCallService>().Start(parts[1], parts.Length > 2 ? parts[2] : "");
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        break;
+                    case "campaign":
+                        inbox.Receive(long.Parse(parts[1]), parts.Length > 2 ? parts[2] : "");
+                        break;
+                    case "snackbar":
+                        await snackbars.Act(parts[1]);
+                        if (presenter.Current != null)
+                            ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "back":
                         if (presenter.Current != null)
@@ -149,7 +160,7 @@ public static class Program
         var command = (ICommand)Property(viewModel, name).GetValue(viewModel) ?? throw new ArgumentException($"{name} is null");
         var parameterType = command.GetType().GetInterfaces()
             .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))?.GetGenericArguments()[0];
-        var parameter = argument == null ? null : ReadValue(argument, parameterType ?? typeof(string));
+        var parameter = argument == null ? null : ItemOf(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
         if (!command.CanExecute(parameter))
         {
             Console.Out.WriteLine($"{name} cannot run now");
@@ -168,6 +179,15 @@ public static class Program
                     command.Execute(parameter);
                 break;
         }
+    }
+
+    /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it).</summary>
+    private static object ItemOf(object viewModel, string argument)
+    {
+        var match = System.Text.RegularExpressions.Regex.Match(argument, @"^(\w+)\[(\d+)\]$");
+        return match.Success && Property(viewModel, match.Groups[1].Value).GetValue(viewModel) is System.Collections.IEnumerable items
+            ? items.Cast<object>().ElementAt(int.Parse(match.Groups[2].Value))
+            : null;
     }
 
     private static PropertyInfo Property(object viewModel, string name) =>

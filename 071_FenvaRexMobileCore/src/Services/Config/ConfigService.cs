@@ -18,5 +18,7 @@ namespace FenvaRex.Mobile.Core.Services.Config
         }
 
         public bool PerformanceMetricsEnabled { get; }
+
+        public ConfigurationSettings FinaliziedConfigurationSettings { get; } = new ConfigurationSettings();
     }
 }

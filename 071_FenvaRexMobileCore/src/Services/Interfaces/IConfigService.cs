@@ -1,3 +1,5 @@
+using FenvaRex.Mobile.Core.Services.Config;
+
 namespace FenvaRex.Mobile.Core.Services.Interfaces
 {
     /// <summary>The app's run-time configuration.</summary>
@@ -5,5 +7,8 @@ namespace FenvaRex.Mobile.Core.Services.Interfaces
     {
         /// <summary>Whether performance metrics are collected and sent.</summary>
         bool PerformanceMetricsEnabled { get; }
+
+        /// <summary>The settings the app runs with once its configuration is complete.</summary>
+        ConfigurationSettings FinaliziedConfigurationSettings { get; }
     }
 }

@@ -14,7 +14,7 @@ namespace FenvaRex.Mobile.Core.Services
             _spotlightDisplayingTcs = new TaskCompletionSource<bool>();
         }
 
-        public bool IsShowingSpotlight { get; } = true;
+        public bool IsShowingSpotlight => !_spotlightDisplayingTcs.Task.IsCompleted;
 
         public void SetSpotlightCompleted()
         {

@@ -1,3 +1,5 @@
+using SOLRIRO.Notifications.SecureMessaging;
+
 namespace SOLRIRO.Notifications.SecureMessaging.Services;
 
 public interface ISecureMessagesService

@@ -17,6 +17,12 @@ namespace FenvaRex.Mobile.Core.Spotlight.Targets
 
         public float CurrentRadius { get; private set; }
 
+        public override bool IsAnimationClosing() => CurrentRadius > 0;
+
+        public override bool IsAnimationOpening() => CurrentRadius < _radius;
+
+        public override bool AreDimensionsHigherThanZero() => CurrentRadius > 0;
+
         private float _animationStep;
         public override void SetAnimValues(TimeSpan duration)
         {
@@ -26,11 +32,13 @@ namespace FenvaRex.Mobile.Core.Spotlight.Targets
 
         public override void IncreaseDimensionsByAnimValues()
         {
+            base.IncreaseDimensionsByAnimValues();
             CurrentRadius += _animationStep;
         }
 
         public override void DecreaseDimensionsByAnimValues()
         {
+            base.DecreaseDimensionsByAnimValues();
             CurrentRadius -= _animationStep;
         }
     }

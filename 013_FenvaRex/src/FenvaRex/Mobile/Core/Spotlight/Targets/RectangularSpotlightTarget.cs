@@ -13,14 +13,27 @@ namespace FenvaRex.Mobile.Core.Spotlight.Targets
         private float _heightAnimationStep;
         private float _cornerRadiusAnimationStep;
 
+        public RectangularSpotlightTarget(CiPoint center, float width, float height, ISpotlightPO spotlightPO) : base(center, spotlightPO)
+        {
+            Width = width;
+            Height = height;
+        }
+
         public float CurrentHeight { get; private set; }
 
         public float CurrentWidth { get; private set; }
 
         public float CurrentCornerRadius { get; private set; }
 
+        public override bool IsAnimationClosing() => CurrentWidth > 0 && CurrentHeight > 0;
+
+        public override bool IsAnimationOpening() => CurrentWidth < Width || CurrentHeight < Height;
+
+        public override bool AreDimensionsHigherThanZero() => CurrentWidth > 0 && CurrentHeight > 0;
+
         public override void IncreaseDimensionsByAnimValues()
         {
+            base.IncreaseDimensionsByAnimValues();
             CurrentWidth += _widthAnimationStep;
             CurrentHeight += _heightAnimationStep;
             CurrentCornerRadius += _cornerRadiusAnimationStep;
@@ -28,6 +41,7 @@ namespace FenvaRex.Mobile.Core.Spotlight.Targets
 
         public override void DecreaseDimensionsByAnimValues()
         {
+            base.DecreaseDimensionsByAnimValues();
             CurrentWidth -= _widthAnimationStep;
             CurrentHeight -= _heightAnimationStep;
             CurrentCornerRadius -= _cornerRadiusAnimationStep;

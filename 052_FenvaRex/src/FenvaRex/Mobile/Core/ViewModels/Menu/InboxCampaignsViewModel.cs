@@ -36,7 +36,7 @@ using SOLRIRO.Notifications.SecureMessaging;
 namespace FenvaRex.Mobile.Core.ViewModels.Menu;
 
 [TitleAttribute("InboxCampaignsViewModelTitle")]
-public class InboxCampaignsViewModel : ViewModelBase, IInboxCampaignsViewModel
+public class InboxCampaignsViewModel : ViewModelBase, IInboxCampaignsViewModel, IApplicationStateChanged
 {
     private readonly IDeletePendingInboxCampaignsAction _deletePendingInboxCampaignsAction;
     private readonly IInitializeInboxCampaignsViewModelAction _initializeInboxCampaignsViewModelAction;
@@ -123,7 +123,7 @@ public class InboxCampaignsViewModel : ViewModelBase, IInboxCampaignsViewModel
 
     public IMvxAsyncCommand<IInboxCampaignPO> OpenInboxCampaignCommand { get; }
 
-    public ICiInteraction<TaskCompletionSource<bool>> WillRestoreInteraction { get; }
+    public ICiInteraction<TaskCompletionSource<bool>> WillRestoreInteraction { get; } = new CiInteraction<TaskCompletionSource<bool>>();
 
     public IMvxAsyncCommand<IInboxCampaignPO> DeleteInboxCampaignCommand { get; }
 

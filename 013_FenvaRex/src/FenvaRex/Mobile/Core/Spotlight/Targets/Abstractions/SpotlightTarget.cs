@@ -23,6 +23,7 @@ namespace FenvaRex.Mobile.Core.Spotlight.Targets.Abstractions
         {
             _center = center;
             _spotlightPO = spotlightPO;
+            _targetAlpha = 1;
         }
 
         public CiPoint Center => _center;
@@ -49,10 +50,12 @@ namespace FenvaRex.Mobile.Core.Spotlight.Targets.Abstractions
 
         public virtual void IncreaseDimensionsByAnimValues()
         {
+            Alpha = Math.Min(Alpha + _alphaAnimationStep, _targetAlpha);
         }
 
         public virtual void DecreaseDimensionsByAnimValues()
         {
+            Alpha = Math.Max(Alpha - _alphaAnimationStep, 0);
         }
     }
 }
