@@ -26,6 +26,7 @@ using SOLRIRO.News.Infrastructure.Configuration;
 using SOLRIRO.Portfolio.Infrastructure.Configuration;
 using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
+using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
@@ -84,6 +85,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddPortfolioModule();
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
+            Container.AddSpotlightModule();
         }
 
         /// <summary>
