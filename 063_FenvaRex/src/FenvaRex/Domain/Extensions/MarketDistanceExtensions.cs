@@ -8,14 +8,6 @@ namespace FenvaRex.Domain.Extensions
     /// <summary>The market's dealing price per direction and the minimum distance of a stop or limit from a price.</summary>
     public static class MarketDistanceExtensions
     {
-        /// <summary>The price a trade in the direction is dealt at (buy: offer, sell: bid; 0 before any price);
-        /// with a knockout level, the knockout's price at that level.</summary>
-        public static decimal GetPriceForDirection(this IMarket market, Direction direction, decimal? knockoutLevel = null, bool knockoutPrice = true)
-        {
-            var price = (direction == Direction.Buy ? market.OfferPrice : market.BidPrice) ?? 0m;
-            return knockoutPrice && market.GetKnockoutPrice(price, knockoutLevel) is { } koPrice ? koPrice : price;
-        }
-
         /// <summary>The market's minimum distance (the guaranteed one for a guaranteed stop) as a price difference from
         /// the price: a percentage of it, else the distance itself; 0 when the market has none.</summary>
         public static decimal CalculateMinDistanceValue(this IMarket market, decimal price, bool guaranteed = false)
