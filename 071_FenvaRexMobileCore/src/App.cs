@@ -22,6 +22,8 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.Mocks.AppIntegration.Services;
+using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.News.Infrastructure.Configuration;
 using SOLRIRO.Portfolio.Infrastructure.Configuration;
 using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
@@ -83,6 +85,8 @@ namespace FenvaRex.Mobile.Core
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
             Container.AddPortfolioModule();
+            // The mock switch that the price alerts' subscription manager consults (off unless a UI test turns it on).
+            Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton);
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
             Container.AddSpotlightModule();
