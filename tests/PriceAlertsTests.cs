@@ -1,9 +1,7 @@
-using System.Collections.Concurrent;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using DryIoc;
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
@@ -11,12 +9,15 @@ using FenvaRex.Mobile.Core.Enums.Platforms;
 using FenvaRex.Mobile.Core.Enums.PushNotifications;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using Newtonsoft.Json.Linq;
+using SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.PriceAlert.Enums;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
 using SOLRIRO.PriceAlerts.Application.Actions;
 using SOLRIRO.PriceAlerts.Application.Repositories;
+using SOLRIRO.Shared.Abstractions.Factories;
 using Xunit;
+using BackendServer = FenvaRex.Backend.Backend;
+using Direction = FenvaRex.Domain.Enums.Direction;
 
 namespace FenvaRex.Tests;
 
@@ -24,116 +25,61 @@ public class PriceAlertsTests
 {
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
-    // The API server after sign-in (client account 100): its price alerts, markets by id, saves, deletes and preferences.
-    private sealed class Api : IDisposable
+    // The app signed in as the backend's CFD user (client account 100), with the given alerts saved on the backend.
+    private static async Task<(App App, BackendServer Backend)> Start(params (int Market, decimal Level, AlertDirection Direction)[] alerts)
     {
-        private readonly HttpListener _listener;
-        public ConcurrentQueue<(string Method, string Path, JObject Body)> Requests { get; } = new();
-        public List<JObject> Alerts { get; } = new();
-
-        private Api(HttpListener listener) => _listener = listener;
-
-        public static async Task<(App App, Api Api)> Start(params JObject[] alerts)
-        {
-            var app = AppTests.StartApp();
-            var listener = UserTests.ServeApi(app);
-            await UserTests.SignIn(app, listener, UserTests.Account(100, $"[{UserTests.Trading(100, 401, 0, "CFD")}]"));
-            var api = new Api(listener);
-            api.Alerts.AddRange(alerts);
-            _ = api.Serve();
-            return (app, api);
-        }
-
-        private async Task Serve()
-        {
-            while (_listener.IsListening)
+        var app = AppTests.StartApp();
+        var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        foreach (var (market, level, direction) in alerts)
+            backend.Store.SaveAlert(backend.Store.FindAccount(100), new SaveAlertRequestDTO
             {
-                HttpListenerContext context;
-                try { context = await _listener.GetContextAsync(); }
-                catch (Exception) { return; }
-                using var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8);
-                var text = await reader.ReadToEndAsync();
-                var body = text.Length > 0 && text.TrimStart().StartsWith('{') ? JObject.Parse(text) : new JObject();
-                var query = System.Web.HttpUtility.ParseQueryString(context.Request.Url!.Query);
-                foreach (var key in query.AllKeys) body[key!] = query[key];
-                var path = context.Request.Url!.AbsolutePath;
-                Requests.Enqueue((context.Request.HttpMethod, path, body));
-                var reply = path switch
-                {
-                    "/tradingapi/pricealert" => new JObject { ["PriceAlerts"] = new JArray(Alerts) }.ToString(),
-                    "/tradingapi/v2/pricealert/save" => "{\"AlertId\":77}",
-                    _ when path.StartsWith("/tradingapi/pricealert/delete/") => "true",
-                    "/tradingapi/v2/clientpreference/save" => "{\"Successful\":true}",
-                    "/tradingapi/v2/market/information" => "{\"MarketInformations\":[" + string.Join(",", body["MarketIds"]!.Select(m =>
-                        $"{{\"MarketId\":{m},\"Name\":\"M{m}\",\"PriceDecimalPlaces\":2,\"Prices\":{{\"BidPrice\":{m}.25,\"OfferPrice\":{m}.75,\"MarketState\":1}}}}")) + "]}",
-                    _ => "{}"
-                };
-                var bytes = Encoding.UTF8.GetBytes(reply);
-                context.Response.ContentType = "application/json";
-                await context.Response.OutputStream.WriteAsync(bytes);
-                context.Response.Close();
-            }
-        }
-
-        public void Dispose() => _listener.Close();
+                ClientAccountId = 100, MarketId = market, FillRate = level, Direction = direction,
+                Criterion = AlertCriterion.AtOrAbove, Expiry = AlertExpiry.GTC, NotificationMethod = AlertNotification.Email
+            });
+        return (app, backend);
     }
 
-    // An alert as the price alert endpoint sends it (directions: 1 buy, 2 sell; criteria: 1 at or above, 2 at or below; expiry 1: GTC).
-    private static JObject Alert(int id, int market, decimal level, int direction, int criterion) => new()
+    private static async Task Until(Func<bool> condition)
     {
-        ["AlertId"] = id, ["ClientAccountId"] = 100, ["MarketId"] = market, ["FillRate"] = level,
-        ["Direction"] = direction, ["Criterion"] = criterion, ["Expiry"] = 1, ["NotificationMethod"] = 1, ["EmailAddress"] = "holder@example.com"
-    };
+        var deadline = DateTime.UtcNow + Wait;
+        while (!condition() && DateTime.UtcNow < deadline) await Task.Delay(50);
+        Assert.True(condition());
+    }
 
     [Fact]
     public async Task Alerts_tab_holds_the_users_alerts_newest_first_with_their_markets()
     {
-        var (app, api) = await Api.Start(Alert(5, 400, 410.5m, 1, 1), Alert(9, 401, 390m, 2, 2));
-        using var _ = api;
+        var (app, backend) = await Start((400, 100000m, AlertDirection.Buy), (401, 200000m, AlertDirection.Sell));
+        await using var _ = backend;
+        var ids = backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId).ToArray();
 
         var alerts = await app.Container.Resolve<IPriceAlertPool>().GetAll();
 
-        Assert.Equal(new[] { (9, "M401", 390m, Direction.Sell), (5, "M400", 410.5m, Direction.Buy) },
+        Assert.Equal(new[] { (ids[1], backend.Store.FindMarket(401).Info.Name, 200000m, Direction.Sell), (ids[0], backend.Store.FindMarket(400).Info.Name, 100000m, Direction.Buy) },
             alerts.Select(a => (a.AlertId, a.Market.Name, a.FillRate.Value, a.Direction)));
-        var get = api.Requests.Single(r => r.Path == "/tradingapi/pricealert");
-        Assert.Equal("100", (string)get.Body["clientAccountId"]);
+        app.Container.Resolve<IStreamingClient>().Dispose();
     }
 
     [Fact]
     public async Task An_alert_the_price_stream_reports_triggered_leaves_the_alerts_tab()
     {
-        var server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        var (app, api) = await Api.Start(Alert(5, 400, 410.5m, 1, 1), Alert(9, 401, 390m, 2, 2));
-        using var _ = api;
-        var client = app.Container.Resolve<IStreamingClient>();
-        try
-        {
-            app.Container.Resolve<IStreamingClientSettings>().ReplaceSettings(
-                new StreamingSettings($"http://127.0.0.1:{((IPEndPoint)server.LocalEndpoint).Port}", "trader", "session-1", null));
-            client.Initialize();
-            var alerts = await app.Container.Resolve<IPriceAlertPool>().GetAll();
+        var (app, backend) = await Start((400, 100000m, AlertDirection.Buy), (401, 200000m, AlertDirection.Buy));
+        await using var _ = backend;
+        var alerts = await app.Container.Resolve<IPriceAlertPool>().GetAll();
+        var repository = app.Container.Resolve<IPriceAlertsRepository>();
+        var formatted = app.Container.Resolve<IFormattedDecimalFactory>();
+        var alert = alerts.Single(a => a.Market.Id == 400);
 
-            using var connection = await server.AcceptTcpClientAsync().WaitAsync(Wait);
-            var stream = connection.GetStream();
-            using var reader = new StreamReader(stream);
-            await using var writer = new StreamWriter(stream, new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" };
-            string[] sub;
-            do sub = (await reader.ReadLineAsync().WaitAsync(Wait))!.Split('\t');
-            while (sub[0] != "SUB" || sub[3] != "PRICEALERTS");
-            await writer.WriteLineAsync($"U\tPRICEALERTS\t{sub[4]}\tAlertId=5\tMarketId=400\tCriterion=1\tDirection=1\tFillRate=410.5\tEmailAddress=holder@example.com\tExpiry=1" +
-                $"\tExpiryDate=\tComment=\tNotificationMethod=1\tCreateDate=/Date(1700000000000)/\tMarketName=M400\tClientAccountId=100\tTriggeredPrice=410.5" +
-                $"\tTriggeredDate=/Date(1700000060000)/\tAlertState=Triggered");
+        // Edited to a level the price has passed (buy, at or above): the stream tells of the edit, then of the trigger.
+        var edited = alert.Clone();
+        edited.FillRate = formatted.CreatePrice(1m, 2, null);
+        await Task.Delay(TimeSpan.FromSeconds(1)); // the list subscribes to the stream half a second after it is shown
+        await repository.SavePriceAlert(edited);
 
-            var deadline = DateTime.UtcNow + Wait;
-            while (alerts.Any(a => a.AlertId == 5) && DateTime.UtcNow < deadline) await Task.Delay(50);
-            Assert.Equal(new[] { 9 }, alerts.Select(a => a.AlertId));
-        }
-        finally
-        {
-            client.Dispose();
-            server.Stop();
-        }
+        await Until(() => alerts.All(a => a.AlertId != alert.AlertId));
+        Assert.Equal(new[] { 401 }, alerts.Select(a => (int)a.Market.Id));
+        app.Container.Resolve<IStreamingClient>().Dispose();
     }
 
     private sealed class Device : IPlatformDeviceInfo
@@ -149,7 +95,7 @@ public class PriceAlertsTests
         public bool IsCheckboxChecked => false;
     }
 
-    // The user is asked (notifications are off), goes to the settings, turns them on: the alerts' push preference is saved on.
+    // The user is asked (notifications are off), goes to the settings and turns them on.
     private sealed class GoToSettings(Device device) : IDialogPresenter
     {
         public List<IDialog> Shown { get; } = new();
@@ -165,8 +111,8 @@ public class PriceAlertsTests
     [Fact]
     public async Task Notification_confirmation_saves_the_alerts_push_preference_when_the_user_turns_notifications_on()
     {
-        var (app, api) = await Api.Start();
-        using var _ = api;
+        var (app, backend) = await Start();
+        await using var _ = backend;
         var device = new Device();
         var dialogs = new GoToSettings(device);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(device);
@@ -177,7 +123,7 @@ public class PriceAlertsTests
         await action.ExecuteGuarded(NotificationConfirmationSource.Alerts); // now on: not asked again
 
         Assert.Single(dialogs.Shown);
-        var saved = api.Requests.Single(r => r.Path == "/tradingapi/v2/clientpreference/save").Body;
-        Assert.Equal(("Alerts_Push", "On"), ((string)saved["ClientPreference"]!["Key"], (string)saved["ClientPreference"]!["Value"]));
+        Assert.Equal(ToggleState.On, (await app.Container.Resolve<IClientPreferencesRepository>().Get<ToggleState>("Alerts_Push")).Value);
+        app.Container.Resolve<IStreamingClient>().Dispose();
     }
 }
