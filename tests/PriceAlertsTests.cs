@@ -5,6 +5,12 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Messenger.Messages;
+using MvvmCross.Plugin.Messenger;
+using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
+using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
+using Fake = FenvaRex.Tests.PortfolioActionsTests.Fake;
 using FenvaRex.Mobile.Core.Enums.Platforms;
 using FenvaRex.Mobile.Core.Enums.PushNotifications;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
@@ -79,6 +85,33 @@ public class PriceAlertsTests
 
         await Until(() => alerts.All(a => a.AlertId != alert.AlertId));
         Assert.Equal(new[] { 401 }, alerts.Select(a => (int)a.Market.Id));
+        app.Container.Resolve<IStreamingClient>().Dispose();
+    }
+
+    [Fact]
+    public async Task A_deleted_alert_comes_back_with_the_snackbars_undo_and_is_deleted_on_the_backend_when_the_snackbar_expires()
+    {
+        var (app, backend) = await Start((400, 100000m, AlertDirection.Buy), (401, 200000m, AlertDirection.Buy));
+        await using var _ = backend;
+        var ids = backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId).ToArray();
+        var items = new CiConcurrentObservableCollection<IPriceAlertItemPO>(ids.Reverse().Select(id => (IPriceAlertItemPO)Fake.Of<IPriceAlertPO>(("AlertId", id))));
+        var tab = Fake.Of<IPriceAlertsPO>(("PriceAlerts", items));
+        var snackbars = new List<SnackbarMessage>();
+        using var token = app.Container.Resolve<IMvxMessenger>().Subscribe<SnackbarMessage>(snackbars.Add, MvxReference.Strong);
+        var delete = app.Container.Resolve<IDeleteWithUndoPriceAlertCommandBuilder>().AttachDataContext(tab).BuildCommand();
+
+        await delete.ExecuteAsync(items[0]);
+        Assert.Equal(new[] { ids[0] }, items.Select(i => ((IPriceAlertPO)i).AlertId));
+        await snackbars.Last(m => m.Show).Payload.ActionButtonTappedCommand.ExecuteAsync(); // the snackbar's undo
+
+        Assert.Equal(ids.Reverse(), items.Select(i => ((IPriceAlertPO)i).AlertId));
+        Assert.Equal(2, backend.Store.FindAccount(100).Alerts.Count);
+
+        await delete.ExecuteAsync(items[0]);
+        await snackbars.Last(m => m.Show).Payload.SnackbarExpiredCommand.ExecuteAsync();
+
+        Assert.Equal(new[] { ids[0] }, backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId));
+        Assert.Equal(new[] { ids[0] }, items.Select(i => ((IPriceAlertPO)i).AlertId));
         app.Container.Resolve<IStreamingClient>().Dispose();
     }
 
