@@ -6,8 +6,22 @@ using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages;
+using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
+using SOLRIRO.PriceAlerts.Application.Models.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
+using SOLRIRO.PriceAlerts.Application.Factories.Interfaces;
+using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
+using SOLRIRO.PriceAlerts.Contracts.Enums;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
+using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.Shared.Abstractions.Services;
+using FenvaRex.Domain.Values;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
+using FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using AppAlertExpiry = SOLRIRO.PriceAlerts.Application.Enums.AlertExpiry;
+using AppAlertCriterion = SOLRIRO.PriceAlerts.Application.Enums.AlertCriterion;
 using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using Fake = FenvaRex.Tests.PortfolioActionsTests.Fake;
@@ -112,6 +126,58 @@ public class PriceAlertsTests
 
         Assert.Equal(new[] { ids[0] }, backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId));
         Assert.Equal(new[] { ids[0] }, items.Select(i => ((IPriceAlertPO)i).AlertId));
+        app.Container.Resolve<IStreamingClient>().Dispose();
+    }
+
+    private sealed class Tracker : IAnalyticsTracker
+    {
+        public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) { }
+    }
+
+    // The details screen as the create and update buttons see it (the screen itself needs the chart container, not built yet).
+    private static async Task<IPriceAlertDetailsViewModel> Details(App app, State state, decimal? level, AppAlertCriterion criterion, IPriceAlert alert = null)
+    {
+        var market = (await app.Container.Resolve<IMarketsRepository>().GetMarketsByIds(new[] { new MarketId(400) })).GetMarketById(new MarketId(400));
+        var expiry = app.Container.Resolve<IPriceAlertExpirationTypeOptionFactory>()
+            .CreateWithCancelledAndTimeOptions(AppAlertExpiry.GTC, null, "GoodTillCanceledOrTime", new Dictionary<AppAlertExpiry, string>(), 30);
+        var direction = new MarketDirectionSelectionPO(CiMarketDirectionSegmentedControlSchemes.TradeTicket, null, null, false, Direction.Buy);
+        return Fake.Of<IPriceAlertDetailsViewModel>(("State", state), ("AlertPrice", level), ("Market", market), ("AlertCriterion", criterion),
+            ("MarketDirectionSelection", direction), ("PriceAlertExpirationTypeOption", expiry), ("Alert", alert),
+            ("LocalizationProvider", app.Container.Resolve<ILocalizationProvider>()));
+    }
+
+    [Fact]
+    public async Task Create_saves_a_new_alert_at_the_level_and_update_saves_its_new_level_but_not_an_empty_or_the_current_price()
+    {
+        var (app, backend) = await Start();
+        await using var _ = backend;
+        app.Container.RegisterInstance<IAnalyticsTracker>(new Tracker());
+        app.Container.RegisterInstance(Fake.Of<IInAppReviewService>());
+        app.Container.RegisterInstance(Fake.Of<IDialogPresenter>()); // not asked: notifications are on
+        app.Container.RegisterInstance<IPlatformDeviceInfo>(new Device { PushNotificationsEnabled = true });
+        var offer = backend.Store.FindMarket(400).Offer;
+        IMvxAsyncCommand Create(IPriceAlertDetailsViewModel screen) =>
+            app.Container.Resolve<ICreatePriceAlertCommandBuilder>().AttachDataContext(screen).BuildCommand();
+
+        Assert.False(Create(await Details(app, State.Create, null, AppAlertCriterion.AtOrAbove)).CanExecute());
+        Assert.False(Create(await Details(app, State.Create, offer, AppAlertCriterion.AtOrAbove)).CanExecute());
+        var create = Create(await Details(app, State.Create, offer * 2, AppAlertCriterion.AtOrAbove));
+        Assert.True(create.CanExecute());
+        await create.ExecuteAsync();
+
+        var saved = Assert.Single(backend.Store.FindAccount(100).Alerts);
+        Assert.Equal((400, offer * 2, AlertDirection.Buy, AlertCriterion.AtOrAbove), (saved.MarketId, saved.FillRate, saved.Direction, saved.Criterion));
+
+        var alert = (await app.Container.Resolve<IPriceAlertPool>().GetAll()).Single();
+        IMvxAsyncCommand Update(IPriceAlertDetailsViewModel screen) =>
+            app.Container.Resolve<IUpdatePriceAlertCommandBuilder>().AttachDataContext(screen).BuildCommand();
+        Assert.False(Update(await Details(app, State.Update, offer * 2, AppAlertCriterion.AtOrAbove, alert)).CanExecute()); // nothing changed
+        var update = Update(await Details(app, State.Update, offer * 3, AppAlertCriterion.AtOrAbove, alert));
+        Assert.True(update.CanExecute());
+        await update.ExecuteAsync();
+
+        saved = Assert.Single(backend.Store.FindAccount(100).Alerts);
+        Assert.Equal((alert.AlertId, offer * 3), (saved.AlertId, saved.FillRate));
         app.Container.Resolve<IStreamingClient>().Dispose();
     }
 

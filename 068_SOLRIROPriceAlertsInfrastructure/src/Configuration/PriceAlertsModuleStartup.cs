@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using FenvaRex.Mobile.Core.ExceptionHandlers.Base;
 using DryIoc;
+using SOLRIRO.Notifications.Storage;
 using SOLRIRO.PriceAlerts.Application.Actions;
 using SOLRIRO.PriceAlerts.Application.Actions.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Commands;
@@ -64,6 +65,7 @@ namespace SOLRIRO.PriceAlerts.Infrastructure.Configuration
             container.Register<IPriceAlertSubscriptionManager, PriceAlertSubscriptionManager>(reuse: Reuse.Singleton);
 
             // Storage
+            container.Register<NotificationsStorage>(Reuse.Singleton);
             container.Register<IPriceAlertsStorage, PriceAlertsStorage>();
 
             container.RegisterMany(
