@@ -15,6 +15,8 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.Analytics.Configuration;
+using SOLRIRO.Charts.DataAdapter.Configuration;
+using SOLRIRO.Charts.Infrastructure.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
 using SOLRIRO.DevTools.Configuration;
 using SOLRIRO.FenvaRex.Common;
@@ -78,6 +80,8 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddChartsModule();
+            Container.AddChartsDataAdapter();
         }
 
         /// <summary>

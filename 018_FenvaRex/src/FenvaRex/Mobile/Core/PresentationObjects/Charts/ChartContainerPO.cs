@@ -1,70 +1,45 @@
 using System;
-using FenvaRex.Domain.Pools.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Base.Abstraction;
+using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-using FenvaRex.Mobile.Core.Actions.MessageDialog.Concretes;
-using FenvaRex.Mobile.Core.Actions.MessageDialog.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Pools.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Trades.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Chart;
-using FenvaRex.Mobile.Core.Extensions.Chart;
+using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
-using FenvaRex.Mobile.Core.PresentationObjects.Market;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
-using FenvaRex.Mobile.Core.Utilities.Helpers;
 using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
-using FenvaRex.Domain.Models.Interfaces;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
 {
+  // Ported to the charts module's API: the chart data adapters (045) now follow the positions and orders pools,
+  // so the container only holds the chart, its market and the screen's prepare and close-trade actions.
   public class ChartContainerPO : POBase, IChartContainerPO
   {
     private readonly IMarketChartService _marketChartService;
     private Action<int> _closeTradeAction;
     private readonly IMarketChartViewModelBase _marketChartViewModel;
     private IMarketPO _marketPO;
-    private readonly IOpenPositionsPool _openPositionsPool;
-    private readonly IActiveOrdersPool _activeOrdersPool;
-    private readonly IPrepareOrdersAndPositionsForChartAction _prepareOrdersAndPositionsForChartAction;
+    private IGuardedAction _prepareOrdersAndPositionsForChartAction;
 
-    public ChartContainerPO(ChartSize chartSize, IOpenPositionsPool openPositionsPool,
-      IActiveOrdersPool activeOrdersPool, IMarketChartService marketChartService,
+    public ChartContainerPO(ChartSize chartSize, IMarketChartService marketChartService,
       IChartViewModelLocator chartViewModelLocator)
     {
-      _marketChartViewModel = chartViewModelLocator.GetMarketChartViewModelFor(chartSize);
-
-      _openPositionsPool = openPositionsPool;
-      openPositionsPool.OpenPositionsCollectionAggregatedAndGroupedChange += OnPositionsAndOrdersUpdated;
-
-      _activeOrdersPool = activeOrdersPool;
-      activeOrdersPool.ActiveOrdersCollectionAggregatedAndGroupedChange += OnPositionsAndOrdersUpdated;
-
-      _prepareOrdersAndPositionsForChartAction = new PrepareOrdersAndPositionsForChartAction(marketChartService);
+      _marketChartViewModel = chartViewModelLocator.GetMarketChartViewModel(chartSize);
       _marketChartService = marketChartService;
     }
 
     public IMarketChartViewModelBase MarketChartViewModel => _marketChartViewModel;
+
     public virtual IMarketPO MarketPO
     {
-      set
-      {
-        if (_marketPO != null)
-        {
-          _marketPO.OrdersCollectionChanged -= OnPositionsAndOrdersUpdated;
-        }
-
-        _marketPO = value;
-        _marketPO.OrdersCollectionChanged += OnPositionsAndOrdersUpdated;
-      }
+      get => _marketPO;
+      set => _marketPO = value;
     }
 
-    protected IOpenPositionsPool OpenPositionsPool => _openPositionsPool;
-    protected IActiveOrdersPool ActiveOrdersPool => _activeOrdersPool;
+    protected IMarketChartService MarketChartService => _marketChartService;
 
     public void SetPrepareOrdersAndPositionsForChartAction(IGuardedAction action)
     {
-      _prepareOrdersAndPositionsForChartAction.SetNextAction(action);
-      _prepareOrdersAndPositionsForChartAction.Add(_marketChartViewModel.PrepareOrdersAndPositions);
+      _prepareOrdersAndPositionsForChartAction = action;
     }
 
     public void SetCloseTradeAction(Action<int> action)
@@ -72,9 +47,12 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
       _closeTradeAction = action;
     }
 
+    public Task RefreshTransactionsOnChart() =>
+      _prepareOrdersAndPositionsForChartAction?.ExecuteGuarded() ?? Task.CompletedTask;
+
     public void Refresh()
     {
-      _prepareOrdersAndPositionsForChartAction.Invoke();
+      RefreshTransactionsOnChart().FireAndForget();
     }
 
     public virtual void Initialize()
@@ -89,14 +67,6 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
 
     public void Dispose()
     {
-      _openPositionsPool.OpenPositionsCollectionAggregatedAndGroupedChange -= OnPositionsAndOrdersUpdated;
-      _activeOrdersPool.ActiveOrdersCollectionAggregatedAndGroupedChange -= OnPositionsAndOrdersUpdated;
-
-      if (_marketPO != null)
-      {
-        _marketPO.OrdersCollectionChanged -= OnPositionsAndOrdersUpdated;
-      }
-
       Dispose(true);
     }
 
@@ -104,14 +74,9 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
     {
     }
 
-    private async void OnPositionsAndOrdersUpdated(object sender, EventArgs e)
-    {
-      await _prepareOrdersAndPositionsForChartAction.InvokeAsync();
-    }
-
     private void MarketChartViewModelOnCloseTradeRequested(object sender, int transactionId)
     {
-      _closeTradeAction(transactionId);
+      _closeTradeAction?.Invoke(transactionId);
     }
   }
 }
