@@ -3,6 +3,7 @@ using DryIoc;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
+using SOLRIRO.Charts.Application.Services;
 using SOLRIRO.Charts.Application.Storages;
 using SOLRIRO.Charts.Contracts.ViewModels.Charts;
 using SOLRIRO.Charts.Infrastructure.Storage;
@@ -14,10 +15,14 @@ namespace SOLRIRO.Shared.Infrastructure.IoC.Extensions
     {
         /// <summary>
         /// The charts: each chart view model (one per size, the web page it drives is one), the set of them and the
-        /// locator that hands them out are single instances, taken from the module's assemblies.
+        /// locator that hands them out are single instances, taken from the module's assemblies; so is the knockout net
+        /// position id calculator, which has no interface for the convention to register it under.
         /// </summary>
-        public static void AddChartFactoryModule(this IContainer container, ChartFactoryModuleConfig config) =>
+        public static void AddChartFactoryModule(this IContainer container, ChartFactoryModuleConfig config)
+        {
             container.RegisterMany(config.Assemblies, IsChartService, Reuse.Singleton);
+            container.Register<KnockoutUniqueNetPositionIdCalculator>(Reuse.Singleton);
+        }
 
         /// <summary>The charts' stored settings (shown positions and orders, default chart type) as one instance.</summary>
         public static void AddChartStoreModule(this IContainer container) =>
