@@ -18,12 +18,16 @@ public class ConsolePresenter : IMvxViewPresenter
 
     public IMvxViewModel Current => _stack.Count > 0 ? _stack[^1] : null;
 
+    /// <summary>Called with each screen as it is shown, before its view events (the web view binds its pages here).</summary>
+    public Action<IMvxViewModel> Shown { get; set; }
+
     public Task<bool> Show(MvxViewModelRequest request)
     {
         var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
         if (viewModel == null)
             return Task.FromResult(false);
         _stack.Add(viewModel);
+        Shown?.Invoke(viewModel);
         viewModel.ViewCreated();
         viewModel.ViewAppearing();
         viewModel.ViewAppeared();

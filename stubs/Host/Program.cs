@@ -31,6 +31,8 @@ public static class Program
         var output = Console.Out;
         var app = new App();
         var presenter = new ConsolePresenter(output);
+        var webView = new ConsoleWebView(output);
+        presenter.Shown = webView.Attach;
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
         var platform = new ConsolePlatform(output);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
@@ -44,7 +46,7 @@ public static class Program
         app.Initialize();
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show, back, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -86,6 +88,10 @@ public static class Program
                         var user = await app.Container.Resolve<InitialCallService>().Start(parts[1], parts.Length > 2 ? parts[2] : "");
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
                         break;
+                    case "page":
+                        // What the web page shown would send (e.g. a layout change): handed to the app.
+                        webView.Send(parts[1], parts.Length > 2 ? parts[2] : "");
+                        break;
                     case "back":
                         if (presenter.Current != null)
                             await navigation.Close(presenter.Current);
@@ -99,6 +105,8 @@ public static class Program
             {
                 output.WriteLine($"error: {e.GetBaseException().GetType().Name}: {e.GetBaseException().Message}");
             }
+            if (presenter.Current != null)
+                webView.Attach(presenter.Current);
         }
         return 0;
     }
