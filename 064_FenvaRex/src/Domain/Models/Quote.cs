@@ -1,0 +1,19 @@
+using FenvaRex.Domain.Models.Interfaces;
+
+namespace FenvaRex.Domain.Models
+{
+    /// <summary>The quote the server answered an instruction with.</summary>
+    public class Quote : IQuote
+    {
+        public Quote(int quoteId, int status, int statusReason)
+        {
+            QuoteId = quoteId;
+            Status = status;
+            StatusReason = statusReason;
+        }
+
+        public int QuoteId { get; }
+        public int Status { get; }
+        public int StatusReason { get; }
+    }
+}

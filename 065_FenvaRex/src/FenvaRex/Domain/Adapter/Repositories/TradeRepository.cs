@@ -1,0 +1,135 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Models.Interfaces.OrderRequestsV2;
+using FenvaRex.Domain.Models.OrderRequestsV2;
+using FenvaRex.Domain.Repositories.Interfaces;
+using MapsterMapper;
+using SOLRIRO.FenvaRex.Common;
+using SOLRIRO.FenvaRex.Endpoints.DMA;
+using SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using Direction = FenvaRex.Domain.Enums.Direction;
+
+namespace FenvaRex.Domain.Adapter.Repositories
+{
+    /// <summary>
+    /// Places trades (V1 on the trading account of the market's account type; V2 as one-order requests: a trade at market,
+    /// an RFQ order, a trade against a quote naming the quote as its order) and closes positions (the DMA route's close
+    /// request names the positions, with the prices shown and their audit id).
+    /// </summary>
+    [SingleInstanceIoCRegistration(false)]
+    public class TradeRepository : ITradeRepository, IPositionRepository
+    {
+        private readonly System.Lazy<ITradesAndOrdersEndpoint> _tradesAndOrdersEndpoint;
+        private readonly IDMAEndpoint _dmaEndpoint;
+        private readonly IUserRepository _userRepository;
+        private readonly IMapper _mapper;
+
+        public TradeRepository(System.Lazy<ITradesAndOrdersEndpoint> tradesAndOrdersEndpoint, IDMAEndpoint dmaEndpoint, IUserRepository userRepository,
+            IMapper mapper)
+        {
+            _tradesAndOrdersEndpoint = tradesAndOrdersEndpoint;
+            _dmaEndpoint = dmaEndpoint;
+            _userRepository = userRepository;
+            _mapper = mapper;
+        }
+
+        public async Task<ITradeOrder> PlaceTrade(ITradeRequest tradeRequest)
+        {
+            var trade = tradeRequest as TradeRequest;
+            var response = await _tradesAndOrdersEndpoint.Value.PlaceTrade(new NewTradeOrderRequestDTO
+            {
+                MarketId = tradeRequest.Market.Id,
+                Direction = TransactionRequestDTOFactory.ToApiDirection(tradeRequest.Direction),
+                Quantity = tradeRequest.Quantity,
+                TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, tradeRequest.Market),
+                AutoRollover = trade?.IsAutoRolloverSelected ?? false,
+                PositionMethodId = (int)(trade?.PositionMethod ?? default),
+                Reference = trade?.OrderReference,
+                IfDone = TransactionRequestDTOFactory.GetIfDone(tradeRequest, trade?.LimitRequest),
+            });
+
+            return _mapper.Map<ITradeOrder>(response);
+        }
+
+        public async Task<ITradeOrder> ClosePosition(ClosePositionRequest request)
+        {
+            var response = await _dmaEndpoint.CloseTrade(new DMACloseTradeRequestDTO
+            {
+                MarketId = request.MarketId,
+                Direction = request.Direction.ToString(),
+                Close = request.PositionIds,
+                Quantity = request.Quantity,
+                BidPrice = request.Bid,
+                OfferPrice = request.Offer,
+                AuditId = request.AuditId,
+                TradingAccountId = request.TradingAccountId,
+            });
+
+            return _mapper.Map<ITradeOrder>(response);
+        }
+
+        public Task<IPlaceOrderResponse> PlaceTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default)
+        {
+            var trade = (TradeRequestV2)request;
+            return PlaceOrderV2(request, new OrderV2RequestItemDTO
+            {
+                OrderDirectionId = ToOrderDirection(trade.Direction),
+                Quantity = trade.Quantity,
+                OrderTypeId = OrderV2Type.Market,
+                ExecutionPolicyId = ExecutionPolicyType.MarketOrder,
+            }, cancellationToken);
+        }
+
+        public Task<IPlaceOrderResponse> TradeAgainstQuote(ITradeAgainstQuoteRequestV2 request, CancellationToken cancellationToken = default)
+        {
+            var trade = (TradeAgainstQuoteRequestV2)request;
+            return PlaceOrderV2(request, new OrderV2RequestItemDTO
+            {
+                OrderId = trade.QuoteId,
+                Level = trade.TriggerPrice,
+                OrderTypeId = OrderV2Type.Market,
+                ExecutionPolicyId = ExecutionPolicyType.TradeAgainstQuote,
+            }, cancellationToken);
+        }
+
+        public Task<IPlaceOrderResponse> PlaceRfqOrderV2(IRfqOrderRequestV2 request, CancellationToken cancellationToken = default)
+        {
+            var order = (RfqOrderRequestV2)request;
+            return PlaceOrderV2(request, new OrderV2RequestItemDTO
+            {
+                OrderDirectionId = ToOrderDirection(order.Direction),
+                Quantity = order.Quantity,
+                OrderTypeId = OrderV2Type.Market,
+                ExecutionPolicyId = ExecutionPolicyType.RequestForQuote,
+            }, cancellationToken);
+        }
+
+        internal static OrderDirectionType ToOrderDirection(Direction direction) =>
+            direction == Direction.Sell ? OrderDirectionType.Sell : OrderDirectionType.Buy;
+
+        /// <summary>Sends one order for the request's market on its trading account, under the request's transaction id.</summary>
+        internal static async Task<IPlaceOrderResponse> PlaceOrderV2(ITradesAndOrdersEndpoint endpoint, IUserRepository userRepository, IMapper mapper,
+            IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken)
+        {
+            item.MarketId = request.Market.Id;
+            item.TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(userRepository, mapper, request.Market);
+            item.OrderRequestToken = request.TransactionId;
+            var response = await endpoint.PlaceOrder(new OrderV2RequestDTO
+            {
+                Orders = new List<OrderV2RequestItemDTO> { item },
+                TransactionId = request.TransactionId,
+            }, cancellationToken);
+
+            return new PlaceOrderResponse(response.RequestId, response.Status, response.Reason);
+        }
+
+        private Task<IPlaceOrderResponse> PlaceOrderV2(IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken) =>
+            PlaceOrderV2(_tradesAndOrdersEndpoint.Value, _userRepository, _mapper, request, item, cancellationToken);
+    }
+}
