@@ -69,7 +69,7 @@ public static class PositionExtensions
                                  position.Market.Name,
                                  position.Quantity.Value,
                                  direction,
-                                 pnl == null ? null : pnl.Value.Value,
+                                 pnl == null ? null : pnl.Value,
                                  position.UnderlyingPrice.Value,
                                  position.CreatedAt,
                                  position.KnockoutLevel);

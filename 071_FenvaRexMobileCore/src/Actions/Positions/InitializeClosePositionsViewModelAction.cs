@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base;
@@ -54,16 +56,24 @@ public class InitializeClosePositionsViewModelAction : GuardedDataContextAction<
     protected override async Task Execute(CancellationToken cancellationToken = default)
     {
         // get positions
-        IPosition[] positions = await _openPositionsPool.GetPositions([DataContext.PositionId]);
+        var positions = new List<IPosition>();
+        foreach (long positionId in DataContext.NavigationParameter.PositionToCloseIds)
+        {
+            if (await _openPositionsPool.GetPosition(positionId) is { } position)
+            {
+                positions.Add(position);
+            }
+        }
+
         if (!PositionsHaveSameMarket(positions))
         {
             return;
         }
 
-        IMarketPO marketPo = await _marketPOFactory.CreateMarket(positions.First().Market);
+        IMarketPO marketPo = await _marketPOFactory.Create(positions.First().Market.Id);
 
         // populate PositionsAggregate
-        DataContext.PositionsAggregate = _positionsAggregateFactory.Create(marketPo);
+        DataContext.PositionsAggregate = _positionsAggregateFactory.Create(positions);
         DataContext.MarketPO = marketPo;
 
         if (marketPo.Market.IsKnockout)
@@ -74,11 +84,11 @@ public class InitializeClosePositionsViewModelAction : GuardedDataContextAction<
 
     private void PrepareKnockout(IMarketPO marketPo)
     {
-        Direction direction = DataContext.PositionsAggregate.Market.Name.KnockoutDirection();
+        Direction direction = DataContext.PositionsAggregate.Market.IsDownKnockoutMarket() ? Direction.Sell : Direction.Buy;
 
         DataContext.KnockoutUpDownMarketSelection = new KnockoutUpDownMarketSelectionPO(
             Schemes.Selectors.MarketDirectionSelector.CiMarketDirectionSegmentedControlSchemes.KnockoutMarket,
-            isSelected: true, direction: direction)
+            buyButtonCommand: null, sellButtonCommand: null, isSpreadVisible: false, direction: direction)
         {
             AcceptedStatesForEnabledButtons = new[]{
                 MarketStatusSummary.Normal,

@@ -46,6 +46,7 @@ using MvvmCross.ViewModels;
 using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Extensions;
+using SOLRIRO.Markets.Contracts.Extensions;
 using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Services;
@@ -58,7 +59,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
 {
     public class ClosePositionViewModel :
         ChartContainerViewModelBase<IClosePositionsPrepareParams>,
-        IClosePositionViewModel
+        IClosePositionViewModel,
+        IChartDataSource
     {
         private readonly IInitializeClosePositionsViewModelAction _initializeClosePositionsViewModelAction;
         private readonly IAnalyticsService _analyticsService;
@@ -427,7 +429,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
         }
 
         public CloseButtonState CloseButtonTitleState =>
-            Quote is null ? IsToReduce ? CloseButtonState.REDUCE : CloseButtonState.CLOSE : CloseButtonState.CONFIRM;
+            Quote is null ? IsToReduce ? CloseButtonState.ReducePosition : CloseButtonState.ClosePosition : CloseButtonState.AcceptQuote;
 
         public bool HasTransactionFailed =>
             !string.IsNullOrEmpty(TradeError?.Message) || !string.IsNullOrEmpty(TradeError?.Title);

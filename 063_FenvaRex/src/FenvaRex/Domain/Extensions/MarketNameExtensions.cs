@@ -13,6 +13,12 @@ namespace FenvaRex.Domain.Extensions
                 ? $"{market.Name} {level.ToString("F" + market.KnockoutLevelDecimalPlaces, CultureInfo.CurrentCulture)}"
                 : market.Name;
 
+        /// <summary>The market's name; a knockout's with its formatted knockout level after it.</summary>
+        public static string GetMarketName(this IMarket market, IFormattedDecimal knockoutLevel) =>
+            market == null ? null
+            : market.IsKnockout && !string.IsNullOrEmpty(knockoutLevel?.FormattedValue) ? $"{market.Name} {knockoutLevel.FormattedValue}"
+            : market.Name;
+
         /// <summary>The name of the transaction's market at the transaction's knockout level.</summary>
         public static string GetMarketName(this IKnockoutTransactionHolder transactionHolder) =>
             transactionHolder.Market.GetMarketName(transactionHolder.KnockoutLevel);
