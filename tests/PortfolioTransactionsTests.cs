@@ -7,6 +7,12 @@ using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Actions.Orders.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Portfolio.CloseAll.Interfaces;
+using FenvaRex.Mobile.Core.Common;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Messenger.Messages;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Shared.Abstractions.Values;
 using Xunit;
 
@@ -74,5 +80,40 @@ public class PortfolioTransactionsTests
         var body = Assert.Single(requests).Split(' ', 3)[2];
         Assert.Equal("{\"MarketId\":77,\"Direction\":\"Sell\",\"Close\":[5,6],\"Quantity\":4.0,\"BidPrice\":99.0,\"AuditId\":7,\"OfferPrice\":101.0,\"TradingAccountId\":401,\"Reference\":null}", body);
         Assert.Null(ClosePositionRequest.WithoutQuote(new MarketId(77), Direction.Sell, Array.Empty<int>(), 4m, 99m, 101m, 401, 7, null));
+    }
+
+    // The platform's dialogs: every dialog is answered with its first button.
+    private sealed class FirstButton : IDialogPresenter
+    {
+        public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult(PortfolioActionsTests.Fake.Of<IDialogResult>(("Option", DialogOption.First)));
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+    }
+
+    [Fact]
+    public async Task Closing_all_positions_closes_the_positions_of_each_direction_and_confirms_it()
+    {
+        var closed = false;
+        var (app, listener, requests) = await Start(path => path switch
+        {
+            "/tradingapi/order/activeorders" => closed ? "{\"ActiveOrders\":[]}" : "{\"ActiveOrders\":[" +
+                "{\"TypeId\":1,\"TradeOrder\":{\"OrderId\":5,\"MarketId\":77,\"Direction\":\"Buy\",\"Quantity\":3,\"Price\":100}}," +
+                "{\"TypeId\":1,\"TradeOrder\":{\"OrderId\":6,\"MarketId\":77,\"Direction\":\"Sell\",\"Quantity\":1,\"Price\":100}}]}",
+            "/order/newtradeorder" => (closed = true) ? "{\"Status\":2,\"Orders\":[{\"OrderId\":5,\"Status\":9}]}" : null,
+            "/tradingapi/order/tradehistory" => "{\"TradeHistory\":[]}",
+            _ => null,
+        });
+        using var _ = listener;
+        app.Container.RegisterInstance<IDialogPresenter>(new FirstButton());
+        var snackbars = new List<string>();
+        using var token = app.Container.Resolve<IMvxMessenger>().Subscribe<SnackbarMessage>(m => snackbars.Add(m.Payload?.Message), MvxReference.Strong);
+
+        await app.Container.Resolve<ICloseAllPositionsAction>().ExecuteGuarded();
+
+        var closes = requests.Where(r => r.StartsWith("POST /order/newtradeorder ")).ToList();
+        Assert.Equal(2, closes.Count);
+        Assert.Contains(closes, c => c.Contains("\"Direction\":\"Sell\",\"Close\":[6],\"Quantity\":1.0,"));
+        Assert.Contains(closes, c => c.Contains("\"Direction\":\"Buy\",\"Close\":[5],\"Quantity\":3.0,"));
+        Assert.Equal(new[] { "AllPositionsClosedSuccessfully" }, snackbars);
+        Assert.Empty(await app.Container.Resolve<FenvaRex.Domain.Pools.Interfaces.IOpenPositionsPool>().GetOpenPositions());
     }
 }
