@@ -16,9 +16,11 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Calculators;
 using FenvaRex.Domain.Adapter.Extensions;
 using FenvaRex.Domain.Repositories.Interfaces;
+using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Markets.Application.Services
 {
+    [SingleInstanceIoCRegistration]
     public class MarketPriceObserver : IMarketPriceObserver
     {
         private readonly IChangesObserver<PriceChange> _priceChangesObserver;
