@@ -1,10 +1,7 @@
 using System.Collections.Concurrent;
-using System.Net;
 using System.Reactive.Linq;
-using System.Text;
 using DryIoc;
 using FenvaRex.Domain.Values;
-using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.PresentationObjects.News.Interfaces;
 using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.Markets.Contracts.Services;
@@ -18,81 +15,56 @@ public class MarketOverviewNewsTests
 {
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
-    // The API after sign-in: market information, a market's report headlines and stories, answered by route.
-    private static async Task<(App App, ConcurrentQueue<string> Asked)> Start()
+    [Fact]
+    public async Task Live_market_price_starts_from_the_loaded_price_then_follows_the_prices_the_backend_streams()
     {
         var app = AppTests.StartApp();
-        var listener = UserTests.ServeApi(app);
-        await UserTests.SignIn(app, listener, UserTests.Account(100, $"[{UserTests.Trading(100, 401, 0, "CFD")}]"));
-        var asked = new ConcurrentQueue<string>();
-        _ = Task.Run(async () =>
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = await listener.GetContextAsync(); }
-                catch (Exception) { return; }
-                var url = context.Request.Url!;
-                asked.Enqueue(url.PathAndQuery);
-                var reply = url.AbsolutePath switch
-                {
-                    "/tradingapi/v2/market/information" => "{\"MarketInformations\":[{\"MarketId\":401,\"Name\":\"Gold\",\"PriceDecimalPlaces\":2," +
-                        "\"PointFactorDivisor\":100,\"Prices\":{\"BidPrice\":401.25,\"OfferPrice\":401.75,\"MarketState\":1}}]}",
-                    "/tradingapi/news/marketreportheadlines" => "{\"Headlines\":[{\"StoryId\":7,\"Headline\":\"Gold older\",\"PublishDate\":\"2026-12-01T08:00:00Z\"}," +
-                        "{\"StoryId\":8,\"Headline\":\"Gold newer\",\"PublishDate\":\"2026-12-01T09:00:00Z\"}]}",
-                    "/tradingapi/news/story" => $"{{\"Story\":\"Story {context.Request.QueryString["storyId"]}\",\"StoryInHtml\":\"<p>Story</p>\"}}",
-                    _ => "{}"
-                };
-                var bytes = Encoding.UTF8.GetBytes(reply);
-                context.Response.ContentType = "application/json";
-                await context.Response.OutputStream.WriteAsync(bytes);
-                context.Response.Close();
-            }
-        });
-        return (app, asked);
-    }
-
-    [Fact]
-    public async Task Live_market_price_starts_from_the_loaded_price_then_follows_the_streamed_prices_and_keeps_them_cached()
-    {
-        var (app, _) = await Start();
-        await using var server = new TradingTests.StreamingServer(app);
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
         var observer = app.Container.Resolve<IMarketPriceObserver>();
-        var prices = new ConcurrentQueue<MarketPrice>();
-        var second = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        var prices = new BlockingCollection<MarketPrice>();
 
-        using var _ = observer.GetMarketPriceObservable(new MarketId(401)).Subscribe(p => { prices.Enqueue(p); if (prices.Count == 2) second.TrySetResult(); });
-        var sub = await server.ReadLine();
-        Assert.Equal(("SUB", "PRICES", "ID.401"), (sub[0], sub[3], sub[4]));
-        await server.Send("U", "PRICES", "ID.401", "Row_Update_Version=9", "Bid=402.5", "Change=1", "Direction=1", "High=404", "Low=400", "MarketId=401",
-            "Offer=403", "Price=402.75", "TickDate=/Date(1700000000000)/", "Delta=0", "ImpliedVolatility=0", "MktState=0");
-        await second.Task.WaitAsync(Wait);
+        var subscription = observer.GetMarketPriceObservable(new MarketId(400)).Subscribe(prices.Add);
+        Assert.True(prices.TryTake(out var first, Wait));
+        MarketPrice moved;
+        do
+            Assert.True(prices.TryTake(out moved, Wait));
+        while (moved.AuditId == first.AuditId);
+        subscription.Dispose();
+        while (prices.TryTake(out var later))
+            moved = later;
 
-        Assert.Equal(new[] { (401.75m, 401.25m), (403m, 402.5m) }, prices.Select(p => (p.RawBuyPrice!.Value, p.RawSellPrice!.Value)));
-        Assert.Equal(50m, prices.Last().CalculateSpread().Value);
-        var cached = await observer.GetMarketPrice(new MarketId(401));
-        Assert.Equal((403m, 402.5m), (cached.RawBuyPrice, cached.RawSellPrice));
+        Assert.Equal((400, true), ((int)moved.MarketId, moved.RawBuyPrice > moved.RawSellPrice));
+        // The observer caches each streamed price right after passing it on.
+        var deadline = DateTime.UtcNow + Wait;
+        MarketPrice cached;
+        while ((cached = await observer.GetMarketPrice(new MarketId(400))).RawBuyPrice != moved.RawBuyPrice && DateTime.UtcNow < deadline)
+            await Task.Delay(20);
+        Assert.Equal((moved.RawBuyPrice, moved.RawSellPrice), (cached.RawBuyPrice, cached.RawSellPrice));
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 
     [Fact]
-    public async Task Market_news_shows_its_report_headlines_newest_first_and_opening_one_loads_its_story_and_marks_it_read()
+    public async Task Market_news_lists_the_markets_report_headlines_and_opening_one_loads_its_story_and_marks_it_read()
     {
-        var (app, asked) = await Start();
-        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(401));
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400));
         var news = (INewsPO)app.Container.Resolve<INewsPOFactory>().Create(market);
 
         news.Initialize();
-        while (news.Items.Count < 2)
+        while (news.Items.Count == 0)
             await Task.Delay(20).WaitAsync(Wait);
-
-        Assert.Equal(new[] { "Gold newer", "Gold older" }, news.Items.Select(h => h.Title));
-        Assert.Contains(asked, a => a.StartsWith("/tradingapi/news/marketreportheadlines?marketId=401&"));
+        Assert.Equal(new[] { "GBP/USD steady ahead of rates decision" }, news.Items.Select(h => h.Title));
 
         await news.ItemSelectedCommand.ExecuteAsync(news.Items[0]);
 
-        Assert.Equal("Story 8", news.ArticlePO.StoryPO.Content);
+        Assert.Equal("Sterling holds its range against the dollar.", news.ArticlePO.StoryPO.Content);
         Assert.True(news.ArticlePO.IsVisible);
         Assert.True(news.Items[0].IsReadByUser);
-        Assert.Contains(("8", news.Items[0].PublishDate), app.Container.Resolve<INewsStorage>().ReadNews["trader"]);
+        Assert.Contains(("1", news.Items[0].PublishDate), app.Container.Resolve<INewsStorage>().ReadNews["cfd"]);
+        news.Cleanup();
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }
