@@ -55,6 +55,9 @@ public sealed partial class Backend : IAsyncDisposable
         return new Backend(api, new StreamServer(store, streamingUrl), store, tick ?? TimeSpan.FromSeconds(1));
     }
 
+    /// <summary>Completes when the program is asked to stop (Ctrl+C, SIGTERM).</summary>
+    public Task WaitForShutdown() => _api.WaitForShutdownAsync();
+
     public async ValueTask DisposeAsync()
     {
         await _ticker.DisposeAsync();

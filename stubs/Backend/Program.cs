@@ -10,9 +10,6 @@ public static class Program
         var streamingUrl = Environment.GetEnvironmentVariable("FENVAREX_STREAMING_URL") is { Length: > 0 } streaming ? streaming : "http://127.0.0.1:5081";
         await using var backend = await Backend.Start(apiUrl, streamingUrl);
         Console.WriteLine($"backend: REST API on {backend.ApiAddress}, streaming on {backend.StreamingAddress}; users: {string.Join(", ", backend.Store.Seed.Users.Select(u => u.Name))}");
-        var stop = new TaskCompletionSource();
-        Console.CancelKeyPress += (_, e) => { e.Cancel = true; stop.TrySetResult(); };
-        AppDomain.CurrentDomain.ProcessExit += (_, _) => stop.TrySetResult();
-        await stop.Task;
+        await backend.WaitForShutdown();
     }
 }

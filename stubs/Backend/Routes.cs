@@ -26,6 +26,9 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.Messages.DTO;
+using SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Response;
+using DmaOrderStatus = SOLRIRO.FenvaRex.Endpoints.DMA.Enums.OrderStatus;
 
 namespace FenvaRex.Backend;
 
@@ -296,6 +299,46 @@ public sealed partial class Backend
         {
             var body = await Body<OrderV2RequestDTO>(request);
             return Reply(store.PlaceOrderV2(AccountOf(request, store, tradingAccountId: body.Orders?.FirstOrDefault()?.TradingAccountId), body));
+        });
+
+        // Direct market access
+        api.MapPost("/dma/neworder", async (HttpRequest request) =>
+        {
+            var body = await Body<DMAOrderRequestDTO>(request);
+            var report = store.PlaceDmaOrder(AccountOf(request, store, tradingAccountId: body.Order?.TradingAccountId), body.Order);
+            return Reply(new DMAOrderResponseDTO { Success = report.OrderStatus != DmaOrderStatus.Rejected, StatusReasonId = 1, StatusReasonDescription = report.Text, ExecutionReport = report });
+        });
+        api.MapGet("/dma/getorder", (HttpRequest request, int tradingAccountId, string clientOrderId) =>
+        {
+            AccountOf(request, store, tradingAccountId: tradingAccountId);
+            return store.FindDmaOrder(tradingAccountId, clientOrderId) is { } report
+                ? Reply(new DMAOrderResponseDTO { Success = true, StatusReasonId = 1, ExecutionReport = report })
+                : Results.NotFound();
+        });
+        api.MapGet("/dma/getactiveorders", (HttpRequest request, int tradingAccountId) =>
+        {
+            AccountOf(request, store, tradingAccountId: tradingAccountId);
+            return Reply(new DMAOrdersResponseDTO { Success = true, StatusReasonId = 1, ExecutionReports = store.DmaOrders(tradingAccountId, true) });
+        });
+        api.MapGet("/dma/gethistoricalorders", (HttpRequest request, int tradingAccountId, long from) =>
+        {
+            AccountOf(request, store, tradingAccountId: tradingAccountId);
+            return Reply(new DMAOrdersResponseDTO { Success = true, StatusReasonId = 1, ExecutionReports = store.DmaOrders(tradingAccountId, false, from) });
+        });
+        api.MapPost("/dma/cancelorder", async (HttpRequest request) =>
+        {
+            var body = await Body<DMACancelOrderRequestDTO>(request);
+            var report = store.CancelDmaOrder(AccountOf(request, store, tradingAccountId: body.TradingAccountId), body);
+            return Reply(new DMACancelledOrderResponseDTO
+            {
+                Success = report != null, StatusReasonId = 1, CancelClientOrderId = body.CancelClientOrderId ?? body.ClientOrderId, CancelSuccess = report != null,
+                CancelRejectReasonText = report == null ? "no such active order" : null, CancelledExecutionReport = report,
+            });
+        });
+        api.MapPost("/order/newtradeorder", async (HttpRequest request) =>
+        {
+            var body = await Body<DMACloseTradeRequestDTO>(request);
+            return Reply(store.CloseDma(AccountOf(request, store, tradingAccountId: body.TradingAccountId), body));
         });
 
         // Messages, statistics, ledger, static files

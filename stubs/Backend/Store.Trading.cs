@@ -51,12 +51,19 @@ public sealed partial class Store
                     });
                     AddFill(account, orderId, market, request.TradingAccountId, request.Direction, closed, price, pnl,
                         position.Quantity == 0 ? FillPositionActionType.FullClose : FillPositionActionType.PartClose, position.OrderId);
-                    if (position.Quantity == 0)
+                    // The attached stop and limit follow the position: cancelled with it, or cut to what is left of it.
+                    foreach (var attached in account.Orders.Where(o => o.ParentOrderId == position.OrderId && o.Status == OrderStatus.Accepted))
                     {
-                        account.Positions.Remove(position);
-                        foreach (var attached in account.Orders.Where(o => o.ParentOrderId == position.OrderId && o.Status == OrderStatus.Accepted))
+                        if (position.Quantity == 0)
                             SetOrderStatus(account, attached, OrderStatus.Cancelled);
+                        else if (attached.Quantity > position.Quantity)
+                        {
+                            attached.Quantity = position.Quantity;
+                            SetOrderStatus(account, attached, attached.Status);
+                        }
                     }
+                    if (position.Quantity == 0)
+                        account.Positions.Remove(position);
                     PublishPosition(account, position);
                 }
             var closedQuantity = request.Quantity - left;
@@ -214,6 +221,27 @@ public sealed partial class Store
         }
     }
 
+    /// <summary>A waiting order whose trigger the price reaches (a limit at or better than its price, a stop at or worse; buys watch the
+    /// offer, sells the bid) becomes a trade of its quantity.</summary>
+    private void TriggerOrders(Market market)
+    {
+        foreach (var account in _accounts.Values)
+            foreach (var order in account.Orders.Where(o => o.MarketId == market.Info.MarketId && o.Status == OrderStatus.Accepted).ToList())
+            {
+                var price = order.Direction == Direction.Buy ? market.Offer : market.Bid;
+                var reached = order.Type == OrderType.Limit
+                    ? order.Direction == Direction.Buy ? price <= order.TriggerPrice : price >= order.TriggerPrice
+                    : order.Direction == Direction.Buy ? price >= order.TriggerPrice : price <= order.TriggerPrice;
+                if (!reached)
+                    continue;
+                SetOrderStatus(account, order, OrderStatus.Triggered);
+                Trade(account, new NewTradeOrderRequestDTO
+                {
+                    MarketId = order.MarketId, Direction = order.Direction, Quantity = order.Quantity, TradingAccountId = order.TradingAccountId,
+                });
+            }
+    }
+
     private void SetOrderStatus(Account account, Order order, OrderStatus status)
     {
         order.Status = status;
@@ -317,10 +345,10 @@ public sealed partial class Store
         Publish("TRADEMARGIN", item, new Dictionary<string, string>
         {
             ["ClientAccountId"] = account.ClientAccountId.ToString(), ["DirectionId"] = ((int)position.Direction).ToString(),
-            ["MarginRequirementConverted"] = Text(Margin(account, position)), ["MarginRequirementConvertedCurrencyId"] = account.CurrencyId.ToString(),
+            ["MarginRequirementConverted"] = Text(Math.Round(Margin(account, position), 2)), ["MarginRequirementConvertedCurrencyId"] = account.CurrencyId.ToString(),
             ["MarginRequirementConvertedCurrencyISOCode"] = account.Currency, ["MarketId"] = market.Info.MarketId.ToString(),
             ["MarketTypeId"] = ((int)(market.Info.MarketTypeId ?? 0)).ToString(), ["Multiplier"] = "1", ["OrderId"] = position.OrderId.ToString(),
-            ["OTEConverted"] = Text(OpenTradeEquity(account, position)), ["OTEConvertedCurrencyId"] = account.CurrencyId.ToString(),
+            ["OTEConverted"] = Text(Math.Round(OpenTradeEquity(account, position), 2)), ["OTEConvertedCurrencyId"] = account.CurrencyId.ToString(),
             ["OTEConvertedCurrencyISOCode"] = account.Currency, ["PriceCalculatedAt"] = Text(ClosingPrice(market, position.Direction)),
             ["PriceTakenAt"] = Text(position.Price), ["Quantity"] = Text(position.Quantity),
         });

@@ -136,15 +136,15 @@ public sealed partial class Store
             return read();
     }
 
-    /// <summary>One price step: each market's mid takes a small random walk; subscribers get the new prices, and alerts the price
-    /// crosses trigger.</summary>
+    /// <summary>One price step: each market's mid takes a small random walk that keeps near the seeded price; subscribers get the new prices, and alerts the price
+    /// crosses trigger, and so do the stop and limit orders it reaches.</summary>
     public void MovePrices()
     {
         lock (_lock)
         {
             foreach (var market in _markets.Values)
             {
-                var step = (decimal)(_random.NextDouble() - 0.5) * 0.002m * market.Mid;
+                var step = (decimal)(_random.NextDouble() - 0.5) * 0.002m * market.Mid + (market.Seed.Price - market.Mid) * 0.05m;
                 step = Math.Round(step, market.Info.PriceDecimalPlaces ?? 4);
                 if (step == 0)
                     continue;
@@ -156,7 +156,9 @@ public sealed partial class Store
                 market.Tick = DateTime.UtcNow;
                 Publish("PRICES", $"ID.{market.Info.MarketId}", PriceRow(market));
                 CheckAlerts(market);
+                TriggerOrders(market);
             }
+            Publish("HEARTBEAT", "HEARTBEAT", new Dictionary<string, string> { ["CurrentDate"] = Text(DateTime.UtcNow) });
             foreach (var account in _accounts.Values.Where(a => a.Positions.Count > 0))
                 Publish("CLIENTACCOUNTMARGIN", $"ID.{account.ClientAccountId}", MarginRow(account));
         }
@@ -230,7 +232,7 @@ public sealed partial class Store
         market.Info.TradeOnWeb ? SOLRIRO.FenvaRex.Endpoints.Market.Enums.MarketState.Tradable : SOLRIRO.FenvaRex.Endpoints.Market.Enums.MarketState.Close;
 
     public (decimal Cash, decimal Ote, decimal Margin) Totals(Account account) =>
-        (account.Cash, account.Positions.Sum(p => OpenTradeEquity(account, p)), account.Positions.Sum(p => Margin(account, p)));
+        (account.Cash, Math.Round(account.Positions.Sum(p => OpenTradeEquity(account, p)), 2), Math.Round(account.Positions.Sum(p => Margin(account, p)), 2));
 
     private Dictionary<string, string> MarginRow(Account account)
     {
