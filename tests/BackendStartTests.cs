@@ -1,6 +1,7 @@
 using DryIoc;
 using FenvaRex.Domain.Adapter.Service.Services;
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core;
 using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces;
@@ -9,6 +10,8 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
+using SOLRIRO.Markets.Application.Services.Interfaces;
+using SOLRIRO.Markets.Contracts.Repositories;
 using FenvaRex.Domain.Models.Interfaces;
 using Xunit;
 using BackendServer = FenvaRex.Backend.Backend;
@@ -59,6 +62,11 @@ public class BackendStartTests
                 app.Container.Resolve<IStreamingClient>().Dispose();
                 continue;
             }
+
+            // The market's information carries the price the backend computes; the app keeps it in its price cache.
+            await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400));
+            var cached = app.Container.Resolve<ICachedMarketPricesProvider>().GetPriceByMarketId(new MarketId(400));
+            Assert.Equal(backend.Store.FindMarket(400).Seed.Spread, cached.OfferPrice - cached.BidPrice);
 
             var prices = new System.Collections.Concurrent.BlockingCollection<PriceDTO>();
             var client = app.Container.Resolve<IStreamingClient>();
