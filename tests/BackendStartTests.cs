@@ -64,7 +64,9 @@ public class BackendStartTests
             }
 
             // The market's information carries the price the backend computes; the app keeps it in its price cache.
-            await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400));
+            var markets = app.Container.Resolve<IMarketsRepository>();
+            Assert.Equal(new[] { 408, 400, 403 }, (await markets.GetPopularMarkets(5)).GetMarkets().Select(m => (int)m.Id.Value));
+            await markets.GetMarketById(new MarketId(400));
             var cached = app.Container.Resolve<ICachedMarketPricesProvider>().GetPriceByMarketId(new MarketId(400));
             Assert.Equal(backend.Store.FindMarket(400).Seed.Spread, cached.OfferPrice - cached.BidPrice);
 

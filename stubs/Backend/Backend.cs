@@ -68,7 +68,22 @@ public sealed partial class Backend : IAsyncDisposable
 
     // ---- reading requests, writing replies ----
 
-    private static IResult Reply(object value) => Results.Content(JsonConvert.SerializeObject(value), "application/json");
+    /// <summary>The DTOs' JSON, but for their private alias properties (e.g. MarketInformation beside MarketInformations): the app reads
+    /// either name into the same list, so a reply carries one.</summary>
+    private sealed class PublicNames : Newtonsoft.Json.Serialization.DefaultContractResolver
+    {
+        protected override Newtonsoft.Json.Serialization.JsonProperty CreateProperty(System.Reflection.MemberInfo member, MemberSerialization serialization)
+        {
+            var property = base.CreateProperty(member, serialization);
+            if (member is System.Reflection.PropertyInfo { GetMethod.IsPublic: false })
+                property.ShouldSerialize = _ => false;
+            return property;
+        }
+    }
+
+    private static readonly JsonSerializerSettings ReplySettings = new() { ContractResolver = new PublicNames() };
+
+    private static IResult Reply(object value) => Results.Content(JsonConvert.SerializeObject(value, ReplySettings), "application/json");
 
     /// <summary>The body as T: JSON, or form fields (Refit's URL-encoded bodies).</summary>
     private static async Task<T> Body<T>(HttpRequest request)

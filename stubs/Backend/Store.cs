@@ -1,6 +1,7 @@
 // Stand-in for the trading servers: the state of one run, seeded from the data file. Prices move on a timer; trades and orders change
 // positions, orders and history; each change is published to the streaming server's subscribers (adapter, item, fields).
 using System.Globalization;
+using CurrencyCode = FenvaRex.Domain.Enums.CurrencyCode;
 using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response;
@@ -82,6 +83,8 @@ public sealed partial class Store
     public Store(Seed seed)
     {
         Seed = seed;
+        if (CurrencyId("JPY") != (int)CurrencyCode.JYE)
+            throw new InvalidDataException($"JPY's id in the data file must be the app's CurrencyCode.JYE ({(int)CurrencyCode.JYE})");
         var now = DateTime.UtcNow;
         _markets = seed.Markets.ToDictionary(m => m.Information.MarketId,
             m => new Market { Seed = m, Mid = m.Price, Open = m.Price, High = m.Price, Low = m.Price, Version = 1, Direction = 1, Tick = now });
