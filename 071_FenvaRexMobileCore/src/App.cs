@@ -14,6 +14,7 @@ using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
+using SOLRIRO.TradeTicket.Shared.Configuration;
 using SOLRIRO.Analytics.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
 using SOLRIRO.DevTools.Configuration;
@@ -21,8 +22,13 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.Mocks.AppIntegration.Services;
+using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.News.Infrastructure.Configuration;
+using SOLRIRO.Portfolio.Infrastructure.Configuration;
+using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
+using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
@@ -78,6 +84,12 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddPortfolioModule();
+            // The mock switch that the price alerts' subscription manager consults (off unless a UI test turns it on).
+            Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton);
+            Container.AddPriceAlertsModule();
+            Container.AddTradeTicketSharedModule();
+            Container.AddSpotlightModule();
         }
 
         /// <summary>
