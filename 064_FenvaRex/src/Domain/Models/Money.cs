@@ -24,5 +24,8 @@ namespace FenvaRex.Domain.Models
             ? string.Empty
             : (Value < 0 ? "-" : string.Empty) + Currency.Symbol
               + System.Math.Abs(Value).ToString("N" + System.Math.Max(Currency.DecimalDigits, 0), NumberFormatInfo.CurrentInfo);
+
+        /// <summary>As <see cref="FormattedWithCurrencySymbol"/>: a currency has one symbol, its short one.</summary>
+        public string FormattedWithShortCurrencySymbol => FormattedWithCurrencySymbol;
     }
 }

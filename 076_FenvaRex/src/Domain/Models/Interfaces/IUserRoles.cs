@@ -12,4 +12,6 @@ public interface IUserRoles
     bool IsObsatoTradingUser { get; }
     bool IsDigitalGoldUser { get; }
     bool IsMetalsUser { get; }
+    bool CanAddFunds { get; }
+    bool CanWithdrawFunds { get; }
 }

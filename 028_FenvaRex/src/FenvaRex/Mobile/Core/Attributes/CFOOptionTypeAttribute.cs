@@ -7,7 +7,7 @@ namespace FenvaRex.Mobile.Core.Attributes
     [AttributeUsage(AttributeTargets.Field)]
     public class CFOOptionTypeAttribute : Attribute
     {
-        private bool _isDefault;
+        private bool _isDefault = true;
         private bool _isCashEquityOption;
         private bool _isCryptoOption;
 

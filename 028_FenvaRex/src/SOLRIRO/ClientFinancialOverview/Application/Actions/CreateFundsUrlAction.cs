@@ -1,17 +1,18 @@
 using System.Runtime.CompilerServices;
-using FenvaRex.Domain.Repositories.Interfaces;
+using System.Threading;
+using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Actions.SideMenuServiceActions.Interfaces;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
-using FenvaRex.Target.World.FenvaRexMobileAppLoggingService.Enums;
-using FenvaRex.Target.World.FenvaRexMobileAppLoggingService;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.ClientFinancialOverview.Application.Actions.Params;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Actions
 {
+    /// <summary>The funds page address of an action type: add, withdraw or transfer.</summary>
     public class CreateFundsUrlAction : GuardedResultAction<FundsActionType, string>, ICreateFundsUrlAction
     {
         private readonly ICreateAddFundsUrlAction _createAddFundsUrlAction;
@@ -23,11 +24,26 @@ namespace SOLRIRO.ClientFinancialOverview.Application.Actions
                                     ICreateWithdrawFundsUrlAction createWithdrawFundsUrlAction,
                                     ICreateTransferFundsUrlAction createTransferFundsUrlAction)
         {
+            _createAddFundsUrlAction = createAddFundsUrlAction;
+            _createWithdrawFundsUrlAction = createWithdrawFundsUrlAction;
+            _createTransferFundsUrlAction = createTransferFundsUrlAction;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnActionSourceAttached(ActionSource actionSource)
         {
+            base.OnActionSourceAttached(actionSource);
+            _createAddFundsUrlAction.AttachActionSource(actionSource);
+            _createWithdrawFundsUrlAction.AttachActionSource(actionSource);
+            _createTransferFundsUrlAction.AttachActionSource(actionSource);
         }
+
+        protected override Task<string> Execute(FundsActionType parameter, CancellationToken cancellationToken = default) =>
+            parameter switch
+            {
+                FundsActionType.Add => _createAddFundsUrlAction.ExecuteGuarded(new FundingUrlParams(), cancellationToken),
+                FundsActionType.Withdraw => _createWithdrawFundsUrlAction.ExecuteGuarded(new FundingUrlParams(), cancellationToken),
+                _ => _createTransferFundsUrlAction.ExecuteGuarded(new FundingUrlParams(), cancellationToken)
+            };
     }
 }

@@ -1,21 +1,36 @@
 using System.Runtime.CompilerServices;
-using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Repositories.Interfaces;
-using FenvaRex.Mobile.Core.Enums.CFO;
+using FenvaRex.Mobile.Core.Enums.Theme;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
-using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.ClientFinancialOverview.Application.Formatters.Interfaces;
-using SOLRIRO.Shared.Extensions;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Formatters
 {
+    /// <summary>
+    /// Wraps a profit or loss text in a colour tag: grey for a profit, black (white in the dark theme) for a loss; zero stays plain.
+    /// </summary>
     public class PnLColorFormatter : IPnLColorFormatter
     {
+        private const string ProfitColor = "#808080";
+        private const string LossColor = "#000000";
+        private const string DarkThemeLossColor = "#FFFFFF";
+
         private readonly ILocalizationProvider _localizationProvider;
+        private readonly IThemeRepository _themeRepository;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PnLColorFormatter(ILocalizationProvider localizationProvider, IThemeRepository themeRepository)
         {
+            _localizationProvider = localizationProvider;
+            _themeRepository = themeRepository;
+        }
+
+        public string WrapInColor(decimal value, string target)
+        {
+            if (value == 0)
+                return target;
+            var color = value > 0 ? ProfitColor : _themeRepository.CurrentTheme == Theme.Dark ? DarkThemeLossColor : LossColor;
+            return $"<font color=\"{color}\">{target}</font>";
         }
     }
 }

@@ -1,16 +1,15 @@
-using FenvaRex.Domain.Models;
 using FenvaRex.Mobile.Core.Commands.Base;
-using FenvaRex.Mobile.Core.Commands.Common.Utils.Analytics;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
 using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Commands.ClientFinancialOverview.Interfaces;
-using FenvaRex.Target.World.FenvaRexMobileAppLoggingService;
-using FenvaRex.Target.World.FenvaRexMobileAppLoggingService.Enums;
 using SOLRIRO.Shared.Abstractions.Services;
 using FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.ClientFinancialOverview
 {
+    /// <summary>Opens the add, withdraw or transfer funds page of the overview in the platform's browser.</summary>
     public class FundsButtonClickedCommandBuilder : AsyncGuardedDataContextCommandBuilder<IClientFinancialOverviewViewModel, FundsActionType>, IFundsButtonClickedCommandBuilder
     {
         private readonly ISecureBrowserService _secureBrowserService;
@@ -19,6 +18,7 @@ namespace FenvaRex.Mobile.Core.Commands.ClientFinancialOverview
         public FundsButtonClickedCommandBuilder(
             ISecureBrowserService secureBrowserService) : base()
         {
+            _secureBrowserService = secureBrowserService;
         }
 
         protected override bool ShouldNotifyAboutLongOperation
@@ -26,5 +26,17 @@ namespace FenvaRex.Mobile.Core.Commands.ClientFinancialOverview
             [MethodImpl(MethodImplOptions.NoInlining)] 
             get;
         } = true;
+
+        protected override async Task ExecuteCommandAction(FundsActionType parameter, CancellationToken cancellationToken = default)
+        {
+            var url = parameter switch
+            {
+                FundsActionType.Add => DataContext.AddFundsUrl,
+                FundsActionType.Withdraw => DataContext.WithdrawFundsUrl,
+                _ => DataContext.TransferFundsUrl
+            };
+            if (!string.IsNullOrEmpty(url))
+                await _secureBrowserService.OpenAsync(url);
+        }
     }
 }

@@ -1,14 +1,18 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using MvvmCross.Converters;
-using SOLRIRO.Localization.Service;
 
 namespace FenvaRex.Mobile.Core.Converters.ClientFinancialOverview
 {
+    /// <summary>A percentage with at most two decimals and a percent sign, e.g. 45.5%.</summary>
     public class ClientFinancialOverviewPercentageToStringConverter : MvxValueConverter<decimal, string>
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ClientFinancialOverviewPercentageToStringConverter()
         {
         }
+
+        protected override string Convert(decimal value, System.Type targetType, object parameter, CultureInfo culture) =>
+            value.ToString("0.##", culture) + "%";
     }
 }

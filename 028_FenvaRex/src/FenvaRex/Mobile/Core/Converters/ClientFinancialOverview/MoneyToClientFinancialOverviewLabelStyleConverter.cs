@@ -1,15 +1,19 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using FenvaRex.Domain.Models;
 using FenvaRex.Mobile.Core.Enums.UILibrary.Styles;
-using FenvaRex.Mobile.Shared.Abstractions.Services.Interfaces;
 using MvvmCross.Converters;
 
 namespace FenvaRex.Mobile.Core.Converters.ClientFinancialOverview
 {
+    /// <summary>A profit or loss amount of the overview takes the overview's profit and loss style; any other its value style.</summary>
     public class MoneyToClientFinancialOverviewLabelStyleConverter : MvxValueConverter<Money, LabelStyle>
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MoneyToClientFinancialOverviewLabelStyleConverter()
         { }
+
+        protected override LabelStyle Convert(Money value, System.Type targetType, object parameter, CultureInfo culture) =>
+            value != null && value.Value != 0 ? LabelStyle.CFOProfitAndLossValue : LabelStyle.CFOPrimaryValue;
     }
 }

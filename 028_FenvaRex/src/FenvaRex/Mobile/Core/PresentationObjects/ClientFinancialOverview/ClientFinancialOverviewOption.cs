@@ -18,47 +18,34 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.ClientFinancialOverview
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ClientFinancialOverviewOption(string text, int initialOrder, ClientFinancialOverviewOptionType optionType)
         {
+            _text = text;
+            _order = initialOrder;
+            _clientFinancialOverviewOptionType = optionType;
+            _isSeparator = optionType == ClientFinancialOverviewOptionType.VisibleSeparator || optionType == ClientFinancialOverviewOptionType.NotVisibleSeparator;
+            _isEmpty = optionType == ClientFinancialOverviewOptionType.Empty;
+            _isMovable = !_isSeparator && !_isEmpty;
         }
 
-        public string Text
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-        }
+        public string Text => _text;
 
         public int Order
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            get => _order;
+            set => SetPropertyValue(ref _order, value);
         }
 
-        public ClientFinancialOverviewOptionType ClientFinancialOverviewOptionType
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-        }
+        public ClientFinancialOverviewOptionType ClientFinancialOverviewOptionType => _clientFinancialOverviewOptionType;
 
-        public bool IsSeparator
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-        }
+        public bool IsSeparator => _isSeparator;
 
-        public bool IsMovable
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-        }
+        public bool IsMovable => _isMovable;
+
         public bool IsVisible
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            get => _isVisible;
+            set => SetPropertyValue(ref _isVisible, value);
         }
 
-        public bool IsEmpty
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
-        }
+        public bool IsEmpty => _isEmpty;
     }
 }

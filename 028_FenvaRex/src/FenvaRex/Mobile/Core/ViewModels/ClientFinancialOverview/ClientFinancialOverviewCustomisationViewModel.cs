@@ -1,9 +1,12 @@
+using System.Linq;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
+using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Constants;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
 using FenvaRex.Mobile.Core.Factories.PresentationObjects.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Models.Common;
@@ -17,6 +20,10 @@ using SOLRIRO.ClientFinancialOverview.Application.Storage;
 
 namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
 {
+    /// <summary>
+    /// Reorders the overview's options: a moved row takes its new place, the rows between the separators (at most three)
+    /// are the ones the header shows, and the order is saved for the user's account type.
+    /// </summary>
     [Title("AccountOverviewSettings")]
     public class ClientFinancialOverviewCustomisationViewModel : ViewModelBase, IClientFinancialOverviewCustomisationViewModel
     {
@@ -25,6 +32,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
         private readonly ICFOStorage _cfoStorage;
         private readonly IClientFinancialOverviewOptionStrategyContext _clientFinancialOverviewOptionContext;
         private readonly IClientFinancialOverviewHeaderPOFactory _clientFinancialOverviewHeaderPOFactory;
+        private readonly ClientFinancialOverviewType _clientFinancialOverviewType;
         private IClientFinancialOverviewHeaderPO _clientFinancialOverviewHeaderPO;
         private ICiObservableCollection<IClientFinancialOverviewOption> _clientFinancialOverviewOptions;
         private readonly IMvxCommand _updateOptionsOrder;
@@ -36,31 +44,82 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
             IUserRepository userRepository,
             ICFOStorage cfoStorage)
         {
+            _marginPool = marginPool;
+            _clientFinancialOverviewOptionContext = clientFinancialOverviewOptionContext;
+            _clientFinancialOverviewHeaderPOFactory = clientFinancialOverviewHeaderPOFactory;
+            _userRepository = userRepository;
+            _cfoStorage = cfoStorage;
+            _clientFinancialOverviewType = OverviewTypeOf(userRepository.GetUser().Roles);
+            _clientFinancialOverviewOptions = new CiObservableCollection<IClientFinancialOverviewOption>(
+                clientFinancialOverviewOptionContext.CreateClientFinancialOverviewOptionsFor(_clientFinancialOverviewType));
+            _clientFinancialOverviewHeaderPO = clientFinancialOverviewHeaderPOFactory.Create(_clientFinancialOverviewType);
+            _clientFinancialOverviewHeaderPO.IsPreview = true;
+            _updateOptionsOrder = new MvxCommand<ListItemMoveIndices>(OnUpdateOptionsOrder);
         }
 
         public IClientFinancialOverviewHeaderPO ClientFinancialOverviewHeaderPO
         {
             get => _clientFinancialOverviewHeaderPO;
-            private set => Set(ref _clientFinancialOverviewHeaderPO, value);
+            private set => SetProperty(ref _clientFinancialOverviewHeaderPO, value);
         }
 
         public ICiObservableCollection<IClientFinancialOverviewOption> ClientFinancialOverviewOptions
         {
-            set => Set(ref _clientFinancialOverviewOptions, value);
+            get => _clientFinancialOverviewOptions;
+            set => SetProperty(ref _clientFinancialOverviewOptions, value);
         }
 
         public IMvxCommand UpdateOptionsOrder => _updateOptionsOrder;
 
+        /// <summary>The header preview shows the account's margin.</summary>
+        protected override async System.Threading.Tasks.Task InitializeViewModel()
+        {
+            await base.InitializeViewModel();
+            ClientFinancialOverviewHeaderPO.Margin = await _marginPool.Get();
+        }
+
+        /// <summary>The option list of the overview type that fits the user's account (crypto, cash equity or the default).</summary>
+        public static ClientFinancialOverviewType OverviewTypeOf(IUserRoles roles) =>
+            roles?.IsCryptoUser == true ? ClientFinancialOverviewType.Crypto
+            : roles?.IsCashEquityUser == true ? ClientFinancialOverviewType.CashEquity
+            : ClientFinancialOverviewType.Default;
+
         private void OnUpdateOptionsOrder(ListItemMoveIndices listItemMoveIndices)
         {
+            UpdateOrderOfItemsInOptionsList(listItemMoveIndices);
+            UpdateClientFinancialOverviewOptionsOrder();
         }
 
         private void UpdateOrderOfItemsInOptionsList(ListItemMoveIndices listItemMoveIndices)
         {
+            var options = ClientFinancialOverviewOptions;
+            var moved = options[listItemMoveIndices.FromIndex];
+            options.RemoveAt(listItemMoveIndices.FromIndex);
+            options.Insert(listItemMoveIndices.ToIndex, moved);
+
+            var notVisibleSeparator = options.First(o => o.ClientFinancialOverviewOptionType == ClientFinancialOverviewOptionType.NotVisibleSeparator);
+            while (options.IndexOf(notVisibleSeparator) > ClientFinancialOverviewConstants.IndexOfNotVisibleSeparatorWithThreeVisibleItems)
+            {
+                var index = options.IndexOf(notVisibleSeparator);
+                options.RemoveAt(index);
+                options.Insert(index - 1, notVisibleSeparator);
+            }
+
+            var separatorIndex = options.IndexOf(notVisibleSeparator);
+            for (var index = 0; index < options.Count; index++)
+            {
+                options[index].Order = index;
+                options[index].IsVisible = index >= ClientFinancialOverviewConstants.IndexOfFirstVisibleOption && index < separatorIndex;
+            }
         }
 
         private void UpdateClientFinancialOverviewOptionsOrder()
         {
+            var orders = _cfoStorage.ClientFinancialOverviewOrder ?? new System.Collections.Generic.Dictionary<ClientFinancialOverviewType, System.Collections.Generic.Dictionary<ClientFinancialOverviewOptionType, int>>();
+            orders[_clientFinancialOverviewType] = ClientFinancialOverviewOptions.ToDictionary(o => o.ClientFinancialOverviewOptionType, o => o.Order);
+            _cfoStorage.ClientFinancialOverviewOrder = orders;
+            ClientFinancialOverviewHeaderPO.UpdateHeaderOptions(ClientFinancialOverviewOptions.Where(o => o.IsVisible)
+                .Select(o => o.ClientFinancialOverviewOptionType).ToArray());
         }
     }
 }

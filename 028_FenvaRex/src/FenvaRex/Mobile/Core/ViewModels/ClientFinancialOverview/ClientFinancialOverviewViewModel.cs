@@ -1,11 +1,11 @@
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
-using FenvaRex.Domain.Models.Interfaces.Account;
 using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Commands.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview.Interfaces;
@@ -30,6 +30,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
         private bool _subscribed;
         private string _addFundsUrl;
         private string _withdrawFundsUrl;
+        private string _transferFundsUrl;
         private readonly IAccountSwitcherPO _accountSwitcherPO;
 
         public ClientFinancialOverviewViewModel(
@@ -41,6 +42,15 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
             IAccountSwitcherPO accountSwitcherPO,
             IHandleSwitchAccountAction handleSwitchAccountAction)
         {
+            _marginPool = marginPool;
+            _currencyRepository = currencyRepository;
+            _userRepository = userRepository;
+            _createFundsUrlAction = createFundsUrlAction;
+            _accountSwitcherPO = accountSwitcherPO;
+            _userRoles = userRepository.GetUser().Roles;
+            _accountCurrencyIso = currencyRepository.FindAccountCurrency()?.ISO;
+            _openAccountListCommand = new MvxAsyncCommand(() => handleSwitchAccountAction.ExecuteGuarded());
+            _fundsButtonClickedCommand = fundsButtonClickedCommandBuilder.AttachDataContext(this).BuildCommand();
         }
 
         public IMvxAsyncCommand OpenAccountListCommand => _openAccountListCommand;
@@ -49,25 +59,31 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
         public string AccountCurrencyIso
         {
             get => _accountCurrencyIso;
-            private set => Set(ref _accountCurrencyIso, value);
+            private set => SetProperty(ref _accountCurrencyIso, value);
         }
 
         public bool Subscribed
         {
             get => _subscribed;
-            private set => Set(ref _subscribed, value);
+            private set => SetProperty(ref _subscribed, value);
         }
 
         public string AddFundsUrl
         {
             get => _addFundsUrl;
-            private set => Set(ref _addFundsUrl, value);
+            private set => SetProperty(ref _addFundsUrl, value);
         }
 
         public string WithdrawFundsUrl
         {
             get => _withdrawFundsUrl;
-            private set => Set(ref _withdrawFundsUrl, value);
+            private set => SetProperty(ref _withdrawFundsUrl, value);
+        }
+
+        public string TransferFundsUrl
+        {
+            get => _transferFundsUrl;
+            private set => SetProperty(ref _transferFundsUrl, value);
         }
 
         public bool CanAddFunds => _userRoles.CanAddFunds;
@@ -77,28 +93,47 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
         public IUserRoles UserRoles
         {
             get => _userRoles;
-            private set => Set(ref _userRoles, value);
+            private set => SetProperty(ref _userRoles, value);
         }
 
         public IMargin Margin
         {
-            set => Set(ref _margin, value);
+            get => _margin;
+            private set => SetProperty(ref _margin, value);
         }
 
         public bool IsDisclaimerVisible => Subscribed;
 
-        public string ProceedsDisclaimer { get; }
+        public string ProceedsDisclaimer => LocalizationProvider[nameof(ProceedsDisclaimer)];
 
-        public void Subscribe()
+        /// <summary>Shows the account's margin and follows its changes.</summary>
+        public async void Subscribe()
         {
+            if (Subscribed)
+                return;
+            Subscribed = true;
+            var margin = await _marginPool.Get();
+            if (!Subscribed)
+                return;
+            Margin = margin;
+            margin.PropertyChanged += MarginOnPropertyChanged;
+            AddFundsUrl = await _createFundsUrlAction.ExecuteGuarded(FundsActionType.Add);
+            WithdrawFundsUrl = await _createFundsUrlAction.ExecuteGuarded(FundsActionType.Withdraw);
+            TransferFundsUrl = await _createFundsUrlAction.ExecuteGuarded(FundsActionType.Transfer);
+            RaisePropertyChanged(nameof(IsDisclaimerVisible));
         }
 
         public void Unsubscribe()
         {
+            Subscribed = false;
+            if (_margin != null)
+                _margin.PropertyChanged -= MarginOnPropertyChanged;
+            RaisePropertyChanged(nameof(IsDisclaimerVisible));
         }
 
         private void MarginOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            RaisePropertyChanged(nameof(Margin));
         }
     }
 }

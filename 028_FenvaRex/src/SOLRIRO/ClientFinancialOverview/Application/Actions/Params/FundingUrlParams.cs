@@ -12,12 +12,10 @@ namespace SOLRIRO.ClientFinancialOverview.Application.Actions.Params
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FundingUrlParams(string returnUrl)
-        { }
-        
-        public string ReturnUrl
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            _returnUrl = returnUrl;
         }
+        
+        public string ReturnUrl => _returnUrl;
     }
 }

@@ -18,6 +18,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview.Interfaces
 
         string WithdrawFundsUrl { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
+        string TransferFundsUrl { get; }
+
         bool CanAddFunds { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
         bool CanWithdrawFunds { [MethodImpl(MethodImplOptions.NoInlining)] get; }
