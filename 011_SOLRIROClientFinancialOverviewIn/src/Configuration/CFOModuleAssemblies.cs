@@ -11,6 +11,8 @@ namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 static CFOModuleAssemblies()
                 {
+                        Application = typeof(global::FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview.ClientFinancialOverviewViewModel).Assembly;
+                        Infrastructure = typeof(CFOModuleAssemblies).Assembly;
                 }
         }
 }

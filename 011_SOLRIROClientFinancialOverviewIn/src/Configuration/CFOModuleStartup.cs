@@ -1,6 +1,7 @@
 using DryIoc;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
+using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration.Modules;
 
 namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration
 {
@@ -10,6 +11,7 @@ namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public static void AddCFOModule(this IContainer container)
                 {
+                        new StrategiesModule().Load(container);
                 }
         }
 }
