@@ -16,6 +16,8 @@ public class ClientFinancialOverviewTests
     private class LightTheme : IThemeRepository
     {
         public Theme CurrentTheme => Theme.Light;
+
+        public System.Drawing.Color this[string colorKey] => System.Drawing.Color.Black;
     }
 
     private const string MarginJson = "{\"CurrencyIsoCode\":\"GBP\",\"NetEquity\":1000,\"OpenTradeEquity\":-25,\"Cash\":1025,\"Margin\":300," +
