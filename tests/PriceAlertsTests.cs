@@ -91,11 +91,14 @@ public class PriceAlertsTests
         var formatted = app.Container.Resolve<IFormattedDecimalFactory>();
         var alert = alerts.Single(a => a.Market.Id == 400);
 
-        // Edited to a level the price has passed (buy, at or above): the stream tells of the edit, then of the trigger.
-        var edited = alert.Clone();
-        edited.FillRate = formatted.CreatePrice(1m, 2, null);
-        await Task.Delay(TimeSpan.FromSeconds(1)); // the list subscribes to the stream half a second after it is shown
-        await repository.SavePriceAlert(edited);
+        // An edit the stream tells of shows the list is subscribed; then one to a level the price has passed (buy, at or above).
+        var far = alert.Clone();
+        far.FillRate = formatted.CreatePrice(150000m, 2, null);
+        for (var deadline = DateTime.UtcNow + Wait; alert.FillRate.Value != 150000m && DateTime.UtcNow < deadline; await Task.Delay(200))
+            await repository.SavePriceAlert(far);
+        var passed = alert.Clone();
+        passed.FillRate = formatted.CreatePrice(1m, 2, null);
+        await repository.SavePriceAlert(passed);
 
         await Until(() => alerts.All(a => a.AlertId != alert.AlertId));
         Assert.Equal(new[] { 401 }, alerts.Select(a => (int)a.Market.Id));
