@@ -1,0 +1,29 @@
+using DryIoc;
+using SOLRIRO.Notifications.ClientMessaging.Repositories;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+public class ClientMessagesTests
+{
+    private static string Message(int id, int priority, bool mandatory, string content) =>
+        $"{{\"Id\":{id},\"Priority\":{priority},\"Headline\":\"H{id}\",\"IsMandatory\":{(mandatory ? "true" : "false")},\"Message\":{content}}}";
+
+    [Fact]
+    public async Task Client_messages_are_read_mandatory_first_then_by_priority_and_an_unreadable_one_is_skipped()
+    {
+        var app = AppTests.StartApp();
+        using var listener = UserTests.ServeApi(app);
+        await UserTests.SignIn(app, listener, UserTests.Account(100, $"[{UserTests.Trading(100, 401, 0, "CFD")}]"));
+        var body = "\"{\\\"response_type\\\":0,\\\"responses\\\":[\\\"ok\\\"],\\\"content\\\":\\\"hello\\\"}\"";
+        var server = RestClientFactoryTests.ReplyOnce(listener,
+            $"{{\"ClientCommunicationMessages\":[{Message(1, 1, false, body)},{Message(2, 5, true, body)},{Message(3, 0, true, "\"not json\"")},{Message(4, 2, true, body)}]}}");
+
+        var repository = app.Container.Resolve<IClientMessagingRepository>();
+        Assert.True(await repository.FetchClientMessagesAsync());
+
+        Assert.Equal("/tradingapi/v2/message/ClientCommunicationMessages", (await server).Path);
+        Assert.Equal(new[] { 4, 2, 1 }, repository.ClientMessages.Select(m => m.Id));
+        Assert.Equal(("H4", "hello", "ok"), (repository.ClientMessages[0].Headline, repository.ClientMessages[0].Message.Content, repository.ClientMessages[0].Message.Responses.Single()));
+    }
+}
