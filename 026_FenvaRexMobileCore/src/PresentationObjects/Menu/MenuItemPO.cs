@@ -30,39 +30,48 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Menu
             AutomationId = automationId;
         }
 
+        public string AutomationId { get; }
+
         public string Text
         {
-            set { _text = Translate.String(value); }
+            get => _text;
+            set => SetPropertyValue(ref _text, Translate.String(value));
         }
 
         public string CurrentValue
         {
-            set { _currentValue = value; }
+            get => _currentValue;
+            set => SetPropertyValue(ref _currentValue, value);
         }
 
         public string IconPath
         {
-            set { _iconPath = value; }
+            get => _iconPath;
+            set => SetPropertyValue(ref _iconPath, value);
         }
 
         public bool IsBold
         {
-            set { _isBold = value; }
+            get => _isBold;
+            set => SetPropertyValue(ref _isBold, value);
         }
 
         public IMvxAsyncCommand ActionCommand
         {
-            set { _actionCommand = value; }
+            get => _actionCommand;
+            set => SetPropertyValue(ref _actionCommand, value);
         }
 
         public Func<string> CurrentValueFunc
         {
-            set { _currentValueFunc = value; }
+            get => _currentValueFunc;
+            set => SetPropertyValue(ref _currentValueFunc, value);
         }
 
         public IBadgePO BadgePO
         {
-            set { _badgePO = value; }
+            get => _badgePO;
+            set => SetPropertyValue(ref _badgePO, value);
         }
 
         public void RefreshCurrentValue()
