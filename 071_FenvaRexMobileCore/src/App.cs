@@ -16,6 +16,8 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using SOLRIRO.TradeTicket.Shared.Configuration;
 using SOLRIRO.Analytics.Configuration;
+using SOLRIRO.Charts.DataAdapter.Configuration;
+using SOLRIRO.Charts.Infrastructure.Configuration;
 using SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration;
 using SOLRIRO.DevTools.Configuration;
 using SOLRIRO.FenvaRex.Common;
@@ -84,6 +86,8 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddChartsModule();
+            Container.AddChartsDataAdapter();
             Container.AddPortfolioModule();
             // The mock switch that the price alerts' subscription manager consults (off unless a UI test turns it on).
             Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton);
