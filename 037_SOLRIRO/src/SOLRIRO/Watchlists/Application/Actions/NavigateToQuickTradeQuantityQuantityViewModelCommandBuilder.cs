@@ -1,23 +1,13 @@
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Repositories.Interfaces;
-using FenvaRex.Mobile.Applications.Localization;
 using FenvaRex.Mobile.Core.Commands.Base;
-using FenvaRex.Mobile.Core.Commands.QuickTrade;
-using FenvaRex.Mobile.Core.Commands.QuickTrade.Interfaces;
-using FenvaRex.Mobile.Core.Controllers.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
-using FenvaRex.Mobile.Core.Managers.Interfaces;
 using FenvaRex.Mobile.Core.Models.Dialogs.Interfaces;
-using FenvaRex.Mobile.Core.Models.Quotes;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
-using FenvaRex.Mobile.Core.Services.Environment.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
-using FenvaRex.Mobile.Core.Services.QuickTrade;
-using FenvaRex.Mobile.Parameters.Dialogs.QuickTradeAmount;
-using FenvaRex.Mobile.Parameters.QuickTrade.QuickTradeQuantity;
 using MvvmCross.Navigation;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 

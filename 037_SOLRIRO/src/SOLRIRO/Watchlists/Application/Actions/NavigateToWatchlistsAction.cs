@@ -1,7 +1,6 @@
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 using MvvmCross.Navigation;
-using FenvaRex.Mobile.ViewModels.Menus.Watchlists;
 using SOLRIRO.Watchlists.Contracts.Actions;
 
 namespace SOLRIRO.Watchlists.Application.Actions;

@@ -6,7 +6,6 @@ using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
-using FenvaRex.Domain.ApiDTOModels;
 using FenvaRex.Mobile.Core.Actions.ActionsParameters;
 using FenvaRex.Mobile.Core.Actions.ActionsParameters.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
@@ -16,8 +15,10 @@ using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Users.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-using FenvaRex.Mobile.Core.Services.Dealing.Interfaces;
-using FenvaRex.Mobile.Parameters.Behaviours;
+using FenvaRex.Domain.Adapter.Extensions;
+using FenvaRex.Domain.Extensions;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
+using SOLRIRO.Watchlists.Application.Actions.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
@@ -58,5 +59,18 @@ public class PlaceQuickTradeAction : GuardedAction<ITradeParameters>, IPlaceQuic
         _tradeAction.AttachBusyHandlerType(busyHandlerType);
         _handleQuickTradeV2Action.AttachBusyHandlerType(busyHandlerType);
         _requestPermissionForTradingCryptoAction.AttachBusyHandlerType(busyHandlerType);
+    }
+
+    protected override Task Execute(ITradeParameters parameter, CancellationToken cancellationToken = default)
+    {
+        var isCryptoMarket = parameter.TransactionProperties.Market.IsCryptoMarket();
+        if (isCryptoMarket && !_userRepository.IsCryptoUserLoggedIn())
+        {
+            return _requestPermissionForTradingCryptoAction.ExecuteGuarded(cancellationToken);
+        }
+
+        return isCryptoMarket || _userRepository.IsCashEquityUserLoggedIn()
+            ? _handleQuickTradeV2Action.ExecuteGuarded(parameter, cancellationToken)
+            : _tradeAction.ExecuteGuarded(parameter, cancellationToken);
     }
 }

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Trading.Contract.Actions;
-using SOLRIRO.Trading.Contract.ActionsResults;
 using SOLRIRO.Watchlists.Application.Actions.Interfaces;
 using SOLRIRO.Watchlists.Application.Models;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;

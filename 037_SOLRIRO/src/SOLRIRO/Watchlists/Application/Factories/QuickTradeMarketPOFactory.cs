@@ -12,7 +12,6 @@ using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Shared.Abstractions.Factories;
-using SOLRIRO.Trading.Contract.Services;
 using SOLRIRO.Watchlists.Application.Models;
 using SOLRIRO.Watchlists.Application.PresentationObjects;
 using SOLRIRO.Watchlists.Application.Services;

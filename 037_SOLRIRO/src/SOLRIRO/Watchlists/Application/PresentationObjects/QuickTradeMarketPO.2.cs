@@ -26,7 +26,6 @@ using SOLRIRO.FenvaRex.Common.Extensions.CiExceptionExtensions;
 using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Shared.Abstractions.Factories;
-using SOLRIRO.Trading.Contract.Services;
 using SOLRIRO.Watchlists.Application.Models;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using SOLRIRO.Watchlists.Application.Services;

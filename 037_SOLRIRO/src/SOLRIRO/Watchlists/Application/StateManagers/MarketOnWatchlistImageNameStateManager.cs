@@ -1,4 +1,3 @@
-using FenvaRex.Mobile.Core.StateManagers.Base;
 
 namespace SOLRIRO.Watchlists.Application.StateManagers
 {

@@ -1,20 +1,14 @@
 using FenvaRex.Domain.Factories.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Watchlists.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
-using FenvaRex.Mobile.Core.Exceptions;
 using FenvaRex.Mobile.Core.Payloads.Snackbars;
 using FenvaRex.Mobile.Core.Payloads.Snackbars.Interfaces;
-using FenvaRex.Mobile.Core.Utils;
 using FenvaRex.Mobile.Core.Models.Common;
 using FenvaRex.Mobile.Core.PresentationObjects;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
-using FenvaRex.Mobile.Core.ViewModels.Watchlists.Interfaces;
-using FenvaRex.Mobile.Core.ViewModels.Watchlists.Payloads;
-using FenvaRex.Mobile.Core.ViewModels.Watchlists.PresentationObjects;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
 using MvvmCross.Commands;
@@ -24,12 +18,8 @@ using FenvaRex.Mobile.Core.Constants;
 using FenvaRex.Mobile.Core.Models.Dialogs;
 using FenvaRex.Mobile.Core.Models.Dialogs.Interfaces;
 using FenvaRex.Mobile.Core.Resources;
-using FenvaRex.Mobile.Core.Utils.Utils.Interfaces;
-using FenvaRex.Mobile.Libs.Miscellaneous.Disposables;
 using SOLRIRO.Watchlists.Application.Services;
-using SOLRIRO.Watchlists.Application.Adapters;
 using FenvaRex.Mobile.Core.PresentationObjects.Market;
-using SOLRIRO.Watchlists.Domain.ListItems;
 using SOLRIRO.Watchlists.Application.Actions.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.ViewModels
