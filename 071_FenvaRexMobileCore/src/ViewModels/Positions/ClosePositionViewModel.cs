@@ -12,7 +12,6 @@ using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.Aggregates;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
-using FenvaRex.Mobile.Charts;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Positions.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
@@ -47,11 +46,11 @@ using MvvmCross.ViewModels;
 using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Extensions;
+using SOLRIRO.Markets.Contracts.Extensions;
 using SOLRIRO.Markets.Contracts.Factories;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Portfolio.Contracts.Observers;
-using SOLRIRO.Shared.Abstractions.Bindings;
 using SOLRIRO.Shared.Abstractions.Factories;
 using SOLRIRO.Shared.Abstractions.Values;
 using SOLRIRO.TradeTicketV1.Application.Converters;
@@ -60,7 +59,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
 {
     public class ClosePositionViewModel :
         ChartContainerViewModelBase<IClosePositionsPrepareParams>,
-        IClosePositionViewModel
+        IClosePositionViewModel,
+        IChartDataSource
     {
         private readonly IInitializeClosePositionsViewModelAction _initializeClosePositionsViewModelAction;
         private readonly IAnalyticsService _analyticsService;
@@ -429,7 +429,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
         }
 
         public CloseButtonState CloseButtonTitleState =>
-            Quote is null ? IsToReduce ? CloseButtonState.REDUCE : CloseButtonState.CLOSE : CloseButtonState.CONFIRM;
+            Quote is null ? IsToReduce ? CloseButtonState.ReducePosition : CloseButtonState.ClosePosition : CloseButtonState.AcceptQuote;
 
         public bool HasTransactionFailed =>
             !string.IsNullOrEmpty(TradeError?.Message) || !string.IsNullOrEmpty(TradeError?.Title);
