@@ -22,6 +22,7 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.Mocks.AppIntegration.Configuration.IoC;
 using SOLRIRO.Mocks.AppIntegration.Services;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.News.Infrastructure.Configuration;
@@ -73,6 +74,7 @@ namespace FenvaRex.Mobile.Core
         /// </summary>
         private void AddModules()
         {
+            Container.AddMocksModule();
             Container.RegisterEndpoints(typeof(App).Assembly);
             Container.AddLightstreamerModule();
             Container.AddAnalyticsModule();
@@ -86,7 +88,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddNewsModule();
             Container.AddPortfolioModule();
             // The mock switch that the price alerts' subscription manager consults (off unless a UI test turns it on).
-            Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton);
+            Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
             Container.AddSpotlightModule();

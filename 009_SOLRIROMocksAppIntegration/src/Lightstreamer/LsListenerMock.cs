@@ -1,43 +1,43 @@
 using Anotar.NLog;
-using FenvaRex.Mobile.Shared.Abstractions;
-using FenvaRex.Shared.Logging.Extensions;
-using FenvaRex.Shared.Logging.Infrastructure;
-using Lightstreamer.DotNetStandard.Client;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using SOLRIRO.FenvaRex.Common.Extensions;
+using com.lightstreamer.client;
+using Newtonsoft.Json;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
+using SOLRIRO.FenvaRex.Mocks.Common.Enums;
 using SOLRIRO.FenvaRex.Mocks.Common.Models;
-using SOLRIRO.FenvaRex.Services.Lightstreamer;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.CallbackHandlers;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.CallbackHandlers.Events;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionProvider.Listeners;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners;
+using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Interfaces;
 
 namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
 {
-    public partial class LsListenerMock
+    /// <summary>
+    /// Feeds a mocked stream listener: polls the mock server for the updates it was told for the listener's adapter and
+    /// queues each to the listener, until disposed.
+    /// </summary>
+    public partial class LsListenerMock : IDisposable
     {
         private readonly IMockServerEndpoint _mockServerEndpoint;
         private readonly int _clientAccountId;
         private readonly Func<CancellationToken, Task<string>> _mockEndpoint;
-        private readonly Action<IUpdateInfo> _queueUpdateFunc;
+        private readonly Action<ItemUpdate> _queueUpdateFunc;
         private readonly string _mapperSchema;
         private readonly Type _listenerType;
         private readonly Type[] _mockableListeners =
         {
-            typeof(IAccountMarginListener),
-            typeof(IAccountOrdersListener),
-            typeof(IAccountPositionsListener),
-            typeof(IAccountCashTransactionSummaryListener),
-            typeof(IPricesListener)
+            typeof(OrdersV2Listener),
+            typeof(PositionsV2Listener),
+            typeof(OrdersSimulatedV2Listener),
+            typeof(PriceAlertListener)
         };
         
         private readonly bool _useMockServerEndpoint;
+        private readonly CancellationTokenSource _cancellation = new CancellationTokenSource();
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LsListenerMock(object listener, string mapperSchema, Action<IUpdateInfo> queueUpdateFunc, IMockServerEndpoint mockServerEndpoint, int clientAccountId, bool isSimulationsMockingEnabled)
+        public LsListenerMock(IListenerBase listener, string mapperSchema, Action<ItemUpdate> queueUpdateFunc, IMockServerEndpoint mockServerEndpoint, int clientAccountId, bool isSimulationsMockingEnabled)
         {
             _mockServerEndpoint = mockServerEndpoint;
             _clientAccountId = clientAccountId;
@@ -45,45 +45,38 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
             _mapperSchema = mapperSchema;
             _listenerType = listener.GetType();
 
-            try
+            if (listener is OrdersV2Listener)
             {
-                if (listener is IAccountMarginListener accountMarginListener)
-                {
-                    _mockEndpoint = ct => _mockServerEndpoint.GetMarginForClientAccountAsync<ApiMarginData>(clientAccountId, ct).WithCutOff(TimeSpan.FromMilliseconds(50), ct);
-                    var callback = new AccountMarginHandler(accountMarginListener);
-                    accountMarginListener.OnUpdate = i => callback.OnUpdate(i);
-                }
-                if (listener is IAccountOrdersListener accountOrderListener)
-                {
-                    _mockEndpoint = ct => _mockServerEndpoint.GetOrdersForClientAccountAsync(clientAccountId, ct).WithCutOff(TimeSpan.FromMilliseconds(50), ct);
-                    var callback = new AccountOrdersHandler(accountOrderListener);
-                    accountOrderListener.PropertyChanged += (sender, args) => callback.OnOrdersReceived(sender, args as OrderEventArgs);
-                }
-                else if (listener is IAccountPositionsListener accountPositionListener)
-                {
-                    _mockEndpoint = ct => _mockServerEndpoint.GetTradesForClientAccountAsync(clientAccountId, ct).WithCutOff(TimeSpan.FromMilliseconds(50), ct);
-                    var callback = new AccountPositionsHandler(accountPositionListener);
-                    accountPositionListener.PropertyChanged += (sender, args) => callback.OnPositionsReceived(sender, args as PositionsEventArgs);
-                }
-                else if (listener is IAccountCashTransactionSummaryListener cashTransactionSummaryListener)
-                {
-                    _mockEndpoint = ct => _mockServerEndpoint.GetCashTransactionSummaryForClientAccountAsync(clientAccountId, ct).WithCutOff(TimeSpan.FromMilliseconds(50), ct);
-                    var callback = new AccountCashTransactionSummaryHandler(cashTransactionSummaryListener);
-                    cashTransactionSummaryListener.PropertyChanged += (sender, args) => callback.OnCashTransactionSummariesReceived(sender, args as CashTransactionSummaryEventArgs);
-                }
-                else if (listener is IPricesListener pricesListener && !isSimulationsMockingEnabled)
-                {
-                    SimulationsApiMockReplayData.StartLoadingPricesReplayData();
-                }
+                _mockEndpoint = ct => _mockServerEndpoint.GetLsActions(LightstreamerAdapter.OrdersV2, ct);
             }
-            catch (MockReplayMessageOutOfRangeException e)
+            else if (listener is PositionsV2Listener)
             {
-                _mockEndpoint = null;
-                LogTo.Error(e, e.Message);
+                _mockEndpoint = ct => _mockServerEndpoint.GetLsActions(LightstreamerAdapter.PositionsV2, ct);
+            }
+            else if (listener is OrdersSimulatedV2Listener && isSimulationsMockingEnabled)
+            {
+                _mockEndpoint = ct => _mockServerEndpoint.GetLsActions(LightstreamerAdapter.OrdersSimulatedV2, ct);
+            }
+            else if (listener is PriceAlertListener)
+            {
+                _mockEndpoint = ct => _mockServerEndpoint.GetLsActions(LightstreamerAdapter.PriceAlerts, ct);
+            }
+
+            _useMockServerEndpoint = _mockEndpoint != null;
+            IsRunning = _useMockServerEndpoint;
+            if (IsRunning)
+            {
+                RunLoop();
             }
         }
 
-        public bool IsRunning { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public bool IsRunning { [MethodImpl(MethodImplOptions.NoInlining)] get; private set; }
+
+        public void Dispose()
+        {
+            IsRunning = false;
+            _cancellation.Cancel();
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunLoop()
@@ -100,6 +93,20 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
                     _queueUpdateFunc.InvokeIfNotNull(mapperSchema: _mapperSchema, actionDetails: actionToSend);
                 }
             });
+        }
+
+        /// <summary>The next update the mock server holds for the adapter; null when none (or no mock server).</summary>
+        private async Task<ActionDetails> GetActionAsync()
+        {
+            try
+            {
+                var text = await _mockEndpoint(_cancellation.Token);
+                return string.IsNullOrWhiteSpace(text) ? null : JsonConvert.DeserializeObject<ActionDetails>(text);
+            }
+            catch (Exception e) when (e is System.Net.Http.HttpRequestException or Refit.ApiException or OperationCanceledException)
+            {
+                return null;
+            }
         }
     }
 }

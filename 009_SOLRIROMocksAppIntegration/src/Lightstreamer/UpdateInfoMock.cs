@@ -1,22 +1,21 @@
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Lightstreamer.DotNetStandard.Client;
+using com.lightstreamer.client;
 
 namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
 {
-    public partial class UpdateInfoMock : IUpdateInfo
+    /// <summary>A mocked streaming update: the values of the schema's fields, in schema order.</summary>
+    public partial class UpdateInfoMock : ItemUpdate
     {
         private readonly string[] _updatedState;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public UpdateInfoMock(params string[] args)
+        public UpdateInfoMock(string itemName, IReadOnlyList<string> fieldNames, params string[] args) : base(itemName, 1, false, fieldNames, args)
         {
             _updatedState = args;
             NumFields = _updatedState.Length;
         }
 
-        public int ItemPos { [MethodImpl(MethodImplOptions.NoInlining)] get; }
-        public string ItemName { [MethodImpl(MethodImplOptions.NoInlining)] get; }
         public int NumFields { [MethodImpl(MethodImplOptions.NoInlining)] get; }
-        public bool Snapshot { [MethodImpl(MethodImplOptions.NoInlining)] get; }
     }
 }

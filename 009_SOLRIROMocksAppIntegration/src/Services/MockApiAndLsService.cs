@@ -7,8 +7,8 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces;
+using SOLRIRO.Mocks.AppIntegration.Lightstreamer;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 
 namespace SOLRIRO.Mocks.AppIntegration.Services
@@ -17,14 +17,14 @@ namespace SOLRIRO.Mocks.AppIntegration.Services
     public class MockApiAndLsService : IMockApiAndLsService
     {
         private readonly IConfigService _configService;
-        private readonly IDictionary<string, IListenerBase> _lsListenerMocks;
+        private readonly IDictionary<string, LsListenerMock> _lsListenerMocks;
         private readonly TaskCompletionSource<bool> _taskCompletionSource = new TaskCompletionSource<bool>();
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MockApiAndLsService(IConfigService configService)
         {
             _configService = configService;
-            _lsListenerMocks = new Dictionary<string, IListenerBase>();
+            _lsListenerMocks = new Dictionary<string, LsListenerMock>();
         }
 
         /// <inheritdoc />
@@ -59,19 +59,23 @@ namespace SOLRIRO.Mocks.AppIntegration.Services
             
             LogTo.Info($"Add LS subscription mock for {lsTableSubscriptionData.Schema}");
 
-            // The built streaming client's listener takes mocked updates only (OnMockedUpdate) from now on.
+            // The listener takes mocked updates only (OnMockedUpdate), fed by the mock from the mock server.
             var listener = lsTableSubscriptionData.UpdatesListener;
             listener.SetIsListenerMocked(true);
-            _lsListenerMocks.Add(lsTableSubscriptionData.Schema, listener);
+            listener.StartUpdates();
+            var lsListenerMock = new LsListenerMock(listener, listener.Schema, listener.OnMockedUpdate, mockServerEndpoint, userRepository.GetUser().CurrentClientAccountId, UseMocksForSimulations);
+            _lsListenerMocks.Add(lsTableSubscriptionData.Schema, lsListenerMock);
         }
 
         /// <inheritdoc />
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveMockedLsListener(ILsTableSubscriptionData lsTableSubscriptionData)
         {
-            if (_lsListenerMocks.TryGetValue(lsTableSubscriptionData.Schema, out var listener))
+            if (_lsListenerMocks.TryGetValue(lsTableSubscriptionData.Schema, out var lsListenerMock))
             {
-                listener.SetIsListenerMocked(false);
+                lsListenerMock.Dispose();
+                lsTableSubscriptionData.UpdatesListener.StopUpdates();
+                lsTableSubscriptionData.UpdatesListener.SetIsListenerMocked(false);
                 _lsListenerMocks.Remove(lsTableSubscriptionData.Schema);
                 LogTo.Info($"Remove LS subscription mock for {lsTableSubscriptionData.Schema}");
             }

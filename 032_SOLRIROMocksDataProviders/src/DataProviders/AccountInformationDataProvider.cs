@@ -16,7 +16,10 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
 		protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get;
+			get => new()
+            {
+                [nameof(IAccountInformationEndpoint.GetClientAndTradingAccount)] = new() { [nameof(CFDAccount)] = CFDAccount },
+            };
 		}
 	}
 }

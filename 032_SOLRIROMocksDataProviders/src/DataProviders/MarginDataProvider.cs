@@ -14,7 +14,7 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => new();
         }
     }
 }

@@ -7,6 +7,8 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
 {
     public class MarketsDataProvider : MockedDataProvider<string, IMarketEndpoint>
     {
+        private const string Markets = "markets.json";
+
         public MarketsDataProvider(bool shouldUseMocks) : base(shouldUseMocks)
         {
         }
@@ -14,7 +16,11 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => new()
+            {
+                [nameof(IMarketEndpoint.FullSearchWithTags)] = new() { [nameof(Markets)] = Markets },
+                [nameof(IMarketEndpoint.ListMarketInformation)] = new() { [nameof(Markets)] = Markets },
+            };
         }
     }
 }

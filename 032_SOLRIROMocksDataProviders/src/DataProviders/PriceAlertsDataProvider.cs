@@ -16,7 +16,11 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => new()
+            {
+                [nameof(IPriceAlertEndpoint.Save)] = new() { [nameof(Success)] = Success },
+                [nameof(IPriceAlertEndpoint.GetAll)] = new() { [nameof(Success)] = Success },
+            };
         }
     }
 }

@@ -16,7 +16,11 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
         protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => new()
+            {
+                [nameof(IWatchlistEndpoint.GetAllWatchlists)] = new() { [nameof(DefaultWatchlistResponse)] = DefaultWatchlistResponse },
+                [nameof(IWatchlistEndpoint.GetWatchlists)] = new() { [nameof(DefaultWatchlistResponse)] = DefaultWatchlistResponse },
+            };
         }
     }
 }

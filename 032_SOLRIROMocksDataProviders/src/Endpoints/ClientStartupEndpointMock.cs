@@ -1,3 +1,4 @@
+using SOLRIRO.Mocks.DataProviders.DataProviders;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -11,14 +12,14 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class ClientStartupEndpointMock : EndpointMockBase, IClientStartupEndpoint
     {
-        public ClientStartupEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint)
+        public ClientStartupEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint, new ClientStartupDataProvider(false).GetFileName)
         {
         }
 
         protected override string ApiServiceName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => nameof(IClientStartupEndpoint);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -30,7 +31,7 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
         [MethodImpl(MethodImplOptions.NoInlining)]
         async Task<InitialCallResponseDTO> IClientStartupEndpoint.Initialize(InitialCallRequestDto requestDTO, CancellationToken cancellationToken)
         {
-            return await Task.FromResult(new InitialCallResponseDTO());
+            return await GetResponseAsync<InitialCallResponseDTO>(cancellationToken, nameof(IClientStartupEndpoint.Initialize));
         }
     }
 }

@@ -1,3 +1,4 @@
+using SOLRIRO.Mocks.DataProviders.DataProviders;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -10,14 +11,14 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class MarginEndpointMock : EndpointMockBase, IMarginEndpoint
     {
-        public MarginEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint)
+        public MarginEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint, new MarginDataProvider(false).GetFileName)
         {
         }
 
         protected override string ApiServiceName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => nameof(IMarginEndpoint);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,7 +30,7 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
         [MethodImpl(MethodImplOptions.NoInlining)]
         async Task<ApiClientAccountMarginResponseDTO> IMarginEndpoint.GetClientAccountMargin(int clientAccountId, CancellationToken cancellationToken)
         {
-            return await Task.FromResult(new ApiClientAccountMarginResponseDTO());
+            return await GetResponseAsync<ApiClientAccountMarginResponseDTO>(cancellationToken, nameof(IMarginEndpoint.GetClientAccountMargin));
         }
     }
 }

@@ -1,13 +1,33 @@
+using System;
 using System.Runtime.CompilerServices;
+using SOLRIRO.FenvaRex.Core.Factories;
 using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation;
+using SOLRIRO.FenvaRex.Endpoints.ClientPreferences;
+using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
+using SOLRIRO.FenvaRex.Endpoints.Margin;
+using SOLRIRO.FenvaRex.Endpoints.Market;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
+using SOLRIRO.FenvaRex.Endpoints.PriceAlert;
+using SOLRIRO.FenvaRex.Endpoints.Watchlist;
 
 namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
+    /// <summary>
+    /// The REST clients in mock mode: the endpoints that have a mock answer from the mock server and the templates;
+    /// every other endpoint (the mock server's own among them) is the real client.
+    /// </summary>
     public class RestClientFactoryMock : IRestClientFactory
     {
         private static IMockServerEndpoint _mockServerEndpoint;
+        private readonly RestClientFactory _restClientFactory;
+
+        public RestClientFactoryMock(RestClientFactory restClientFactory)
+        {
+            _restClientFactory = restClientFactory;
+            _mockServerEndpoint = (IMockServerEndpoint)restClientFactory.Create(typeof(IMockServerEndpoint));
+        }
 
         /// <summary>
         /// Gets Mock server API endpoint
@@ -16,8 +36,20 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
         private static IMockServerEndpoint MockServerEndpoint
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => _mockServerEndpoint;
         }
+
+        public object Create(Type endpointType) => endpointType switch
+        {
+            _ when endpointType == typeof(IClientStartupEndpoint) => new ClientStartupEndpointMock(MockServerEndpoint),
+            _ when endpointType == typeof(IAccountInformationEndpoint) => new AccountInformationEndpointMock(MockServerEndpoint),
+            _ when endpointType == typeof(IClientPreferencesEndpoint) => new ClientPreferencesEndpointMock(MockServerEndpoint),
+            _ when endpointType == typeof(IMarginEndpoint) => new MarginEndpointMock(MockServerEndpoint),
+            _ when endpointType == typeof(IMarketEndpoint) => new MarketEndpointMock(MockServerEndpoint),
+            _ when endpointType == typeof(IPriceAlertEndpoint) => new PriceAlertEndpointMock(MockServerEndpoint),
+            _ when endpointType == typeof(IWatchlistEndpoint) => new WatchlistEndpointMock(MockServerEndpoint),
+            _ => _restClientFactory.Create(endpointType),
+        };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Authenticate()
@@ -28,6 +60,7 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddRequestModifier(IHttpRequestModifier modifier)
         {
+            _restClientFactory.AddRequestModifier(modifier);
         }
     }
 }

@@ -1,5 +1,4 @@
 using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO;
-using SOLRIRO.FenvaRex.Endpoints.Common;
 using SOLRIRO.Mocks.DataProviders.Delegates;
 using SOLRIRO.Mocks.DataProviders.Managers;
 
@@ -12,6 +11,7 @@ namespace SOLRIRO.Mocks.DataProviders.Factories
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ClientStartupResponseFactory(ReadJsonFileFunc readFileFunc)
         {
+            _readFileFunc = readFileFunc;
         }
     }
 }

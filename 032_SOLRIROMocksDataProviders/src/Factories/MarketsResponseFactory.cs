@@ -10,6 +10,7 @@ namespace SOLRIRO.Mocks.DataProviders.Factories
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MarketsResponseFactory(ReadJsonFileFunc readFileFunc)
         {
+            _readFileFunc = readFileFunc;
         }
     }
 }

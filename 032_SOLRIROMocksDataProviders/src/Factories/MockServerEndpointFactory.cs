@@ -1,7 +1,12 @@
 using System;
-using SOLRIRO.FenvaRex.Mocks.Common;
+using System.Net.Http;
+using Newtonsoft.Json;
+using Refit;
+using SOLRIRO.FenvaRex.Core.Settings;
+using SOLRIRO.FenvaRex.Endpoints.Mocks;
 using SOLRIRO.FenvaRex.Mocks.Common.Enums;
-using NLog;
+using SOLRIRO.FenvaRex.Mocks.Common.Models;
+using SOLRIRO.Mocks.DataProviders.LsDataProviders;
 
 namespace SOLRIRO.Mocks.DataProviders.Factories
 {
@@ -13,5 +18,16 @@ namespace SOLRIRO.Mocks.DataProviders.Factories
         public MockServerEndpointFactory()
         {
         }
+
+        /// <summary>The mock server's client, at its address from the settings (FENVAREX_MOCKSERVER_URL), logging each call.</summary>
+        public IMockServerEndpoint Create(IRestApiSettings settings) =>
+            RestService.For<IMockServerEndpoint>(new HttpClient(new HttpLoggingHandler { InnerHandler = new HttpClientHandler() })
+            {
+                BaseAddress = settings.GetBaseAddress(ApiRoot.MockServer)
+            });
+
+        /// <summary>A streaming update for the mock server to replay: the DTO's JSON for the adapter.</summary>
+        public SetLightstreamerResponseRequest CreateLightstreamerResponseRequest(LightstreamerAdapter adapter, object response) =>
+            new() { Adapter = adapter, Response = JsonConvert.SerializeObject(response) };
     }
 }

@@ -1,7 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
-using SOLRIRO.FenvaRex.Mocks.Common;
+using SOLRIRO.FenvaRex.Core.Settings;
 using SOLRIRO.FenvaRex.Mocks.Common.Enums;
 using SOLRIRO.Mocks.DataProviders.Factories;
 
@@ -15,6 +15,11 @@ namespace SOLRIRO.Mocks.DataProviders.LsDataProviders
         protected abstract LightstreamerAdapter Adapter { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                                                           get; }
 
+        static LsMockedDataProvider()
+        {
+            _mockServerEndpoint = new MockServerEndpointFactory().Create(new RestApiSettings());
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected LsMockedDataProvider(bool shouldUseMocks)
         {
@@ -27,15 +32,15 @@ namespace SOLRIRO.Mocks.DataProviders.LsDataProviders
         {
             MockServerEndpointFactory mockServerEndpointFactory = new MockServerEndpointFactory();
 
-            MockData mockData =
-                mockServerEndpointFactory.CreateMockData(typeof(TResponse), response);
+            var mockData =
+                mockServerEndpointFactory.CreateLightstreamerResponseRequest(Adapter, response);
 
             if (!_shouldUseMocks)
             {
                 return;
             }
 
-            await _mockServerEndpoint.SetMockDataAsync(Adapter, mockData);
+            await _mockServerEndpoint.SetLightstreamerResponse(mockData, ct);
         }
     }
 }

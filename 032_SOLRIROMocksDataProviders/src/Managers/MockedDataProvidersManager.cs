@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SOLRIRO.FenvaRex.Endpoints.Common;
 using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO;
 using SOLRIRO.Mocks.DataProviders.DataProviders;

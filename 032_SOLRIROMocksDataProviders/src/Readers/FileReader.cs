@@ -1,7 +1,10 @@
+using System.IO;
 using System.Reflection;
+using SOLRIRO.Mocks.DataProviders.Constants;
 
 namespace SOLRIRO.Mocks.DataProviders.Readers
 {
+    /// <summary>Reads the JSON templates that ship inside the app (MockData/Templates).</summary>
     internal class FileReader
     {
         private static Assembly ExecutingAssembly
@@ -16,6 +19,17 @@ namespace SOLRIRO.Mocks.DataProviders.Readers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FileReader()
         {
+        }
+
+        public string Read(string fileName) => ReadJsonFile(fileName, ResourceConstants.MockTemplateResourcePath, ExecutingAssembly);
+
+        /// <summary>A <see cref="Delegates.ReadJsonFileFunc"/>: the text of the resource <paramref name="resourcePath"/> + <paramref name="fileName"/>.</summary>
+        public string ReadJsonFile(string fileName, string resourcePath, Assembly assembly)
+        {
+            using var stream = assembly.GetManifestResourceStream(resourcePath + fileName)
+                               ?? throw new FileNotFoundException("No mock template " + fileName, fileName);
+            using var reader = new StreamReader(stream);
+            return reader.ReadToEnd();
         }
     }
 }

@@ -9,6 +9,8 @@ using SOLRIRO.Mocks.AppIntegration.Endpoints.Base;
 using SOLRIRO.Mocks.AppIntegration.Services;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.Shared.Infrastructure.IoC;
+using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
+using SOLRIRO.Mocks.DataProviders.Endpoints;
 using FenvaRex.Mobile.Core.Services.Config;
 
 namespace SOLRIRO.Mocks.AppIntegration.Configuration.IoC
@@ -20,6 +22,7 @@ namespace SOLRIRO.Mocks.AppIntegration.Configuration.IoC
         {
             container.RegisterUnlessRegistered<IConfigService, ConfigService>();
             container.RegisterSingleton<IMockApiAndLsService, MockApiAndLsService>();
+            container.RegisterSingleton<IRestClientFactory, RestClientFactoryMock>();
             
             container.RegisterSingleton<ITradesAndOrdersEndpoint, TradesAndOrdersEndpointMock>();
             container.RegisterInitializer<ITradesAndOrdersEndpoint>((endpoint, context) =>

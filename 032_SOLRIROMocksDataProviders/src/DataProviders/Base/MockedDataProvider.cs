@@ -1,9 +1,19 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using SOLRIRO.FenvaRex.Core.Settings;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
+using SOLRIRO.FenvaRex.Mocks.Common.Models;
+using SOLRIRO.Mocks.DataProviders.Factories;
 
 namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
 {
+    /// <summary>
+    /// The templates of one API service's endpoints (<see cref="ResponseFileMapper"/>: endpoint name, then a parameter,
+    /// to a template file): a UI test tells the mock server which one an endpoint answers with.
+    /// </summary>
     public abstract class MockedDataProvider<TParam, TApiService>
     {
         private static readonly IMockServerEndpoint _mockServerEndpoint;
@@ -12,10 +22,35 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
 
         protected abstract Dictionary<string, Dictionary<TParam, string>> ResponseFileMapper { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
+        static MockedDataProvider()
+        {
+            _mockServerEndpoint = new MockServerEndpointFactory().Create(new RestApiSettings());
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected MockedDataProvider(bool shouldUseMocks)
         {
             _shouldUseMocks = shouldUseMocks;
+        }
+
+        /// <summary>The endpoint's first template (its default answer); null when it has none.</summary>
+        public string GetFileName(string endpointName) =>
+            ResponseFileMapper.TryGetValue(endpointName, out var files) ? files.Values.FirstOrDefault() : null;
+
+        /// <summary>Tells the mock server to answer the endpoint with the template mapped to <paramref name="param"/>.</summary>
+        public async Task SetResponseAsync(string endpointName, TParam param, CancellationToken ct = default)
+        {
+            if (!_shouldUseMocks)
+            {
+                return;
+            }
+
+            await _mockServerEndpoint.SetEndpointResponse(new SetEndpointResponseRequest
+            {
+                ApiServiceName = typeof(TApiService).Name,
+                EndpointName = endpointName,
+                FileName = ResponseFileMapper[endpointName][param]
+            }, ct);
         }
     }
 }

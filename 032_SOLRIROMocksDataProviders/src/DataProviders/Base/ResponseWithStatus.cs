@@ -11,6 +11,7 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
         [JsonProperty]
         internal object Content
         {
+            get => _content;
             [MethodImpl(MethodImplOptions.NoInlining)] set
             {
                 _content = value;
@@ -20,6 +21,7 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
         [JsonProperty]
         internal int StatusCode
         {
+            get => _statusCode;
             [MethodImpl(MethodImplOptions.NoInlining)] set
             {
                 _statusCode = value;

@@ -1,18 +1,31 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Endpoints.Mocks;
+using SOLRIRO.Mocks.DataProviders.Extensions;
 
 namespace SOLRIRO.Mocks.DataProviders.Endpoints.Base
 {
+    /// <summary>
+    /// An endpoint answered by the mock server: each call gets what the mock server was told for it, else the endpoint's
+    /// default template (named by its data provider).
+    /// </summary>
     public abstract class EndpointMockBase
     {
         private readonly IMockServerEndpoint _mockServerEndpoint;
+        private readonly Func<string, string> _defaultFileName;
 
         protected abstract string ApiServiceName { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected EndpointMockBase(IMockServerEndpoint mockServerEndpoint)
+        protected EndpointMockBase(IMockServerEndpoint mockServerEndpoint, Func<string, string> defaultFileName = null)
         {
             _mockServerEndpoint = mockServerEndpoint;
+            _defaultFileName = defaultFileName;
         }
+
+        protected Task<T> GetResponseAsync<T>(CancellationToken ct, [CallerMemberName] string endpointName = null) =>
+            _mockServerEndpoint.GetEndpointResponseAsync<T>(ApiServiceName, endpointName, _defaultFileName?.Invoke(endpointName), ct);
     }
 }

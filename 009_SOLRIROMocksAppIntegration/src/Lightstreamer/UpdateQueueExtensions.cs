@@ -1,0 +1,32 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using com.lightstreamer.client;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using SOLRIRO.FenvaRex.Mocks.Common.Models;
+
+namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
+{
+    public static class UpdateQueueExtensions
+    {
+        /// <summary>
+        /// Queues the mocked update an action carries (its content: the stream DTO's JSON) as an update of the schema's
+        /// fields (space-separated); nothing when there is no action or no content.
+        /// </summary>
+        public static void InvokeIfNotNull(this Action<ItemUpdate> queueUpdate, string mapperSchema, ActionDetails actionDetails)
+        {
+            if (queueUpdate == null || string.IsNullOrWhiteSpace(actionDetails?.Content))
+            {
+                return;
+            }
+
+            var content = JsonConvert.DeserializeObject<JObject>(actionDetails.Content, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
+            var fields = mapperSchema.Split(' ');
+            var values = fields.Select(field => content.GetValue(field, StringComparison.OrdinalIgnoreCase) is JValue { Value: not null } value
+                ? Convert.ToString(value.Value, CultureInfo.InvariantCulture)
+                : null).ToArray();
+            queueUpdate(new UpdateInfoMock(actionDetails.MockedDataFileName, fields, values));
+        }
+    }
+}
