@@ -51,6 +51,7 @@ public sealed partial class Backend : IAsyncDisposable
         builder.WebHost.UseUrls(apiUrl);
         var api = builder.Build();
         MapRoutes(api, store);
+        MapMockServerRoutes(api);
         await api.StartAsync();
         return new Backend(api, new StreamServer(store, streamingUrl), store, tick ?? TimeSpan.FromSeconds(1));
     }

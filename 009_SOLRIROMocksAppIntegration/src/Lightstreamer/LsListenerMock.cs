@@ -103,7 +103,7 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
                 var text = await _mockEndpoint(_cancellation.Token);
                 return string.IsNullOrWhiteSpace(text) ? null : JsonConvert.DeserializeObject<ActionDetails>(text);
             }
-            catch (Exception e) when (e is System.Net.Http.HttpRequestException or Refit.ApiException or OperationCanceledException)
+            catch (Exception e) when (e is System.Net.Http.HttpRequestException or Refit.ApiException or Refit.ApiRequestException or OperationCanceledException)
             {
                 return null;
             }

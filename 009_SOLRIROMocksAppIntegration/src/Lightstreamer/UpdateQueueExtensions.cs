@@ -12,7 +12,7 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
     {
         /// <summary>
         /// Queues the mocked update an action carries (its content: the stream DTO's JSON) as an update of the schema's
-        /// fields (space-separated); nothing when there is no action or no content.
+        /// fields (space-separated; a field without a value is empty, as on the stream); nothing when there is no action or no content.
         /// </summary>
         public static void InvokeIfNotNull(this Action<ItemUpdate> queueUpdate, string mapperSchema, ActionDetails actionDetails)
         {
@@ -25,7 +25,7 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
             var fields = mapperSchema.Split(' ');
             var values = fields.Select(field => content.GetValue(field, StringComparison.OrdinalIgnoreCase) is JValue { Value: not null } value
                 ? Convert.ToString(value.Value, CultureInfo.InvariantCulture)
-                : null).ToArray();
+                : "").ToArray();
             queueUpdate(new UpdateInfoMock(actionDetails.MockedDataFileName, fields, values));
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
@@ -31,7 +32,7 @@ public static class MockServerEndpointExtensions
         {
             // nothing told for this endpoint
         }
-        catch (HttpRequestException)
+        catch (Exception e) when (e is HttpRequestException or ApiRequestException)
         {
             // no mock server running: the templates answer
         }

@@ -26,8 +26,12 @@ namespace SOLRIRO.Mocks.DataProviders.Factories
                 BaseAddress = settings.GetBaseAddress(ApiRoot.MockServer)
             });
 
-        /// <summary>A streaming update for the mock server to replay: the DTO's JSON for the adapter.</summary>
+        /// <summary>A streaming update for the mock server to replay: the DTO's JSON for the adapter (dates as the stream writes them).</summary>
         public SetLightstreamerResponseRequest CreateLightstreamerResponseRequest(LightstreamerAdapter adapter, object response) =>
-            new() { Adapter = adapter, Response = JsonConvert.SerializeObject(response) };
+            new()
+            {
+                Adapter = adapter,
+                Response = JsonConvert.SerializeObject(response, new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat })
+            };
     }
 }
