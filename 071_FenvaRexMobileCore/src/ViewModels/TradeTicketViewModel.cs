@@ -28,7 +28,7 @@ using SOLRIRO.TradeTicketV1.Application.Factories.Transactions.Interfaces;
 
 namespace FenvaRex.Mobile.Core.ViewModels
 {
-    public class TradeTicketViewModel : TradeTicketViewModelBase, ITradeTicketViewModel
+    public class TradeTicketViewModel : TradeTicketViewModelBase, ITradeTicketViewModel, IChartDataSource
     {
         private readonly IPerformanceKPIService _performanceKpiService;
         private readonly IChangeKnockoutMarketCommandBuilder _changeKnockoutMarketCommandBuilder;
@@ -154,14 +154,14 @@ namespace FenvaRex.Mobile.Core.ViewModels
         }
 
         public IList<IChartOrder> GetChartOrders() =>
-            (TransactionPossibilityState == TransactionPossibilityState.OK)
+            (TransactionPossibilityState == TransactionPossibilityState.PossibleToProcessTransaction)
                 ? ((IChartDataSource)CurrentInnerViewModel).GetChartOrders()
                 : SOLRIRO.Charts.Contracts.Models.ChartData.EmptyOrders;
 
         public int GetMarketPrecision() => ((IChartDataSource)CurrentInnerViewModel).GetMarketPrecision();
 
         public IList<IChartPosition> GetChartPositions(Func<SOLRIRO.Shared.Abstractions.Values.PositionId, FenvaRex.Domain.Models.Money?> pnlProvider) =>
-            (TransactionPossibilityState == TransactionPossibilityState.OK)
+            (TransactionPossibilityState == TransactionPossibilityState.PossibleToProcessTransaction)
                 ? ((IChartDataSource)CurrentInnerViewModel).GetChartPositions(pnlProvider)
                 : SOLRIRO.Charts.Contracts.Models.ChartData.EmptyPositions;
 

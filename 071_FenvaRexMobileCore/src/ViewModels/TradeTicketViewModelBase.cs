@@ -8,6 +8,7 @@ using FenvaRex.Domain.Adapter.Extensions;
 using FenvaRex.Domain.Calculators.Interfaces;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Extensions.EnumExtensions;
 using FenvaRex.Domain.Interfaces.Plugins;
 using FenvaRex.Domain.Interfaces.Validators;
 using FenvaRex.Domain.Models;
@@ -209,7 +210,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
         }
 
         public bool MarketClosedForTransaction => CurrentSegment == TransactionGeneralType.Trade &&
-                                                  MarketStatus.In(MarketStatusSummary.Closed, MarketStatusSummary.PreClosed);
+                                                  MarketStatus.IsOneOf(MarketStatusSummary.Closed, MarketStatusSummary.PreClosed);
 
         public TransactionType TransactionType
         {
@@ -262,6 +263,14 @@ namespace FenvaRex.Mobile.Core.ViewModels
                 RaisePropertyChanged(() => OrderViewModel);
             }
         }
+
+        /// <summary>A trade at market is dealt while the market trades (as closing a position).</summary>
+        public IEnumerable<MarketStatusSummary> AcceptedStatesForEnabledTrade { get; } =
+            new[] { MarketStatusSummary.Normal, MarketStatusSummary.KnockoutMmol, MarketStatusSummary.KnockoutPts };
+
+        /// <summary>An order waits for its level, so it can also be placed while the market is closed or suspended.</summary>
+        public IEnumerable<MarketStatusSummary> AcceptedStatesForEnabledOrder { get; } =
+            new[] { MarketStatusSummary.Normal, MarketStatusSummary.KnockoutMmol, MarketStatusSummary.KnockoutPts, MarketStatusSummary.Closed, MarketStatusSummary.Suspended };
 
         public AddFundsButtonPO AddFundsButtonPO
         {

@@ -259,7 +259,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
                 RaisePropertyChanged(() => IsQuotingInProgress);
 
                 if (_isQuotingInProgress)
-                    Messenger.Publish(new ChartVisibilityChangeRequestedMessage(this));
+                    Messenger.Publish(new ChartVisibilityChangeRequestedMessage(this, false));
             }
         }
 

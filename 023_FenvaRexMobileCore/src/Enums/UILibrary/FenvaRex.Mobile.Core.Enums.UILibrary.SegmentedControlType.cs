@@ -5,6 +5,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary
     Standard,
     Slim,
     SlimRight,
-    MiniTrade
+    MiniTrade,
+    RoundSelector
   }
 }

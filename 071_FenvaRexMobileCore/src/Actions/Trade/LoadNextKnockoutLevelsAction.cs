@@ -28,7 +28,7 @@ public class LoadNextKnockoutLevelsAction(IKnockoutLevelCalculator knockoutLevel
 
         var market = parameter.Market;
         var knockout = market.Knockout;
-        var levelCount = _paginationService.GetNextBatchCount(10, parameter.KnockoutLevels.Count, knockout.KnockoutLevels);
+        var levelCount = _paginationService.GetNextBatchCount(10, parameter.KnockoutLevels.Count, (int?)knockout.KnockoutLevels);
 
         if (levelCount == 0)
         {

@@ -15,6 +15,14 @@ namespace FenvaRex.Mobile.Core.ViewModels.Interfaces
         IKnockoutLevelsListHolder
     {
         bool IsKnockoutLevelInitialized { get; set; }
+
+        void ViewStart();
+
+        void ViewResume();
+
+        void ViewPause();
+
+        void ViewEnd();
         IMarket PairedMarket { get; set; }
         KnockoutUpDownMarketSelectionPO KnockoutUpDownMarketSelectionPO { get; set; }
         KnockoutOpenClosePriceSelectionPO KnockoutOpenClosePriceSelectionPO { get; set; }

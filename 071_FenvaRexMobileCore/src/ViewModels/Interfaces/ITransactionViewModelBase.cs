@@ -34,6 +34,12 @@ public interface ITransactionViewModelBase :
     ISimulationTradeValidationProperties
 {
     bool CanTrade { get; }
+    new FenvaRex.Domain.Enums.Direction Direction { get; set; }
+    decimal AvailablePositionQuantity { get; }
+    void ViewStart();
+    void ViewResume();
+    void ViewPause();
+    void ViewEnd();
     IList<ValidationFailure> Errors { get; }
     IMvxAsyncCommand PlaceTransactionCommand { get; }
     bool IsSimulationVisible { get; }

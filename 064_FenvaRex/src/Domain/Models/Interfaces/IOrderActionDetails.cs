@@ -1,7 +1,11 @@
+using FenvaRex.Domain.Enums;
+
 namespace FenvaRex.Domain.Models.Interfaces
 {
     public interface IOrderActionDetails
     {
         decimal ProfitAndLoss { get; }
+
+        OrderActionType OrderActionType { get; }
     }
 }
