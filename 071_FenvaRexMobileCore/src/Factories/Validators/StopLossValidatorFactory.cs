@@ -24,7 +24,7 @@ namespace FenvaRex.Mobile.Core.Factories.Validators
                 return new StopLossOnOrderValidator(stopLossProperties, LocalizationProvider);
             }
 
-            if (mode.IsOneOf(TransactionMode.NormalTrade, TransactionMode.AdvancedTrade)) 
+            if (mode.IsOneOf(TransactionMode.NormalTrade, TransactionMode.AdvancedTrade, TransactionMode.New, TransactionMode.Edit)) 
             {
                 return new StopLossOnTradeValidator(stopLossProperties, LocalizationProvider, mode);
             }

@@ -1,0 +1,80 @@
+using DryIoc;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models;
+using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters;
+using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
+using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Domain.Interfaces.Validators;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.Factories.Validators.Interfaces;
+using FluentValidation;
+using FenvaRex.Mobile.Core.PresentationObjects.Knockouts;
+using FenvaRex.Mobile.Core.PresentationObjects.Knockouts.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
+using SOLRIRO.Shared.Abstractions.Factories;
+using FenvaRex.Domain.Values;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+public class TradeTicketTests
+{
+    // Job 3: the knockout ticket's levels come in batches of 10 until the market's level count (25) is reached.
+    [Fact]
+    public async Task Knockout_levels_load_in_batches_up_to_the_markets_level_count()
+    {
+        var app = AppTests.StartApp();
+        var decimals = app.Container.Resolve<IFormattedDecimalFactory>();
+        var market = new Market
+        {
+            Id = new MarketId(400), PointFactorDivisor = 100, KnockoutLevelDecimalPlaces = 1, IsKnockout = true,
+            Knockout = new MarketKnockout("Bull", 50m, default, 25, 100m, default, new MarketId(401))
+        };
+        var action = app.Container.Resolve<ILoadNextKnockoutLevelsAction>();
+        IList<IKnockoutLevelPO> Loaded(int count) => Enumerable.Range(0, count)
+            .Select(i => (IKnockoutLevelPO)new KnockoutLevelPO { FormattedValue = decimals.Create(110m - i * 0.5m, 1) }).ToList();
+
+        var next = (await action.ExecuteGuarded(new LoadNextKnockoutLevelsActionParam { Market = market, KnockoutLevels = Loaded(20) }))
+            .Select(l => l.FormattedValue.Value).ToList();
+        Assert.Equal(new[] { 100m, 99.5m, 99m, 98.5m, 98m }, next); // a bull's levels go down an increment (50 points = 0.5) at a time
+
+        Assert.Empty(await action.ExecuteGuarded(new LoadNextKnockoutLevelsActionParam { Market = market, KnockoutLevels = Loaded(25) }));
+    }
+
+    // Job 2: a stop on the wrong side of the price (or too near it) is refused by the ticket's stop-loss validator.
+    [Fact]
+    public void Stop_loss_of_a_buy_must_stay_the_minimum_distance_below_the_sell_price()
+    {
+        var app = AppTests.StartApp();
+        var market = new Market { Id = new MarketId(400), PriceDecimalPlaces = 2, MinDistance = 2m, MinDistanceUnits = DistanceUnits.Points };
+        market.UpdateMarketPrice(new MarketPrice(market.Id, 101m, 99m, MarketStatusSummary.Normal, 2, null, 1m, 1, 2, default,
+            null, app.Container.Resolve<IFormattedDecimalFactory>(), new FenvaRex.Domain.Calculators.KnockoutPriceCalculator(false, KnockoutMarketType.None)));
+        var stop = new StopLoss { Market = market, Direction = Direction.Buy, Quantity = 1, PriceValue = 98m, IsDirty = true };
+
+        // The tickets create their stop/limit options in Edit mode: the validator factory used to refuse that mode outright.
+        var validator = app.Container.Resolve<IStopLossValidatorFactory>().Create(TransactionMode.Edit, () => stop);
+        var result = validator.Validate(new ValidationContext<IStopLossProperties>(stop));
+        Assert.Equal("PriceErrorTooHigh", Assert.Single(result.Errors).ErrorMessage); // above 99 - 2
+
+        stop.PriceValue = 97m;
+        Assert.True(validator.Validate(new ValidationContext<IStopLossProperties>(stop)).IsValid);
+    }
+
+    private sealed class StopLoss : IStopLossProperties
+    {
+        public IMarket Market { get; init; }
+        public Direction Direction { get; init; }
+        public decimal? Quantity { get; init; }
+        public decimal? PriceValue { get; set; }
+        public decimal? OrderPrice => null;
+        public decimal? KnockoutLevel => null;
+        public bool Guaranteed => false;
+        public OrderApplicability OrderApplicability => default;
+        public DateTime? ExpiryDateTime => null;
+        public bool ShouldValidate => true;
+        public bool IsDirty { get; init; }
+        public bool IsTrailingStop => false;
+        public decimal? PointsForTrailingValue => null;
+    }
+}
