@@ -6,6 +6,7 @@ using DryIoc;
 using FenvaRex.Domain.Adapter.Service.Services;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
@@ -13,10 +14,12 @@ using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
+using MvvmCross.Plugin.Messenger;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 using SOLRIRO.Shared.Abstractions.Dev;
 using SOLRIRO.Shared.Abstractions.Services;
+using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -40,11 +43,15 @@ public static class Program
         app.Container.RegisterInstance<ISecureBrowserService>(platform);
         app.Container.RegisterInstance<IDevOptionsService>(platform);
         app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
-        app.Container.RegisterInstance<ILocalyticsInboxService>(new ConsoleInbox(output));
+        var inbox = new ConsoleInbox(output);
+        app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
         app.Initialize();
+        var session = new SessionHeaders();
+        app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
+        var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -63,6 +70,8 @@ public static class Program
                             output.WriteLine($"  {type.Name}{ParameterHint(type)}");
                         break;
                     case "open":
+                        if (TabTypes().Any(t => t.Name == parts[1]))
+                            await presenter.CloseAll();
                         await Open(navigation, parts[1], parts.Length > 2 ? parts[2] : null);
                         break;
                     case "set":
@@ -83,8 +92,18 @@ public static class Program
                     case "signin":
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
                         // it would return start the session.
-                        var user = await app.Container.Resolve<InitialCallService>().Start(parts[1], parts.Length > 2 ? parts[2] : "");
+                        (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
+                        var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        await OpenTabs(output, presenter, navigation);
+                        break;
+                    case "campaign":
+                        inbox.Receive(long.Parse(parts[1]), parts.Length > 2 ? parts[2] : "");
+                        break;
+                    case "snackbar":
+                        await snackbars.Act(parts[1]);
+                        if (presenter.Current != null)
+                            ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "back":
                         if (presenter.Current != null)
@@ -107,6 +126,30 @@ public static class Program
         typeof(App).Assembly.GetTypes()
             .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && typeof(IMvxViewModel).IsAssignableFrom(t))
             .OrderBy(t => t.Name);
+
+    /// <summary>The platform's tab bar: the screens marked [TabBarTitle], by name.</summary>
+    private static IEnumerable<Type> TabTypes() => ViewModelTypes().Where(t => t.GetCustomAttribute<TabBarTitleAttribute>() != null);
+
+    /// <summary>Names the tabs and opens the first that can be constructed (`open` switches tabs).</summary>
+    private static async Task OpenTabs(TextWriter output, ConsolePresenter presenter, IMvxNavigationService navigation)
+    {
+        var tabs = TabTypes().ToList();
+        output.WriteLine("tabs: " + string.Join(" | ", tabs.Select(t => $"{t.Name} ({t.GetCustomAttribute<TabBarTitleAttribute>().TitleKey})")));
+        await presenter.CloseAll();
+        foreach (var tab in tabs)
+        {
+            try
+            {
+                await navigation.Navigate(tab);
+                if (presenter.Current?.GetType() == tab)
+                    return;
+            }
+            catch (Exception e)
+            {
+                output.WriteLine($"tab {tab.Name} cannot be opened: {e.GetBaseException().Message}");
+            }
+        }
+    }
 
     private static Type ParameterType(Type viewModelType) =>
         viewModelType.GetInterfaces()
@@ -149,7 +192,7 @@ public static class Program
         var command = (ICommand)Property(viewModel, name).GetValue(viewModel) ?? throw new ArgumentException($"{name} is null");
         var parameterType = command.GetType().GetInterfaces()
             .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))?.GetGenericArguments()[0];
-        var parameter = argument == null ? null : ReadValue(argument, parameterType ?? typeof(string));
+        var parameter = argument == null ? null : ItemOf(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
         if (!command.CanExecute(parameter))
         {
             Console.Out.WriteLine($"{name} cannot run now");
@@ -168,6 +211,15 @@ public static class Program
                     command.Execute(parameter);
                 break;
         }
+    }
+
+    /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it).</summary>
+    private static object ItemOf(object viewModel, string argument)
+    {
+        var match = System.Text.RegularExpressions.Regex.Match(argument, @"^(\w+)\[(\d+)\]$");
+        return match.Success && Property(viewModel, match.Groups[1].Value).GetValue(viewModel) is System.Collections.IEnumerable items
+            ? items.Cast<object>().ElementAt(int.Parse(match.Groups[2].Value))
+            : null;
     }
 
     private static PropertyInfo Property(object viewModel, string name) =>
