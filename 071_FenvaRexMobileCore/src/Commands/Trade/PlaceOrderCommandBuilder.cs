@@ -132,7 +132,7 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
                 return;
             }
 
-            await _tradeResponseService.SaveSuccessfulResult(response, market: DataContext.Market.Id, state: DataContext.State);
+            await _tradeResponseService.SaveSuccessfulResult(response, ((FenvaRex.Domain.Interfaces.Validators.ITransactionProperties)DataContext).Quantity, DataContext.Market.Id, DataContext.State);
 
             InvokeTrackingActionIfNeeded();
 
@@ -150,10 +150,10 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
             Errors = validationResult.Errors;
 
             DataContext.RaisePropertyChanged(nameof(Errors));
-            DataContext.RaisePropertyChanged(nameof(IEditOrderViewModel.QuantityError));
-            DataContext.RaisePropertyChanged(nameof(IEditOrderViewModel.QuantityMessage));
-            DataContext.RaisePropertyChanged(nameof(IEditOrderViewModel.QuantityHasError));
-            DataContext.RaisePropertyChanged(nameof(IEditOrderViewModel.OrderPriceError));
+            DataContext.RaisePropertyChanged(nameof(IOrderViewModel.QuantityError));
+            DataContext.RaisePropertyChanged(nameof(IOrderViewModel.QuantityMessage));
+            DataContext.RaisePropertyChanged(nameof(IOrderViewModel.QuantityHasError));
+            DataContext.RaisePropertyChanged(nameof(IOrderViewModel.OrderPriceError));
             var stopLossOptionIsValid = true;
             var takeProfitOptionIsValid = true;
             var validateDurationOptions = true;

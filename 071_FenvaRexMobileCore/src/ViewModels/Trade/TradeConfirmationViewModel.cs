@@ -12,6 +12,7 @@ using FenvaRex.Domain.Validators;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Commands.Common.Interfaces;
+using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Commands.TradeConfirmation.Interfaces;
 using FenvaRex.Mobile.Core.Enums;
 using FenvaRex.Mobile.Core.EventArguments;
@@ -346,6 +347,51 @@ namespace FenvaRex.Mobile.Core.ViewModels.Trade
                 MarketPO,
                 NavigationParameter,
                 IsNfaUser);
+        }
+
+        protected override void AddTradeConfirmationItems()
+        {
+            // As the order confirmation: the open trade's stop and limit in edit mode, then its auto-rollover option.
+            _tradeHasBeenClosed = _positionPO is null;
+            TransactionConfirmationItems.Add(new DividerItemPO());
+
+            if (TakeProfitOption != null)
+                TakeProfitOption.OptionChanged -= OnOptionChanged;
+            TakeProfitOption = TakeProfitTransactionOptionFactory.Create(TransactionMode.Edit, MarketPO.Market, TransactionResultCasted);
+
+            if (StopLossOption != null)
+                StopLossOption.OptionChanged -= OnOptionChanged;
+            StopLossOption = StopLossTransactionOptionFactory.Create(TransactionMode.Edit, MarketPO.Market, TransactionResultCasted);
+
+            if (StopLossOption.OrderId.HasValue)
+            {
+                _existingStopLossType = StopLossOption.StopLossType;
+                _shouldClearStopLossType = StopLossOption.StopLossType;
+                _isEditingStopLoss = true;
+            }
+
+            SetTpSlTextVisibility();
+
+            TakeProfitOption.OptionChanged += OnOptionChanged;
+            StopLossOption.OptionChanged += OnOptionChanged;
+
+            SetQuantityForOptions(TransactionResult?.Quantity?.Value);
+            TakeProfitOption.Refresh();
+            StopLossOption.Refresh();
+
+            if (ShowTakeProfitStopLossOptionLabel)
+            {
+                TransactionConfirmationItems.Add(TakeProfitOption);
+                TransactionConfirmationItems.Add(StopLossOption);
+            }
+
+            if (AutoRolloverOption != null)
+                AutoRolloverOption.OptionChanged -= AutoRolloverOptionChanged;
+            AutoRolloverOption = _autoRolloverTransactionOptionFactory.Create(MarketPO.Market, TransactionResultCasted?.AutoRollover ?? false);
+            AutoRolloverOption.OptionChanged += AutoRolloverOptionChanged;
+
+            if (IsAdvancedTicket && !_tradeHasBeenClosed)
+                TransactionConfirmationItems.Add(AutoRolloverOption);
         }
 
         protected override async Task InitializeViewModel()

@@ -13,7 +13,8 @@ public interface IOrderPO :
     ITransactionPO,
     IMarketProperties,
     IMarketStatusHolder,
-    ITransactionOptionsFormatted
+    ITransactionOptionsFormatted,
+    FenvaRex.Mobile.Core.PresentationObjects.Interfaces.ISubscriber
 {
     DistanceFormattedText Distance { get; }
 

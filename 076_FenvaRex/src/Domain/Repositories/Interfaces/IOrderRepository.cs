@@ -8,6 +8,7 @@ namespace FenvaRex.Domain.Repositories.Interfaces;
 public interface IOrderRepository
 {
     Task<ITradeOrder> PlaceOrder(IOrderRequest orderRequest);
+    Task<ITradeOrder> UpdateOrder(IUpdateOrderRequest orderRequest);
     Task<ITradeOrder> CancelOrder(int orderId, int tradingAccountId, int marketId);
     Task<IPlaceOrderResponse> PlaceStopLimitOrderV2(IOrderRequestV2 request, CancellationToken cancellationToken = default);
 }
