@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
@@ -5,11 +6,14 @@ namespace FenvaRex.Domain.Models
     /// <summary>What an instruction did to an existing order (a close realises its profit or loss).</summary>
     public class OrderActionDetails : IOrderActionDetails
     {
-        public OrderActionDetails(decimal profitAndLoss)
+        public OrderActionDetails(decimal profitAndLoss, OrderActionType orderActionType = OrderActionType.Unknown)
         {
             ProfitAndLoss = profitAndLoss;
+            OrderActionType = orderActionType;
         }
 
         public decimal ProfitAndLoss { get; }
+
+        public OrderActionType OrderActionType { get; }
     }
 }

@@ -29,7 +29,7 @@ namespace FenvaRex.Domain.Adapter.Maps
                     (src.Orders ?? new List<ApiOrderResponseDTO>())
                         .Select(o => (IOrderDetails)new OrderDetails(o.OrderId, o.Status, o.StatusReason, null, o.Quantity, o.Price)).ToList(),
                     (src.Actions ?? new List<ApiOrderActionResponseDTO>())
-                        .Select(a => (IOrderActionDetails)new OrderActionDetails(a.ProfitAndLoss)).ToList(),
+                        .Select(a => (IOrderActionDetails)new OrderActionDetails(a.ProfitAndLoss, (global::FenvaRex.Domain.Enums.OrderActionType)a.OrderActionTypeId)).ToList(),
                     src.Quote == null ? null : new Quote(src.Quote.QuoteId, src.Quote.Status, src.Quote.StatusReason)));
 
             TypeAdapterConfig<DMAOrderResponseDTO, ITradeOrder>.NewConfig()

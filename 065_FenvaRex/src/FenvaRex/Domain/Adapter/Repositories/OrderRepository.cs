@@ -48,6 +48,26 @@ namespace FenvaRex.Domain.Adapter.Repositories
             return _mapper.Map<ITradeOrder>(response);
         }
 
+        /// <summary>As PlaceOrder, for an existing order (its id goes with the request).</summary>
+        public async Task<ITradeOrder> UpdateOrder(IUpdateOrderRequest orderRequest)
+        {
+            var order = orderRequest as OrderRequest;
+            var response = await _tradesAndOrdersEndpoint.Value.UpdateOrder(new UpdateStopLimitOrderRequestDTO
+            {
+                OrderId = orderRequest.OrderId,
+                MarketId = orderRequest.Market.Id,
+                Direction = TransactionRequestDTOFactory.ToApiDirection(orderRequest.Direction),
+                Quantity = orderRequest.Quantity,
+                TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, orderRequest.Market),
+                TriggerPrice = orderRequest.TriggerPrice,
+                Applicability = order?.OrderApplicability.ToString(),
+                ExpiryDateTimeUTC = order?.ExpiryDateTime,
+                IfDone = TransactionRequestDTOFactory.GetIfDone(orderRequest, order?.LimitRequest),
+            });
+
+            return _mapper.Map<ITradeOrder>(response);
+        }
+
         public async Task<ITradeOrder> CancelOrder(int orderId, int tradingAccountId, int marketId)
         {
             var response = await _tradesAndOrdersEndpoint.Value.CancelOrder(new CancelOrderRequestDTO

@@ -57,6 +57,26 @@ namespace FenvaRex.Domain.Adapter.Repositories
             return _mapper.Map<ITradeOrder>(response);
         }
 
+        /// <summary>As PlaceTrade, for an open trade: its id goes with the request (the stop and limit it carries replace the trade's).</summary>
+        public async Task<ITradeOrder> UpdateTrade(IUpdateTradeRequest tradeRequest)
+        {
+            var trade = tradeRequest as TradeRequest;
+            var response = await _tradesAndOrdersEndpoint.Value.UpdateTrade(new UpdateTradeOrderRequestDTO
+            {
+                OrderId = tradeRequest.OrderId,
+                MarketId = tradeRequest.Market.Id,
+                Direction = TransactionRequestDTOFactory.ToApiDirection(tradeRequest.Direction),
+                Quantity = tradeRequest.Quantity,
+                TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, tradeRequest.Market),
+                AutoRollover = trade?.IsAutoRolloverSelected ?? false,
+                PositionMethodId = (int)(trade?.PositionMethod ?? default),
+                Reference = trade?.OrderReference,
+                IfDone = TransactionRequestDTOFactory.GetIfDone(tradeRequest, trade?.LimitRequest),
+            });
+
+            return _mapper.Map<ITradeOrder>(response);
+        }
+
         public async Task<ITradeOrder> ClosePosition(ClosePositionRequest request)
         {
             var response = await _dmaEndpoint.CloseTrade(new DMACloseTradeRequestDTO
