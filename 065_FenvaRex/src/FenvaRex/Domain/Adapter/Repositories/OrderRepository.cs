@@ -51,7 +51,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
         /// <summary>As PlaceOrder, for an existing order (its id goes with the request).</summary>
         public async Task<ITradeOrder> UpdateOrder(IUpdateOrderRequest orderRequest)
         {
-            var order = orderRequest as OrderRequest;
+            var order = (orderRequest as UpdateOrderRequest)?.OrderRequest as OrderRequest;
             var response = await _tradesAndOrdersEndpoint.Value.UpdateOrder(new UpdateStopLimitOrderRequestDTO
             {
                 OrderId = orderRequest.OrderId,

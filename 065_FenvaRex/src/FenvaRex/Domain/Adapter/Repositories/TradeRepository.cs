@@ -60,7 +60,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
         /// <summary>As PlaceTrade, for an open trade: its id goes with the request (the stop and limit it carries replace the trade's).</summary>
         public async Task<ITradeOrder> UpdateTrade(IUpdateTradeRequest tradeRequest)
         {
-            var trade = tradeRequest as TradeRequest;
+            var trade = (tradeRequest as UpdateTradeRequest)?.TradeRequest as TradeRequest;
             var response = await _tradesAndOrdersEndpoint.Value.UpdateTrade(new UpdateTradeOrderRequestDTO
             {
                 OrderId = tradeRequest.OrderId,
