@@ -24,6 +24,7 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.Markets.Infrastructure.Configuration;
 using SOLRIRO.Mocks.AppIntegration.Services;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.News.Infrastructure.Configuration;
@@ -86,6 +87,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddMarketsModule();
             Container.AddChartsModule();
             Container.AddChartsDataAdapter();
             Container.AddPortfolioModule();
