@@ -2,7 +2,12 @@ using DryIoc;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Markets.Contracts.Repositories;
+using FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces;
+using MapsterMapper;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
+using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
 using Xunit;
+using AccountDirection = SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums.Direction;
 
 namespace FenvaRex.Tests;
 
@@ -20,5 +25,22 @@ public class MarketsModuleTests
 
         Assert.Equal(popular.Id, price.MarketId);
         Assert.Equal(backend.Store.FindMarket((int)popular.Id.Value).Seed.Spread, price.RawBuyPrice - price.RawSellPrice);
+    }
+
+    [Fact]
+    public async Task A_closed_crypto_position_of_the_trade_history_shows_its_market_with_the_crypto_tag_and_its_realised_pnl()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        var account = backend.Store.FindAccount(100);
+        backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 408, Direction = AccountDirection.Buy, Quantity = 2, TradingAccountId = 401 });
+        var close = backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 408, Direction = AccountDirection.Sell, Quantity = 2, TradingAccountId = 401 });
+
+        var history = await app.Container.Resolve<IFetchingTradeHistoryDefaultUserStrategy>().GetTradeHistory(new[] { 401 }, 10);
+        var closed = app.Container.Resolve<IMapper>().Map<IList<IClosedPositionPO>>(history[401]).Single(p => p.OrderId == close.OrderId);
+
+        Assert.Equal(new[] { "Bitcoin/USD", " ", "ZeroHash_Tag" }, closed.FormattedTextMarketName.StyledTexts.Select(t => t.Content));
+        Assert.Equal((close.Actions[0].ProfitAndLoss, "GBP"), (closed.RealisedProfitAndLoss.Value, closed.RealisedProfitAndLoss.Currency.ISO));
     }
 }
