@@ -4,6 +4,10 @@ using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Markets.Contracts.Repositories;
 using FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces;
 using MapsterMapper;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using SOLRIRO.Portfolio.Contracts.Observers;
+using FenvaRex.Domain.Pools.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
 using Xunit;
@@ -42,5 +46,20 @@ public class MarketsModuleTests
 
         Assert.Equal(new[] { "Bitcoin/USD", " ", "ZeroHash_Tag" }, closed.FormattedTextMarketName.StyledTexts.Select(t => t.Content));
         Assert.Equal((close.Actions[0].ProfitAndLoss, "GBP"), (closed.RealisedProfitAndLoss.Value, closed.RealisedProfitAndLoss.Currency.ISO));
+    }
+
+    [Fact]
+    public async Task The_pnl_of_a_position_on_a_dollar_market_comes_in_the_accounts_pounds_once_the_fx_rates_are_loaded()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        await app.Container.Resolve<IFxCurrencyRatesService>().InitializeCurrencyRates();
+        backend.Store.Trade(backend.Store.FindAccount(100), new NewTradeOrderRequestDTO { MarketId = 407, Direction = AccountDirection.Buy, Quantity = 10, TradingAccountId = 401 });
+
+        var position = Assert.Single(await app.Container.Resolve<IOpenPositionsPool>().GetOpenPositions());
+        var pnl = await app.Container.Resolve<IPnLObserver>().GetPnLObservable(position).FirstAsync().ToTask().WaitAsync(TimeSpan.FromSeconds(10));
+
+        Assert.Equal("GBP", pnl.Currency.ISO);
     }
 }
