@@ -30,6 +30,7 @@ using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
+using SOLRIRO.TradeTicketV2.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
 
@@ -89,6 +90,7 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton);
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
+            Container.AddTradeTicketV2Module();
             Container.AddSpotlightModule();
         }
 

@@ -35,7 +35,13 @@ namespace SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums
         Components,
         DEFAULT,
         LIMIT,
-        STOP
+        STOP,
+        market = Market,
+        stop = Stop,
+        limit = Limit,
+        TradeQuantity = Market,
+        StopOrderRequest = Stop,
+        LimitOrderRequest = Limit
     }
 
     public enum OrderDirectionType

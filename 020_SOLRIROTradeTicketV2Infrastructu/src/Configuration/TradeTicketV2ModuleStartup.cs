@@ -2,6 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.Snackbar;
 using DryIoc;
+using FenvaRex.Domain.Calculators;
 using SOLRIRO.TradeTicketV2.Application.Actions;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Constants;
@@ -34,6 +35,7 @@ public static class TradeTicketV2ModuleStartup
         container.Register<ICashEquityOrderSummaryV2Factory, CashEquityOrderSummaryV2Factory>();
 
         container.Register<ITradeOrderConfirmationV2ParamsFactory, TradeOrderConfirmationV2ParamsFactory>();
+        container.Register<QuantityFromNotionalValueCalculator>();
 
         container.Register<ITradeTicketCryptoMarketOrderPOFactory, TradeTicketCryptoMarketOrderPOFactory>();
         container.Register<ICryptoOrderSummaryV2POFactory, CryptoOrderSummaryV2POFactory>();

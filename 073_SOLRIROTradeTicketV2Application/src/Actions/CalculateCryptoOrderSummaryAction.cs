@@ -1,4 +1,5 @@
 using FenvaRex.Domain.Calculators.Interfaces;
+using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;

@@ -1,3 +1,4 @@
+using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Interfaces.Validators;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.TradeV2.Interfaces;
@@ -31,4 +32,5 @@ public class TradeTicketCashEquityLimitOrderPO : TradeTicketCashEquityStopLimitO
     }
 
     public override TransactionTypeV2 TransactionType => TransactionTypeV2.CashEquityLimit;
+    public override MarketStatusSummary[] TradeableMarketStatuses => [MarketStatusSummary.OnlineAndAvailable, MarketStatusSummary.OnlineButNoPriceAvailable, MarketStatusSummary.StaticBet];
 }

@@ -126,7 +126,7 @@ public class TradeTicketCryptoMarketOrderPO : TradeTicketOrderTypePOBase, ITrade
         }
     }
 
-    public override string QuantityError => ValidationErrors?.GetMessage();
+    public override string QuantityError => ValidationErrors?.GetMessage(nameof(Quantity));
 
     public int QuantityDecimalPlaces => _market.QuantityDecimalPlaces;
 

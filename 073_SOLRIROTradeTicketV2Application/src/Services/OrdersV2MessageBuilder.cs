@@ -1,4 +1,5 @@
 using System;
+using FenvaRex.Domain.Adapter.Extensions;
 using FenvaRex.Domain.ChangesNotifications;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Extensions;

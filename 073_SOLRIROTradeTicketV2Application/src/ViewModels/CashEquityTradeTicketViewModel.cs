@@ -12,7 +12,6 @@ using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Models.Interfaces;
-using FenvaRex.Domain.Models.Interfaces.Features;
 using FenvaRex.Domain.Models.Subscriptions.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Services.Interfaces;
@@ -20,7 +19,6 @@ using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Enums;
-using FenvaRex.Mobile.Core.Enums.Charts;
 using FenvaRex.Mobile.Core.Enums.Trade;
 using FenvaRex.Mobile.Core.Enums.TradeV2;
 using FenvaRex.Mobile.Core.Extensions;
@@ -30,7 +28,6 @@ using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Models;
 using FenvaRex.Mobile.Core.Models.Common.Interfaces;
 using FenvaRex.Mobile.Core.Models.Trade;
-using FenvaRex.Mobile.Core.PresentationObjects.Common.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Trade;
 using FenvaRex.Mobile.Core.PresentationObjects.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
@@ -38,7 +35,6 @@ using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using FenvaRex.Mobile.Core.ViewModels.Charts;
 using FenvaRex.Mobile.Core.Utilities;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
-using FenvaRex.Mobile.Shared.Abstractions.Constants.TimeSpanService;
 using MvvmCross.Base;
 using MvvmCross.Commands;
 using NLog;
@@ -375,15 +371,17 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
             return new List<IChartOrder>
             {
                 new ChartOrder(
-                    id: 3,
-                    originalTransactionId: null,
-                    transactionId: null,
+                    orderId: 3,
+                    stopOrderId: null,
+                    limitOrderId: null,
                     marketId: Market.Id,
-                    name: Market.Name,
-                    size: quantity,
+                    marketName: Market.Name,
+                    quantity: quantity,
                     direction: MarketDirectionSelectionPO.Direction,
-                    level: _formattedDecimalFactory.Create(GetCurrentPrice(), Market.GetPricePrecision()).Value,
-                    orderType: GetOrderType())
+                    triggerPrice: _formattedDecimalFactory.Create(GetCurrentPrice(), Market.GetPricePrecision()).Value,
+                    typeId: GetOrderType(),
+                    transactionId: null,
+                    orderStatus: null)
             };
         }
 
@@ -413,8 +411,8 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
         {
             switch (e.PropertyName)
             {
-                case nameof(ITradeTicketOrderTypePOBase.QuantityError):
-                case nameof(ITradeTicketOrderTypePOBase.PriceError):
+                case nameof(ITradeTicketCashEquityStopLimitOrderPOBase.QuantityError):
+                case nameof(ITradeTicketCashEquityStopLimitOrderPOBase.PriceError):
                 {
                     MarketDirectionSelectionPO.IsReadOnly = false;
 
@@ -424,7 +422,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
                 }
                     break;
 
-                case nameof(ITradeTicketOrderTypePOBase.OrderExpirationTypeOptionError):
+                case nameof(ITradeTicketCashEquityStopLimitOrderPOBase.OrderExpirationTypeOptionError):
                 {
                     PlaceTradeCommand.RaiseCanExecuteChanged();
                 }
@@ -633,7 +631,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
                 return;
             }
 
-            if (e.PropertyName == nameof(ITradeTicketCashEquityOrderTypePOBase.Price))
+            if (e.PropertyName == nameof(ITradeTicketCashEquityStopLimitOrderPOBase.Price))
             {
                 UpdateChartPositions();
             }
@@ -824,8 +822,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
                 var simulationResult = await simulatableOrder.RequestV2Simulation(
                     Market,
                     _marketPrice.MarketStatusSummary,
-                    MarketDirectionSelectionPO.Direction,
-                    withOrderCounting: false);
+                    MarketDirectionSelectionPO.Direction);
 
                 if (simulationResult is null)
                 {

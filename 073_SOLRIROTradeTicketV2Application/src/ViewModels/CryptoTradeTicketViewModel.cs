@@ -17,23 +17,21 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Models.Common.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;
+using MarketDirectionSelector = FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
 using FenvaRex.Mobile.Core.PresentationObjects.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Schemes.Selectors;
 using FenvaRex.Mobile.Core.ViewModels.Charts;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
-using FenvaRex.Mobile.Core.Views.Converters;
 using MvvmCross.Base;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using FenvaRex.Mobile.Shared.Abstractions;
-using FenvaRex.Mobile.Shared.Common.ConstantDefinitions;
 using SOLRIRO.Charts.Contracts.Models.Interfaces;
 using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
 using SOLRIRO.Markets.Contracts.Extensions;
 using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Services;
 using FenvaRex.Mobile.Core.PresentationObjects.Trade;
-using FenvaRex.Mobile.Shared.Abstractions.Connection;
 using SOLRIRO.Mocks;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
@@ -56,7 +54,6 @@ using SOLRIRO.Shared.Abstractions.Values;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Shared.Abstractions.PresentationObjects;
 using SOLRIRO.Markets.Contracts;
-using SOLRIRO.Trading.Contract.Data;
 using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace SOLRIRO.TradeTicketV2.Application.ViewModels
@@ -349,7 +346,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 
             var tempOrder = new ChartOrder(3L, null, null, Market.Id, Market.Name, quantity,
                 MarketDirectionSelectionPO.Direction, _formattedDecimalFactory.Create(0, Market.GetPricePrecision(), false).Value,
-                OrderV2Type.TradeQuantity);
+                OrderV2Type.TradeQuantity, null, null);
 
             var orders = new List<IChartOrder> {tempOrder};
             return orders;
@@ -590,7 +587,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
                 return;
             }
 
-            if (e.PropertyName == nameof(BaseTicketOrderTypePO.QuantityError))
+            if (e.PropertyName == nameof(PresentationObjects.Base.TradeTicketOrderTypePOBase.QuantityError))
             
                 OnPlaceTradeTradeOrderCanExecuteChanged();
         }

@@ -2,6 +2,12 @@ namespace FenvaRex.Mobile.Core.Enums.Trade {
     public enum TradeTicketV2Source {
         Default,
         PositionSell,
-        PositionBuy
+        PositionBuy,
+        None,
+        SparkBuy,
+        SparkSell,
+        MarketBuy,
+        MarketSell,
+        Unknown = None
     }
 }

@@ -12,9 +12,9 @@ namespace FenvaRex.Mobile.Core.Schemes.WebViews
 
         #region Properties
 
-        public int TextSize { set => _textSize = value; }
-        public string TextColor { set => _textColor = value; }
-        public string BackgroundColor { set => _backgroundColor = value; }
+        public int TextSize { get => _textSize; set => _textSize = value; }
+        public string TextColor { get => _textColor; set => _textColor = value; }
+        public string BackgroundColor { get => _backgroundColor; set => _backgroundColor = value; }
 
         #endregion
     }

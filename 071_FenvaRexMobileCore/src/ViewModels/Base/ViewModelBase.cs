@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Factories.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Observers.Base;
@@ -35,6 +36,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         private IExtendedMvxNavigationService _navigationService;
         private ITaskFactory _taskFactory;
         private INavigationHistoryService _historyService;
+        private IThemeRepository _themeRepository;
         private IMvxAsyncCommand _closeCommand;
         private IMvxAsyncCommand _closeToRootCommand;
         private bool _observersCreated;
@@ -52,6 +54,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         protected ITaskFactory TaskFactory => _taskFactory ??= Mvx.IoCProvider.Resolve<ITaskFactory>();
 
         protected INavigationHistoryService HistoryService => _historyService ??= Mvx.IoCProvider.Resolve<INavigationHistoryService>();
+
+        protected IThemeRepository ThemeRepository => _themeRepository ??= Mvx.IoCProvider.Resolve<IThemeRepository>();
 
         /// <summary>The localized text of the class's <see cref="TitleAttribute"/> unless set.</summary>
         public string Title

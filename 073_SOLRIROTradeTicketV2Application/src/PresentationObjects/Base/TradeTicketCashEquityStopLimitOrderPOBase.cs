@@ -142,17 +142,14 @@ public abstract class TradeTicketCashEquityStopLimitOrderPOBase : TradeTicketCas
         // The return value is discarded here, so this line only performs the null check before the
         // factory is used below.
         orderExpirationTypeOptionFactory.NotNull(nameof(orderExpirationTypeOptionFactory));
-        // The expiry option defaults to Cancelled, shows time without seconds, and maps each
-        // applicability to a label key.
+        // The expiry option defaults to Cancelled and gives each applicability a footer label key.
         OrderExpirationTypeOption = orderExpirationTypeOptionFactory
             .CreateWithCancelledAndDayAndTimeOptions(
                 OrderApplicability.Cancelled,
                 "ExpiryOptionsTitleForCEUser",
-                defaultExpiryDate: null,
-                useTime: true,
-                useSecond: false,
-                expiryPeriodInDays: DefaultExpiryPeriod,
-                new Dictionary<OrderApplicability, string>()
+                expiryDateTimeUtc: null,
+                maximumDaysToExpiry: DefaultExpiryPeriod,
+                footerNoteKeys: new Dictionary<OrderApplicability, string>()
                 {
                     { OrderApplicability.Cancelled, "OrderExpiryCancelledOptionLabel"},
                     { OrderApplicability.Day, "OrderExpiryDayEndOptionLabel"},
@@ -173,8 +170,7 @@ public abstract class TradeTicketCashEquityStopLimitOrderPOBase : TradeTicketCas
     {
         // Any PropertyChanged the option raises here reaches
         // OrderExpirationTypeOptionOnPropertyChanged, which re-validates the option.
-        OrderExpirationTypeOption.ExpiryType = expiryType;
-        OrderExpirationTypeOption.ExpiryDateTimeUtc = expiryDateTimeUtc;
+        OrderExpirationTypeOption.SetInitialValues(expiryType, expiryDateTimeUtc, OrderExpirationTypeOption.IsNewOrder, OrderExpirationTypeOption.IsDMA);
     }
 
     public void Initialize(int priceDecimalPlaces, int quantityDecimalPlaces)
@@ -236,8 +232,8 @@ public abstract class TradeTicketCashEquityStopLimitOrderPOBase : TradeTicketCas
         
         if (executionResult == OrderV2ExecutionResult.Success)
         {
-            // Analytics records only successful real placements, with isSimulatedOrder false.
-            _analyticsService.TrackOrderPlaced(response.Direction, market.MarketUnderlyingTypeName, market.Name, isSimulatedOrder: false);
+            // Analytics records only successful real placements.
+            _analyticsService.TrackOrderPlaced(response.Direction, market.MarketUnderlyingTypeName, market.Name);
         }
 
         return new PlaceOrderV2ExecutionResult(response, executionResult);

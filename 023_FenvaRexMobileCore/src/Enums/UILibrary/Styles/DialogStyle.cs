@@ -8,6 +8,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
     OrderDeletion,
     ConfirmWagerBet,
     Default = 100,
-    Alert
+    Alert,
+    Destructive
   }
 }

@@ -11,5 +11,9 @@ namespace FenvaRex.Domain.Extensions
         public static bool IsAvailableForPositionsAmending(this MarketStatusSummary marketStatusSummary) =>
             marketStatusSummary is MarketStatusSummary.Tradable or MarketStatusSummary.CloseOnly
                 or MarketStatusSummary.LongOnly or MarketStatusSummary.ShortOnly;
+
+        /// <summary>The market takes new trades: its status is the tradable one (either spelling of it).</summary>
+        public static bool IsTradeableMarket(this MarketStatusSummary marketStatusSummary) =>
+            marketStatusSummary is MarketStatusSummary.Tradable or MarketStatusSummary.Tradeable;
     }
 }

@@ -8,5 +8,6 @@ namespace FenvaRex.Mobile.Core.Enums.PushNotifications
         SettingsNotifications = 4,
         CreatePriceAlert,
         Alerts,
+        OrderConfirmation,
     }
 }
