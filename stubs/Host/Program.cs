@@ -34,6 +34,8 @@ public static class Program
         var output = Console.Out;
         var app = new App();
         var presenter = new ConsolePresenter(output);
+        var webView = new ConsoleWebView(output);
+        presenter.Shown = webView.Attach;
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
         var platform = new ConsolePlatform(output);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
@@ -51,7 +53,7 @@ public static class Program
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], show, back, campaign <id> <title>, snackbar button|tap|expire, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show, back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -105,6 +107,10 @@ public static class Program
                         if (presenter.Current != null)
                             ScreenPrinter.Print(output, presenter.Current);
                         break;
+                    case "page":
+                        // What the web page shown would send (e.g. a layout change): handed to the app.
+                        webView.Send(parts[1], parts.Length > 2 ? parts[2] : "");
+                        break;
                     case "back":
                         if (presenter.Current != null)
                             await navigation.Close(presenter.Current);
@@ -118,6 +124,8 @@ public static class Program
             {
                 output.WriteLine($"error: {e.GetBaseException().GetType().Name}: {e.GetBaseException().Message}");
             }
+            if (presenter.Current != null)
+                webView.Attach(presenter.Current);
         }
         return 0;
     }
