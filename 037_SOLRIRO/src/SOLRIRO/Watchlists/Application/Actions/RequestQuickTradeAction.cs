@@ -127,6 +127,10 @@ namespace SOLRIRO.Watchlists.Application.Actions
             _messenger.Publish(SnackbarMessage.ShowSnackbar(this, snackbarPayload));
         }
 
+        // A quick trade goes through unless the market is phone-only, suspended or closed (the states told to the user below).
+        private static bool CanTrade(IQuickTradeMarketPO quickTradeMarketPO) =>
+            quickTradeMarketPO.MarketStatusSummary is not (MarketStatusSummary.PhoneOnly or MarketStatusSummary.Suspended or MarketStatusSummary.Closed);
+
         private bool ShouldNavigateToTradeTicket(IQuickTradeMarketPO quickTradeMarketPO)
         {
             var userRoles = _userRepository.GetUser().Roles;

@@ -299,6 +299,17 @@ public class WatchlistMarketPO : POBase, IWatchlistMarketPO
     private decimal _buyPriceAdjustmentValue;
     private decimal _sellPriceAdjustmentValue;
 
+    public virtual void Subscribe()
+    {
+        if (Market is null || Subscribed)
+        {
+            return;
+        }
+
+        _marketPriceSubscription = _marketPriceObservable?.Subscribe(OnMarketPriceChanged);
+        Subscribed = true;
+    }
+
     public virtual void Unsubscribe()
     {
         if (Market is null || !Subscribed)

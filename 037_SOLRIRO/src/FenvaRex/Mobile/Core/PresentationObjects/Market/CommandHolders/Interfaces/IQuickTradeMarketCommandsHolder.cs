@@ -1,12 +1,13 @@
-using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 using MvvmCross.Commands;
+using SOLRIRO.Markets.Contracts;
+using SOLRIRO.Watchlists.Application.Actions.Interfaces;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Market.CommandHolders.Interfaces
 {
     public interface IQuickTradeMarketCommandsHolder : IMarketPOCommandsHolder
     {
-        IQuickTradeWithDelayAction QuickTradeWithDelayAction { get; }
+        IQuickTradeAction QuickTradeAction { get; }
         IMvxAsyncCommand<IQuickTradeMarketPO> ChangeQuantityCommand { get; }
         IMvxAsyncCommand ShowNIGOMessageIfNeededCommand { get; }
     }
