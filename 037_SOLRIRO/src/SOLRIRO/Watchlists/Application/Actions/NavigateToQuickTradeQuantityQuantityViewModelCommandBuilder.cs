@@ -10,6 +10,10 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.Navigation.Interfaces;
 using MvvmCross.Navigation;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
+using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
+using SOLRIRO.Watchlists.Application.Models;
+using SOLRIRO.Watchlists.Application.Models.QuickTradingQuantityInputPrompt;
+using SOLRIRO.Watchlists.Application.ViewModels;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
@@ -31,6 +35,13 @@ public class NavigateToQuickTradeQuantityQuantityViewModelCommandBuilder : Async
     protected override async Task ExecuteCoreAsync(CancellationToken cancellationToken,
         IQuickTradeMarketPO quickTradeMarketPO)
     {
-        var result = await _navigationService.NavigateForResult(_localizationProvider, new QuickTradeQuantityViewModelParameters(quickTradeMarketPO));
+        var parameter = new QuickTradeQuantityInputPromptParameter(_localizationProvider["QuickTradingQuantityPlaceholder"],
+            _localizationProvider["Done"], quickTradeMarketPO.Quantity, quickTradeMarketPO.Market);
+        var result = await _navigationService.Navigate<QuickTradeInputPromptViewModel, IQuickTradeQuantityInputPromptParameter, IQuickTradeQuantityInputPromptResult>(
+            parameter, InvocationOrigin.ListControl, cancellationToken);
+        if (result is { IsSuccessful: true })
+        {
+            quickTradeMarketPO.Quantity = result.Result.Value;
+        }
     }
 }
