@@ -45,14 +45,15 @@ public class QuickTradeAction : GuardedAction<IQuickTradeMarketPO>, IQuickTradeA
             
         quickTradeMarketPO.TransactionState = QuickTransactionState.InProgress;
 
-        var result = await _placeQuickTradeAction
+        await _placeQuickTradeAction
             .ExecuteGuarded(placeQuickTradeParameter, cancellationToken)
             .ConfigureAwait(false);
+        var result = placeQuickTradeParameter;
         if (result.IsSuccess)
         {
             quickTradeMarketPO.OnSuccessfulTransaction(result.Price);
         }
-        else if (result is {IsSuccess: false, RequiresClientApproval: false})
+        else
         {
             quickTradeMarketPO.OnFailedTransaction(result.Error);
         }
