@@ -26,11 +26,11 @@ public class AppTests
     static AppTests() => AppDomain.CurrentDomain.ProcessExit += (_, _) => Directory.Delete(DataRoot, true);
 
     // Each app keeps its files (settings, secure storage, caches) in a folder of its own.
-    public static App StartApp()
+    public static App StartApp(IMvxViewPresenter presenter = null)
     {
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(DataRoot, Guid.NewGuid().ToString("N"))).FullName);
         var app = new App();
-        app.Container.RegisterInstance<IMvxViewPresenter>(new NoViews());
+        app.Container.RegisterInstance<IMvxViewPresenter>(presenter ?? new NoViews());
         app.Initialize();
         return app;
     }

@@ -18,6 +18,9 @@ public class ConsolePresenter : IMvxViewPresenter
 
     public IMvxViewModel Current => _stack.Count > 0 ? _stack[^1] : null;
 
+    /// <summary>The shown view models, the root first.</summary>
+    public IReadOnlyList<IMvxViewModel> Stack => _stack;
+
     /// <summary>Called with each screen as it is shown, before its view events (the web view binds its pages here).</summary>
     public Action<IMvxViewModel> Shown { get; set; }
 

@@ -37,6 +37,7 @@ public static class Program
         var webView = new ConsoleWebView(output);
         presenter.Shown = webView.Attach;
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
+        app.Container.RegisterInstance<IBackNavigationService>(new ConsoleBackNavigation(presenter));
         var platform = new ConsolePlatform(output);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
         app.Container.RegisterInstance<IAnalyticsTracker>(platform);

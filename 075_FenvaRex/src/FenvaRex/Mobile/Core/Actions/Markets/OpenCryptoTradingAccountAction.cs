@@ -9,8 +9,6 @@ using FenvaRex.Domain.Models.WebLinks.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Markets.Interfaces;
-using FenvaRex.Mobile.Core.Base.Interfaces;
-using FenvaRex.Mobile.Core.Common.Enums;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.NavigationParams;
 using FenvaRex.Mobile.Core.Services.Interfaces;

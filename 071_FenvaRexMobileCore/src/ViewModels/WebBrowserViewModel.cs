@@ -1,0 +1,27 @@
+using System.Threading.Tasks;
+using FenvaRex.Mobile.Core.NavigationParams;
+using FenvaRex.Mobile.Core.ViewModels.Base;
+using MvvmCross.Commands;
+
+namespace FenvaRex.Mobile.Core.ViewModels
+{
+    /// <summary>The page of a web address opened by the app (the platform shows the address); closing it runs the
+    /// parameter's close function when one is given.</summary>
+    public class WebBrowserViewModel : ViewModelBase<WebBrowserPrepareParams>
+    {
+        private IMvxAsyncCommand _closeWebViewCommand;
+
+        public string Url => NavigationParameter?.Url;
+
+        public IMvxAsyncCommand CloseWebViewCommand => _closeWebViewCommand ??= new MvxAsyncCommand(CloseWebView);
+
+        public override void Prepare(WebBrowserPrepareParams parameter)
+        {
+            base.Prepare(parameter);
+            Title = parameter.Title;
+        }
+
+        private Task CloseWebView() =>
+            NavigationParameter?.CustomCloseFunc != null ? NavigationParameter.CustomCloseFunc() : NavigationService.Close(this);
+    }
+}

@@ -1,0 +1,22 @@
+using FenvaRex.Domain.Models.WebLinks;
+using FenvaRex.Domain.Models.WebLinks.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+
+namespace FenvaRex.Domain.Adapter.Repositories
+{
+    /// <summary>The app's web pages, on the mobile pages' host that the interesting items name.</summary>
+    public class WebLinkRepository : IWebLinkRepository
+    {
+        private const string HostKey = "mobileHostName";
+
+        private readonly IInterestingItemsRepository _interestingItemsRepository;
+
+        public WebLinkRepository(IInterestingItemsRepository interestingItemsRepository)
+        {
+            _interestingItemsRepository = interestingItemsRepository;
+        }
+
+        public IWebLink GetEnableCryptoLink(string titleTranslationKey) =>
+            new WebLink(titleTranslationKey, $"{_interestingItemsRepository.GetItem(HostKey)?.TrimEnd('/')}/{titleTranslationKey}");
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack.
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using MvvmCross.Presenters.Hints;
+
+namespace FenvaRex.Host;
+
+public class ConsoleBackNavigation : IBackNavigationService
+{
+    private readonly ConsolePresenter _presenter;
+
+    public ConsoleBackNavigation(ConsolePresenter presenter)
+    {
+        _presenter = presenter;
+    }
+
+    public void Close(Type viewModelType)
+    {
+        var viewModel = _presenter.Stack.LastOrDefault(viewModelType.IsInstanceOfType);
+        if (viewModel != null)
+            _presenter.Close(viewModel);
+    }
+
+    public void CloseAll() => _presenter.ChangePresentation(new MvxPopToRootPresentationHint());
+}
