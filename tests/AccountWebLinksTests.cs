@@ -1,5 +1,7 @@
 using DryIoc;
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Actions.ClientFinancialOverview.Interfaces;
+using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
 using FenvaRex.Mobile.Core.Actions.Users.Interfaces;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
@@ -64,6 +66,20 @@ public class AccountWebLinksTests
         Assert.Equal(typeof(WebBrowserViewModel), platform.Events[2]);
         Assert.NotSame(accounts, user.LoggedInAccountInformation);
         Assert.Equal(100, user.CurrentClientAccountId);
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
+    }
+
+    [Fact]
+    public async Task Funds_pages_are_on_the_mobile_host_with_the_session_user_and_client_account()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        var action = app.Container.Resolve<ICreateFundsUrlAction>();
+
+        var host = app.Container.Resolve<IInterestingItemsRepository>().GetItem("mobileHostName");
+        Assert.Equal(host + "/funds/add?user=cfd&session=session-cfd&account=100", await action.ExecuteGuarded(FundsActionType.Add));
+        Assert.Equal(host + "/funds/withdraw?user=cfd&session=session-cfd&account=100", await action.ExecuteGuarded(FundsActionType.Withdraw));
         app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.SideMenuServiceActions.Interfaces;
 using SOLRIRO.FenvaRex.Common;
-using SOLRIRO.Localization.Service;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Actions
 {

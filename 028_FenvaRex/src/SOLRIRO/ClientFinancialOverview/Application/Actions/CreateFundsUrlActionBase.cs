@@ -1,15 +1,21 @@
+using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
 using FenvaRex.Domain.Extensions;
-using FenvaRex.Domain.Extensions.WebService;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
-using FenvaRex.Mobile.Core.Enums.UILibrary.PageTitles;
 using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.ClientFinancialOverview.Application.Actions.Params;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Actions
 {
+    /// <summary>A funds page's address: the interesting item of the page (quotes trimmed; a relative address is on the
+    /// mobile pages' host), its placeholders filled with the user name, session and client account, and the return address
+    /// added. An account type of the black list has no funds page.</summary>
     public abstract class CreateFundsUrlActionBase : GuardedResultAction<FundingUrlParams, string>
     {
         private const string Http = "http";
@@ -17,7 +23,9 @@ namespace SOLRIRO.ClientFinancialOverview.Application.Actions
         private const string ReturnUrlQueryKey = "returnUrl";
         private const int NumberOfExpectedPlaceholders = 3;
 
-        private static readonly AccountType[] AccountTypesBlackList;
+        private const string HostKey = "mobileHostName";
+
+        private static readonly AccountType[] AccountTypesBlackList = { AccountType.Unknown };
 
         private readonly IInterestingItemsRepository _interestingItemsRepository;
         private readonly IUserRepository _userRepository;
@@ -34,6 +42,26 @@ namespace SOLRIRO.ClientFinancialOverview.Application.Actions
                                            IUserRepository userRepository, 
                                            ICredentialsHolderReadOnly credentialsHolder)
         {
+            _interestingItemsRepository = interestingItemsRepository;
+            _userRepository = userRepository;
+            _credentialsHolder = credentialsHolder;
+        }
+
+        protected override Task<string> Execute(FundingUrlParams parameter, CancellationToken cancellationToken = default)
+        {
+            var user = _userRepository.GetUser();
+            var page = _interestingItemsRepository.GetItem(InterestingItemsKey)?.Trim(Quote);
+            if (string.IsNullOrEmpty(page) || AccountTypesBlackList.Contains(user.AccountType))
+                return Task.FromResult<string>(null);
+
+            if (!page.StartsWith(Http, StringComparison.OrdinalIgnoreCase))
+                page = _interestingItemsRepository.GetItem(HostKey)?.TrimEnd('/') + page;
+            if (Regex.Matches(page, @"\{\d+\}").Count == NumberOfExpectedPlaceholders)
+                page = string.Format(page, Uri.EscapeDataString(_credentialsHolder.Username ?? string.Empty),
+                    Uri.EscapeDataString(_credentialsHolder.SessionId ?? string.Empty), user.CurrentClientAccountId);
+            if (!string.IsNullOrEmpty(parameter?.ReturnUrl))
+                page += (page.Contains('?') ? "&" : "?") + ReturnUrlQueryKey + "=" + Uri.EscapeDataString(parameter.ReturnUrl);
+            return Task.FromResult(page);
         }
     }
 }
