@@ -11,6 +11,11 @@ using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using SOLRIRO.Shared.Abstractions.Services;
+using FenvaRex.Mobile.Core.Messenger.Messages;
+using MvvmCross.Plugin.Messenger;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO;
+using SOLRIRO.Shared.Abstractions.Actions.Account;
+using SOLRIRO.Shared.Abstractions.PresentationObjects.Account;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -80,6 +85,40 @@ public class AccountWebLinksTests
         var host = app.Container.Resolve<IInterestingItemsRepository>().GetItem("mobileHostName");
         Assert.Equal(host + "/funds/add?user=cfd&session=session-cfd&account=100", await action.ExecuteGuarded(FundsActionType.Add));
         Assert.Equal(host + "/funds/withdraw?user=cfd&session=session-cfd&account=100", await action.ExecuteGuarded(FundsActionType.Withdraw));
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
+    }
+
+    private sealed class ChooseAccount(int id) : IDialogPresenter
+    {
+        public List<int> Offered { get; } = new();
+        public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult<IDialogResult>(null);
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet)
+        {
+            Offered.AddRange(actionSheet.Options.Select(option => option.Id));
+            return Task.FromResult(actionSheet.Options.Single(option => option.Id == id));
+        }
+    }
+
+    [Fact]
+    public async Task Account_switch_offers_the_client_accounts_and_loads_the_chosen_one()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        var seed = backend.Store.FindUser("cfd").Account; // a second client account of the same user
+        seed.ClientAccounts.Add(new ClientAccountDTO { ClientAccountId = 101, ClientAccountCurrency = "USD", AccountOperatorId = 1, CultureId = 69,
+            ClientAccountCreationDate = seed.ClientAccounts[0].ClientAccountCreationDate });
+        seed.TradingAccounts.Add(new TradingAccountDTO { ClientAccountId = 101, TradingAccountId = 403, TradingAccountCode = "TA403", TradingAccountType = "CFD", TradingAccountName = "CFD" });
+        var dialogs = new ChooseAccount(101);
+        app.Container.RegisterInstance<IDialogPresenter>(dialogs);
+        var user = await BackendStartTests.SignIn(app, "cfd");
+        var switched = 0;
+        using var token = app.Container.Resolve<IMvxMessenger>().Subscribe<AccountSwitchedMessage>(_ => switched++);
+
+        await app.Container.Resolve<IHandleSwitchAccountAction>().ExecuteGuarded();
+
+        Assert.Equal(new[] { 100, 101 }, dialogs.Offered);
+        Assert.Equal((101, 403, 1), (user.CurrentClientAccountId, user.SelectedTradingAccountId, switched));
+        Assert.Equal(101, app.Container.Resolve<IAccountSwitcherPO>().CurrentClientAccountId);
         app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }
