@@ -73,12 +73,14 @@ public sealed partial class Store
         .Where(o => o.TradingAccountId == tradingAccountId && (o.OrderStatus == OrderStatus.New) == active)
         .Where(o => active || new DateTimeOffset(o.TransactionDateTime).ToUnixTimeMilliseconds() >= fromMs).ToList());
 
-    /// <summary>A DMA close: a trade against the named positions' direction for the quantity asked.</summary>
+    /// <summary>A close: the request names the positions' direction (the app's close position action sends the direction of the
+    /// positions it closes); a trade in the other direction for the quantity asked closes them.</summary>
     public ApiTradeOrderResponseDTO CloseDma(Account account, DMACloseTradeRequestDTO request) =>
         Trade(account, new NewTradeOrderRequestDTO
         {
             MarketId = request.MarketId, Quantity = request.Quantity, TradingAccountId = request.TradingAccountId, Reference = request.Reference,
-            Direction = Enum.TryParse<AccountDirection>(request.Direction, true, out var direction) ? direction : AccountDirection.Sell,
+            Direction = Enum.TryParse<AccountDirection>(request.Direction, true, out var direction) && direction == AccountDirection.Sell
+                ? AccountDirection.Buy : AccountDirection.Sell,
         });
 
     private static string Member<T>(T value) where T : Enum =>

@@ -6,6 +6,7 @@ using FenvaRex.Domain.Adapter.Repositories;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request;
@@ -17,7 +18,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
 {
     /// <summary>
     ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies;
-    ///     then the streaming client connects with the session's credentials.
+    ///     then the streaming client connects with the session's credentials and the V2 order updates are listened to.
     /// </summary>
     public class InitialCallService
     {
@@ -29,10 +30,12 @@ namespace FenvaRex.Domain.Adapter.Service.Services
         private readonly CurrencyRepository _currencyRepository;
         private readonly IStreamingSettings _streamingSettings;
         private readonly IStreamingClientSettings _streamingClientSettings;
+        private readonly IGlobalLSUpdatesService _globalLSUpdatesService;
 
         public InitialCallService(Lazy<IClientStartupEndpoint> clientStartupEndpoint, IUserFactory userFactory, IUserRepository userRepository,
             IMapper mapper, InterestingItemsRepository interestingItemsRepository, CurrencyRepository currencyRepository,
-            IStreamingSettings streamingSettings, IStreamingClientSettings streamingClientSettings)
+            IStreamingSettings streamingSettings, IStreamingClientSettings streamingClientSettings,
+            IGlobalLSUpdatesService globalLSUpdatesService)
         {
             _clientStartupEndpoint = clientStartupEndpoint;
             _userFactory = userFactory;
@@ -42,6 +45,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _currencyRepository = currencyRepository;
             _streamingSettings = streamingSettings;
             _streamingClientSettings = streamingClientSettings;
+            _globalLSUpdatesService = globalLSUpdatesService;
         }
 
         public async Task<IUser> Start(string username, string sessionId, CancellationToken cancellationToken = default)
@@ -56,6 +60,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _currencyRepository.Load(response.CurrencyLookup?.ApiLookupDTOList);
             _userRepository.SetUser(user);
             _streamingClientSettings.ReplaceSettings(new StreamingSettings(_streamingSettings.ServerUrl, username, sessionId, _streamingSettings.Adapter));
+            _globalLSUpdatesService.StartListening();
             return user;
         }
     }
