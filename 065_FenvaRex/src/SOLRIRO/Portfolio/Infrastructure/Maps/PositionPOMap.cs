@@ -15,12 +15,13 @@ public class PositionPOMap : IMap
     private readonly IFormattedTextFactory _formattedTextFactory;
     private readonly IUserRepository _userRepository;
     private readonly IInterestingItemsRepository _interestingItemsRepository;
-    private readonly IMarketPriceObserver _marketPriceObserver;
-    private readonly IPnLObserver _pnLObserver;
+    // Taken when a row is made: the maps are registered at start, before the session's services can be built.
+    private readonly System.Func<IMarketPriceObserver> _marketPriceObserver;
+    private readonly System.Func<IPnLObserver> _pnLObserver;
 
     public PositionPOMap(IFormattedTextFactory formattedTextFactory, IUserRepository userRepository,
-        IInterestingItemsRepository interestingItemsRepository, IMarketPriceObserver marketPriceObserver,
-        IPnLObserver pnLObserver)
+        IInterestingItemsRepository interestingItemsRepository, System.Func<IMarketPriceObserver> marketPriceObserver,
+        System.Func<IPnLObserver> pnLObserver)
     {
         _formattedTextFactory = formattedTextFactory;
         _userRepository = userRepository;
@@ -35,7 +36,7 @@ public class PositionPOMap : IMap
             .NewConfig()
             .MapWith(
                 src => new PositionPO(src, _formattedTextFactory, _userRepository.GetUser().Roles,
-                    _marketPriceObserver, _pnLObserver, 
+                    _marketPriceObserver(), _pnLObserver(), 
                     _interestingItemsRepository.GetItem("FNZPortal"))
             );
     }
