@@ -1,3 +1,4 @@
+using FenvaRex.Mobile.Core.PresentationObjects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -488,6 +489,11 @@ namespace FenvaRex.Mobile.Core.ViewModels.Trade
             CheckForNfaPositionVisibility();
 
             SetQuantityForOptions(AssociatedPositionsPO.AssociatedQuantity.Value);
+        }
+
+        private void CheckForNfaPositionVisibility()
+        {
+            NfaPositionVisible = AssociatedPositionsPO.HasOpenedPositionsForMarket;
         }
 
         private void SetQuantityForOptions(decimal? quantity)

@@ -42,4 +42,8 @@ public enum MarketStatusSummary
     NonTradeable,
     KnockoutMmol,
     KnockoutPts,
+    TradingSuspendedShortly,
+    TradingSuspended,
+    MarketClosed,
+    Closed_PreCalculated,
 }

@@ -8,5 +8,6 @@ public enum PortfolioScreen
     OpenOrders = Orders,
     Order = Orders,
     OrderSubmitted = Orders,
-    CompletedOrders
+    CompletedOrders,
+    LiveScreen
 }

@@ -1,11 +1,12 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
 namespace SOLRIRO.Portfolio.Contracts.Cache;
 
 /// <summary>What the trade confirmation shows of a trade that fully or partly closed a position.</summary>
-public class FullyOrPartialClosedTradeInfoPO
+public class FullyOrPartialClosedTradeInfoPO : POBase
 {
     public FullyOrPartialClosedTradeInfoPO(Money pnl, string name, IFormattedDecimal executionPrice, IFormattedDecimal originalQuantity,
         Direction originDirection, string orderId, bool isVirtualTrade)

@@ -8,5 +8,9 @@ namespace FenvaRex.Mobile.Core.Enums.PushNotifications
         SettingsNotifications = 4,
         CreatePriceAlert,
         Alerts,
+        OrderPlaced,
+        OrderConfirmationScreen,
+        TradeConfirmation,
+        TradeMiniConfirmationShown,
     }
 }

@@ -10,6 +10,12 @@ public interface IOrderExpirationTypeOption : ITransactionOption, IExpirationTyp
 
     bool IsNewOrder { get; }
 
+    new OrderApplicability ExpiryType { get; set; }
+
+    new DateTime? ExpiryDateTimeUtc { get; set; }
+
+    bool IsDirty { get; }
+
     DateTime? MaximumDate { get; }
 
     string Error { get; }
