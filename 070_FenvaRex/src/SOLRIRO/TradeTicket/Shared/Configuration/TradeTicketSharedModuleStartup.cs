@@ -1,6 +1,9 @@
 using FenvaRex.Mobile.Core.Commands.TradeConfirmation.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using DryIoc;
+using System.Linq;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using MvvmCross.ViewModels;
 using System.Diagnostics.CodeAnalysis;
 using SOLRIRO.TradeTicket.Shared.Actions;
 using SOLRIRO.TradeTicket.Shared.Builders;
@@ -20,5 +23,13 @@ public static class TradeTicketSharedModuleStartup
         container.Register<ICloseImmediatelyCommandBuilder, CloseImmediatelyCommandBuilder>();
         container.Register<ICurrentTransactionTradingAccountExceptionResponderService, CurrentTransactionTradingAccountExceptionResponderService>();
         container.Register<TradeAndOrderNotificationConfirmationTriggerAction>();
+
+        // The ticket view models take their shared services through IInjector<T>: each gets its services once built.
+        container.RegisterInitializer<IMvxViewModel>((viewModel, context) =>
+        {
+            foreach (var injector in viewModel.GetType().GetInterfaces()
+                         .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IInjector<>)))
+                injector.GetMethod(nameof(IInjector<object>.Inject))!.Invoke(viewModel, new[] { context.Resolve(injector.GetGenericArguments()[0]) });
+        });
     }
 }
