@@ -24,6 +24,7 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.Markets.Infrastructure.Configuration;
 using SOLRIRO.Mocks.AppIntegration.Configuration.IoC;
 using SOLRIRO.Mocks.AppIntegration.Services;
 using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
@@ -33,6 +34,7 @@ using SOLRIRO.PriceAlerts.Infrastructure.Configuration;
 using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
+using SOLRIRO.TradeTicketV2.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
 
@@ -88,6 +90,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddInboxModule();
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
+            Container.AddMarketsModule();
             Container.AddChartsModule();
             Container.AddChartsDataAdapter();
             Container.AddPortfolioModule();
@@ -95,6 +98,7 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
+            Container.AddTradeTicketV2Module();
             Container.AddSpotlightModule();
         }
 

@@ -8,6 +8,7 @@ namespace FenvaRex.Mobile.Core.Enums.PushNotifications
         SettingsNotifications = 4,
         CreatePriceAlert,
         Alerts,
+        OrderConfirmation,
         OrderPlaced,
         OrderConfirmationScreen,
         TradeConfirmation,
