@@ -29,7 +29,11 @@ public static class TradeTicketSharedModuleStartup
         {
             foreach (var injector in viewModel.GetType().GetInterfaces()
                          .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IInjector<>)))
-                injector.GetMethod(nameof(IInjector<object>.Inject))!.Invoke(viewModel, new[] { context.Resolve(injector.GetGenericArguments()[0]) });
+            {
+                var service = context.Resolve(injector.GetGenericArguments()[0], IfUnresolved.ReturnDefault);
+                if (service != null)
+                    injector.GetMethod(nameof(IInjector<object>.Inject))!.Invoke(viewModel, new[] { service });
+            }
         });
     }
 }
