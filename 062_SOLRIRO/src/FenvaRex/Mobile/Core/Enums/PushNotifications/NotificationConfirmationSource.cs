@@ -9,5 +9,9 @@ namespace FenvaRex.Mobile.Core.Enums.PushNotifications
         CreatePriceAlert,
         Alerts,
         OrderConfirmation,
+        OrderPlaced,
+        OrderConfirmationScreen,
+        TradeConfirmation,
+        TradeMiniConfirmationShown,
     }
 }
