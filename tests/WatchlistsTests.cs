@@ -10,6 +10,13 @@ using MvvmCross.ViewModels;
 using SOLRIRO.Watchlists.Application.Models;
 using SOLRIRO.Watchlists.Application.Storage;
 using SOLRIRO.Watchlists.Application.ViewModels;
+using System.Threading.Channels;
+using FenvaRex.Domain.Values;
+using SOLRIRO.Watchlists.Contracts.Actions;
+using FenvaRex.Mobile.Core.Common;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -18,17 +25,27 @@ public class WatchlistsTests
 {
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
 
-    private class RecordingViews : IMvxViewPresenter
+    private class RecordingViews : IMvxViewPresenter, IDialogPresenter
     {
-        public TaskCompletionSource<IMvxViewModel> Shown { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
+        public List<IDialog> Dialogs { get; } = new();
+        public Task<IDialogResult> Present(IDialog dialog)
+        {
+            Dialogs.Add(dialog);
+            return Task.FromResult<IDialogResult>(new Chosen(DialogOption.First));
+        }
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+        private readonly Channel<IMvxViewModel> _shown = Channel.CreateUnbounded<IMvxViewModel>();
+        public Task<IMvxViewModel> Next() => _shown.Reader.ReadAsync().AsTask().WaitAsync(Wait);
         public Task<bool> Show(MvxViewModelRequest request)
         {
-            Shown.TrySetResult(((MvxViewModelInstanceRequest)request).ViewModelInstance);
+            _shown.Writer.TryWrite(((MvxViewModelInstanceRequest)request).ViewModelInstance);
             return Task.FromResult(true);
         }
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
         public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
     }
+
+    private sealed record Chosen(DialogOption Option, bool IsCheckboxChecked = false) : IDialogResult;
 
     // As the watchlists screen does for "create watchlist": the name prompt, opened for a result.
     private static async Task<(WatchlistNameInputPromptViewModel Prompt, Task<IWatchlistNameInputPromptResult> Result, App App)> OpenNamePrompt(
@@ -41,7 +58,7 @@ public class WatchlistsTests
         var parameter = new WatchlistNameInputPromptParameter("Create watchlist", "Name", "Create", existing, currentName);
         var result = app.Container.Resolve<IExtendedMvxNavigationService>()
             .Navigate<WatchlistNameInputPromptViewModel, IWatchlistNameInputPromptParameter, IWatchlistNameInputPromptResult>(parameter, InvocationOrigin.Watchlist);
-        var prompt = Assert.IsType<WatchlistNameInputPromptViewModel>(await views.Shown.Task.WaitAsync(Wait));
+        var prompt = Assert.IsType<WatchlistNameInputPromptViewModel>(await views.Next());
         return (prompt, result, app);
     }
 
@@ -99,5 +116,34 @@ public class WatchlistsTests
 
         Assert.Equal(42, await storage.GetLastUsedWatchlist(account));
         Assert.Null(await storage.GetLastUsedWatchlist(account + 1));
+    }
+
+    [Fact]
+    public async Task Add_to_watchlists_puts_the_market_on_the_chosen_watchlist_and_takes_it_off_again()
+    {
+        var views = new RecordingViews();
+        var app = AppTests.StartApp(views);
+        await using var backend = await BackendStartTests.StartBackend(app);
+        app.Container.RegisterInstance<IDialogPresenter>(views);
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
+        await BackendStartTests.SignIn(app, "cfd");
+        var indices = backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistDescription == "Indices");
+        var action = app.Container.Resolve<INavigateToAddToWatchlistViewModelAction>();
+
+        async Task<bool> Toggle(bool onIndices)
+        {
+            var result = action.ExecuteGuarded(new MarketId(400));
+            var screen = Assert.IsType<AddMarketToWatchlistsViewModel>(await views.Next());
+            var row = screen.Watchlists.Single(w => w.WatchlistName == "Indices");
+            Assert.Equal(!onIndices, row.IsMarketOnWatchlist);
+            screen.SelectWatchlistCommand.Execute(row);
+            await screen.AddMarketToWatchlistsCommand.ExecuteAsync();
+            return (await result.WaitAsync(Wait)).IsMarketAddedToAnyWatchlist;
+        }
+
+        Assert.True(await Toggle(onIndices: true));
+        Assert.Contains(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
+        Assert.True(await Toggle(onIndices: false)); // still on FX
+        Assert.DoesNotContain(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
     }
 }
