@@ -36,6 +36,43 @@ namespace FenvaRex.Mobile.Core.Helpers
             UpdateRegex();
         }
 
+        public CiDecimalTextInputFormatterHelper(INumberFormatInfoRepository numberFormatInfoRepository, int maxDecimalPlaces)
+            : this(numberFormatInfoRepository, maxDecimalPlaces, false)
+        {
+        }
+
+        /// <summary>The value as input text: its integer and fractional parts as the input rules keep them.</summary>
+        public string GetFormattedDecimal(decimal value)
+        {
+            GetDecimalAndFractionalParts(value.ToString(_numberFormatInfoRepository.NumberFormatInfo), false,
+                out var decimalValue, out var fractionalValue, out _, out _);
+
+            var builder = new StringBuilder(decimalValue);
+            AppendDecimalPartIfExist(fractionalValue, builder);
+            return builder.ToString();
+        }
+
+        /// <summary>Pads the fractional part with zeros to <paramref name="decimalPlaces"/> digits; false when nothing was added.</summary>
+        public bool TryAddTrailingZeros(string value, int decimalPlaces, out string result)
+        {
+            result = value;
+            if (string.IsNullOrEmpty(value) || decimalPlaces <= 0)
+            {
+                return false;
+            }
+
+            var separator = _numberFormatInfoRepository.DecimalSeparator;
+            var separatorIndex = value.IndexOf(separator, StringComparison.Ordinal);
+            var fractionalDigits = separatorIndex < 0 ? 0 : value.Length - separatorIndex - separator.Length;
+            if (fractionalDigits >= decimalPlaces)
+            {
+                return false;
+            }
+
+            result = (separatorIndex < 0 ? value + separator : value) + new string('0', decimalPlaces - fractionalDigits);
+            return true;
+        }
+
         public int MaxDecimalPlaces
         {
             set
