@@ -347,6 +347,8 @@ public sealed partial class Backend
             var account = Account(request);
             return Reply(new ApiClientCommunicationResponseDTO { ClientCommunicationMessages = store.Locked(() => account.User.Messages.ToList()) });
         });
+        api.MapGet("/tradingapi/message/popup", (HttpRequest request) =>
+            Reply(new GetMessagePopupResponseDTO { Message = AccountOf(request, store, Query<MessagePopupRequestDTO>(request).ClientAccountId).User.Popup }));
         api.MapPost("/tradingapi/v2/message/ClientCommunicationMessageResponse", async (HttpRequest request) =>
         {
             var body = await Body<ApiClientCommunicationUpdateRequestDTO>(request);

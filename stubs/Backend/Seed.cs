@@ -45,7 +45,7 @@ public class NewsSeed
 }
 
 /// <summary>A user: the login name the streaming and REST calls carry, the cash of its client account, its accounts as the account
-/// endpoint sends them, its first watchlists (market ids) and the messages waiting for it.</summary>
+/// endpoint sends them, its first watchlists (market ids), the messages waiting for it and the message popup it is shown (none unless set).</summary>
 public class UserSeed
 {
     public string Name { get; set; }
@@ -53,4 +53,5 @@ public class UserSeed
     public AccountInformationResponseDTO Account { get; set; }
     public Dictionary<string, int[]> Watchlists { get; set; } = new();
     public List<ClientCommunicationMessageDTO> Messages { get; set; } = new();
+    public string Popup { get; set; }
 }

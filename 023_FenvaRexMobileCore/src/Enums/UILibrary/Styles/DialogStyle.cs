@@ -9,6 +9,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
     ConfirmWagerBet,
     Default = 100,
     Alert,
-    Destructive
+    Destructive,
+    Pop
   }
 }

@@ -25,6 +25,7 @@ using FenvaRex.Mobile.Core.Payloads.Snackbars;
 using FenvaRex.Mobile.Core.Payloads.Snackbars.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using FenvaRex.Mobile.Core.PresentationObjects.Base;
+using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.LocalyticsInbox.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
@@ -58,7 +59,7 @@ using Mapster;
 namespace SOLRIRO.Watchlists.Application.ViewModels;
 
 [TabBarTitle("WatchlistsTitle")]
-public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollectionViewModel
+public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollectionViewModel, IUnreadInboxCampaignsPOHolderViewModel
 {
     private const int AverageTimeInMsToFinishClosingAnimation = 1000;
     private const int AddMarketsOptionId = 0;
@@ -513,7 +514,7 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
             ExpiresIn = TimeSpan.FromSeconds(5),
             ActionButtonTappedCommand = new MvxAsyncCommand(() =>
             {
-                Messenger.RequestDismissingSnackbar(this, snackBarId);
+                Messenger.RequestDismissingSnackbar(this, snackBarId.ToString());
                 UndoMarketRemoving(watchlistMarketPO, index);
                 return Task.CompletedTask;
             }),
@@ -610,7 +611,7 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
             return;
         }
 
-        await _navigateToMarketOverviewAction.ExecuteGuarded(new(watchlistMarketPO.Market.Id));
+        await _navigateToMarketOverviewAction.ExecuteGuarded(new(watchlistMarketPO.Market.Id, MarketOverviewInitialScreen.First));
     }
 
     private async Task EditWatchlist(CancellationToken arg)
@@ -754,7 +755,7 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
         {
             var watchlistId = SelectedCollectionItem.Id;
             var marketsIdsAndDisplayOrders = SelectedCollectionItem.Markets.ToDictionary(
-                keySelector: marketPO => marketPO.Market.Id,
+                keySelector: marketPO => marketPO.Market.Id.Value,
                 elementSelector: marketPO => marketPO.DisplayOrder);
 
             await _actionHandler.SafeExecute(
@@ -808,7 +809,7 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
             return;
         }
 
-        SelectItem(_selectedItem, isInitialWatchlistSet);
+        this.SelectItem(_selectedItem, isInitialWatchlistSet);
 
         if (shouldSaveAsLastUsedWatchlist)
         {
@@ -875,6 +876,6 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
 
     private void UnsubscribeWatchlists()
     {
-        this.UnsubscribeItems(CollectionItems.SelectMany(w => w.CollectionItems));
+        this.UnsubscribeItems(CollectionItems.SelectMany(w => w.CollectionItems).OfType<ISubscriber>());
     }
 }
