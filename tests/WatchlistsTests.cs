@@ -8,6 +8,7 @@ using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using SOLRIRO.Watchlists.Application.Models;
+using SOLRIRO.Watchlists.Application.PresentationObjects;
 using SOLRIRO.Watchlists.Application.Storage;
 using SOLRIRO.Watchlists.Application.ViewModels;
 using System.Threading.Channels;
@@ -145,5 +146,40 @@ public class WatchlistsTests
         Assert.Contains(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
         Assert.True(await Toggle(onIndices: false)); // still on FX
         Assert.DoesNotContain(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
+    }
+
+    private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd")
+    {
+        var views = new RecordingViews();
+        var app = AppTests.StartApp(views);
+        var backend = await BackendStartTests.StartBackend(app);
+        app.Container.RegisterInstance<IDialogPresenter>(views);
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
+        await BackendStartTests.SignIn(app, user);
+        return (app, views, backend);
+    }
+
+    [Fact]
+    public async Task Watchlists_tab_shows_the_users_watchlists_with_their_markets_and_live_prices()
+    {
+        var (app, _, backend) = await SignedIn();
+        await using var _ = backend;
+        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
+
+        await tab.Initialize();
+        await tab.SelectLastUsedOrFirstWatchlist();
+
+        Assert.Equal(new[] { "FX", "Indices" }, tab.CollectionItems.Select(w => w.Name));
+        var fx = tab.SelectedCollectionItem;
+        Assert.Equal("FX", fx.Name);
+        Assert.Equal(new[] { 400, 401, 402 }, fx.CollectionItems.Select(m => m.Id.Value));
+        var row = Assert.IsAssignableFrom<WatchlistMarketPO>(fx.CollectionItems[0]);
+        for (var i = 0; i < 2; i++) // the first price and a move the backend streams
+        {
+            var priced = row.WaitForSubscription();
+            row.Subscribe();
+            Assert.True(await priced.WaitAsync(Wait));
+        }
+        Assert.NotNull(row.BuyLabelFormattedText);
     }
 }

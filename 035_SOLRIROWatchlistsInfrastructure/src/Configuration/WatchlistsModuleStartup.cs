@@ -4,6 +4,7 @@ using SOLRIRO.Watchlists.Application.Repositories;
 using DryIoc;
 using SOLRIRO.Watchlists.Infrastructure.Storage;
 using SOLRIRO.Watchlists.Application.Services;
+using SOLRIRO.Watchlists.Application.Factories;
 using SOLRIRO.Watchlists.Contracts.Actions;
 using SOLRIRO.Watchlists.Application.Storage;
 using SOLRIRO.Watchlists.Infrastructure.Repositories;
@@ -24,5 +25,6 @@ public static class WatchlistsModuleStartup
     {
         container.Register<IWatchlistsStorage, WatchlistsStorage>(Reuse.Singleton);
         container.Register<IWatchlistsRepository, WatchlistsRepository>(Reuse.Singleton);
+        container.Register<IWatchlistPOFactory, WatchlistPOFactory>();
     }
 }
