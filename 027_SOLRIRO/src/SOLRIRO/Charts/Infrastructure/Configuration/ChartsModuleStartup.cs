@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using System.Reactive.Concurrency;
 using DryIoc;
 using SOLRIRO.Charts.Application.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
@@ -17,6 +18,8 @@ namespace SOLRIRO.Charts.Infrastructure.Configuration
             container.AddChartStoreModule();
             container.RegisterDelegate<IChartViewModelLocator, IResolverContext>(
                 (locator, context) => locator.Build(context.Resolve<IChartsViewModels>()));
+            // The chart view models sample their redraws on a scheduler; without one they fall back to the task pool.
+            container.RegisterInstance<IScheduler>(TaskPoolScheduler.Default);
         }
     }
 }
