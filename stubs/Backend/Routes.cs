@@ -353,6 +353,13 @@ public sealed partial class Backend
             var account = AccountOf(request, store, body.ClientAccountId);
             return Reply(new ApiClientCommunicationUpdateResponseDTO { Success = store.Locked(() => account.User.Messages.RemoveAll(m => m.Id == body.ClientCommunicationId) > 0) });
         });
+        // The system lookups: the reasons the backend gives (OrderStatusReasonCode), each named by its member, for any reason entity.
+        api.MapGet("/tradingapi/message/lookup", (string lookupEntityName, int cultureId) => Reply(new ApiLookupResponseDTO
+        {
+            LookupEntityName = lookupEntityName, CultureId = cultureId,
+            ApiLookupDTOList = Enum.GetValues<global::FenvaRex.Domain.Enums.OrderStatusReasonCode>()
+                .Select(code => new ApiLookupDTO { Id = (int)code, Description = code.ToString(), TranslationText = code.ToString(), IsActive = true, IsAllowed = true }).ToList(),
+        }));
         api.MapPost("/tradingapi/statistics/performance", async (HttpRequest request) =>
         {
             var body = await Body<ApiStatisticsPerformanceRequestDTO>(request);
