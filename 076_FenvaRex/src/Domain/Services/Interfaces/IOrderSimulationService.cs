@@ -2,12 +2,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Models.Interfaces.OrderRequestsV2;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 
 namespace FenvaRex.Domain.Services.Interfaces;
 
-/// <summary>Asks the server to simulate a trade or an order; the costs arrive later as a simulated order change.</summary>
+/// <summary>Asks the server to simulate a trade or an order: a V1 trade's costs come in the reply; a V2 simulation's arrive later as a
+/// simulated order change.</summary>
 public interface IOrderSimulationService
 {
+    Task<ApiSimulateTradeOrderResponseDTO> SimulateTrade(ITradeRequest request, CancellationToken cancellationToken = default);
+
     Task<IPlaceOrderResponse> SimulateTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default);
 
     Task<IPlaceOrderResponse> SimulateOrderV2(IStopLimitOrderCreateRequestV2 request, CancellationToken cancellationToken = default);

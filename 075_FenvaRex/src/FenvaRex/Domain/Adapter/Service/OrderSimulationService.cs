@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using FenvaRex.Domain.Adapter.Repositories;
+using FenvaRex.Domain.Models;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Models.Interfaces.OrderRequestsV2;
+using FenvaRex.Domain.Models.OrderRequestsV2;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Domain.Services.Interfaces;
+using MapsterMapper;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+
+namespace FenvaRex.Domain.Adapter.Service
+{
+    /// <summary>
+    /// Simulations: a V1 trade goes to the simulate endpoint as it would be placed (the costs come back in the reply);
+    /// a V2 trade or stop/limit order goes as the one-order request that would place it, marked as a simulation (the costs
+    /// stream later as a simulated order change).
+    /// </summary>
+    public class OrderSimulationService : IOrderSimulationService
+    {
+        private readonly ISimulateTradesAndOrdersEndpoint _simulateEndpoint;
+        private readonly ITradesAndOrdersEndpoint _tradesAndOrdersEndpoint;
+        private readonly IUserRepository _userRepository;
+        private readonly IMapper _mapper;
+
+        public OrderSimulationService(ISimulateTradesAndOrdersEndpoint simulateEndpoint, ITradesAndOrdersEndpoint tradesAndOrdersEndpoint,
+            IUserRepository userRepository, IMapper mapper)
+        {
+            _simulateEndpoint = simulateEndpoint;
+            _tradesAndOrdersEndpoint = tradesAndOrdersEndpoint;
+            _userRepository = userRepository;
+            _mapper = mapper;
+        }
+
+        public Task<ApiSimulateTradeOrderResponseDTO> SimulateTrade(ITradeRequest tradeRequest, CancellationToken cancellationToken = default)
+        {
+            var trade = tradeRequest as TradeRequest;
+            return _simulateEndpoint.SimulateTrade(new NewTradeOrderRequestDTO
+            {
+                MarketId = tradeRequest.Market.Id,
+                Direction = TransactionRequestDTOFactory.ToApiDirection(tradeRequest.Direction),
+                Quantity = tradeRequest.Quantity,
+                TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, tradeRequest.Market),
+                AutoRollover = trade?.IsAutoRolloverSelected ?? false,
+                PositionMethodId = (int)(trade?.PositionMethod ?? default),
+                IfDone = TransactionRequestDTOFactory.GetIfDone(tradeRequest, trade?.LimitRequest),
+            }, cancellationToken);
+        }
+
+        public Task<IPlaceOrderResponse> SimulateTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default)
+        {
+            var trade = (TradeRequestV2)request;
+            return Simulate(request, new OrderV2RequestItemDTO
+            {
+                OrderDirectionId = TradeRepository.ToOrderDirection(trade.Direction),
+                Quantity = trade.Quantity,
+                OrderTypeId = OrderV2Type.Market,
+                ExecutionPolicyId = ExecutionPolicyType.MarketOrder,
+            }, cancellationToken);
+        }
+
+        public Task<IPlaceOrderResponse> SimulateOrderV2(IStopLimitOrderCreateRequestV2 request, CancellationToken cancellationToken = default)
+        {
+            var order = (StopLimitOrderCreateRequestV2)request;
+            return Simulate(request, new OrderV2RequestItemDTO
+            {
+                OrderDirectionId = TradeRepository.ToOrderDirection(order.Direction),
+                OrderTypeId = order.OrderType,
+                Quantity = order.Quantity,
+                Level = order.TriggerPrice,
+                ExpiryTypeId = order.OrderExpiryType,
+                ExpiryDateTimeUtc = order.OrderExpiryDateTimeUtc,
+            }, cancellationToken);
+        }
+
+        private async Task<IPlaceOrderResponse> Simulate(IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken)
+        {
+            item.MarketId = request.Market.Id;
+            item.TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, request.Market);
+            item.OrderRequestToken = request.TransactionId;
+            var response = await _tradesAndOrdersEndpoint.PlaceOrder(new OrderV2RequestDTO
+            {
+                Orders = new List<OrderV2RequestItemDTO> { item },
+                Simulation = true,
+                TransactionId = request.TransactionId,
+            }, cancellationToken);
+
+            return new PlaceOrderResponse(response.RequestId, response.Status, response.Reason);
+        }
+    }
+}
