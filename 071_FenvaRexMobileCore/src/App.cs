@@ -35,6 +35,7 @@ using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.TradeTicketV2.Infrastructure.Configuration;
+using SOLRIRO.TradeTicketV1.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
 
@@ -98,6 +99,7 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
+            Container.AddTradeTicketV1Module();
             Container.AddTradeTicketV2Module();
             Container.AddSpotlightModule();
         }

@@ -10,5 +10,7 @@ namespace FenvaRex.Domain.Adapter.Service.Interfaces
         IFormattedDecimal GetFormattedPrice(decimal? price, IMarket market, decimal? knockoutLevel = null);
 
         decimal? GetPrice(decimal? price, IMarket market, string orderId);
+
+        decimal GetKnockoutPrice(decimal price, decimal knockoutLevel, IMarket market);
     }
 }

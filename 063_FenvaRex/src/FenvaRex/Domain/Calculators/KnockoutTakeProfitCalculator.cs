@@ -1,0 +1,13 @@
+using FenvaRex.Domain.Calculators.Abstractions;
+using FenvaRex.Domain.Calculators.Interfaces;
+using SOLRIRO.FenvaRex.Common;
+
+namespace FenvaRex.Domain.Calculators
+{
+    /// <summary>A knockout's take profit lies above its price.</summary>
+    [SingleInstanceIoCRegistration(false)]
+    public class KnockoutTakeProfitCalculator : KnockoutStopLossTakeProfitCalculatorBase, IKnockoutTakeProfitCalculator
+    {
+        protected override int Side => 1;
+    }
+}

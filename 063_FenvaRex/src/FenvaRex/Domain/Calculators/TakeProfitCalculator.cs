@@ -1,0 +1,19 @@
+using FenvaRex.Domain.Calculators.Abstractions;
+using FenvaRex.Domain.Calculators.Interfaces;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Utilities.Interfaces;
+using SOLRIRO.FenvaRex.Common;
+
+namespace FenvaRex.Domain.Calculators
+{
+    /// <summary>A take profit lies above a buy's price and below a sell's.</summary>
+    [SingleInstanceIoCRegistration(false)]
+    public class TakeProfitCalculator : StopLossTakeProfitCalculatorBase, ITakeProfitCalculator
+    {
+        public TakeProfitCalculator(IPnLCurrencyConverter pnlCurrencyConverter) : base(pnlCurrencyConverter)
+        {
+        }
+
+        protected override int Side(Direction direction) => direction == Direction.Sell ? -1 : 1;
+    }
+}
