@@ -14,6 +14,14 @@ using FenvaRex.Mobile.Core.PresentationObjects.Knockouts.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.Market.Enums;
 using SOLRIRO.Shared.Abstractions.Factories;
 using FenvaRex.Domain.Values;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Common;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Enums.Theme;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.Shared.Abstractions.Services;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -59,6 +67,46 @@ public class TradeTicketTests
 
         stop.PriceValue = 97m;
         Assert.True(validator.Validate(new ValidationContext<IStopLossProperties>(stop)).IsValid);
+    }
+
+    // The phone platform: device, theme, dialogs (answered with their first button), analytics, browser and page stack.
+    internal sealed class Phone : IPlatformDeviceInfo, IThemeRepository, IDialogPresenter, IAnalyticsTracker, ISecureBrowserService,
+        IBackNavigationService, INavigationInformationService
+    {
+        public List<IDialog> Dialogs { get; } = new();
+        public FenvaRex.Mobile.Core.Enums.Platforms.Platform Platform => FenvaRex.Mobile.Core.Enums.Platforms.Platform.Android;
+        public bool PushNotificationsEnabled => false;
+        public string OsVersion => "14";
+        public Theme CurrentTheme => Theme.Light;
+        public System.Drawing.Color this[string colorKey] => System.Drawing.Color.Black;
+        public Task<IDialogResult> Present(IDialog dialog)
+        {
+            Dialogs.Add(dialog);
+            return Task.FromResult<IDialogResult>(new FirstButton());
+        }
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+        public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) { }
+        public Task OpenAsync(string url) => Task.CompletedTask;
+        public void Close(Type viewModelType) { }
+        public void CloseAll() { }
+        public Task<Type> GetCurrentPageViewModelType() => Task.FromResult<Type>(null);
+
+        private sealed class FirstButton : IDialogResult
+        {
+            public DialogOption Option => DialogOption.First;
+            public bool IsCheckboxChecked => false;
+        }
+
+        internal void Register(App app)
+        {
+            app.Container.RegisterInstance<IPlatformDeviceInfo>(this);
+            app.Container.RegisterInstance<IThemeRepository>(this);
+            app.Container.RegisterInstance<IDialogPresenter>(this);
+            app.Container.RegisterInstance<IAnalyticsTracker>(this);
+            app.Container.RegisterInstance<ISecureBrowserService>(this);
+            app.Container.RegisterInstance<IBackNavigationService>(this);
+            app.Container.RegisterInstance<INavigationInformationService>(this);
+        }
     }
 
     private sealed class StopLoss : IStopLossProperties

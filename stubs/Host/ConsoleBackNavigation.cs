@@ -1,10 +1,10 @@
-// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack.
+// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack and tells the page on top.
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using MvvmCross.Presenters.Hints;
 
 namespace FenvaRex.Host;
 
-public class ConsoleBackNavigation : IBackNavigationService
+public class ConsoleBackNavigation : IBackNavigationService, INavigationInformationService
 {
     private readonly ConsolePresenter _presenter;
 
@@ -21,4 +21,6 @@ public class ConsoleBackNavigation : IBackNavigationService
     }
 
     public void CloseAll() => _presenter.ChangePresentation(new MvxPopToRootPresentationHint());
+
+    public Task<Type> GetCurrentPageViewModelType() => Task.FromResult(_presenter.Current?.GetType());
 }
