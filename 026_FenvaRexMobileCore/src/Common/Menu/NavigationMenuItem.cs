@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using FenvaRex.Mobile.Application.UiLibrary.Services.Icons;
 using FenvaRex.Mobile.Core.PresentationObjects.UILibrary.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using JetBrains.Annotations;
@@ -15,9 +14,12 @@ namespace FenvaRex.Mobile.Core.Common.Menu
         protected readonly IMvxNavigationService NavigationService;
 
         public NavigationMenuItem(IMvxNavigationService navigationService, string iconPath = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
-            : base(text: default, description: default, iconPath, isBold, actionCommand: null, isSecondaryOption: false, automationId, badge)
+            : base(automationId)
         {
             NavigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
+            IconPath = iconPath;
+            IsBold = isBold;
+            BadgePO = badge;
             ActionCommand = new MvxAsyncCommand(NavigateAsync);
         }
 

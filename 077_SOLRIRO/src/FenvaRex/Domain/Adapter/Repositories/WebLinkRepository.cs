@@ -8,6 +8,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
     public class WebLinkRepository : IWebLinkRepository
     {
         private const string HostKey = "mobileHostName";
+        private const string DocumentVerificationKey = "DocumentVerification";
 
         private readonly IInterestingItemsRepository _interestingItemsRepository;
 
@@ -16,7 +17,11 @@ namespace FenvaRex.Domain.Adapter.Repositories
             _interestingItemsRepository = interestingItemsRepository;
         }
 
-        public IWebLink GetEnableCryptoLink(string titleTranslationKey) =>
+        public IWebLink GetEnableCryptoLink(string titleTranslationKey) => MobilePage(titleTranslationKey);
+
+        public IWebLink GetDocumentVerificationLink() => MobilePage(DocumentVerificationKey);
+
+        private IWebLink MobilePage(string titleTranslationKey) =>
             new WebLink(titleTranslationKey, $"{_interestingItemsRepository.GetItem(HostKey)?.TrimEnd('/')}/{titleTranslationKey}");
     }
 }

@@ -6,6 +6,7 @@ using FenvaRex.Domain.Adapter.Repositories;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
@@ -18,7 +19,8 @@ namespace FenvaRex.Domain.Adapter.Service.Services
 {
     /// <summary>
     ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies;
-    ///     then the streaming client connects with the session's credentials and the V2 order updates are listened to.
+    ///     then the streaming client connects with the session's credentials and the V2 order updates are listened to;
+    ///     the NIGO service follows the account's contract and the login NIGO message shows if needed.
     /// </summary>
     public class InitialCallService
     {
@@ -31,11 +33,12 @@ namespace FenvaRex.Domain.Adapter.Service.Services
         private readonly IStreamingSettings _streamingSettings;
         private readonly IStreamingClientSettings _streamingClientSettings;
         private readonly IGlobalLSUpdatesService _globalLSUpdatesService;
+        private readonly INIGOService _nigoService;
 
         public InitialCallService(Lazy<IClientStartupEndpoint> clientStartupEndpoint, IUserFactory userFactory, IUserRepository userRepository,
             IMapper mapper, InterestingItemsRepository interestingItemsRepository, CurrencyRepository currencyRepository,
             IStreamingSettings streamingSettings, IStreamingClientSettings streamingClientSettings,
-            IGlobalLSUpdatesService globalLSUpdatesService)
+            IGlobalLSUpdatesService globalLSUpdatesService, INIGOService nigoService)
         {
             _clientStartupEndpoint = clientStartupEndpoint;
             _userFactory = userFactory;
@@ -46,6 +49,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _streamingSettings = streamingSettings;
             _streamingClientSettings = streamingClientSettings;
             _globalLSUpdatesService = globalLSUpdatesService;
+            _nigoService = nigoService;
         }
 
         public async Task<IUser> Start(string username, string sessionId, CancellationToken cancellationToken = default)
@@ -61,6 +65,8 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _userRepository.SetUser(user);
             _streamingClientSettings.ReplaceSettings(new StreamingSettings(_streamingSettings.ServerUrl, username, sessionId, _streamingSettings.Adapter));
             _globalLSUpdatesService.StartListening();
+            _nigoService.Subscribe();
+            await _nigoService.ShowLoginNIGOMessageIfNeeded();
             return user;
         }
     }
