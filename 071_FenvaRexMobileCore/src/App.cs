@@ -24,6 +24,7 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.MarketOverview.Infrastructure.Configuration;
 using SOLRIRO.Markets.Infrastructure.Configuration;
 using SOLRIRO.Mocks.AppIntegration.Configuration.IoC;
 using SOLRIRO.Mocks.AppIntegration.Services;
@@ -91,6 +92,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
             Container.AddMarketsModule();
+            Container.AddMarketOverviewModule();
             Container.AddChartsModule();
             Container.AddChartsDataAdapter();
             Container.AddPortfolioModule();

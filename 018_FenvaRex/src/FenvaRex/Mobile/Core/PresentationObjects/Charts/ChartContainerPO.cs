@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.Enums.Chart;
 using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
@@ -28,6 +29,8 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
     }
 
     public IMarketChartViewModelBase MarketChartViewModel => _marketChartViewModel;
+
+    public virtual IMarket Market { get; set; }
 
     public virtual IMarketPO MarketPO
     {
