@@ -54,7 +54,7 @@ public static class Program
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show, back, campaign <id> <title>, snackbar button|tap|expire, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -90,7 +90,7 @@ public static class Program
                         if (presenter.Current == null)
                             output.WriteLine("(no screen)");
                         else
-                            ScreenPrinter.Print(output, presenter.Current);
+                            ScreenPrinter.Print(output, parts.Length > 1 ? Walk(presenter.Current, parts[1]) : presenter.Current);
                         break;
                     case "signin":
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
@@ -192,13 +192,15 @@ public static class Program
 
     private static void Set(object viewModel, string name, string value)
     {
-        var property = Property(viewModel, name);
-        property.SetValue(viewModel, ReadValue(value, property.PropertyType));
+        var dot = name.LastIndexOf('.');
+        var owner = dot < 0 ? viewModel : Walk(viewModel, name[..dot]);
+        var property = Property(owner, name[(dot + 1)..]);
+        property.SetValue(owner, (value == null ? null : ItemOf(viewModel, value)) ?? ReadValue(value, property.PropertyType));
     }
 
     private static async Task Run(object viewModel, string name, string argument)
     {
-        var command = (ICommand)Property(viewModel, name).GetValue(viewModel) ?? throw new ArgumentException($"{name} is null");
+        var command = (ICommand)Walk(viewModel, name) ?? throw new ArgumentException($"{name} is null");
         var parameterType = command.GetType().GetInterfaces()
             .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))?.GetGenericArguments()[0];
         var parameter = argument == null ? null : ItemOf(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
@@ -222,13 +224,23 @@ public static class Program
         }
     }
 
-    /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it).</summary>
-    private static object ItemOf(object viewModel, string argument)
+    /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it);
+    /// "A.B[i]" reaches into what the screen holds.</summary>
+    private static object ItemOf(object viewModel, string argument) =>
+        System.Text.RegularExpressions.Regex.IsMatch(argument, @"^[\w.]+\[\d+\]$") ? Walk(viewModel, argument) : null;
+
+    /// <summary>The value at a path of properties ("TabsPO.SelectedCollectionItem", "Items[2].Name") from the screen.</summary>
+    private static object Walk(object viewModel, string path)
     {
-        var match = System.Text.RegularExpressions.Regex.Match(argument, @"^(\w+)\[(\d+)\]$");
-        return match.Success && Property(viewModel, match.Groups[1].Value).GetValue(viewModel) is System.Collections.IEnumerable items
-            ? items.Cast<object>().ElementAt(int.Parse(match.Groups[2].Value))
-            : null;
+        var value = viewModel;
+        foreach (var segment in path.Split('.'))
+        {
+            var match = System.Text.RegularExpressions.Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])?$");
+            value = Property(value, match.Groups[1].Value).GetValue(value);
+            if (match.Groups[2].Success)
+                value = ((System.Collections.IEnumerable)value).Cast<object>().ElementAt(int.Parse(match.Groups[2].Value));
+        }
+        return value;
     }
 
     private static PropertyInfo Property(object viewModel, string name) =>
