@@ -9,10 +9,17 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
 	{
 		private const string SuccessResponse = "success.json";
 
+		public AuthenticationDataProvider(bool shouldUseMocks) : base(shouldUseMocks)
+		{
+		}
+
 		protected override Dictionary<string, Dictionary<string, string>> ResponseFileMapper
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get;
+			get => new()
+			{
+				[nameof(IAuthenticationService.LogOnAsync)] = new() { [nameof(SuccessResponse)] = SuccessResponse },
+			};
 		}
 	}
 }

@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using SOLRIRO.FenvaRex.Core.DTO.Request;
 using SOLRIRO.FenvaRex.Core.DTO.Response;
 using SOLRIRO.FenvaRex.Core.Services.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.Mocks;
+using SOLRIRO.Mocks.DataProviders.DataProviders;
 using SOLRIRO.Mocks.DataProviders.Endpoints.Base;
 using System.Threading;
 using System.Runtime.CompilerServices;
@@ -10,10 +12,14 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class AuthenticationServiceMock : EndpointMockBase, IAuthenticationService
     {
+        public AuthenticationServiceMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint, new AuthenticationDataProvider(false).GetFileName)
+        {
+        }
+
         protected override string ApiServiceName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get;
+            get => nameof(IAuthenticationService);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

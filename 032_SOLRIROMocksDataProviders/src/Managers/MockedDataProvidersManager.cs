@@ -39,6 +39,17 @@ namespace SOLRIRO.Mocks.DataProviders.Managers
                                           MarketsResponseFactory marketsResponseFactory,
                                           ClientStartupResponseFactory clientStartupResponseFactory)
         {
+            _clientStartupDataProvider = clientStartupDataProvider;
+            _authenticationDataProvider = authenticationDataProvider;
+            _priceAlertsDataProvider = priceAlertsDataProvider;
+            _watchlistsDataProvider = watchlistsDataProvider;
+            _marginDataProvider = marginDataProvider;
+            _accountInformationDataProvider = accountInformationDataProvider;
+            _marketsDataProvider = marketsDataProvider;
+            _priceAlertsResponseFactory = priceAlertsResponseFactory;
+            _watchlistsResponseFactory = watchlistsResponseFactory;
+            _marketsResponseFactory = marketsResponseFactory;
+            _clientStartupResponseFactory = clientStartupResponseFactory;
         }
 
 
@@ -47,6 +58,10 @@ namespace SOLRIRO.Mocks.DataProviders.Managers
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public Settings(string key, string scenarioTitle, LoginState loginStateValue)
             {
+                Key = key;
+                ScenarioTitle = scenarioTitle;
+                LoginStateValue = loginStateValue;
+                SetupStep = SetupStepType.Login;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -54,11 +69,22 @@ namespace SOLRIRO.Mocks.DataProviders.Managers
                 IEnumerable<ApiClientAccountWatchlistDTO> watchlists,
                 Dictionary<string, object> clientPreferencesOverride)
             {
+                Key = key;
+                ScenarioTags = scenarioTags;
+                ScenarioTitle = scenarioTitle;
+                LoginStateValue = loginStateValue;
+                SetupStep = SetupStepType.Login;
+                Watchlists = watchlists;
+                ClientPreferencesOverride = clientPreferencesOverride;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public Settings(string key, string[] scenarioTags, string scenarioTitle)
             {
+                Key = key;
+                ScenarioTags = scenarioTags;
+                ScenarioTitle = scenarioTitle;
+                SetupStep = SetupStepType.Precondition;
             }
 
 
