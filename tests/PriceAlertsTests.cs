@@ -34,6 +34,7 @@ using SOLRIRO.FenvaRex.Endpoints.PriceAlert.Enums;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Actions;
 using SOLRIRO.PriceAlerts.Application.Repositories;
+using SOLRIRO.PriceAlerts.Application.ViewModels;
 using SOLRIRO.Shared.Abstractions.Factories;
 using Xunit;
 using BackendServer = FenvaRex.Backend.Backend;
@@ -110,25 +111,31 @@ public class PriceAlertsTests
     {
         var (app, backend) = await Start((400, 100000m, AlertDirection.Buy), (401, 200000m, AlertDirection.Buy));
         await using var _ = backend;
-        var ids = backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId).ToArray();
-        var items = new CiConcurrentObservableCollection<IPriceAlertItemPO>(ids.Reverse().Select(id => (IPriceAlertItemPO)Fake.Of<IPriceAlertPO>(("AlertId", id))));
-        var tab = Fake.Of<IPriceAlertsPO>(("PriceAlerts", items));
+        var ids = backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId).Reverse().ToArray();
         var snackbars = new List<SnackbarMessage>();
         using var token = app.Container.Resolve<IMvxMessenger>().Subscribe<SnackbarMessage>(snackbars.Add, MvxReference.Strong);
-        var delete = app.Container.Resolve<IDeleteWithUndoPriceAlertCommandBuilder>().AttachDataContext(tab).BuildCommand();
+        app.Container.RegisterInstance(Fake.Of<IDialogPresenter>());
+        app.Container.RegisterInstance(Fake.Of<ISecureBrowserService>());
+        app.Container.RegisterInstance(Fake.Of<IBackNavigationService>());
+        var tab = app.Container.Resolve<PriceAlertsViewModel>();
+        await tab.Initialize();
+        var rows = tab.PresentationObject!.PriceAlerts;
+        int[] Shown() => rows.OfType<IPriceAlertPO>().Select(r => r.AlertId).ToArray();
+        await Until(() => Shown().Length == 2);
+        Task Delete(int row) => ((IMvxAsyncCommand<IPriceAlertItemPO>)((IPriceAlertPO)rows[row]).DeletePriceAlertSwipeMenuCommand).ExecuteAsync(rows[row]);
 
-        await delete.ExecuteAsync(items[0]);
-        Assert.Equal(new[] { ids[0] }, items.Select(i => ((IPriceAlertPO)i).AlertId));
+        await Delete(0);
+        Assert.Equal(new[] { ids[1] }, Shown());
         await snackbars.Last(m => m.Show).Payload.ActionButtonTappedCommand.ExecuteAsync(); // the snackbar's undo
 
-        Assert.Equal(ids.Reverse(), items.Select(i => ((IPriceAlertPO)i).AlertId));
+        Assert.Equal(ids, Shown());
         Assert.Equal(2, backend.Store.FindAccount(100).Alerts.Count);
 
-        await delete.ExecuteAsync(items[0]);
+        await Delete(0);
         await snackbars.Last(m => m.Show).Payload.SnackbarExpiredCommand.ExecuteAsync();
 
-        Assert.Equal(new[] { ids[0] }, backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId));
-        Assert.Equal(new[] { ids[0] }, items.Select(i => ((IPriceAlertPO)i).AlertId));
+        Assert.Equal(new[] { ids[1] }, backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId));
+        Assert.Equal(new[] { ids[1] }, Shown());
         app.Container.Resolve<IStreamingClient>().Dispose();
     }
 

@@ -1,5 +1,6 @@
 // Part of the stand-in for the phone platform: dialogs and action sheets are printed and the choice is read from the next input line
-// ("1"/"2" for a dialog's buttons, optionally followed by "x" to tick its checkbox; an option's number for a sheet; anything else cancels).
+// ("1"/"2" for a dialog's buttons, optionally followed by "x" to tick its checkbox and "p" to turn the device's push notifications
+// on, as the user does in the device settings a dialog sends them to; an option's number for a sheet; anything else cancels).
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
@@ -10,11 +11,13 @@ public class ConsoleDialogs : IDialogPresenter
 {
     private readonly TextReader _input;
     private readonly TextWriter _output;
+    private readonly ConsolePlatform _platform;
 
-    public ConsoleDialogs(TextReader input, TextWriter output)
+    public ConsoleDialogs(TextReader input, TextWriter output, ConsolePlatform platform)
     {
         _input = input;
         _output = output;
+        _platform = platform;
     }
 
     public Task<IDialogResult> Present(IDialog dialog)
@@ -24,6 +27,8 @@ public class ConsoleDialogs : IDialogPresenter
             _output.WriteLine($"  [ ] {dialog.CheckboxTitle} (add x to tick)");
         _output.WriteLine($"  1: {dialog.FirstButtonText}  2: {dialog.SecondButtonText}");
         var answer = (_input.ReadLine() ?? "").Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (answer.Contains("p"))
+            _platform.PushNotificationsEnabled = true;
         var option = answer.FirstOrDefault() switch { "1" => DialogOption.First, "2" => DialogOption.Second, _ => DialogOption.Canceled };
         return Task.FromResult<IDialogResult>(new Result(option, answer.Contains("x")));
     }

@@ -22,7 +22,8 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRep
 
     public Platform Platform => Platform.Android;
 
-    public bool PushNotificationsEnabled => false;
+    /// <summary>Off until the user turns them on (a dialog's answer with "p", see ConsoleDialogs).</summary>
+    public bool PushNotificationsEnabled { get; set; }
 
     public string OsVersion => Environment.OSVersion.VersionString;
 

@@ -45,7 +45,7 @@ public static class Program
         app.Container.RegisterInstance<IInAppReviewService>(platform);
         app.Container.RegisterInstance<ISecureBrowserService>(platform);
         app.Container.RegisterInstance<IDevOptionsService>(platform);
-        app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
+        app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output, platform));
         var inbox = new ConsoleInbox(output);
         app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
         app.Initialize();
@@ -192,16 +192,27 @@ public static class Program
 
     private static void Set(object viewModel, string name, string value)
     {
+        (viewModel, name) = Resolve(viewModel, name);
         var property = Property(viewModel, name);
         property.SetValue(viewModel, ReadValue(value, property.PropertyType));
     }
 
+    /// <summary>A name may be a path into the screen ("PresentationObject.Rows[0].DeleteCommand"): its last part names a property of what the rest leads to.</summary>
+    private static (object Target, string Name) Resolve(object viewModel, string path)
+    {
+        var parts = path.Split('.');
+        foreach (var part in parts[..^1])
+            viewModel = ItemOf(viewModel, part) ?? Property(viewModel, part).GetValue(viewModel) ?? throw new ArgumentException($"{part} is null");
+        return (viewModel, parts[^1]);
+    }
+
     private static async Task Run(object viewModel, string name, string argument)
     {
-        var command = (ICommand)Property(viewModel, name).GetValue(viewModel) ?? throw new ArgumentException($"{name} is null");
+        var (target, last) = Resolve(viewModel, name);
+        var command = (ICommand)Property(target, last).GetValue(target) ?? throw new ArgumentException($"{name} is null");
         var parameterType = command.GetType().GetInterfaces()
             .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))?.GetGenericArguments()[0];
-        var parameter = argument == null ? null : ItemOf(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
+        var parameter = argument == null ? null : PathItem(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
         if (!command.CanExecute(parameter))
         {
             Console.Out.WriteLine($"{name} cannot run now");
@@ -220,6 +231,13 @@ public static class Program
                     command.Execute(parameter);
                 break;
         }
+    }
+
+    private static object PathItem(object viewModel, string argument)
+    {
+        var isPath = System.Text.RegularExpressions.Regex.IsMatch(argument, @"^([A-Za-z_]\w*(\[\d+\])?\.)+[A-Za-z_]\w*\[\d+\]$");
+        var (target, last) = isPath ? Resolve(viewModel, argument) : (viewModel, argument);
+        return ItemOf(target, last);
     }
 
     /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it).</summary>

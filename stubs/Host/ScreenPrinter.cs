@@ -1,5 +1,6 @@
 // Part of the stand-in for the phone platform: shows a view model as text (its public properties, collections and commands).
 using System.Collections;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Input;
 
@@ -12,27 +13,38 @@ public static class ScreenPrinter
     public static void Print(TextWriter output, object viewModel)
     {
         output.WriteLine($"== {viewModel.GetType().Name}");
+        PrintProperties(output, viewModel, "  ");
+    }
+
+    /// <summary>A notifying object of the app that the screen holds (e.g. its presentation object) is shown inside it.</summary>
+    private static void PrintProperties(TextWriter output, object target, string indent)
+    {
         var commands = new List<string>();
-        foreach (var property in OwnProperties(viewModel.GetType()))
+        foreach (var property in OwnProperties(target.GetType()))
         {
             if (typeof(ICommand).IsAssignableFrom(property.PropertyType))
             {
                 commands.Add(property.Name);
                 continue;
             }
-            var value = Read(property, viewModel);
+            var value = Read(property, target);
             if (value is IEnumerable items and not string)
             {
                 var list = items.Cast<object>().ToList();
-                output.WriteLine($"  {property.Name}: [{list.Count}]");
+                output.WriteLine($"{indent}{property.Name}: [{list.Count}]");
                 foreach (var item in list.Take(MaxItems))
-                    output.WriteLine($"    - {Describe(item)}");
+                    output.WriteLine($"{indent}  - {Describe(item)}");
+            }
+            else if (value is INotifyPropertyChanged && value.GetType().Assembly == target.GetType().Assembly && indent.Length < 6)
+            {
+                output.WriteLine($"{indent}{property.Name}: {value.GetType().Name}");
+                PrintProperties(output, value, indent + "  ");
             }
             else
-                output.WriteLine($"  {property.Name}: {Format(value)}");
+                output.WriteLine($"{indent}{property.Name}: {Format(value)}");
         }
         if (commands.Count > 0)
-            output.WriteLine($"  commands: {string.Join(", ", commands)}");
+            output.WriteLine($"{indent}commands: {string.Join(", ", commands)}");
     }
 
     /// <summary>The public readable properties declared by the app's own types (not the framework's bases).</summary>
