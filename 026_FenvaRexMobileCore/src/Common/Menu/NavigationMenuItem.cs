@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using FenvaRex.Mobile.Application.UiLibrary.Services.Icons;
 using FenvaRex.Mobile.Core.PresentationObjects.UILibrary.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using JetBrains.Annotations;
@@ -14,9 +13,13 @@ namespace FenvaRex.Mobile.Core.Common.Menu
     {
         protected readonly IMvxNavigationService NavigationService;
 
-        public NavigationMenuItem(IMvxNavigationService navigationService, string iconPath = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
-            : base(text: default, description: default, iconPath, isBold, actionCommand: null, isSecondaryOption: false, automationId, badge)
+        public NavigationMenuItem(IMvxNavigationService navigationService, string text = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
+            : base(automationId)
         {
+            if (!string.IsNullOrEmpty(text))
+                Text = text;
+            IsBold = isBold;
+            BadgePO = badge;
             NavigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
             ActionCommand = new MvxAsyncCommand(NavigateAsync);
         }
@@ -33,8 +36,8 @@ namespace FenvaRex.Mobile.Core.Common.Menu
     {
         private TParameter _navigationParameter;
 
-        public NavigationMenuItem(IMvxNavigationService navigationService, string iconPath = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
-            : base(navigationService, iconPath, automationId, isBold, badge)
+        public NavigationMenuItem(IMvxNavigationService navigationService, string text = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
+            : base(navigationService, text, automationId, isBold, badge)
         {
             ActionCommand = new MvxAsyncCommand(NavigateAsync);
         }

@@ -4,6 +4,8 @@ using FenvaRex.Mobile.Core.PresentationObjects.Common;
 using FenvaRex.Mobile.Core.PresentationObjects.Settings.Interfaces;
 
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using FenvaRex.Mobile.Libs.Miscellaneous.Extensions;
 
@@ -22,10 +24,15 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Settings
             Title = _option.ToString().ToEnum<T>().GetNumericalWrapperHardcodedEnumValue().ToString();
         }
 
+        /// <summary>One option for each member of <typeparamref name="T"/>, in the enum's order.</summary>
+        public static IEnumerable<SelectableOptionPO<T>> CreateOptions() =>
+            Enum.GetValues(typeof(T)).Cast<T>().Select(option => new SelectableOptionPO<T>(option)).ToList();
+
         public T Option { [MethodImpl(MethodImplOptions.NoInlining)] get => _option; }
 
         public bool IsSelected
         {
+            get => _isSelected;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Interfaces;
+using FenvaRex.Mobile.Core.PresentationObjects.Settings;
 using FenvaRex.Mobile.Core.PresentationObjects.Settings.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.AppSettings.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
@@ -29,6 +33,24 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.Abstractions
         {
             _options = new CiObservableCollection<ISelectableOptionPO<T>>();
             _selectedCommand = new MvxCommand<ISelectableOptionPO<T>>(OnItemSelected);
+        }
+
+        /// <summary>The options the screen lists; one for each member of <typeparamref name="T"/> unless a screen narrows them.</summary>
+        protected virtual IEnumerable<SelectableOptionPO<T>> GetOptions() => SelectableOptionPO<T>.CreateOptions();
+
+        /// <summary>Lists the options and marks the one now in the settings as selected.</summary>
+        protected override Task InitializeViewModel()
+        {
+            var selected = GetSelectedOption();
+            Options.Clear();
+            foreach (var option in GetOptions())
+            {
+                option.IsSelected = option.Option.Equals(selected);
+                Options.Add(option);
+            }
+
+            _selectedOptionPO = Options.FirstOrDefault(o => o.IsSelected);
+            return base.InitializeViewModel();
         }
 
         public ISelectableOptionPO<T> SelectedOptionPO

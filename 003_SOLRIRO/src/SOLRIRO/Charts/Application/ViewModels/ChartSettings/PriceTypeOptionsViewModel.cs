@@ -48,7 +48,7 @@ public class PriceTypeOptionsViewModel : OptionsViewModelBase<PriceType>
 
         if (_userRepository.TryGetUser(out var user) && user.IsCashEquityUser)
         {
-            return options.Where(x => x.Option != PriceType.Midpoint);
+            return options.Where(x => x.Option != PriceType.Mid);
         }
 
         return options;
