@@ -279,6 +279,15 @@ public sealed partial class Store
         foreach (var item in request.Orders ?? [])
         {
             var tradingAccountId = item.TradingAccountId ?? account.TradingAccountIds.First();
+            if (item.OrderId is { } orderId && !request.Simulation)
+            {
+                // An order id names a waiting order: quantity 0 cancels it, else it is amended.
+                var changed = item.Quantity == 0 ? CancelOrder(account, (int)orderId) : UpdateOrder(account, new NewStopLimitOrderRequestDTO
+                    { OrderId = (int)orderId, Quantity = item.Quantity ?? 0, TriggerPrice = item.Level, ExpiryDateTimeUTC = item.ExpiryDateTimeUtc });
+                if (changed.Status != Accepted)
+                    return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = changed.ErrorMessage };
+                continue;
+            }
             var market = FindMarket(item.MarketId ?? 0);
             var direction = item.OrderDirectionId == OrderDirectionType.Sell ? Direction.Sell : Direction.Buy;
             if (item.PositionId is { } positionId && Locked(() => account.Positions.FirstOrDefault(p => p.OrderId == positionId)) is { } toClose)
