@@ -1,3 +1,4 @@
+using FenvaRex.Mobile.Core.Commands.Positions.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -75,6 +76,9 @@ public class InitializeClosePositionsViewModelAction : GuardedDataContextAction<
         // populate PositionsAggregate
         DataContext.PositionsAggregate = _positionsAggregateFactory.Create(positions);
         DataContext.MarketPO = marketPo;
+        DataContext.ClosePositionCommandBuilder = DataContext.PositionsAggregate.IsOneDirection
+            ? _commandBuilderFactory.Get<ICloseSameDirectionPositionsCommandBuilder>()
+            : _commandBuilderFactory.Get<ICloseMultiDirectionPositionsCommandBuilder>();
 
         if (marketPo.Market.IsKnockout)
         {

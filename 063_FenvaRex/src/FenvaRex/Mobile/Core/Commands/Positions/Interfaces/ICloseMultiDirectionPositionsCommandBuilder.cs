@@ -3,7 +3,7 @@ using FenvaRex.Mobile.Core.ViewModels.Positions;
 
 namespace FenvaRex.Mobile.Core.Commands.Positions.Interfaces
 {
-    public interface ICloseMultiDirectionPositionsCommandBuilder : IAsyncGuardedDataContextCommandBuilder<IClosePositionViewModel>
+    public interface ICloseMultiDirectionPositionsCommandBuilder : IClosePositionCommandBuilder
     {
     }
 }

@@ -3,7 +3,7 @@ using FenvaRex.Mobile.Core.ViewModels.Positions;
 
 namespace FenvaRex.Mobile.Core.Commands.Positions.Interfaces
 {
-    public interface ICloseSameDirectionPositionsCommandBuilder : IAsyncGuardedDataContextCommandBuilder<IClosePositionViewModel>
+    public interface ICloseSameDirectionPositionsCommandBuilder : IClosePositionCommandBuilder
     {
     }
 }
