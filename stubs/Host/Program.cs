@@ -198,28 +198,14 @@ public static class Program
         var owner = dot < 0 ? viewModel : Walk(viewModel, name[..dot]);
         var property = Property(owner, name[(dot + 1)..]);
         property.SetValue(owner, (value == null ? null : ItemOf(viewModel, value)) ?? ReadValue(value, property.PropertyType));
-        (viewModel, name) = Resolve(viewModel, name);
-        var property = Property(viewModel, name);
-        property.SetValue(viewModel, ReadValue(value, property.PropertyType));
-    }
-
-    /// <summary>A name may be a path into the screen ("PresentationObject.Rows[0].DeleteCommand"): its last part names a property of what the rest leads to.</summary>
-    private static (object Target, string Name) Resolve(object viewModel, string path)
-    {
-        var parts = path.Split('.');
-        foreach (var part in parts[..^1])
-            viewModel = ItemOf(viewModel, part) ?? Property(viewModel, part).GetValue(viewModel) ?? throw new ArgumentException($"{part} is null");
-        return (viewModel, parts[^1]);
     }
 
     private static async Task Run(object viewModel, string name, string argument)
     {
         var command = (ICommand)Walk(viewModel, name) ?? throw new ArgumentException($"{name} is null");
-        var (target, last) = Resolve(viewModel, name);
-        var command = (ICommand)Property(target, last).GetValue(target) ?? throw new ArgumentException($"{name} is null");
         var parameterType = command.GetType().GetInterfaces()
             .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))?.GetGenericArguments()[0];
-        var parameter = argument == null ? null : PathItem(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
+        var parameter = argument == null ? null : ItemOf(viewModel, argument) ?? ReadValue(argument, parameterType ?? typeof(string));
         if (!command.CanExecute(parameter))
         {
             Console.Out.WriteLine($"{name} cannot run now");
@@ -247,15 +233,6 @@ public static class Program
 
     /// <summary>The value at a path of properties ("TabsPO.SelectedCollectionItem", "Items[2].Name") from the screen.</summary>
     private static object Walk(object viewModel, string path)
-    private static object PathItem(object viewModel, string argument)
-    {
-        var isPath = System.Text.RegularExpressions.Regex.IsMatch(argument, @"^([A-Za-z_]\w*(\[\d+\])?\.)+[A-Za-z_]\w*\[\d+\]$");
-        var (target, last) = isPath ? Resolve(viewModel, argument) : (viewModel, argument);
-        return ItemOf(target, last);
-    }
-
-    /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it).</summary>
-    private static object ItemOf(object viewModel, string argument)
     {
         var value = viewModel;
         foreach (var segment in path.Split('.'))

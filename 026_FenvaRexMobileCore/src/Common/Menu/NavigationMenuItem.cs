@@ -14,13 +14,8 @@ namespace FenvaRex.Mobile.Core.Common.Menu
         protected readonly IMvxNavigationService NavigationService;
 
         public NavigationMenuItem(IMvxNavigationService navigationService, string iconPath = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
-        public NavigationMenuItem(IMvxNavigationService navigationService, string text = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
             : base(automationId)
         {
-            if (!string.IsNullOrEmpty(text))
-                Text = text;
-            IsBold = isBold;
-            BadgePO = badge;
             NavigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
             IconPath = iconPath;
             IsBold = isBold;
@@ -40,8 +35,8 @@ namespace FenvaRex.Mobile.Core.Common.Menu
     {
         private TParameter _navigationParameter;
 
-        public NavigationMenuItem(IMvxNavigationService navigationService, string text = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
-            : base(navigationService, text, automationId, isBold, badge)
+        public NavigationMenuItem(IMvxNavigationService navigationService, string iconPath = "", string automationId = "", bool isBold = false, IBadgePO badge = null)
+            : base(navigationService, iconPath, automationId, isBold, badge)
         {
             ActionCommand = new MvxAsyncCommand(NavigateAsync);
         }
