@@ -18,6 +18,10 @@ using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
+using SOLRIRO.Shared.Abstractions.Services;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -122,12 +126,8 @@ public class WatchlistsTests
     [Fact]
     public async Task Add_to_watchlists_puts_the_market_on_the_chosen_watchlist_and_takes_it_off_again()
     {
-        var views = new RecordingViews();
-        var app = AppTests.StartApp(views);
-        await using var backend = await BackendStartTests.StartBackend(app);
-        app.Container.RegisterInstance<IDialogPresenter>(views);
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
-        await BackendStartTests.SignIn(app, "cfd");
+        var (app, views, backend) = await SignedIn();
+        await using var _ = backend;
         var indices = backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistDescription == "Indices");
         var action = app.Container.Resolve<INavigateToAddToWatchlistViewModelAction>();
 
@@ -155,6 +155,11 @@ public class WatchlistsTests
         var backend = await BackendStartTests.StartBackend(app);
         app.Container.RegisterInstance<IDialogPresenter>(views);
         app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IBackNavigationService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ISecureBrowserService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ILocalyticsInboxService>());
         await BackendStartTests.SignIn(app, user);
         return (app, views, backend);
     }

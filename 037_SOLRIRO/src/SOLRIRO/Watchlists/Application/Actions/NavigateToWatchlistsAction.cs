@@ -2,6 +2,9 @@ using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 using MvvmCross.Navigation;
 using SOLRIRO.Watchlists.Contracts.Actions;
+using SOLRIRO.Watchlists.Application.ViewModels;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
@@ -13,4 +16,7 @@ public class NavigateToWatchlistsAction : GuardedAction, INavigateToWatchlistsAc
     {
         _navigationService = navigationService;
     }
+
+    protected override Task Execute(CancellationToken cancellationToken = default) =>
+        _navigationService.Navigate<WatchlistsCollectionViewModel>(cancellationToken: cancellationToken);
 }

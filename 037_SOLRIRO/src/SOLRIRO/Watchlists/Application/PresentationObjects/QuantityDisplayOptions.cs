@@ -6,10 +6,12 @@ namespace SOLRIRO.Watchlists.Application.PresentationObjects {
     private MarketStatusSummary _marketStatusSummary;
 
     public bool HasValue {
+      get { return _hasValue; }
       set { _hasValue = value; }
     }
 
     public MarketStatusSummary MarketStatusSummary {
+      get { return _marketStatusSummary; }
       set { _marketStatusSummary = value; }
     }
   }
