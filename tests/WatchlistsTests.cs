@@ -22,6 +22,12 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using SOLRIRO.Shared.Abstractions.Services;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
+using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.Markets.Contracts.Services;
+using SOLRIRO.Watchlists.Application.Actions.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Trade;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -186,5 +192,28 @@ public class WatchlistsTests
             Assert.True(await priced.WaitAsync(Wait));
         }
         Assert.NotNull(row.BuyLabelFormattedText);
+    }
+
+    [Theory]
+    [InlineData("cfd", 400)]    // V1: the trade action
+    [InlineData("equity", 406)] // V2: a cash equity user's quick trade
+    public async Task Quick_trade_places_the_trade_on_the_backend_and_keeps_its_filled_price(string user, int marketId)
+    {
+        var (app, views, backend) = await SignedIn(user);
+        await using var _ = backend;
+        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(20));
+        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(marketId), timeout.Token);
+        var price = await app.Container.Resolve<IMarketPriceObserver>().GetMarketPrice(market.Id).WaitAsync(Wait);
+
+        var parameter = new IPlaceQuickTradeAction.PlaceQuickTradeParameter(market, price, Direction.Buy, 3m, 0m, null);
+        var trade = app.Container.Resolve<IPlaceQuickTradeAction>().AttachActionSource(ActionSource.Automatic).ExecuteGuarded(parameter, timeout.Token);
+        if (user == "cfd") // the V1 trade asks for its confirmation first
+            Assert.IsType<TradeOrderConfirmationMessageViewModel>(await views.Next()).SubmitCommand.Execute(null);
+        await trade.WaitAsync(Wait);
+
+        Assert.True(parameter.IsSuccess, parameter.Error?.Message);
+        var account = backend.Store.FindAccount(app.Container.Resolve<IUserRepository>().GetUser().CurrentClientAccountId);
+        var position = Assert.Single(backend.Store.OpenPositions(account), p => p.MarketId == marketId);
+        Assert.Equal((3m, position.Price), (position.Quantity, parameter.Price));
     }
 }
