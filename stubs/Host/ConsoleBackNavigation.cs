@@ -1,10 +1,10 @@
-// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack.
+// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack; the current page is its top.
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using MvvmCross.Presenters.Hints;
 
 namespace FenvaRex.Host;
 
-public class ConsoleBackNavigation : IBackNavigationService
+public class ConsoleBackNavigation : IBackNavigationService, INavigationInformationService
 {
     private readonly ConsolePresenter _presenter;
 
@@ -19,6 +19,8 @@ public class ConsoleBackNavigation : IBackNavigationService
         if (viewModel != null)
             _presenter.Close(viewModel);
     }
+
+    public Task<Type> GetCurrentPageViewModelType() => Task.FromResult(_presenter.Stack.LastOrDefault()?.GetType());
 
     public void CloseAll() => _presenter.ChangePresentation(new MvxPopToRootPresentationHint());
 }

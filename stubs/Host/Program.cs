@@ -37,7 +37,9 @@ public static class Program
         var webView = new ConsoleWebView(output);
         presenter.Shown = webView.Attach;
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
-        app.Container.RegisterInstance<IBackNavigationService>(new ConsoleBackNavigation(presenter));
+        var backNavigation = new ConsoleBackNavigation(presenter);
+        app.Container.RegisterInstance<IBackNavigationService>(backNavigation);
+        app.Container.RegisterInstance<INavigationInformationService>(backNavigation);
         var platform = new ConsolePlatform(output);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
         app.Container.RegisterInstance<IAnalyticsTracker>(platform);
