@@ -271,7 +271,8 @@ public sealed partial class Store
         }
     }
 
-    /// <summary>V2 orders: market orders trade now (a position id closes that position), limit and stop orders wait; a simulation only
+    /// <summary>V2 orders: market orders trade now (a position id closes that position), limit and stop orders wait, a request for quote
+    /// is quoted and a trade against it trades (Store.Rfq); a simulation only
     /// streams what the order would cost.</summary>
     public ApiPlaceOrderResponseDTO PlaceOrderV2(Account account, OrderV2RequestDTO request)
     {
@@ -281,6 +282,15 @@ public sealed partial class Store
             var tradingAccountId = item.TradingAccountId ?? account.TradingAccountIds.First();
             var market = FindMarket(item.MarketId ?? 0);
             var direction = item.OrderDirectionId == OrderDirectionType.Sell ? Direction.Sell : Direction.Buy;
+            if (item.ExecutionPolicyId == ExecutionPolicyType.TradeAgainstQuote && !request.Simulation)
+            {
+                var (quoted, quote) = TradeAgainstQuote(account, item.OrderId);
+                if (quoted.Status != Accepted)
+                    return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = quoted.ErrorMessage };
+                PublishOrderV2(account, quote.Market, quote.Direction, quote.Quantity, quote.Price, quoted.OrderId,
+                    TradeStatusV2(account, quote.TradingAccountId), requestId, ExecutionPolicyType.TradeAgainstQuote);
+                continue;
+            }
             if (item.PositionId is { } positionId && Locked(() => account.Positions.FirstOrDefault(p => p.OrderId == positionId)) is { } toClose)
             {
                 market = FindMarket(toClose.MarketId);
@@ -294,12 +304,18 @@ public sealed partial class Store
                 PublishSimulation(account, market, direction, item.Quantity.Value, requestId);
                 continue;
             }
+            if (item.ExecutionPolicyId == ExecutionPolicyType.RequestForQuote)
+            {
+                RequestQuote(account, market, direction, item.Quantity.Value, tradingAccountId, requestId);
+                continue;
+            }
             var trade = new NewTradeOrderRequestDTO
             {
                 MarketId = market.Info.MarketId, Direction = direction, Quantity = item.Quantity.Value, TradingAccountId = tradingAccountId,
                 PositionMethodId = item.PositionMethodId ?? 0,
             };
-            var reply = item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop && item.Level is { } level
+            var isOrder = item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop && item.Level is not null;
+            var reply = isOrder && item.Level is { } level
                 ? PlaceOrder(account, new NewStopLimitOrderRequestDTO
                 {
                     MarketId = trade.MarketId, Direction = direction, Quantity = trade.Quantity, TradingAccountId = tradingAccountId, TriggerPrice = level,
@@ -308,6 +324,9 @@ public sealed partial class Store
                 : Trade(account, trade);
             if (reply.Status != Accepted)
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = reply.ErrorMessage };
+            PublishOrderV2(account, market, direction, trade.Quantity, isOrder ? item.Level.Value : direction == Direction.Buy ? market.Offer : market.Bid,
+                reply.OrderId, isOrder ? FenvaRex.Domain.Enums.OrderStatus.WorkingOrders : item.PositionId != null ? FenvaRex.Domain.Enums.OrderStatus.Filled
+                    : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? ExecutionPolicyType.MarketOrder);
         }
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
