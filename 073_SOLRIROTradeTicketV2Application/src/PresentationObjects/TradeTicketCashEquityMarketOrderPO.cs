@@ -138,7 +138,7 @@ public class TradeTicketCashEquityMarketOrderPO : TradeTicketCashEquityOrderType
             RaisePropertyChanged(nameof(MarketWorkingHoursPO));
         }
     }
-    public override MarketStatusSummary[] TradeableMarketStatuses => [MarketStatusSummary.OnlineAndAvailable, MarketStatusSummary.OnlineButNoPriceAvailable];
+    public override MarketStatusSummary[] TradeableMarketStatuses => [MarketStatusSummary.Tradable, MarketStatusSummary.OnlineAndAvailable, MarketStatusSummary.OnlineButNoPriceAvailable];
 
     public void SetupMarketWorkingHours(IMarket market)
     {

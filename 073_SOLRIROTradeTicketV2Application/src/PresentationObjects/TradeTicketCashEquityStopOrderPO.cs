@@ -32,5 +32,5 @@ public class TradeTicketCashEquityStopOrderPO : TradeTicketCashEquityStopLimitOr
     }
 
     public override TransactionTypeV2 TransactionType => TransactionTypeV2.CashEquityStop;
-    public override MarketStatusSummary[] TradeableMarketStatuses => [MarketStatusSummary.OnlineAndAvailable, MarketStatusSummary.OnlineButNoPriceAvailable, MarketStatusSummary.StaticBet];
+    public override MarketStatusSummary[] TradeableMarketStatuses => [MarketStatusSummary.Tradable, MarketStatusSummary.OnlineAndAvailable, MarketStatusSummary.OnlineButNoPriceAvailable, MarketStatusSummary.StaticBet];
 }

@@ -52,6 +52,7 @@ public class TradeTicketCashEquityRfqOrderPO : TradeTicketCashEquityOrderTypePOB
 
     public override MarketStatusSummary[] TradeableMarketStatuses => new[]
     {
+        MarketStatusSummary.Tradable,
         MarketStatusSummary.Trading,
         MarketStatusSummary.CashEquityOpening,
         MarketStatusSummary.CashEquityClosing
