@@ -24,6 +24,7 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Core.Services;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration;
 using SOLRIRO.Inbox.Infrastructure.Configuration;
+using SOLRIRO.MarketOverview.Infrastructure.Configuration;
 using SOLRIRO.Markets.Infrastructure.Configuration;
 using SOLRIRO.Mocks.AppIntegration.Configuration.IoC;
 using SOLRIRO.Mocks.AppIntegration.Services;
@@ -35,6 +36,7 @@ using SOLRIRO.Settings.Infrastructure.Configuration;
 using SOLRIRO.Spotlight.Configuration;
 using SOLRIRO.Trading.Infrastructure.Configuration;
 using SOLRIRO.TradeTicketV2.Infrastructure.Configuration;
+using SOLRIRO.TradeTicketV1.Infrastructure.Configuration;
 using SOLRIRO.User.Infrastructure.Configuration;
 using SOLRIRO.Watchlists.Infrastructure.Configuration;
 
@@ -91,6 +93,7 @@ namespace FenvaRex.Mobile.Core
             Container.AddWatchlistsModule();
             Container.AddNewsModule();
             Container.AddMarketsModule();
+            Container.AddMarketOverviewModule();
             Container.AddChartsModule();
             Container.AddChartsDataAdapter();
             Container.AddPortfolioModule();
@@ -98,6 +101,7 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMockApiAndLsService, MockApiAndLsService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.AddPriceAlertsModule();
             Container.AddTradeTicketSharedModule();
+            Container.AddTradeTicketV1Module();
             Container.AddTradeTicketV2Module();
             Container.AddSpotlightModule();
         }

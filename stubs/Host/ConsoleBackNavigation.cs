@@ -1,4 +1,4 @@
-// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack; the current page is its top.
+// Stand-in for the phone platform's back navigation: closes pages of the console presenter's stack and tells the page on top.
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using MvvmCross.Presenters.Hints;
 
@@ -20,7 +20,7 @@ public class ConsoleBackNavigation : IBackNavigationService, INavigationInformat
             _presenter.Close(viewModel);
     }
 
-    public Task<Type> GetCurrentPageViewModelType() => Task.FromResult(_presenter.Stack.LastOrDefault()?.GetType());
-
     public void CloseAll() => _presenter.ChangePresentation(new MvxPopToRootPresentationHint());
+
+    public Task<Type> GetCurrentPageViewModelType() => Task.FromResult(_presenter.Current?.GetType());
 }
