@@ -51,6 +51,7 @@ public class InitializeMarketsTabAction : GuardedDataContextResultAction<IMarket
 
     protected override void OnDataContextAttached(IMarketsSearchTagsViewModel dataContext)
     {
+        base.OnDataContextAttached(dataContext);
         _initializeSearchAndBrowseMarketsTagsAction.AttachDataContext(dataContext);
         _initializeSearchAndBrowseMarketsAction.AttachDataContext(dataContext.Items);
     }

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
+using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Observers.Base;
 using FenvaRex.Mobile.Core.Models.FormattedText;
@@ -26,7 +27,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
     /// disappearing -> <see cref="ViewPause"/> (<see cref="OnDetachEvents"/>); disappeared -> <see cref="ViewEnd"/> (stops the observers
     /// that stop on disappearing); destroy stops the observers that stop on destroy.
     /// </summary>
-    public abstract class ViewModelBase : MvxViewModel, IViewModelBase
+    public abstract class ViewModelBase : MvxViewModel, IViewModelBase, IInjector<ILocalizationProvider>
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
@@ -45,6 +46,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         private bool _isBusy;
 
         public ILocalizationProvider LocalizationProvider => _localizationProvider ??= Mvx.IoCProvider.Resolve<ILocalizationProvider>();
+
+        public void Inject(ILocalizationProvider localizationProvider) => _localizationProvider = localizationProvider;
 
         protected IMvxMessenger Messenger => _messenger ??= Mvx.IoCProvider.Resolve<IMvxMessenger>();
 
