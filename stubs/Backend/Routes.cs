@@ -137,7 +137,7 @@ public sealed partial class Backend
         api.MapGet("/tradingapi/v2/market/fullsearchwithtags", (HttpRequest request) =>
         {
             var query = Query<FullSearchWithTagsRequestDTO>(request);
-            var markets = store.Search(query.Query, query.TagId, query.MaxResults);
+            var markets = store.Search(query.Query, query.TagId, query.MaxResults, query.IncludeOptions);
             return Reply(new FullMarketInformationSearchWithTagsResponseDTO { MarketInformations = markets, Tags = store.TagsOf(markets) });
         });
         api.MapGet("/tradingapi/market/informationsearch", (HttpRequest request) =>

@@ -27,9 +27,11 @@ public sealed partial class Store
         return market.Info;
     });
 
-    /// <summary>Markets whose name or short name holds the query (any market for an empty one), under a tag (0: any), by name.</summary>
-    public List<ApiMarketInformationDTO> Search(string query, int tagId, int? maxResults) =>
+    /// <summary>Markets whose name or short name holds the query (any market for an empty one), under a tag (0: any), by name;
+    /// option markets only when asked to include them.</summary>
+    public List<ApiMarketInformationDTO> Search(string query, int tagId, int? maxResults, bool includeOptions = true) =>
         Markets.Where(m => tagId == 0 || m.Seed.Tags.Contains(tagId))
+            .Where(m => includeOptions || m.Info.MarketTypeId != SOLRIRO.FenvaRex.Endpoints.Market.Enums.MarketType.Option)
             .Where(m => string.IsNullOrWhiteSpace(query) || m.Info.Name.Contains(query.Trim(), StringComparison.OrdinalIgnoreCase)
                         || (m.Info.MobileShortName ?? "").Contains(query.Trim(), StringComparison.OrdinalIgnoreCase))
             .OrderBy(m => m.Info.Name).Take(maxResults is > 0 ? maxResults.Value : int.MaxValue).Select(Information).ToList();
