@@ -8,6 +8,7 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
@@ -48,6 +49,8 @@ public static class Program
         app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output));
         var inbox = new ConsoleInbox(output);
         app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
+        app.Container.RegisterInstance(webView);
+        app.Container.Register<IChartsLifecycleManager, ConsoleCharts>(Reuse.Singleton);
         app.Initialize();
         var session = new SessionHeaders();
         app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
@@ -96,6 +99,7 @@ public static class Program
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
                         // it would return start the session.
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
+                        ShowChartsOnFirstMarket(app, output);
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
                         await OpenTabs(output, presenter, navigation);
@@ -129,6 +133,19 @@ public static class Program
                 webView.Attach(presenter.Current);
         }
         return 0;
+    }
+
+    /// <summary>The platform's chart views follow the first market the session creates (when the charts can be built).</summary>
+    private static void ShowChartsOnFirstMarket(App app, TextWriter output)
+    {
+        try
+        {
+            app.Container.Resolve<IChartsLifecycleManager>().StartListeningForMarketCreation();
+        }
+        catch (Exception e)
+        {
+            output.WriteLine($"charts cannot be shown: {e.GetBaseException().Message}");
+        }
     }
 
     private static IEnumerable<Type> ViewModelTypes() =>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Common.Menu;
 using FenvaRex.Mobile.Core.Interfaces;
@@ -38,6 +39,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Menu
         private MenuSectionPO()
         {
             _isEmpty = true;
+            _menuItems = new CiObservableCollection<IMenuItemPOBase>();
         }
 
         public ICiObservableCollection<IMenuItemPOBase> MenuItems { [MethodImpl(MethodImplOptions.NoInlining)] get => _menuItems; }

@@ -6,7 +6,6 @@ public enum MarketStatusSummary
     Unknown,
     Normal,
     Active,
-    Open,
     Tradable,
     Tradeable,
     Trading,
@@ -46,4 +45,7 @@ public enum MarketStatusSummary
     TradingSuspended,
     MarketClosed,
     Closed_PreCalculated,
+
+    /// <summary>The chart's close actions' name for a market open to trade: the same state as <see cref="Tradable"/>.</summary>
+    Open = Tradable,
 }

@@ -16,8 +16,10 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
         NavigateToTradeTicket,
         None,
         Processing,
-        Success,
         Unsuccessful,
-        WentToStub
+        WentToStub,
+
+        /// <summary>The position closing action's name for a close that went through: the same state as <see cref="Closed"/>.</summary>
+        Success = Closed
     }
 }
