@@ -6,10 +6,16 @@ using FenvaRex.Mobile.Core.Actions.Portfolio.CloseAll.Interfaces;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages;
+using FenvaRex.Mobile.Core.NavigationParams;
+using FenvaRex.Mobile.Core.PresentationObjects;
+using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Portfolio;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
+using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
@@ -46,6 +52,8 @@ public class PortfolioJobsTests
         app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
         app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
         app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<SOLRIRO.Shared.Abstractions.Services.ISecureBrowserService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces.ILocalyticsInboxService>());
         var backend = await BackendStartTests.StartBackend(app);
         var signedIn = await BackendStartTests.SignIn(app, user);
         var snackbars = new List<string>();
@@ -56,6 +64,32 @@ public class PortfolioJobsTests
     internal static void Trade(BackendServer backend, Store.Account account, int marketId, int tradingAccountId, decimal quantity,
         Direction direction = Direction.Buy) =>
         backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = marketId, Direction = direction, Quantity = quantity, TradingAccountId = tradingAccountId });
+
+    [Theory]
+    [InlineData("cfd", 401, 400, 403, 1000)]
+    [InlineData("equity", 501, 406, 407, 10)]
+    public async Task The_portfolio_tab_lists_positions_orders_and_history_and_a_trade_on_the_stream_adds_a_row(
+        string user, int tradingAccountId, int market, int otherMarket, int quantity)
+    {
+        var (app, backend, account, _) = await Start(user);
+        await using var _ = backend;
+        Trade(backend, account, market, tradingAccountId, quantity);
+        Trade(backend, account, market, tradingAccountId, 2 * quantity);
+        var order = new NewStopLimitOrderRequestDTO { MarketId = market, Direction = Direction.Buy, Quantity = quantity, TradingAccountId = tradingAccountId, TriggerPrice = 1m };
+        backend.Store.PlaceOrder(account, order, OrderType.Limit);
+        backend.Store.CancelOrder(account, backend.Store.PlaceOrder(account, order, OrderType.Limit).OrderId);
+
+        var portfolio = app.Container.Resolve<PortfolioViewModel>();
+        portfolio.Prepare(PortfolioPrepareParams.OpenPositions);
+        await portfolio.Initialize();
+        var (positions, orders) = (portfolio.PositionsViewModel, portfolio.OrdersViewModel);
+        await Until(() => positions.OpenItems.Count == 1 && positions.ClosedItems.Count >= 2 && orders.OpenItems.Count == 1 && orders.ClosedItems.Count >= 1);
+        Assert.Equal(2, Assert.IsAssignableFrom<IPositionsAggregatePO>(positions.OpenItems.Single()).TradesCount);
+        Assert.IsAssignableFrom<IOrderPO>(orders.OpenItems.Single());
+
+        Trade(backend, account, otherMarket, tradingAccountId, quantity);
+        await Until(() => positions.OpenItems.Count == 2);
+    }
 
     [Fact]
     public async Task A_positions_pnl_follows_the_streamed_price()
@@ -72,19 +106,25 @@ public class PortfolioJobsTests
         Assert.Contains(pnls, p => p != 0);
     }
 
-    [Fact]
-    public async Task Cancelling_an_order_on_its_row_asks_then_cancels_it_on_the_backend()
+    [Theory]
+    [InlineData("cfd", 401, 400, 1000, "OrderHasBeenCancelled")]
+    [InlineData("equity", 501, 406, 10, "OrderV2IsCancelling")]
+    public async Task Cancelling_an_order_on_its_row_asks_then_cancels_it_on_the_backend(string user, int tradingAccountId, int market, int quantity,
+        string snackbar)
     {
-        var (app, backend, account, snackbars) = await Start("cfd");
+        var (app, backend, account, snackbars) = await Start(user);
         await using var _ = backend;
-        backend.Store.PlaceOrder(account, new NewStopLimitOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 1000, TradingAccountId = 401, TriggerPrice = 1.2m }, OrderType.Limit);
-        var order = Assert.Single(await app.Container.Resolve<IActiveOrdersPool>().GetActiveOrders());
+        backend.Store.PlaceOrder(account, new NewStopLimitOrderRequestDTO { MarketId = market, Direction = Direction.Buy, Quantity = quantity, TradingAccountId = tradingAccountId, TriggerPrice = 1m }, OrderType.Limit);
+        var orders = app.Container.Resolve<OrdersViewModel>();
+        await orders.Initialize();
+        await Until(() => orders.OpenItems.Count == 1);
+        var row = Assert.IsAssignableFrom<IOrderPO>(orders.OpenItems.Single());
 
-        var result = await app.Container.Resolve<ICancelOrderWithConfirmationAction>().ExecuteGuarded(order);
+        await ((IMvxAsyncCommand<IOrder>)row.CancelOrderCommand).ExecuteAsync(row.Order);
 
-        Assert.True(result?.IsSuccessful);
         Assert.Equal(OrderStatus.Cancelled, Assert.Single(account.Orders).Status);
-        Assert.Contains("OrderHasBeenCancelled", snackbars);
+        Assert.Contains(snackbar, snackbars);
+        await Until(() => orders.OpenItems.Count == 0);
     }
 
     [Fact]

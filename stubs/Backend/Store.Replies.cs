@@ -120,7 +120,7 @@ public sealed partial class Store
             OrderTypeId = o.Type == OrderType.Stop ? OrderV2Type.Stop : OrderV2Type.Limit, Quantity = o.Quantity, Level = o.TriggerPrice,
             OrderExpiryId = (int)(o.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT), ExpiryDateTimeUtc = o.Expiry, OrderId = o.OrderId, StatusId = o.Status,
             CurrencyId = FindMarket(o.MarketId).Info.MarketCurrencyId, OriginalQuantity = o.OriginalQuantity, ClientAccountId = account.ClientAccountId,
-            OrderReasonId = (int)global::FenvaRex.Domain.Enums.OrderStatusReasonCode.Normal,
+            OrderReasonId = (int)global::FenvaRex.Domain.Enums.OrderStatusReasonCode.Normal, TransactionId = o.TransactionId,
         }).ToList());
 
     private static bool Within(DateTime time, long? from, long? to) =>

@@ -281,7 +281,8 @@ public sealed partial class Store
             var tradingAccountId = item.TradingAccountId ?? account.TradingAccountIds.First();
             if (item.OrderId is { } orderId && !request.Simulation)
             {
-                // An order id names a waiting order: quantity 0 cancels it, else it is amended.
+                // An order id names a waiting order: quantity 0 cancels it, else it is amended (its update carries the request's id).
+                Locked(() => account.Orders.Where(o => o.OrderId == orderId).Select(o => o.TransactionId = requestId).ToList());
                 var changed = item.Quantity == 0 ? CancelOrder(account, (int)orderId) : UpdateOrder(account, new NewStopLimitOrderRequestDTO
                     { OrderId = (int)orderId, Quantity = item.Quantity ?? 0, TriggerPrice = item.Level, ExpiryDateTimeUTC = item.ExpiryDateTimeUtc });
                 if (changed.Status != Accepted)
@@ -377,7 +378,7 @@ public sealed partial class Store
             ["execution_policy_id"] = ((int)ExecutionPolicyType.MarketOrder).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
             ["order_id"] = order.OrderId.ToString(), ["status_id"] = ((int)order.Status).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),
             ["original_quantity"] = Text(order.OriginalQuantity), ["request_id"] = "", ["client_account_id"] = account.ClientAccountId.ToString(), ["tax"] = "0",
-            ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = "", ["fill_level"] = "",
+            ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = order.TransactionId.ToString(), ["fill_level"] = "",
             ["version"] = "1", ["request_type_id"] = ((int)(order.Status == OrderStatus.Cancelled ? ExecutionVenueRequestType.CancelOrder : ExecutionVenueRequestType.PlaceOrder)).ToString(),
             ["total_value"] = Text(order.TriggerPrice * order.Quantity), ["order_value"] = Text(order.TriggerPrice * order.Quantity),
             ["last_changed_date_time_utc"] = IsoText(order.Changed),

@@ -46,6 +46,8 @@ public sealed partial class Store
         public DateTime? Expiry;
         public bool Guaranteed;
         public DateTime Created, Changed;
+        /// <summary>The V2 request that last changed the order (its updates carry it).</summary>
+        public Guid TransactionId = Guid.NewGuid();
     }
 
     public sealed class Fill

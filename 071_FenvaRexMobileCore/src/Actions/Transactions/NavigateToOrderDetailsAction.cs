@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
+using FenvaRex.Mobile.Core.Enums;
 using FenvaRex.Mobile.Core.Extensions.NavigationServiceExtensions;
 using FenvaRex.Mobile.Core.NavigationParams;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
@@ -24,5 +25,6 @@ public class NavigateToOrderDetailsAction : GuardedAction<IOrder>, INavigateToOr
 
     protected override Task Execute(IOrder parameter, CancellationToken cancellationToken = default) =>
         _navigationService.Navigate<TradeTicketViewModel, ITransactionPrepareParams>(
-            new OrderDetailsPrepareParams(parameter), InvocationOrigin, cancellationToken);
+            new TransactionPrepareParams(parameter.Market, parameter.Direction, parameter.Quantity?.Value, State.Edit,
+                TransactionGeneralType.Order, parameter), InvocationOrigin, cancellationToken);
 }
