@@ -14,6 +14,10 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+using MvvmCross.Presenters;
+using MvvmCross.Presenters.Hints;
+using FenvaRex.Mobile.Core.ViewModels.Positions;
 using MvvmCross.Plugin.Messenger;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
@@ -36,6 +40,20 @@ public class PortfolioJobsTests
         public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
     }
 
+    // The platform's views: keeps each screen shown.
+    internal sealed class Views : IMvxViewPresenter
+    {
+        public List<object> Shown { get; } = new();
+        public Task<bool> Show(MvxViewModelRequest request)
+        {
+            lock (Shown) Shown.Add((request as MvxViewModelInstanceRequest)?.ViewModelInstance);
+            return Task.FromResult(true);
+        }
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+        public T Last<T>() { lock (Shown) return Shown.OfType<T>().LastOrDefault(); }
+    }
+
     internal static async Task Until(Func<bool> condition)
     {
         var deadline = DateTime.UtcNow.AddSeconds(15);
@@ -45,9 +63,10 @@ public class PortfolioJobsTests
     }
 
     /// <summary>Starts the app and the backend, signs the user in; the account is the user's client account on the backend.</summary>
-    internal static async Task<(FenvaRex.Mobile.Core.App App, BackendServer Backend, Store.Account Account, List<string> Snackbars)> Start(string user)
+    internal static async Task<(FenvaRex.Mobile.Core.App App, BackendServer Backend, Store.Account Account, List<string> Snackbars)> Start(string user,
+        IMvxViewPresenter views = null)
     {
-        var app = AppTests.StartApp();
+        var app = AppTests.StartApp(views);
         app.Container.RegisterInstance<IDialogPresenter>(new FirstButton());
         app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
         app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
@@ -89,6 +108,38 @@ public class PortfolioJobsTests
 
         Trade(backend, account, otherMarket, tradingAccountId, quantity);
         await Until(() => positions.OpenItems.Count == 2);
+    }
+
+    [Theory]
+    [InlineData("cfd", 401, 400, 1000)]
+    [InlineData("equity", 501, 406, 10)]
+    public async Task A_selected_position_opens_its_close_screen_which_closes_part_of_it_then_the_rest(string user, int tradingAccountId, int market,
+        int quantity)
+    {
+        var views = new Views();
+        var (app, backend, account, snackbars) = await Start(user, views);
+        await using var _ = backend;
+        Trade(backend, account, market, tradingAccountId, 3 * quantity);
+        var positions = app.Container.Resolve<PositionsViewModel>();
+        await positions.Initialize();
+
+        async Task Close(decimal part)
+        {
+            await Until(() => positions.OpenItems.Count == 1);
+            positions.ItemClickedCommand.Execute(positions.OpenItems.Single());
+            await Until(() => views.Last<ClosePositionViewModel>() is { PositionsAggregate: not null });
+            var close = views.Last<ClosePositionViewModel>();
+            close.ViewAppeared();
+            close.QuantityToClose = part;
+            await Until(() => close.CanClose);
+            await close.ClosePositionCommand.ExecuteAsync();
+        }
+
+        await Close(quantity);
+        await Until(() => account.Positions.Single().Quantity == 2 * quantity);
+        await Until(() => snackbars.Contains("PositionClosedSuccessfully"));
+        await Close(2 * quantity);
+        await Until(() => account.Positions.Count == 0 && positions.OpenItems.Count == 0);
     }
 
     [Fact]
