@@ -18,6 +18,8 @@ using MvvmCross.ViewModels;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using FenvaRex.Mobile.Core.ViewModels.Positions;
+using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 using MvvmCross.Plugin.Messenger;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
@@ -140,6 +142,27 @@ public class PortfolioJobsTests
         await Until(() => snackbars.Contains("PositionClosedSuccessfully"));
         await Close(2 * quantity);
         await Until(() => account.Positions.Count == 0 && positions.OpenItems.Count == 0);
+    }
+
+    [Theory]
+    [InlineData("cfd", 401, 400, 1000)]
+    [InlineData("equity", 501, 406, 10)]
+    public async Task A_selected_order_opens_the_ticket_on_its_order_segment_in_the_edit_state(string user, int tradingAccountId, int market, int quantity)
+    {
+        var views = new Views();
+        var (app, backend, account, _) = await Start(user, views);
+        await using var _ = backend;
+        backend.Store.PlaceOrder(account, new NewStopLimitOrderRequestDTO { MarketId = market, Direction = Direction.Buy, Quantity = quantity, TradingAccountId = tradingAccountId, TriggerPrice = 1m }, OrderType.Limit);
+        var orders = app.Container.Resolve<OrdersViewModel>();
+        await orders.Initialize();
+        await Until(() => orders.OpenItems.Count == 1);
+        var row = Assert.IsAssignableFrom<IOrderPO>(orders.OpenItems.Single());
+
+        await ((IMvxAsyncCommand<IPOBase>)orders.ItemClickedCommand).ExecuteAsync(row);
+
+        var ticket = views.Last<FenvaRex.Mobile.Core.ViewModels.TradeTicketViewModel>();
+        Assert.Equal((State.Edit, TransactionGeneralType.Order, row.Order.OrderId, (decimal?)quantity),
+            (ticket.NavigationParameter.State, ticket.NavigationParameter.TransactionGeneralType, ticket.NavigationParameter.Order.OrderId, ticket.NavigationParameter.Quantity));
     }
 
     [Fact]
