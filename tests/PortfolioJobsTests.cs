@@ -2,7 +2,8 @@ using DryIoc;
 using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Orders.Interfaces;
-using FenvaRex.Mobile.Core.Actions.Portfolio.CloseAll.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Portfolio;
+using FenvaRex.Mobile.Core.Actions.ActionsParameters.Portfolio;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages;
@@ -35,11 +36,12 @@ namespace FenvaRex.Tests;
 /// <summary>The portfolio's jobs against the backend stand-in, through the app's container.</summary>
 public class PortfolioJobsTests
 {
-    // The platform's dialogs: every dialog is answered with its first button.
+    // The platform's dialogs: every dialog is answered with its first button, a more menu with its close-all option.
     private sealed class FirstButton : IDialogPresenter
     {
         public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult(PortfolioActionsTests.Fake.Of<IDialogResult>(("Option", DialogOption.First)));
-        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet) =>
+            Task.FromResult(actionSheet.Options.FirstOrDefault(o => o.Id == PortfolioItemMoreMenuActionBase<OpenPositionsMoreMenuParams>.CloseAllOptions));
     }
 
     // The platform's views: keeps each screen shown.
@@ -202,17 +204,20 @@ public class PortfolioJobsTests
     }
 
     [Fact]
-    public async Task Closing_all_positions_closes_both_directions_on_the_backend_and_confirms_it()
+    public async Task Close_all_in_the_positions_more_menu_closes_both_directions_on_the_backend_and_confirms_it()
     {
         var (app, backend, account, snackbars) = await Start("cfd");
         await using var _ = backend;
         Trade(backend, account, 400, 401, 1000);
         Trade(backend, account, 403, 401, 2, Direction.Sell);
-        await Until(() => app.Container.Resolve<IOpenPositionsPool>().GetOpenPositions().Result.Count() == 2);
+        var positions = app.Container.Resolve<PositionsViewModel>();
+        await positions.Initialize();
+        await Until(() => positions.OpenItems.Count == 2);
 
-        await app.Container.Resolve<ICloseAllPositionsAction>().ExecuteGuarded();
+        await ((IMvxAsyncCommand)positions.TopMenu[NavigationActionItemType.Menu].Command).ExecuteAsync();
 
         Assert.Empty(account.Positions);
         Assert.Contains("AllPositionsClosedSuccessfully", snackbars);
+        await Until(() => positions.OpenItems.Count == 0);
     }
 }
