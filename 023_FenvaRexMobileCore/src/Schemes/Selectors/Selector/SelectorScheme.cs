@@ -75,7 +75,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors.Selector
             SelectorColorScheme = new Dictionary<SelectorState, SelectorColorScheme>
             {
                 { 
-                    SelectorState.Default, new SelectorColorScheme
+                    SelectorState.Unchecked, new SelectorColorScheme
                     {
                         ForegroundColor = Colors.DefaultTint,
                         BackgroundColor = Colors.White,
@@ -92,7 +92,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors.Selector
             },
             Icon = new Dictionary<SelectorState, string>
             {
-                { SelectorState.Default, MockGlobalDictionary.CheckboxImageKey },
+                { SelectorState.Unchecked, MockGlobalDictionary.CheckboxImageKey },
                 { SelectorState.Checked, MockGlobalDictionary.CheckmarkImageKey }
             }
         };
@@ -107,7 +107,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors.Selector
             SelectorColorScheme = new Dictionary<SelectorState, SelectorColorScheme>
             {
                 {
-                    SelectorState.Default, new SelectorColorScheme
+                    SelectorState.Unchecked, new SelectorColorScheme
                     {
                         ForegroundColor = Colors.White,
                         BackgroundColor = Colors.White,
@@ -124,7 +124,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors.Selector
             },
             Icon = new Dictionary<SelectorState, string>
             {
-                { SelectorState.Default, MockGlobalDictionary.RadiobuttonImageKey },
+                { SelectorState.Unchecked, MockGlobalDictionary.RadiobuttonImageKey },
                 { SelectorState.Checked, MockGlobalDictionary.RadiobuttonCheckedImageKey }
             }
         };
