@@ -27,4 +27,20 @@ public class SpotlightTests
         interactor.Hide(SpotlightScreen.Watchlist).If(() => true);
         Assert.Equal(new[] { SpotlightScreen.Watchlist }, container.Resolve<ISpotlightStorage>().ShownSpotlights);
     }
+
+    [Fact]
+    public async Task A_cash_equity_user_opening_price_alerts_has_the_watchlist_spotlight_stored_as_shown()
+    {
+        var app = AppTests.StartApp();
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<FenvaRex.Mobile.Core.Services.Interfaces.IDialogPresenter>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<SOLRIRO.Shared.Abstractions.Services.ISecureBrowserService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<FenvaRex.Mobile.Core.Services.Interfaces.IBackNavigationService>());
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "equity");
+
+        app.Container.Resolve<SOLRIRO.PriceAlerts.Application.ViewModels.PriceAlertsViewModel>();
+
+        Assert.Equal(new[] { SpotlightScreen.Watchlist }, app.Container.Resolve<ISpotlightStorage>().ShownSpotlights);
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
+    }
 }

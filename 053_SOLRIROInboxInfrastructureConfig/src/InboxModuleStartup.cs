@@ -1,5 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using DryIoc;
+using FenvaRex.Mobile.Core.Services.LocalyticsServices;
+using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using SOLRIRO.Inbox.Application.Services;
 using SOLRIRO.Inbox.Application.Services.Interfaces;
 
@@ -13,5 +15,7 @@ public static class InboxModuleStartup
         container.Register<ICachedFileHelper, CachedFileHelper>(Reuse.Singleton);
         container.Register<IJavaScriptService, JavaScriptService>(Reuse.Transient);
         container.Register<ICssService, CssService>(Reuse.Transient);
+        // One for the app: the tab shown last holds the unread campaigns; pausing and clearing reach every tab.
+        container.Register<IInboxCampaignsService, InboxCampaignsService>(Reuse.Singleton);
     }
 }
