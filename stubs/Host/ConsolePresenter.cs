@@ -1,5 +1,6 @@
 // Stand-in for the phone platform's view presenter (no real views): keeps the stack of shown view models and prints
 // the top one as text each time the app's navigation changes it.
+using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
@@ -34,6 +35,8 @@ public class ConsolePresenter : IMvxViewPresenter
         viewModel.ViewCreated();
         viewModel.ViewAppearing();
         viewModel.ViewAppeared();
+        // A screen that follows live data (ISubscriber) is subscribed by its view while shown.
+        (viewModel as ISubscriber)?.Subscribe();
         ScreenPrinter.Print(_output, viewModel);
         return Task.FromResult(true);
     }
@@ -80,6 +83,7 @@ public class ConsolePresenter : IMvxViewPresenter
 
     private static void Destroy(IMvxViewModel viewModel)
     {
+        (viewModel as ISubscriber)?.Unsubscribe();
         viewModel.ViewDisappearing();
         viewModel.ViewDisappeared();
         viewModel.ViewDestroy(true);
