@@ -280,9 +280,9 @@ public sealed partial class Store
         foreach (var item in request.Orders ?? [])
         {
             var tradingAccountId = item.TradingAccountId ?? account.TradingAccountIds.First();
-            if (item.OrderId is { } orderId && !request.Simulation)
+            if (item.OrderId is { } orderId && !request.Simulation && item.ExecutionPolicyId != ExecutionPolicyType.TradeAgainstQuote)
             {
-                // An order id names a waiting order: quantity 0 cancels it, else it is amended (its update carries the request's id).
+                // An order id names a waiting order (a trade against a quote names its quote): quantity 0 cancels it, else it is amended (its update carries the request's id).
                 Locked(() => account.Orders.Where(o => o.OrderId == orderId).Select(o => o.TransactionId = requestId).ToList());
                 var changed = item.Quantity == 0 ? CancelOrder(account, (int)orderId) : UpdateOrder(account, new NewStopLimitOrderRequestDTO
                     { OrderId = (int)orderId, Quantity = item.Quantity ?? 0, TriggerPrice = item.Level, ExpiryDateTimeUTC = item.ExpiryDateTimeUtc });
