@@ -271,7 +271,8 @@ public sealed partial class Store
         }
     }
 
-    /// <summary>V2 orders: market orders trade now (a position id closes that position), limit and stop orders wait; a simulation only
+    /// <summary>V2 orders: market orders trade now (a position id closes that position), limit and stop orders wait, a request for quote
+    /// is quoted and a trade against it trades (Store.Rfq); a simulation only
     /// streams what the order would cost.</summary>
     public ApiPlaceOrderResponseDTO PlaceOrderV2(Account account, OrderV2RequestDTO request)
     {
@@ -279,9 +280,10 @@ public sealed partial class Store
         foreach (var item in request.Orders ?? [])
         {
             var tradingAccountId = item.TradingAccountId ?? account.TradingAccountIds.First();
-            if (item.OrderId is { } orderId && !request.Simulation)
+            if (item.OrderId is { } orderId && !request.Simulation && item.ExecutionPolicyId != ExecutionPolicyType.TradeAgainstQuote)
             {
-                // An order id names a waiting order: quantity 0 cancels it, else it is amended.
+                // An order id names a waiting order (a trade against a quote names its quote): quantity 0 cancels it, else it is amended (its update carries the request's id).
+                Locked(() => account.Orders.Where(o => o.OrderId == orderId).Select(o => o.TransactionId = requestId).ToList());
                 var changed = item.Quantity == 0 ? CancelOrder(account, (int)orderId) : UpdateOrder(account, new NewStopLimitOrderRequestDTO
                     { OrderId = (int)orderId, Quantity = item.Quantity ?? 0, TriggerPrice = item.Level, ExpiryDateTimeUTC = item.ExpiryDateTimeUtc });
                 if (changed.Status != Accepted)
@@ -290,6 +292,15 @@ public sealed partial class Store
             }
             var market = FindMarket(item.MarketId ?? 0);
             var direction = item.OrderDirectionId == OrderDirectionType.Sell ? Direction.Sell : Direction.Buy;
+            if (item.ExecutionPolicyId == ExecutionPolicyType.TradeAgainstQuote && !request.Simulation)
+            {
+                var (quoted, quote) = TradeAgainstQuote(account, item.OrderId);
+                if (quoted.Status != Accepted)
+                    return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = quoted.ErrorMessage };
+                PublishOrderV2(account, quote.Market, quote.Direction, quote.Quantity, quote.Price, quoted.OrderId,
+                    TradeStatusV2(account, quote.TradingAccountId), requestId, ExecutionPolicyType.TradeAgainstQuote);
+                continue;
+            }
             if (item.PositionId is { } positionId && Locked(() => account.Positions.FirstOrDefault(p => p.OrderId == positionId)) is { } toClose)
             {
                 market = FindMarket(toClose.MarketId);
@@ -303,12 +314,18 @@ public sealed partial class Store
                 PublishSimulation(account, market, direction, item.Quantity.Value, requestId);
                 continue;
             }
+            if (item.ExecutionPolicyId == ExecutionPolicyType.RequestForQuote)
+            {
+                RequestQuote(account, market, direction, item.Quantity.Value, tradingAccountId, requestId);
+                continue;
+            }
             var trade = new NewTradeOrderRequestDTO
             {
                 MarketId = market.Info.MarketId, Direction = direction, Quantity = item.Quantity.Value, TradingAccountId = tradingAccountId,
                 PositionMethodId = item.PositionMethodId ?? 0,
             };
-            var reply = item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop && item.Level is { } level
+            var isOrder = item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop && item.Level is not null;
+            var reply = isOrder && item.Level is { } level
                 ? PlaceOrder(account, new NewStopLimitOrderRequestDTO
                 {
                     MarketId = trade.MarketId, Direction = direction, Quantity = trade.Quantity, TradingAccountId = tradingAccountId, TriggerPrice = level,
@@ -317,6 +334,9 @@ public sealed partial class Store
                 : Trade(account, trade);
             if (reply.Status != Accepted)
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = reply.ErrorMessage };
+            PublishOrderV2(account, market, direction, trade.Quantity, isOrder ? item.Level.Value : direction == Direction.Buy ? market.Offer : market.Bid,
+                reply.OrderId, isOrder ? FenvaRex.Domain.Enums.OrderStatus.WorkingOrders : item.PositionId != null ? FenvaRex.Domain.Enums.OrderStatus.Filled
+                    : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? ExecutionPolicyType.MarketOrder);
         }
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
@@ -377,7 +397,7 @@ public sealed partial class Store
             ["execution_policy_id"] = ((int)ExecutionPolicyType.MarketOrder).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
             ["order_id"] = order.OrderId.ToString(), ["status_id"] = ((int)order.Status).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),
             ["original_quantity"] = Text(order.OriginalQuantity), ["request_id"] = "", ["client_account_id"] = account.ClientAccountId.ToString(), ["tax"] = "0",
-            ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = "", ["fill_level"] = "",
+            ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = order.TransactionId.ToString(), ["fill_level"] = "",
             ["version"] = "1", ["request_type_id"] = ((int)(order.Status == OrderStatus.Cancelled ? ExecutionVenueRequestType.CancelOrder : ExecutionVenueRequestType.PlaceOrder)).ToString(),
             ["total_value"] = Text(order.TriggerPrice * order.Quantity), ["order_value"] = Text(order.TriggerPrice * order.Quantity),
             ["last_changed_date_time_utc"] = IsoText(order.Changed),
