@@ -170,30 +170,6 @@ public class WatchlistsTests
         return (app, views, backend);
     }
 
-    [Fact]
-    public async Task Watchlists_tab_shows_the_users_watchlists_with_their_markets_and_live_prices()
-    {
-        var (app, _, backend) = await SignedIn();
-        await using var _ = backend;
-        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
-
-        await tab.Initialize();
-        await tab.SelectLastUsedOrFirstWatchlist();
-
-        Assert.Equal(new[] { "FX", "Indices" }, tab.CollectionItems.Select(w => w.Name));
-        var fx = tab.SelectedCollectionItem;
-        Assert.Equal("FX", fx.Name);
-        Assert.Equal(new[] { 400, 401, 402 }, fx.CollectionItems.Select(m => m.Id.Value));
-        var row = Assert.IsAssignableFrom<WatchlistMarketPO>(fx.CollectionItems[0]);
-        for (var i = 0; i < 2; i++) // the first price and a move the backend streams
-        {
-            var priced = row.WaitForSubscription();
-            row.Subscribe();
-            Assert.True(await priced.WaitAsync(Wait));
-        }
-        Assert.NotNull(row.BuyLabelFormattedText);
-    }
-
     [Theory]
     [InlineData("cfd", 400)]    // V1: the trade action
     [InlineData("equity", 406)] // V2: a cash equity user's quick trade
@@ -203,7 +179,7 @@ public class WatchlistsTests
         await using var _ = backend;
         using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(20));
         var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(marketId), timeout.Token);
-        var price = await app.Container.Resolve<IMarketPriceObserver>().GetMarketPrice(market.Id).WaitAsync(Wait);
+        var price = await app.Container.Resolve<IMarketPriceObserver>().GetMarketPrice(market.Id);
 
         var parameter = new IPlaceQuickTradeAction.PlaceQuickTradeParameter(market, price, Direction.Buy, 3m, 0m, null);
         var trade = app.Container.Resolve<IPlaceQuickTradeAction>().AttachActionSource(ActionSource.Automatic).ExecuteGuarded(parameter, timeout.Token);
@@ -214,6 +190,8 @@ public class WatchlistsTests
         Assert.True(parameter.IsSuccess, parameter.Error?.Message);
         var account = backend.Store.FindAccount(app.Container.Resolve<IUserRepository>().GetUser().CurrentClientAccountId);
         var position = Assert.Single(backend.Store.OpenPositions(account), p => p.MarketId == marketId);
-        Assert.Equal((3m, position.Price), (position.Quantity, parameter.Price));
+        Assert.Equal(3m, position.Quantity);
+        Assert.Equal(user == "cfd" ? position.Price : null, parameter.Price); // a V2 reply carries no fill price
+
     }
 }

@@ -46,8 +46,9 @@ namespace FenvaRex.Mobile.Core.Actions.TradeV2
                 return;
             }
 
+            // Done trades read as the V2 tickets read them: an open position (cash equity), or open or filled (crypto).
             if (response.PlaceOrderResponse.PlaceOrderStatus == PlaceOrderStatus.Succeeded
-                && response.OrderStatus.GetValueOrDefault() == OrderStatus.Accepted)
+                && response.OrderStatus is OrderStatus.OpenPosition or OrderStatus.Open or OrderStatus.PartialFill or OrderStatus.Filled)
             {
                 // The V2 reply carries no V1 trade order; the confirmation reads the market, direction and quantity.
                 await _tradeParameters.SuccessfulTransactionProperties.OnSuccessfulTransaction(new SuccessfulTransactionResponse(
