@@ -170,6 +170,30 @@ public class WatchlistsTests
         return (app, views, backend);
     }
 
+    [Fact]
+    public async Task Watchlists_tab_shows_the_users_watchlists_with_their_markets_and_live_prices()
+    {
+        var (app, _, backend) = await SignedIn();
+        await using var _ = backend;
+        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
+
+        await tab.Initialize();
+        await tab.SelectLastUsedOrFirstWatchlist();
+
+        Assert.Equal(new[] { "FX", "Indices" }, tab.CollectionItems.Select(w => w.Name));
+        var fx = tab.SelectedCollectionItem;
+        Assert.Equal("FX", fx.Name);
+        Assert.Equal(new[] { 400, 401, 402 }, fx.CollectionItems.Select(m => m.Id.Value));
+        var row = Assert.IsAssignableFrom<WatchlistMarketPO>(fx.CollectionItems[0]);
+        for (var i = 0; i < 2; i++) // the first price and a move the backend streams
+        {
+            var priced = row.WaitForSubscription();
+            row.Subscribe();
+            Assert.True(await priced.WaitAsync(Wait));
+        }
+        Assert.NotNull(row.BuyLabelFormattedText);
+    }
+
     [Theory]
     [InlineData("cfd", 400)]    // V1: the trade action
     [InlineData("equity", 406)] // V2: a cash equity user's quick trade

@@ -57,6 +57,7 @@ public static class MarketsModuleStartup
         container.Register<INavigateToMarketsSearchAndBrowseAction, NavigateToMarketsSearchAndBrowseAction>();
         container.Register<ISearchMarketNavigateToTradeAction, SearchMarketNavigateToTradeAction>();
         container.Register<IMarketNavigateToTradeAction, MarketNavigateToTradeAction>();
+        container.Register<IMarketTradeAction, MarketNavigateToTradeAction>();
 
         container.Register<IDailyChangeCalculatorFactory, DailyChangeCalculatorFactory>();
         container.Register<IDailyChangeCalculator, DailyChangeCalculator>();
