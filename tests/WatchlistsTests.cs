@@ -28,6 +28,9 @@ using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.Watchlists.Application.Actions.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Trade;
+using FenvaRex.Mobile.Core.Models.Common;
+using MvvmCross.Commands;
+using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -192,6 +195,38 @@ public class WatchlistsTests
             Assert.True(await priced.WaitAsync(Wait));
         }
         Assert.NotNull(row.BuyLabelFormattedText);
+    }
+
+    [Fact]
+    public async Task Manage_watchlists_creates_renames_reorders_and_deletes_on_the_backend()
+    {
+        var (app, views, backend) = await SignedIn();
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(100);
+        string[] Stored() => account.Watchlists.OrderBy(w => w.DisplayOrder).Select(w => w.WatchlistDescription).ToArray();
+        var manage = app.Container.Resolve<ManageWatchlistsViewModel>();
+        await manage.Initialize().WaitAsync(Wait);
+        Assert.Equal(new[] { "FX", "Indices" }, manage.CollectionItems.Select(w => w.Name));
+
+        async Task Name(Task command, string name)
+        {
+            var prompt = Assert.IsType<WatchlistNameInputPromptViewModel>(await views.Next());
+            prompt.WatchlistName = name;
+            prompt.SubmitCommand.Execute(null);
+            await command.WaitAsync(Wait);
+        }
+
+        await Name(((IMvxAsyncCommand)manage.CreateWatchlistCommand).ExecuteAsync(), "Metals"); // a new watchlist comes first
+        Assert.Equal(new[] { "Metals", "FX", "Indices" }, Stored());
+        await Name(((IMvxAsyncCommand<IWatchlistPO>)manage.RenameWatchlistCommand).ExecuteAsync(manage.CollectionItems[1]), "Majors");
+        await ((IMvxAsyncCommand<ListItemMoveIndices>)manage.ReorderWatchlistsCommand).ExecuteAsync(new ListItemMoveIndices(2, 0));
+        Assert.Equal(new[] { "Indices", "Metals", "Majors" }, Stored());
+        Assert.Equal(Stored(), manage.CollectionItems.Select(w => w.Name));
+
+        manage.DeleteWatchlistCommand.Execute(manage.CollectionItems[1]);
+        manage.OnDetachEvents(); // leaving the screen deletes what the undo snackbar still held
+        await Task.Delay(500);
+        Assert.Equal(new[] { "Indices", "Majors" }, Stored());
     }
 
     [Theory]

@@ -36,7 +36,11 @@ public static class Program
         var app = new App();
         var presenter = new ConsolePresenter(output);
         var webView = new ConsoleWebView(output);
-        presenter.Shown = webView.Attach;
+        presenter.Shown = viewModel =>
+        {
+            webView.Attach(viewModel);
+            _screenShown?.TrySetResult();
+        };
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
         var backNavigation = new ConsoleBackNavigation(presenter);
         app.Container.RegisterInstance<IBackNavigationService>(backNavigation);
@@ -217,6 +221,20 @@ public static class Program
         property.SetValue(owner, (value == null ? null : ItemOf(viewModel, value)) ?? ReadValue(value, property.PropertyType));
     }
 
+    private static TaskCompletionSource _screenShown;
+
+    /// <summary>A command that opens a screen and waits for what it hands back (a prompt, a confirmation) goes on while the
+    /// new screen takes the typed commands, as on the phone; its later failure is printed.</summary>
+    private static async Task UntilDoneOrScreenShown(Func<Task> run)
+    {
+        _screenShown = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        var command = run();
+        if (await Task.WhenAny(command, _screenShown.Task) == command)
+            await command;
+        else
+            _ = command.ContinueWith(t => Console.Out.WriteLine($"error: {t.Exception?.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
+    }
+
     private static async Task Run(object viewModel, string name, string argument)
     {
         var command = (ICommand)Walk(viewModel, name) ?? throw new ArgumentException($"{name} is null");
@@ -231,12 +249,12 @@ public static class Program
         switch (command)
         {
             case IMvxAsyncCommand asyncCommand:
-                await asyncCommand.ExecuteAsync(parameter);
+                await UntilDoneOrScreenShown(() => asyncCommand.ExecuteAsync(parameter));
                 break;
             default:
                 var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
                 if (executeAsync != null)
-                    await (Task)executeAsync.Invoke(command, new[] { parameter });
+                    await UntilDoneOrScreenShown(() => (Task)executeAsync.Invoke(command, new[] { parameter }));
                 else
                     command.Execute(parameter);
                 break;

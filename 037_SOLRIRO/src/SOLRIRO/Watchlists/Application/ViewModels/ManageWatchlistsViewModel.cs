@@ -198,6 +198,7 @@ namespace SOLRIRO.Watchlists.Application.ViewModels
 			if (name != null)
 			{
 				await _watchlistsService.CreateWatchlist(name, true, token);
+				await _refreshWatchlistsAction.ExecuteGuarded(IRefreshWatchlistsAction.Parameter.Reload(name), token);
 			}
 		}
 
