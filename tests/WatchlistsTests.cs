@@ -31,6 +31,7 @@ using FenvaRex.Mobile.Core.ViewModels.Trade;
 using FenvaRex.Mobile.Core.Models.Common;
 using MvvmCross.Commands;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
+using SOLRIRO.Watchlists.Application;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -229,11 +230,39 @@ public class WatchlistsTests
         Assert.Equal(new[] { "Indices", "Majors" }, Stored());
     }
 
-    [Theory]
-    [InlineData("cfd", 400)]    // V1: the trade action
-    [InlineData("equity", 406)] // V2: a cash equity user's quick trade
-    public async Task Quick_trade_places_the_trade_on_the_backend_and_keeps_its_filled_price(string user, int marketId)
+    [Fact]
+    public async Task Quick_trade_from_a_watchlist_row_asks_the_quantity_places_the_trade_and_shows_it_filled()
     {
+        var (app, views, backend) = await SignedIn();
+        await using var _ = backend;
+        await app.Container.Resolve<IClientPreferencesRepository>().Save("QUICK_TRADING_ENABLED", true);
+        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
+        await tab.Initialize();
+        await tab.SelectLastUsedOrFirstWatchlist();
+        var row = Assert.IsType<QuickTradeMarketPO>(tab.SelectedCollectionItem.CollectionItems[0]);
+
+        var asked = row.ChangeQuantityCommand.ExecuteAsync();
+        var prompt = Assert.IsType<QuickTradeInputPromptViewModel>(await views.Next());
+        prompt.Quantity = 2000m; // the market's minimum is 1000
+        prompt.SubmitCommand.Execute(null);
+        await asked.WaitAsync(Wait);
+        await row.BuySwipeMenuCommand.ExecuteAsync().WaitAsync(Wait);
+        Assert.Equal((2000m, QuickTransactionState.Confirmation), (row.Quantity, row.TransactionState));
+
+        var traded = row.SubmitCommand.ExecuteAsync();
+        Assert.IsType<TradeOrderConfirmationMessageViewModel>(await views.Next()).SubmitCommand.Execute(null);
+        await traded.WaitAsync(Wait);
+
+        Assert.Equal(QuickTransactionState.Successful, row.TransactionState);
+        var position = Assert.Single(backend.Store.OpenPositions(backend.Store.FindAccount(100)), p => p.MarketId == 400);
+        Assert.Equal(2000m, position.Quantity);
+    }
+
+    [Fact] // a cash equity user's quick trade goes as a V2 order
+    public async Task Quick_trade_V2_places_the_trade_on_the_backend()
+    {
+        const string user = "equity";
+        const int marketId = 406;
         var (app, views, backend) = await SignedIn(user);
         await using var _ = backend;
         using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(20));
@@ -241,16 +270,13 @@ public class WatchlistsTests
         var price = await app.Container.Resolve<IMarketPriceObserver>().GetMarketPrice(market.Id);
 
         var parameter = new IPlaceQuickTradeAction.PlaceQuickTradeParameter(market, price, Direction.Buy, 3m, 0m, null);
-        var trade = app.Container.Resolve<IPlaceQuickTradeAction>().AttachActionSource(ActionSource.Automatic).ExecuteGuarded(parameter, timeout.Token);
-        if (user == "cfd") // the V1 trade asks for its confirmation first
-            Assert.IsType<TradeOrderConfirmationMessageViewModel>(await views.Next()).SubmitCommand.Execute(null);
-        await trade.WaitAsync(Wait);
+        await app.Container.Resolve<IPlaceQuickTradeAction>().AttachActionSource(ActionSource.Automatic).ExecuteGuarded(parameter, timeout.Token).WaitAsync(Wait);
 
         Assert.True(parameter.IsSuccess, parameter.Error?.Message);
         var account = backend.Store.FindAccount(app.Container.Resolve<IUserRepository>().GetUser().CurrentClientAccountId);
         var position = Assert.Single(backend.Store.OpenPositions(account), p => p.MarketId == marketId);
         Assert.Equal(3m, position.Quantity);
-        Assert.Equal(user == "cfd" ? position.Price : null, parameter.Price); // a V2 reply carries no fill price
+        Assert.Null(parameter.Price); // a V2 reply carries no fill price
 
     }
 }

@@ -96,6 +96,7 @@ public class QuickTradeMarketPOFactory : IQuickTradeMarketPOFactory
             _marketPriceObserver.GetMarketPriceObservable(watchlistMarket.MarketId),
             currentPrice,
             ShowSpread(watchlistMarket, quickTradingEnabled));
+        quickTradeMarketPO.IsQuickTradingEnabled = quickTradingEnabled;
 
         return quickTradeMarketPO;
     }

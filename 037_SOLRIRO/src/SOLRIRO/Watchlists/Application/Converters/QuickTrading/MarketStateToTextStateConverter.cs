@@ -1,14 +1,14 @@
 using System;
 using System.Globalization;
-using FenvaRex.Domain.Extensions;
+using FenvaRex.Domain.Enums;
 using FenvaRex.Mobile.Core.Enums.UILibrary.States.Common;
 using MvvmCross.Converters;
 using SOLRIRO.Watchlists.Application.PresentationObjects;
 
 namespace SOLRIRO.Watchlists.Application.Converters.QuickTrading;
 
-/// <summary>The state of the quick trade quantity text: disabled while the market takes no trades, enabled with a
-/// quantity, normal (the placeholder) without one.</summary>
+/// <summary>The state of the quick trade quantity text: disabled on a market the quick trade refuses (phone only,
+/// suspended, closed: the request action's rule), enabled with a quantity, normal (the placeholder) without one.</summary>
 public class MarketStateToTextStateConverter : MvxValueConverter<QuantityDisplayOptions, int>
 {
     public MarketStateToTextStateConverter()
@@ -17,7 +17,7 @@ public class MarketStateToTextStateConverter : MvxValueConverter<QuantityDisplay
 
     protected override int Convert(QuantityDisplayOptions value, Type targetType, object parameter, CultureInfo culture)
     {
-        if (value is null || !value.MarketStatusSummary.IsTradeableMarket())
+        if (value is null || value.MarketStatusSummary is MarketStatusSummary.PhoneOnly or MarketStatusSummary.Suspended or MarketStatusSummary.Closed)
         {
             return (int)ControlState.Disabled;
         }
