@@ -1,4 +1,8 @@
 using DryIoc;
+using FenvaRex.Mobile.Core.Common;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.Notifications.ClientMessaging.Services;
 using SOLRIRO.Notifications.ClientMessaging.Repositories;
 using Xunit;
 
@@ -25,5 +29,34 @@ public class ClientMessagesTests
         Assert.Equal("/tradingapi/v2/message/ClientCommunicationMessages", (await server).Path);
         Assert.Equal(new[] { 4, 2, 1 }, repository.ClientMessages.Select(m => m.Id));
         Assert.Equal(("H4", "hello", "ok"), (repository.ClientMessages[0].Headline, repository.ClientMessages[0].Message.Content, repository.ClientMessages[0].Message.Responses.Single()));
+    }
+
+    private sealed class Dialogs : IDialogPresenter, IDialogResult
+    {
+        public List<string> Shown { get; } = new();
+        public DialogOption Option => DialogOption.First;
+        public bool IsCheckboxChecked => false;
+        public Task<IDialogResult> Present(IDialog dialog)
+        {
+            Shown.Add($"{dialog.Title}: {dialog.Message}");
+            return Task.FromResult<IDialogResult>(this);
+        }
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+    }
+
+    [Fact]
+    public async Task A_client_message_is_shown_and_its_accepted_answer_reaches_the_server_which_drops_it()
+    {
+        var app = AppTests.StartApp();
+        var dialogs = new Dialogs();
+        app.Container.RegisterInstance<IDialogPresenter>(dialogs);
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+
+        await app.Container.Resolve<IClientMessagingService>().ShowAllMessagesAsync();
+
+        Assert.Equal(new[] { "Trading hours over the holidays: Markets close early on 24 December." }, dialogs.Shown);
+        Assert.Empty(backend.Store.FindUser("cfd").Messages);
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }
