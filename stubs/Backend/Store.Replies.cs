@@ -27,9 +27,11 @@ public sealed partial class Store
         return market.Info;
     });
 
-    /// <summary>Markets whose name or short name holds the query (any market for an empty one), under a tag (0: any), by name.</summary>
-    public List<ApiMarketInformationDTO> Search(string query, int tagId, int? maxResults) =>
+    /// <summary>Markets whose name or short name holds the query (any market for an empty one), under a tag (0: any), by name;
+    /// option markets only when asked to include them.</summary>
+    public List<ApiMarketInformationDTO> Search(string query, int tagId, int? maxResults, bool includeOptions = true) =>
         Markets.Where(m => tagId == 0 || m.Seed.Tags.Contains(tagId))
+            .Where(m => includeOptions || m.Info.MarketTypeId != SOLRIRO.FenvaRex.Endpoints.Market.Enums.MarketType.Option)
             .Where(m => string.IsNullOrWhiteSpace(query) || m.Info.Name.Contains(query.Trim(), StringComparison.OrdinalIgnoreCase)
                         || (m.Info.MobileShortName ?? "").Contains(query.Trim(), StringComparison.OrdinalIgnoreCase))
             .OrderBy(m => m.Info.Name).Take(maxResults is > 0 ? maxResults.Value : int.MaxValue).Select(Information).ToList();
@@ -120,7 +122,7 @@ public sealed partial class Store
             OrderTypeId = o.Type == OrderType.Stop ? OrderV2Type.Stop : OrderV2Type.Limit, Quantity = o.Quantity, Level = o.TriggerPrice,
             OrderExpiryId = (int)(o.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT), ExpiryDateTimeUtc = o.Expiry, OrderId = o.OrderId, StatusId = o.Status,
             CurrencyId = FindMarket(o.MarketId).Info.MarketCurrencyId, OriginalQuantity = o.OriginalQuantity, ClientAccountId = account.ClientAccountId,
-            OrderReasonId = (int)global::FenvaRex.Domain.Enums.OrderStatusReasonCode.Normal,
+            OrderReasonId = (int)global::FenvaRex.Domain.Enums.OrderStatusReasonCode.Normal, TransactionId = o.TransactionId,
         }).ToList());
 
     private static bool Within(DateTime time, long? from, long? to) =>

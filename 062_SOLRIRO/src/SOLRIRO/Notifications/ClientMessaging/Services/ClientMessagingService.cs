@@ -1,5 +1,3 @@
-using System.Threading;
-using System.Threading.Tasks;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
@@ -10,59 +8,76 @@ using SOLRIRO.Notifications.ClientMessaging.Repositories;
 namespace SOLRIRO.Notifications.ClientMessaging.Services
 {
     /// <summary>
-    /// Shows the client's messages one after another (mandatory first, then by priority) and sends each answer. A radio message
-    /// offers its responses in an action sheet (the one chosen is sent); the others are dialogs whose OK accepts them. A message
-    /// that is not mandatory can be closed unanswered, and then comes again next time.
+    /// Shows the client's waiting messages one after another (mandatory first, then by priority) and sends each answer:
+    /// a message without response type is acknowledged with Ok, a radio message answers with the option chosen.
+    /// A text answer needs a text input the dialogs do not offer, so such a message stays waiting on the server.
     /// </summary>
     public class ClientMessagingService : IClientMessagingService
     {
         private readonly IClientMessagingRepository _clientMessagingRepository;
         private readonly IDialogService _dialogService;
-        private readonly ILocalizationProvider _localizationProvider;
         private readonly IUserRepository _userRepository;
+        private readonly ILocalizationProvider _localizationProvider;
 
         public ClientMessagingService(IClientMessagingRepository clientMessagingRepository, IDialogService dialogService,
-            ILocalizationProvider localizationProvider, IUserRepository userRepository)
+            IUserRepository userRepository, ILocalizationProvider localizationProvider)
         {
             _clientMessagingRepository = clientMessagingRepository;
             _dialogService = dialogService;
-            _localizationProvider = localizationProvider;
             _userRepository = userRepository;
+            _localizationProvider = localizationProvider;
         }
 
         public async Task ShowAllMessagesAsync(CancellationToken token = default)
         {
             if (!await _clientMessagingRepository.FetchClientMessagesAsync(token))
+            {
                 return;
+            }
+
             foreach (var message in _clientMessagingRepository.ClientMessages)
             {
-                if (token.IsCancellationRequested)
-                    return;
-                var (answered, response) = await Show(message);
-                if (answered)
-                    await _clientMessagingRepository.SendMessageAnswerAsync(
-                        new MessageAnswer(_userRepository.GetUser().CurrentClientAccountId, message.Id, true, response), token);
+                var response = await AskForResponse(message);
+                if (response is null || token.IsCancellationRequested)
+                {
+                    continue;
+                }
+
+                await _clientMessagingRepository.SendMessageAnswerAsync(
+                    new MessageAnswer(_userRepository.GetUser().CurrentClientAccountId, message.Id, true, response), token);
             }
         }
 
-        private async Task<(bool Answered, string Response)> Show(ClientMessage message)
+        // The answer's text (empty for an acknowledged message), or null when the message was not answered.
+        private async Task<string> AskForResponse(ClientMessage message)
         {
-            if (message.Message.ResponseType == ResponseType.Radio)
+            switch (message.Message.ResponseType)
             {
-                var builder = ActionSheetBuilder.Builder.AddTitle(message.Headline).AddMessage(message.Message.Content)
-                    .ShowCancelButton(!message.IsMandatory);
-                for (var i = 0; i < message.Message.Responses.Count; i++)
-                    builder.AddOption(i, message.Message.Responses[i], "defaultActionSheetTitleColor");
-                var chosen = await _dialogService.ShowActionSheet(builder.Create());
-                return (chosen != null, chosen?.Title);
-            }
+                case ResponseType.None:
+                    await _dialogService.ShowDialog(DialogBuilder.Builder
+                        .AddTitle(message.Headline)
+                        .AddMessage(message.Message.Content)
+                        .AddFirstButton(_localizationProvider["Ok"])
+                        .Create());
+                    return string.Empty;
+                case ResponseType.Radio:
+                    var sheet = ActionSheetBuilder.Builder.AddTitle(message.Headline).AddMessage(message.Message.Content);
+                    if (message.IsMandatory)
+                    {
+                        sheet.DisableCancelling();
+                    }
 
-            var dialog = DialogBuilder.Builder.AddTitle(message.Headline).AddMessage(message.Message.Content)
-                .AddFirstButton(_localizationProvider["Ok"]);
-            if (!message.IsMandatory)
-                dialog.AddSecondButton(_localizationProvider["Close"]);
-            var result = await _dialogService.ShowDialog(dialog.Create());
-            return (result?.Option == DialogOption.First, null);
+                    var responses = message.Message.Responses ?? new List<string>();
+                    for (var i = 0; i < responses.Count; i++)
+                    {
+                        sheet.AddOption(i, responses[i], null);
+                    }
+
+                    var chosen = await _dialogService.ShowActionSheet(sheet.Create());
+                    return chosen is null ? null : responses[chosen.Id];
+                default:
+                    return null;
+            }
         }
     }
 }
