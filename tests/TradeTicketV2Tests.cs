@@ -19,12 +19,89 @@ using SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.NavigationParams;
 using SOLRIRO.TradeTicketV2.Application.NavigationResults;
 using SOLRIRO.TradeTicketV2.Application.ViewModels;
+using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
+using FenvaRex.Mobile.Core.NavigationParams;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
 
 public class TradeTicketV2Tests
 {
+    // The phone's views: each screen shown appears (its events attach) and is remembered.
+    internal sealed class Views : IMvxViewPresenter
+    {
+        public System.Collections.Concurrent.BlockingCollection<IMvxViewModel> Shown { get; } = new();
+        public Task<bool> Show(MvxViewModelRequest request)
+        {
+            var viewModel = ((MvxViewModelInstanceRequest)request).ViewModelInstance;
+            viewModel.ViewAppearing();
+            viewModel.ViewAppeared();
+            Shown.Add(viewModel);
+            return Task.FromResult(true);
+        }
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+
+        public T Next<T>()
+        {
+            Assert.True(Shown.TryTake(out var shown, TimeSpan.FromSeconds(10)), $"no {typeof(T).Name} shown");
+            return Assert.IsType<T>(shown);
+        }
+    }
+
+    /// <summary>The app with the phone's views and services (analytics, theme, device facts, dialogs, back navigation), signed in to the backend as the user.</summary>
+    internal static async Task<(App App, Views Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user)
+    {
+        var views = new Views();
+        var app = AppTests.StartApp(views);
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IDialogPresenter>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IBackNavigationService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<INavigationInformationService>());
+        var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, user);
+        return (app, views, backend);
+    }
+
+    internal static async Task Until(Func<bool> condition)
+    {
+        for (var i = 0; i < 100 && !condition(); i++)
+            await Task.Delay(100);
+        Assert.True(condition());
+    }
+
+    [Fact]
+    public async Task Crypto_ticket_values_its_quantity_and_buys_through_its_order_confirmation()
+    {
+        var (app, views, backend) = await SignedIn("crypto");
+        await using var _ = backend;
+
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, null));
+        var ticket = views.Next<CryptoTradeTicketViewModel>();
+        await Until(() => ticket.EditEnabled);
+        ticket.CurrentSegment.Quantity = 0.05m;
+        // The order summary values the quantity at the price (about 2,150 USD).
+        await Until(() => ticket.CurrentSegment.OrderSummaryPO.EstimatedValue?.Any(c => c is >= '1' and <= '9') == true);
+
+        var placing = ticket.PlaceTradeCommand.ExecuteAsync();
+        var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        confirmation.SubmitCommand.Execute(null);
+        var summary = views.Next<CryptoOrderConfirmationViewModel>();
+        await placing.WaitAsync(TimeSpan.FromSeconds(10));
+        var account = backend.Store.FindAccount(300);
+        var position = backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 408));
+        Assert.Equal(0.05m, position.Quantity);
+        // The order's confirmation values what was bought at its price.
+        static string Digits(string text) => new(text.Where(char.IsDigit).ToArray());
+        Assert.Equal(Digits(Math.Round(0.05m * position.Price, 2).ToString("0.00")), Digits(summary.OrderSummaryPO.EstimatedValue));
+    }
+
     [Fact]
     public async Task Crypto_order_summary_values_a_quantity_at_the_buy_price_and_a_cash_value_as_its_quantity()
     {
@@ -45,45 +122,24 @@ public class TradeTicketV2Tests
 
 public class RfqConfirmationTests
 {
-    // The phone's views: each screen shown appears (its events attach) and is remembered.
-    private sealed class Views : IMvxViewPresenter
-    {
-        public System.Collections.Concurrent.BlockingCollection<IMvxViewModel> Shown { get; } = new();
-        public Task<bool> Show(MvxViewModelRequest request)
-        {
-            var viewModel = ((MvxViewModelInstanceRequest)request).ViewModelInstance;
-            viewModel.ViewAppearing();
-            viewModel.ViewAppeared();
-            Shown.Add(viewModel);
-            return Task.FromResult(true);
-        }
-        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
-        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
-    }
-
-    private static async Task<(RfqOrderV2ConfirmationViewModel Screen, Task<ITradeOrderV2ConfirmationResult> Result)> RequestQuote(App app, Views views, IMarket market)
+    private static async Task<(RfqOrderV2ConfirmationViewModel Screen, Task<ITradeOrderV2ConfirmationResult> Result)> RequestQuote(App app, TradeTicketV2Tests.Views views, IMarket market)
     {
         var parameters = new RfqOrderV2ConfirmationViewModelParams(app.Container.Resolve<ICashEquityOrderSummaryV2POFactory>().Create(),
             TransactionTypeV2.RequestForQuote, Direction.Buy, app.Container.Resolve<IFormattedDecimalFactory>().Create(10m, 0), market);
         var result = app.Container.Resolve<FenvaRex.Mobile.Core.Services.Navigation.Interfaces.IExtendedMvxNavigationService>()
             .Navigate<RfqOrderV2ConfirmationViewModel, IRfqOrderV2ConfirmationViewModelParams, ITradeOrderV2ConfirmationResult>(parameters);
-        Assert.True(views.Shown.TryTake(out var shown, TimeSpan.FromSeconds(10)));
-        return ((RfqOrderV2ConfirmationViewModel)shown, result);
+        return (views.Next<RfqOrderV2ConfirmationViewModel>(), result);
     }
 
     [Fact]
     public async Task A_quote_is_accepted_into_a_position_and_a_quote_left_to_expire_closes_the_screen_as_expired()
     {
-        var views = new Views();
-        var app = AppTests.StartApp(views);
-        await using var backend = await BackendStartTests.StartBackend(app);
-        await BackendStartTests.SignIn(app, "equity");
+        var (app, views, backend) = await TradeTicketV2Tests.SignedIn("equity");
+        await using var _ = backend;
         var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(406));
 
         var (screen, result) = await RequestQuote(app, views, market);
-        for (var i = 0; i < 100 && screen.IsWaitingForQuote; i++)
-            await Task.Delay(100);
-        Assert.False(screen.IsWaitingForQuote);
+        await TradeTicketV2Tests.Until(() => !screen.IsWaitingForQuote);
         Assert.InRange(screen.QuoteExpirationTime.TotalSeconds, 1, FenvaRex.Backend.Store.QuoteSeconds);
         screen.SubmitCommand.Execute(null);
         Assert.Equal(OrderV2ExecutionResult.OrderSubmitted, (await result.WaitAsync(TimeSpan.FromSeconds(10))).OrderV2ExecutionResult);

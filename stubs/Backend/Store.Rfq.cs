@@ -2,7 +2,7 @@
 // then, QuoteDelay later (the app's stream keeps one update per order in each of its cycles), working with the quote: the price for its
 // direction then, valid QuoteSeconds. Trading against a live quote trades its market, direction and quantity; an unknown or expired
 // quote is refused. Each V2 request is answered by an ORDERS_V2 row under its transaction id: a waiting order as working orders, a
-// trade as filled (on a cash-equity account, where it leaves a position, as open position).
+// closing trade as filled, an opening trade as accepted (on a cash-equity account as open position), as each ticket reads them.
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
@@ -67,5 +67,5 @@ public sealed partial class Store
 
     private AppOrderStatus TradeStatusV2(Account account, int tradingAccountId) =>
         account.User.Account.TradingAccounts.FirstOrDefault(t => t.TradingAccountId == tradingAccountId)?.TradingAccountType == "Cash Equity"
-            ? AppOrderStatus.OpenPosition : AppOrderStatus.Filled;
+            ? AppOrderStatus.OpenPosition : AppOrderStatus.Accepted;
 }

@@ -280,6 +280,15 @@ public sealed partial class Store
         foreach (var item in request.Orders ?? [])
         {
             var tradingAccountId = item.TradingAccountId ?? account.TradingAccountIds.First();
+            if (item.ExecutionPolicyId == ExecutionPolicyType.TradeAgainstQuote && !request.Simulation)
+            {
+                var (quoted, quote) = TradeAgainstQuote(account, item.OrderId);
+                if (quoted.Status != Accepted)
+                    return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = quoted.ErrorMessage };
+                PublishOrderV2(account, quote.Market, quote.Direction, quote.Quantity, quote.Price, quoted.OrderId,
+                    TradeStatusV2(account, quote.TradingAccountId), requestId, ExecutionPolicyType.TradeAgainstQuote);
+                continue;
+            }
             if (item.OrderId is { } orderId && !request.Simulation)
             {
                 // An order id names a waiting order: quantity 0 cancels it, else it is amended.
@@ -291,15 +300,6 @@ public sealed partial class Store
             }
             var market = FindMarket(item.MarketId ?? 0);
             var direction = item.OrderDirectionId == OrderDirectionType.Sell ? Direction.Sell : Direction.Buy;
-            if (item.ExecutionPolicyId == ExecutionPolicyType.TradeAgainstQuote && !request.Simulation)
-            {
-                var (quoted, quote) = TradeAgainstQuote(account, item.OrderId);
-                if (quoted.Status != Accepted)
-                    return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = quoted.ErrorMessage };
-                PublishOrderV2(account, quote.Market, quote.Direction, quote.Quantity, quote.Price, quoted.OrderId,
-                    TradeStatusV2(account, quote.TradingAccountId), requestId, ExecutionPolicyType.TradeAgainstQuote);
-                continue;
-            }
             if (item.PositionId is { } positionId && Locked(() => account.Positions.FirstOrDefault(p => p.OrderId == positionId)) is { } toClose)
             {
                 market = FindMarket(toClose.MarketId);
