@@ -84,7 +84,15 @@ public static class Program
                         ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "run":
-                        await Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        // A command that opens a screen and waits for its answer (a confirmation) goes on while that screen is used.
+                        var shownBefore = presenter.Current;
+                        var running = Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        while (!running.IsCompleted && presenter.Current == shownBefore)
+                            await Task.Delay(50);
+                        if (!running.IsCompleted)
+                            _ = running.ContinueWith(t => output.WriteLine($"error: {t.Exception!.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
+                        else
+                            await running;
                         if (presenter.Current != null)
                             ScreenPrinter.Print(output, presenter.Current);
                         break;
