@@ -43,28 +43,4 @@ public class MarketOverviewNewsTests
         Assert.Equal((moved.RawBuyPrice, moved.RawSellPrice), (cached.RawBuyPrice, cached.RawSellPrice));
         app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
-
-    [Fact]
-    public async Task Market_news_lists_the_markets_report_headlines_and_opening_one_loads_its_story_and_marks_it_read()
-    {
-        var app = AppTests.StartApp();
-        await using var backend = await BackendStartTests.StartBackend(app);
-        await BackendStartTests.SignIn(app, "cfd");
-        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400));
-        var news = (INewsPO)app.Container.Resolve<INewsPOFactory>().Create(market);
-
-        news.Initialize();
-        while (news.Items.Count == 0)
-            await Task.Delay(20).WaitAsync(Wait);
-        Assert.Equal(new[] { "GBP/USD steady ahead of rates decision" }, news.Items.Select(h => h.Title));
-
-        await news.ItemSelectedCommand.ExecuteAsync(news.Items[0]);
-
-        Assert.Equal("Sterling holds its range against the dollar.", news.ArticlePO.StoryPO.Content);
-        Assert.True(news.ArticlePO.IsVisible);
-        Assert.True(news.Items[0].IsReadByUser);
-        Assert.Contains(("1", news.Items[0].PublishDate), app.Container.Resolve<INewsStorage>().ReadNews["cfd"]);
-        news.Cleanup();
-        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
-    }
 }

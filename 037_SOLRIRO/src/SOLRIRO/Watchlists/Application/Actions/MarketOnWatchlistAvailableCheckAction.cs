@@ -31,7 +31,7 @@ public class MarketOnWatchlistAvailableCheckAction : GuardedAction<IEnumerable<I
 
         foreach (var marketPo in parameter)
         {
-            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.MarketId == marketPo.WatchlistMarket.Id));
+            var isOnAnyWatchlist = watchlists.Any(watchlist => watchlist.Markets.Any(market => market.MarketId == marketPo.Market.Id));
 
             marketPo.IsOnWatchlist = isOnAnyWatchlist;
         }
