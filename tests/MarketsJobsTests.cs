@@ -107,15 +107,16 @@ public class MarketsJobsTests
         var tab = (MarketsSearchAndBrowseViewModel)screens.Top;
         await Until(() => tab.TagsPO != null && tab.Items.OfType<IMarketPO>().Any());
         Assert.Equal(new[] { 408, 400, 403 }, Ids(tab.Items.OfType<IMarketPO>()));
-        Assert.Contains("FX", tab.TagsPO.AllTags.Select(t => t.Name));
+        // The tiles shown before expanding: the first six tags.
+        Assert.Equal(new[] { "FX", "Indices", "Shares", "Crypto", "Knockouts", "Commodities" }, tab.TagsPO.MarketTags.Select(t => t.Name));
 
-        await tab.TagsPO.TagSelectionCommand.ExecuteAsync(tab.TagsPO.AllTags.Single(t => t.Name == "FX"));
+        await tab.TagsPO.TagSelectionCommand.ExecuteAsync(tab.TagsPO.MarketTags[0]);
 
         var inner = Assert.IsType<MarketsSearchInnerTagViewModel>(screens.Top);
         Assert.Equal("FX", inner.Title);
         await Until(() => inner.AllMarketsVM?.Items.Count > 0 && inner.PopularMarketsVM?.Items.Count > 0);
         Assert.Equal(new[] { 400, 401, 402 }, Ids(inner.AllMarketsVM.Items).Order()); // not the knockout: the account trades none
-        Assert.Equal(new[] { "FX Majors", "JPY crosses" }, inner.TagsPO.AllTags.Select(t => t.Name).Order());
+        Assert.Equal(new[] { "FX Majors", "JPY crosses" }, inner.TagsPO.MarketTags.Select(t => t.Name));
         // Each row follows the prices the backend streams.
         var row = inner.AllMarketsVM.Items.First();
         string Buy() => string.Concat(row.BuyLabelFormattedText?.StyledTexts.Select(t => t.Content) ?? []);
@@ -123,7 +124,13 @@ public class MarketsJobsTests
         await Until(() => Buy() != "");
         var first = Buy();
         await Until(() => Buy() != first);
-        row.Unsubscribe();
+
+        // The popularity tabs: the "all" tab chosen, a row opens the market's overview.
+        inner.SelectedCollectionItem = inner.AllMarketsVM;
+        Assert.True(inner.AllMarketsVM.Selected);
+        inner.AllMarketsVM.MarketSelectedCommand.Execute(row);
+        await Until(() => screens.Top is MarketOverviewViewModel);
+        Assert.Equal(row.Market.Name, ((MarketOverviewViewModel)screens.Top).Title);
     }
 
     [Fact]

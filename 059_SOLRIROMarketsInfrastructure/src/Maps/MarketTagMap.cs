@@ -6,6 +6,8 @@ using FenvaRex.Domain.Values;
 using Mapster;
 using MapsterMapper;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
+using SOLRIRO.Markets.Application.PresentationObjects;
+using SOLRIRO.Markets.Application.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.Markets.Infrastructure.Maps;
 
@@ -26,5 +28,8 @@ public class MarketTagMap : IMap
             .MapWith(src => _marketTagFactory.Create(src.MarketTagId, src.Name, src.Weighting, null));
         TypeAdapterConfig<ApiPrimaryMarketTagDTO, IMarketTag>.NewConfig()
             .MapWith(src => _marketTagFactory.Create(src.MarketTagId, src.Name, src.Weighting, _mapper.Map<IList<IMarketTag>>(src.Children)));
+        // The browse screens' tag tiles (visible unless a rule hides them) with their children.
+        TypeAdapterConfig<IMarketTag, IMarketTagPO>.NewConfig()
+            .MapWith(src => new MarketTagPO(src, _mapper));
     }
 }
