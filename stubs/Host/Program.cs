@@ -84,7 +84,15 @@ public static class Program
                         ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "run":
-                        await Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        // A command that opens a screen for its result ends when that screen closes: the host goes on
+                        // once the command is done or has shown another screen (it finishes in the background).
+                        var shown = presenter.Current;
+                        var running = Run(shown, parts[1], parts.Length > 2 ? parts[2] : null);
+                        while (!running.IsCompleted && presenter.Current == shown)
+                            await Task.Delay(20);
+                        if (!running.IsCompleted)
+                            _ = running.ContinueWith(t => output.WriteLine($"error: {t.Exception!.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
+                        await (running.IsCompleted ? running : Task.CompletedTask);
                         if (presenter.Current != null)
                             ScreenPrinter.Print(output, presenter.Current);
                         break;
