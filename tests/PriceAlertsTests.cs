@@ -35,6 +35,8 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Actions;
 using SOLRIRO.PriceAlerts.Application.Repositories;
 using SOLRIRO.PriceAlerts.Application.ViewModels;
+using SOLRIRO.PriceAlerts.Contracts.NavigationParams;
+using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Shared.Abstractions.Factories;
 using Xunit;
 using BackendServer = FenvaRex.Backend.Backend;
@@ -97,6 +99,8 @@ public class PriceAlertsTests
         far.FillRate = formatted.CreatePrice(150000m, 2, null);
         for (var deadline = DateTime.UtcNow + Wait; alert.FillRate.Value != 150000m && DateTime.UtcNow < deadline; await Task.Delay(200))
             await repository.SavePriceAlert(far);
+        // Its row, with no price yet, waits for one after the edit (it used to throw).
+        Assert.Equal("Waiting", app.Container.Resolve<IPriceAlertPOFactory>().Create(alert, true).Distance);
         var passed = alert.Clone();
         passed.FillRate = formatted.CreatePrice(1m, 2, null);
         await repository.SavePriceAlert(passed);
@@ -144,16 +148,13 @@ public class PriceAlertsTests
         public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) { }
     }
 
-    // The details screen as the create and update buttons see it (the screen itself needs the chart container, not built yet).
-    private static async Task<IPriceAlertDetailsViewModel> Details(App app, State state, decimal? level, AppAlertCriterion criterion, IPriceAlert alert = null)
+    // The alert details screen as the alerts tab opens it (a new alert when no id is given).
+    private static async Task<PriceAlertDetailsViewModel> Details(App app, IMarket market, int? alertId = null)
     {
-        var market = (await app.Container.Resolve<IMarketsRepository>().GetMarketsByIds(new[] { new MarketId(400) })).GetMarketById(new MarketId(400));
-        var expiry = app.Container.Resolve<IPriceAlertExpirationTypeOptionFactory>()
-            .CreateWithCancelledAndTimeOptions(AppAlertExpiry.GTC, null, "GoodTillCanceledOrTime", new Dictionary<AppAlertExpiry, string>(), 30);
-        var direction = new MarketDirectionSelectionPO(CiMarketDirectionSegmentedControlSchemes.TradeTicket, null, null, false, Direction.Buy);
-        return Fake.Of<IPriceAlertDetailsViewModel>(("State", state), ("AlertPrice", level), ("Market", market), ("AlertCriterion", criterion),
-            ("MarketDirectionSelection", direction), ("PriceAlertExpirationTypeOption", expiry), ("Alert", alert),
-            ("LocalizationProvider", app.Container.Resolve<ILocalizationProvider>()));
+        var screen = app.Container.Resolve<PriceAlertDetailsViewModel>();
+        screen.Prepare(new PriceAlertPrepareParams(alertId, market));
+        await screen.Initialize();
+        return screen;
     }
 
     [Fact]
@@ -163,28 +164,33 @@ public class PriceAlertsTests
         await using var _ = backend;
         app.Container.RegisterInstance<IAnalyticsTracker>(new Tracker());
         app.Container.RegisterInstance(Fake.Of<IInAppReviewService>());
+        app.Container.RegisterInstance(Fake.Of<IThemeRepository>());
         app.Container.RegisterInstance(Fake.Of<IDialogPresenter>()); // not asked: notifications are on
         app.Container.RegisterInstance<IPlatformDeviceInfo>(new Device { PushNotificationsEnabled = true });
-        var offer = backend.Store.FindMarket(400).Offer;
-        IMvxAsyncCommand Create(IPriceAlertDetailsViewModel screen) =>
-            app.Container.Resolve<ICreatePriceAlertCommandBuilder>().AttachDataContext(screen).BuildCommand();
+        var market = (await app.Container.Resolve<IMarketsRepository>().GetMarketsByIds(new[] { new MarketId(400) })).GetMarketById(new MarketId(400));
+        var offer = market.OfferPrice!.Value;
+        bool CanRun(PriceAlertDetailsViewModel screen, IMvxCommand command, decimal? level)
+        {
+            screen.AlertPrice = level;
+            return command.CanExecute();
+        }
 
-        Assert.False(Create(await Details(app, State.Create, null, AppAlertCriterion.AtOrAbove)).CanExecute());
-        Assert.False(Create(await Details(app, State.Create, offer, AppAlertCriterion.AtOrAbove)).CanExecute());
-        var create = Create(await Details(app, State.Create, offer * 2, AppAlertCriterion.AtOrAbove));
-        Assert.True(create.CanExecute());
-        await create.ExecuteAsync();
+        var create = await Details(app, market);
+        Assert.False(CanRun(create, create.CreateButtonCommand, null));
+        Assert.False(CanRun(create, create.CreateButtonCommand, offer));
+        Assert.True(CanRun(create, create.CreateButtonCommand, offer * 2));
+        await ((IMvxAsyncCommand)create.CreateButtonCommand).ExecuteAsync();
 
         var saved = Assert.Single(backend.Store.FindAccount(100).Alerts);
         Assert.Equal((400, offer * 2, AlertDirection.Buy, AlertCriterion.AtOrAbove), (saved.MarketId, saved.FillRate, saved.Direction, saved.Criterion));
 
-        var alert = (await app.Container.Resolve<IPriceAlertPool>().GetAll()).Single();
-        IMvxAsyncCommand Update(IPriceAlertDetailsViewModel screen) =>
-            app.Container.Resolve<IUpdatePriceAlertCommandBuilder>().AttachDataContext(screen).BuildCommand();
-        Assert.False(Update(await Details(app, State.Update, offer * 2, AppAlertCriterion.AtOrAbove, alert)).CanExecute()); // nothing changed
-        var update = Update(await Details(app, State.Update, offer * 3, AppAlertCriterion.AtOrAbove, alert));
-        Assert.True(update.CanExecute());
-        await update.ExecuteAsync();
+        var pool = app.Container.Resolve<IPriceAlertPool>();
+        await pool.Refresh(); // as a pull on the alerts tab does (the stream may tell of the new alert before the tab listens)
+        var alert = (await pool.GetAll()).Single();
+        var update = await Details(app, alert.Market, alert.AlertId);
+        Assert.False(CanRun(update, update.UpdateButtonCommand, offer * 2)); // nothing changed
+        Assert.True(CanRun(update, update.UpdateButtonCommand, offer * 3));
+        await ((IMvxAsyncCommand)update.UpdateButtonCommand).ExecuteAsync();
 
         saved = Assert.Single(backend.Store.FindAccount(100).Alerts);
         Assert.Equal((alert.AlertId, offer * 3), (saved.AlertId, saved.FillRate));

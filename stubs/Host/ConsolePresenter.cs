@@ -24,18 +24,21 @@ public class ConsolePresenter : IMvxViewPresenter
     /// <summary>Called with each screen as it is shown, before its view events (the web view binds its pages here).</summary>
     public Action<IMvxViewModel> Shown { get; set; }
 
-    public Task<bool> Show(MvxViewModelRequest request)
+    public async Task<bool> Show(MvxViewModelRequest request)
     {
         var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
         if (viewModel == null)
-            return Task.FromResult(false);
+            return false;
         _stack.Add(viewModel);
         Shown?.Invoke(viewModel);
+        // The view appears once its view model has loaded, as a phone's view does a moment after it is pushed (at most a few seconds).
+        if (viewModel.InitializeTask?.Task is { } loading)
+            await Task.WhenAny(loading, Task.Delay(TimeSpan.FromSeconds(5)));
         viewModel.ViewCreated();
         viewModel.ViewAppearing();
         viewModel.ViewAppeared();
         ScreenPrinter.Print(_output, viewModel);
-        return Task.FromResult(true);
+        return true;
     }
 
     public Task<bool> Close(IMvxViewModel viewModel)

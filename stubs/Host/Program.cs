@@ -211,19 +211,23 @@ public static class Program
             Console.Out.WriteLine($"{name} cannot run now");
             return;
         }
-        switch (command)
+        var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
+        var running = command switch
         {
-            case IMvxAsyncCommand asyncCommand:
-                await asyncCommand.ExecuteAsync(parameter);
-                break;
-            default:
-                var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
-                if (executeAsync != null)
-                    await (Task)executeAsync.Invoke(command, new[] { parameter });
-                else
-                    command.Execute(parameter);
-                break;
+            IMvxAsyncCommand asyncCommand => asyncCommand.ExecuteAsync(parameter),
+            _ when executeAsync != null => (Task)executeAsync.Invoke(command, new[] { parameter }),
+            _ => Executed()
+        };
+        Task Executed()
+        {
+            command.Execute(parameter);
+            return Task.CompletedTask;
         }
+        // A command that waits for the result of a screen it opened ends when that screen closes: meanwhile the host reads on.
+        if (await Task.WhenAny(running, Task.Delay(TimeSpan.FromSeconds(2))) == running)
+            await running;
+        else
+            _ = running.ContinueWith(t => Console.Out.WriteLine(t.Exception is { } e ? $"error: {e.GetBaseException().Message}" : $"{name} ended"), TaskScheduler.Default);
     }
 
     /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it);

@@ -141,7 +141,7 @@ namespace SOLRIRO.PriceAlerts.Application.Models
                 }
 
                 _fillRate = value;
-                Distance = _fillRate is null || CurrentPrice is null ? null : CalculateDistanceValue(CurrentPrice.Value);
+                Distance = _fillRate is null || CurrentPrice is null ? FormattedDecimal.Empty : CalculateDistanceValue(CurrentPrice.Value);
                 OnPropertyChanged();
             }
         }
