@@ -76,6 +76,7 @@ public class MocksTests
         Assert.Equal(100, user.CurrentClientAccountId);
         var markets = await app.Container.Resolve<IMarketsRepository>().GetPopularMarkets(5);
         Assert.Equal(new[] { 407, 408 }, markets.GetMarkets().Select(m => (int)m.Id.Value).OrderBy(id => id));
+        Assert.Equal(new[] { "Popular" }, (await app.Container.Resolve<FenvaRex.Domain.Repositories.Interfaces.ITagsRepository>().GetTags()).Select(t => t.Name)); // the markets tab's tags
         var watchlists = await app.Container.Resolve<IWatchlistsRepository>().GetAll(CancellationToken.None, true);
         Assert.Equal(new[] { (1001, "FX") }, watchlists.Select(w => (w.Id, w.Name)));
         var alerts = await app.Container.Resolve<IPriceAlertPool>().GetAll();

@@ -20,6 +20,7 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders
             {
                 [nameof(IMarketEndpoint.FullSearchWithTags)] = new() { [nameof(Markets)] = Markets },
                 [nameof(IMarketEndpoint.ListMarketInformation)] = new() { [nameof(Markets)] = Markets },
+                [nameof(IMarketEndpoint.TagLookup)] = new() { [nameof(Markets)] = Markets },
             };
         }
     }
