@@ -88,20 +88,6 @@ public class ChartJobsTests
     private static readonly Market Ftse = new() { Id = new MarketId(7001), Name = "UK 100", PriceDecimalPlaces = 2 };
 
     [Fact]
-    public async Task Simple_chart_of_a_market_opens_the_chart_page_of_the_session_with_the_chosen_interval_and_hides_the_market_name()
-    {
-        var (app, listener) = await SignedIn();
-        using var _ = listener;
-        app.Container.Resolve<IChartParameterStateService>().SaveTimeFrameInSettings(TimeFrame.FourHours);
-        var (chart, screen) = Chart<IMarketSimpleChartViewModel>(Ftse);
-
-        await app.Container.Resolve<IMarketSimpleChartPrepareAction>().AttachDataContext(chart).ExecuteGuarded(Ftse);
-
-        Assert.Equal("https://charts.test/chart?session=session-1&user=trader&interval=240&market=7001&theme=dark&hideName=true&type=0&price=0&account=100&timeout=4000&utm_medium=app", chart.Url);
-        Assert.Equal((TimeFrame.FourHours, ChartLoadingState.Loading, false), (chart.CurrentChartIntervalKey.TimeFrame, chart.ChartLoadingState, chart.IsWebViewVisible));
-    }
-
-    [Fact]
     public async Task Positions_on_a_simple_chart_showing_net_positions_are_drawn_as_one_net_position_and_no_orders_clear_the_drawn_ones()
     {
         var (app, listener) = await SignedIn();
@@ -127,31 +113,5 @@ public class ChartJobsTests
         var net = (JObject)Assert.Single(JArray.Parse(scripts[1]["updatePositions(".Length..^1]));
         Assert.Equal((1L, 2m, Direction.Buy, 100.75m, 5m),
             ((long)net["orderId"], (decimal)net["quantity"], Enum.Parse<Direction>((string)net["direction"], true), (decimal)net["price"], (decimal)net["unrealized"]));
-    }
-
-    [Fact]
-    public async Task Layout_sent_by_the_full_screen_chart_page_is_saved_compressed_and_restored_in_the_app_theme()
-    {
-        var (app, listener) = await SignedIn();
-        using var _ = listener;
-        var (chart, _) = Chart<IMarketExtendedChartViewModel>(Ftse);
-        const string properties = "{\\\"paneProperties\\\":{\\\"background\\\":\\\"#fff\\\",\\\"horzGridProperties\\\":{},\\\"vertGridProperties\\\":{}},\\\"scalesProperties\\\":{}}";
-        var layout = "{\"chartSettings\":{\"chartproperties\":\"" + properties + "\"},\"chartLayout\":\"{\\\"charts\\\":[{\\\"chartProperties\\\":" + properties.Replace("\\\\", "\\") + ",\\\"timezone\\\":\\\"UTC\\\"}]}\"}";
-        await app.Container.Resolve<IProcessChartLayoutUpdateAction>().AttachDataContext(chart).ExecuteGuarded(layout);
-        Assert.Equal(layout, chart.UpdatedChartSettings);
-        var settings = app.Container.Resolve<IChartSettingsService>();
-
-        var saved = RestClientFactoryTests.ReplyOnce(listener, "{}");
-        await settings.SaveChartSettingsByMarketId(7001, chart.UpdatedChartSettings);
-        var (_, _, body) = await saved;
-
-        var stored = app.Container.Resolve<IChartsStorage>().ChartPreferences;
-        Assert.Contains(stored, body);
-        Assert.Contains("\"MarketId\":7001", app.Container.Resolve<ICompressDecompressDataService>().DecodeAndDecompressSettingsFromBase64(stored));
-        var restored = JObject.Parse(await settings.GetChartSettings(7001));
-        Assert.Equal("dark", (string)restored["chartSettings"]["current_theme.name"]);
-        var chartLayout = JObject.Parse((string)restored["chartLayout"]);
-        Assert.Equal("#000000", (string)chartLayout["charts"][0]["chartProperties"]["paneProperties"]["background"]);
-        Assert.Null(chartLayout["charts"][0]["timezone"]);
     }
 }

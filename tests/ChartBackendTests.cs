@@ -1,0 +1,175 @@
+using System.Drawing;
+using DryIoc;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
+using FenvaRex.Domain.Enums.Chart;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Domain.Values;
+using FenvaRex.Mobile.Core;
+using FenvaRex.Mobile.Core.Common;
+using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Enums.Chart;
+using FenvaRex.Mobile.Core.Enums.Platforms;
+using FenvaRex.Mobile.Core.Enums.Theme;
+using FenvaRex.Mobile.Core.PresentationObjects.Menu;
+using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.AppSettings.Abstractions;
+using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
+using Newtonsoft.Json.Linq;
+using SOLRIRO.Charts.Application.Enums;
+using SOLRIRO.Charts.Application.Services.Interfaces;
+using SOLRIRO.Charts.Application.Storages;
+using SOLRIRO.Charts.Application.ViewModels;
+using SOLRIRO.Charts.Application.ViewModels.ChartSettings;
+using SOLRIRO.Charts.Contracts.ViewModels.Charts;
+using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
+using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.Shared.Abstractions.Services;
+using Xunit;
+using BackendServer = FenvaRex.Backend.Backend;
+
+namespace FenvaRex.Tests;
+
+// The chart jobs as the charts module joins them, signed in to the backend stand-in: the platform's part (the web view
+// that loads the page and hands back what the page sends) is played by the test.
+public class ChartBackendTests
+{
+    // The device: an Android phone in the dark theme, every colour black; dialogs are answered with OK.
+    private class Device : IThemeRepository, IPlatformDeviceInfo, IDialogPresenter
+    {
+        public Theme CurrentTheme => Theme.Dark;
+        public Color this[string colorKey] => Color.Black;
+        public Platform Platform => Platform.Android;
+        public bool PushNotificationsEnabled => false;
+        public string OsVersion => "14";
+        public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult(PortfolioActionsTests.Fake.Of<IDialogResult>(("Option", DialogOption.Ok)));
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+    }
+
+    private static async Task<(App App, BackendServer Backend, IMarket Market)> SignedIn()
+    {
+        var app = AppTests.StartApp();
+        var device = new Device();
+        app.Container.RegisterInstance<IThemeRepository>(device);
+        app.Container.RegisterInstance<IPlatformDeviceInfo>(device);
+        app.Container.RegisterInstance<IDialogPresenter>(device);
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ISecureBrowserService>());
+        var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        return (app, backend, await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400)));
+    }
+
+    // What the platform's chart view does: initializes the chart, loads its page and reports it loaded.
+    private static async Task<T> Show<T>(App app, IMarket market) where T : class, IMarketChartViewModelBase
+    {
+        var chart = app.Container.Resolve<T>();
+        await ((MarketChartViewModelBase)(object)chart).Initialize();
+        await chart.TryReloadChart(market);
+        chart.ChartLoadingState = ChartLoadingState.Ok;
+        return chart;
+    }
+
+    private static async Task Pick<T>(OptionsViewModelBase<T> screen, T option) where T : Enum
+    {
+        await screen.Initialize();
+        screen.SelectedCommand.Execute(screen.Options.Single(o => o.Option.Equals(option)));
+        screen.ViewPause();
+    }
+
+    [Fact]
+    public async Task Simple_and_extended_chart_of_a_market_load_the_chart_pages_with_the_interval_chart_type_and_price_type_picked_in_the_settings()
+    {
+        var (app, backend, market) = await SignedIn();
+        await using var _ = backend;
+        await Pick(app.Container.Resolve<TimeFrameOptionsViewModel>(), TimeFrame.FourHours);
+        await Pick(app.Container.Resolve<ChartTypeOptionsViewModel>(), ChartType.HeikinAshi);
+        await Pick(app.Container.Resolve<PriceTypeOptionsViewModel>(), PriceType.Bid);
+
+        var simple = await Show<IMarketSimpleChartViewModel>(app, market);
+        var extended = await Show<IMarketExtendedChartViewModel>(app, market);
+
+        const string query = "?session=session-cfd&user=cfd&interval=240&timezone=Etc%2FUTC&market=400&locale=iv&theme=dark&closeButton=false&hideMarketName={0}&chartType=8&priceType=1&closeFifo=false&account=100&timeout=4000&utm_medium=app";
+        Assert.Equal("http://127.0.0.1:5080/charts/simple" + string.Format(query, "true"), simple.Url);
+        Assert.Equal("http://127.0.0.1:5080/charts/extended" + string.Format(query, "false"), extended.Url);
+        Assert.Equal((TimeFrame.FourHours, TimeFrame.FourHours), (simple.CurrentChartIntervalKey.TimeFrame, extended.CurrentChartIntervalKey.TimeFrame));
+    }
+
+    [Fact]
+    public async Task Positions_and_orders_of_the_market_are_drawn_on_the_chart_and_a_position_closed_from_the_chart_is_closed_on_the_server()
+    {
+        var (app, backend, market) = await SignedIn();
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(100);
+        backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 100000, TradingAccountId = 401 });
+        var order = new NewStopLimitOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 50000, TradingAccountId = 401, TriggerPrice = 0.5m };
+        backend.Store.PlaceOrder(account, order, backend.Store.StopOrLimit(order));
+        var storage = app.Container.Resolve<IChartsStorage>();
+        (storage.SimpleChartShowPositions, storage.SimpleChartShowOrders) = (true, true);
+        var chart = await Show<IMarketSimpleChartViewModel>(app, market);
+        (chart.ShouldShowTakeProfitAndStopLossForOrders, chart.ShouldShowTakeProfitAndStopLossForPositions) = (true, true);
+        var scripts = new List<string>();
+        chart.EvaluateJavaScriptInteraction.Requested += (_, script) => { lock (scripts) scripts.Add(script); };
+
+        var adapter = app.Container.Resolve<IGetAllOrdersAndPositionsChartDataForSimpleAdapter>();
+        adapter.SetMarket(market);
+        adapter.AttachObservers();
+
+        var (position, pending) = (account.Positions.Single().OrderId, account.Orders.Single().OrderId);
+        Assert.Equal(position, Drawn(scripts, "updatePositions"));
+        Assert.Equal(pending, Drawn(scripts, "updateOrders"));
+        Assert.True(await chart.CloseTransaction(position));
+        Assert.Empty(account.Positions);
+    }
+
+    [Fact]
+    public async Task Chart_settings_list_their_sections_and_a_layout_sent_by_the_full_screen_page_is_saved_compressed_on_the_server_and_restored_in_the_app_theme()
+    {
+        var (app, backend, market) = await SignedIn();
+        await using var _ = backend;
+        var screen = app.Container.Resolve<ChartSettingsViewModel>();
+        await screen.Initialize();
+        screen.OnAttachEvents();
+        Assert.Equal(new[] { "ChartSettingsViewModelSectionsDefaultSettings", "ChartSettingsViewModelSectionsFullScreenChartOptions", "ChartSettingsViewModelSectionsSimpleChartOptions", null },
+            screen.ChartSettingsSections.Select(s => s.SectionTitle));
+        Assert.Equal(new[] { "Bar", "OneMinute", "Mid" }, screen.ChartSettingsSections[0].MenuItems.Cast<MenuItemPO>().Select(i => i.CurrentValue));
+        var simple = screen.ChartSettingsSections[2].MenuItems;
+        ((MenuSwitchItemPO)simple[0]).SwitchOnChangedCommand.Execute(true);
+        Assert.Equal(3, simple.Count);
+        Assert.True(app.Container.Resolve<IChartsStorage>().SimpleChartShowPositions);
+
+        var chart = await Show<IMarketExtendedChartViewModel>(app, market);
+        const string properties = "{\\\"paneProperties\\\":{\\\"background\\\":\\\"#fff\\\",\\\"horzGridProperties\\\":{},\\\"vertGridProperties\\\":{}},\\\"scalesProperties\\\":{}}";
+        var layout = "{\"chartSettings\":{\"chartproperties\":\"" + properties + "\"},\"chartLayout\":\"{\\\"charts\\\":[{\\\"chartProperties\\\":" + properties.Replace("\\\\", "\\") + ",\\\"timezone\\\":\\\"UTC\\\"}]}\"}";
+        ((MarketChartViewModelBase)(object)chart).JavaScriptEventHandlers["saveChartSettings"](layout);
+        ((MarketChartViewModelBase)(object)chart).OnDetached();
+
+        var preferences = backend.Store.FindAccount(100).ClientPreferences;
+        for (var tries = 0; tries < 100 && !preferences.ContainsKey("OPTIMIZED_MOBILE_CHARTS_LAYOUT"); tries++)
+            await Task.Delay(100);
+        var saved = app.Container.Resolve<ICompressDecompressDataService>().DecodeAndDecompressSettingsFromBase64(preferences["OPTIMIZED_MOBILE_CHARTS_LAYOUT"]);
+        Assert.Equal(400, (int)JArray.Parse(saved).Single()["MarketId"]);
+
+        // The next sign-in takes the layouts from the server (the sign-in service's part) and the chart gets them back.
+        var settings = app.Container.Resolve<IChartSettingsService>();
+        app.Container.Resolve<IChartsStorage>().ChartPreferences = null;
+        await settings.CacheChartSettingsAfterLogin();
+        var restored = JObject.Parse(await settings.GetChartSettings(400));
+        Assert.Equal("dark", (string)restored["chartSettings"]["current_theme.name"]);
+        var chartLayout = JObject.Parse((string)restored["chartLayout"]);
+        Assert.Equal("#000000", (string)chartLayout["charts"][0]["chartProperties"]["paneProperties"]["background"]);
+        Assert.Null(chartLayout["charts"][0]["timezone"]);
+    }
+
+    // The id of the one transaction the last script of that name drew (each redraw sends the layers that changed).
+    private static long Drawn(List<string> scripts, string function)
+    {
+        for (var tries = 0; tries < 100; tries++, Thread.Sleep(100))
+            lock (scripts)
+                if (scripts.LastOrDefault(s => s.StartsWith(function + "(")) is { } script && script != function + "([])")
+                    return (long)Assert.Single(JArray.Parse(script[(function.Length + 1)..^1]))["orderId"];
+        throw new TimeoutException(function + " drew nothing");
+    }
+}
