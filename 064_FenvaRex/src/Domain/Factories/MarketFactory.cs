@@ -3,10 +3,12 @@ using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
+using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Factories
 {
     /// <summary>Hands out the markets the market maps build and tells listeners (the charts) that a market has been created.</summary>
+    [SingleInstanceIoCRegistration]
     public class MarketFactory : IMarketFactory
     {
         public event EventHandler<MarketId> MarketHasBeenCreated;
