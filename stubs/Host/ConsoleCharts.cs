@@ -1,6 +1,7 @@
 // Part of the stand-in for the phone platform: its chart views. The app leaves to the platform how a chart is set up
 // (ChartsLifecycleManager.InitializeSimpleChart / InitializeExtendedChart): the chart's view attaches its view model,
-// initializes it, shows its page in the web view and loads the market; a page is loaded as soon as its address is set.
+// initializes it, shows its page in the web view and loads the market; a page is loaded as soon as its address is set,
+// with the chart's saved layout (printed) handed to it.
 using System.ComponentModel;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
@@ -45,8 +46,11 @@ public class ConsoleCharts : ChartsLifecycleManager
             notifying.PropertyChanged += (_, e) =>
             {
                 // The page at a new address has loaded (the console loads it at once).
-                if (e.PropertyName == nameof(chart.Url) && chart.Url != "about:blank")
-                    (chart.ChartLoadingState, chart.IsWebViewVisible) = (ChartLoadingState.Ok, true);
+                if (e.PropertyName != nameof(chart.Url) || chart.Url == "about:blank")
+                    return;
+                (chart.ChartLoadingState, chart.IsWebViewVisible) = (ChartLoadingState.Ok, true);
+                if (!string.IsNullOrEmpty(chart.OriginalChartSettings))
+                    Console.Out.WriteLine($"[web view {chart.GetType().Name}] layout {chart.OriginalChartSettings}");
             };
         await chart.TryReloadChart(market);
     }

@@ -101,9 +101,9 @@ public static class Program
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
                         // it would return start the session.
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
-                        ShowChartsOnFirstMarket(app, output);
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        await ShowChartsOnFirstMarket(app, output);
                         await OpenTabs(output, presenter, navigation);
                         break;
                     case "campaign":
@@ -137,11 +137,13 @@ public static class Program
         return 0;
     }
 
-    /// <summary>The platform's chart views follow the first market the session creates (when the charts can be built).</summary>
-    private static void ShowChartsOnFirstMarket(App app, TextWriter output)
+    /// <summary>The sign-in service's part for the charts: the saved chart layouts are fetched; then the platform's chart
+    /// views follow the first market the session creates (when the charts can be built).</summary>
+    private static async Task ShowChartsOnFirstMarket(App app, TextWriter output)
     {
         try
         {
+            await app.Container.Resolve<IChartSettingsService>().CacheChartSettingsAfterLogin();
             app.Container.Resolve<IChartsLifecycleManager>().StartListeningForMarketCreation();
         }
         catch (Exception e)
