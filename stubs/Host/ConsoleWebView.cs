@@ -38,10 +38,14 @@ public class ConsoleWebView
         }
     }
 
-    /// <summary>What a page sends: its event with the payload, to the most recently bound page that handles the event.</summary>
+    /// <summary>What a page sends: its event with the payload, to the most recently bound page that handles the event
+    /// (or to the page named before it, as in "MarketSimpleChartViewModel:closeTrade").</summary>
     public void Send(string eventName, string payload)
     {
-        var page = _pages.LastOrDefault(p => Handlers(p).ContainsKey(eventName))
+        string named = null;
+        if (eventName.Split(':') is [var pageName, var name])
+            (named, eventName) = (pageName, name);
+        var page = _pages.LastOrDefault(p => Handlers(p).ContainsKey(eventName) && (named == null || p.GetType().Name == named))
                    ?? throw new ArgumentException($"no web page takes the event '{eventName}'");
         var handler = Handlers(page)[eventName];
         if (handler == null)

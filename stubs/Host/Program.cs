@@ -59,7 +59,7 @@ public static class Program
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)

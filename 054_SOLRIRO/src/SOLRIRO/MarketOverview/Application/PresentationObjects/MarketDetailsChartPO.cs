@@ -61,6 +61,7 @@ namespace SOLRIRO.MarketOverview.Application.PresentationObjects {
         public override void Initialize() {
             base.Initialize();
 
+            _chartDataAdapter.SetMarket(Market);
             _chartDataAdapter.AttachObservers();
             _chartDataAdapter.ScheduleChartUpdate();
         }
