@@ -59,7 +59,7 @@ public static class Program
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -109,9 +109,9 @@ public static class Program
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
                         // it would return start the session.
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
-                        ShowChartsOnFirstMarket(app, output);
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        await ShowChartsOnFirstMarket(app, output);
                         await OpenTabs(output, presenter, navigation);
                         break;
                     case "campaign":
@@ -145,11 +145,13 @@ public static class Program
         return 0;
     }
 
-    /// <summary>The platform's chart views follow the first market the session creates (when the charts can be built).</summary>
-    private static void ShowChartsOnFirstMarket(App app, TextWriter output)
+    /// <summary>The sign-in service's part for the charts: the saved chart layouts are fetched; then the platform's chart
+    /// views follow the first market the session creates (when the charts can be built).</summary>
+    private static async Task ShowChartsOnFirstMarket(App app, TextWriter output)
     {
         try
         {
+            await app.Container.Resolve<IChartSettingsService>().CacheChartSettingsAfterLogin();
             app.Container.Resolve<IChartsLifecycleManager>().StartListeningForMarketCreation();
         }
         catch (Exception e)
