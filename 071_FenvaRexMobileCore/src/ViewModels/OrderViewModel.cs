@@ -40,7 +40,8 @@ namespace FenvaRex.Mobile.Core.ViewModels
     public class OrderViewModel
         : TransactionViewModelBase,
           IOrderViewModel,
-          IAmountPriceTransactionOptionPO
+          IAmountPriceTransactionOptionPO,
+          SOLRIRO.Charts.DataAdapter.Adapters.Interfaces.IChartDataSource
     {
         private readonly IOrderExpirationTypeOptionFactory _orderExpirationTypeOptionFactory;
         private readonly MapsterMapper.IMapper _mapper;

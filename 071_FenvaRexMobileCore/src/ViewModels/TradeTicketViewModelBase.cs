@@ -668,6 +668,18 @@ namespace FenvaRex.Mobile.Core.ViewModels
             base.OnDetachEvents();
         }
 
+        /// <summary>The ticket takes its market, state and direction (shown in its direction selector) from its parameters; the trade and
+        /// order view models are prepared when it initializes.</summary>
+        public override void Prepare(ITransactionPrepareParams parameter)
+        {
+            base.Prepare(parameter);
+            Market = parameter.Market;
+            State = parameter.State;
+            MarketDirectionSelection = new MarketDirectionSelectionPO(FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector.CiMarketDirectionSegmentedControlSchemes.TradeTicket,
+                null, null, true, parameter.Direction) { AcceptedStatesForEnabledButtons = AcceptedStatesForEnabledTrade };
+            Direction = parameter.Direction;
+        }
+
         protected override async Task InitializeViewModel()
         {
             await base.InitializeViewModel();

@@ -56,7 +56,7 @@ using SOLRIRO.TradeTicketV1.Application.Converters;
 
 namespace FenvaRex.Mobile.Core.ViewModels
 {
-    public class TradeViewModel : TransactionViewModelBase, ITradeViewModel
+    public class TradeViewModel : TransactionViewModelBase, ITradeViewModel, SOLRIRO.Charts.DataAdapter.Adapters.Interfaces.IChartDataSource
     {
         private readonly IPlaceTradeCommandBuilder _placeTradeCommandBuilder;
 

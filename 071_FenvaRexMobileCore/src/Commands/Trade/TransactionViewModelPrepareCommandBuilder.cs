@@ -1,5 +1,7 @@
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
+using FenvaRex.Mobile.Core.Enums;
+using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.Extensions;
 using FenvaRex.Mobile.Core.NavigationParams;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
@@ -38,6 +40,26 @@ public class TransactionViewModelPrepareCommandBuilder : AsyncGuardedDataContext
         var isAmendingPrice = latestPrice?.MarketStatusSummary == MarketStatusSummary.Amending;
         var direction = isAmendingPrice ? Direction.Buy : market.GetDirectionForSegmentedControl(Direction.Buy);
         LoadKnockoutTradeTicketViewModel(market, direction, isAmendingPrice);
+        await PrepareTransactionViewModels(market);
+    }
+
+    /// <summary>The ticket's trade and order view models take the market and the ticket's parameters (as a change of knockout market
+    /// gives them again) and initialize; the ticket then shows the segment its parameters name.</summary>
+    private async Task PrepareTransactionViewModels(IMarket market)
+    {
+        var isMini = DataContext is IMiniTradeTicketViewModel;
+        var ticketType = market.IsKnockout
+            ? isMini ? TradeTicketType.MiniKnockoutTerm : TradeTicketType.FullKnockoutTerm
+            : isMini ? TradeTicketType.Mini : TradeTicketType.Full;
+        var parameters = new TradeOrderPrepareParams(market, DataContext.NavigationParameter, ticketType);
+        foreach (var viewModel in new IViewModelBase<ITradeOrderPrepareParams>[] { DataContext.TradeViewModel, DataContext.OrderViewModel })
+        {
+            viewModel.Prepare(parameters);
+            await viewModel.Initialize();
+        }
+
+        DataContext.CurrentSegment = DataContext.NavigationParameter.TransactionGeneralType;
+        DataContext.AreViewModelsInitialized = true;
     }
 
     private void LoadKnockoutTradeTicketViewModel(IMarket market, Direction direction, bool isDirectionReadOnly)
