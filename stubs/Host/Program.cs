@@ -36,11 +36,7 @@ public static class Program
         var app = new App();
         var presenter = new ConsolePresenter(output);
         var webView = new ConsoleWebView(output);
-        presenter.Shown = viewModel =>
-        {
-            webView.Attach(viewModel);
-            _screenShown?.TrySetResult();
-        };
+        presenter.Shown = webView.Attach;
         app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
         var backNavigation = new ConsoleBackNavigation(presenter);
         app.Container.RegisterInstance<IBackNavigationService>(backNavigation);
@@ -63,7 +59,7 @@ public static class Program
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -91,7 +87,15 @@ public static class Program
                         ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "run":
-                        await Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        // A command that opens a screen and waits for its answer (a confirmation) goes on while that screen is used.
+                        var shownBefore = presenter.Current;
+                        var running = Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        while (!running.IsCompleted && presenter.Current == shownBefore)
+                            await Task.Delay(50);
+                        if (!running.IsCompleted)
+                            _ = running.ContinueWith(t => output.WriteLine($"error: {t.Exception!.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
+                        else
+                            await running;
                         if (presenter.Current != null)
                             ScreenPrinter.Print(output, presenter.Current);
                         break;
@@ -105,9 +109,9 @@ public static class Program
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
                         // it would return start the session.
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
-                        ShowChartsOnFirstMarket(app, output);
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        await ShowChartsOnFirstMarket(app, output);
                         await OpenTabs(output, presenter, navigation);
                         break;
                     case "campaign":
@@ -141,11 +145,13 @@ public static class Program
         return 0;
     }
 
-    /// <summary>The platform's chart views follow the first market the session creates (when the charts can be built).</summary>
-    private static void ShowChartsOnFirstMarket(App app, TextWriter output)
+    /// <summary>The sign-in service's part for the charts: the saved chart layouts are fetched; then the platform's chart
+    /// views follow the first market the session creates (when the charts can be built).</summary>
+    private static async Task ShowChartsOnFirstMarket(App app, TextWriter output)
     {
         try
         {
+            await app.Container.Resolve<IChartSettingsService>().CacheChartSettingsAfterLogin();
             app.Container.Resolve<IChartsLifecycleManager>().StartListeningForMarketCreation();
         }
         catch (Exception e)
@@ -221,20 +227,6 @@ public static class Program
         property.SetValue(owner, (value == null ? null : ItemOf(viewModel, value)) ?? ReadValue(value, property.PropertyType));
     }
 
-    private static TaskCompletionSource _screenShown;
-
-    /// <summary>A command that opens a screen and waits for what it hands back (a prompt, a confirmation) goes on while the
-    /// new screen takes the typed commands, as on the phone; its later failure is printed.</summary>
-    private static async Task UntilDoneOrScreenShown(Func<Task> run)
-    {
-        _screenShown = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-        var command = run();
-        if (await Task.WhenAny(command, _screenShown.Task) == command)
-            await command;
-        else
-            _ = command.ContinueWith(t => Console.Out.WriteLine($"error: {t.Exception?.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
-    }
-
     private static async Task Run(object viewModel, string name, string argument)
     {
         var command = (ICommand)Walk(viewModel, name) ?? throw new ArgumentException($"{name} is null");
@@ -246,19 +238,23 @@ public static class Program
             Console.Out.WriteLine($"{name} cannot run now");
             return;
         }
-        switch (command)
+        var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
+        var running = command switch
         {
-            case IMvxAsyncCommand asyncCommand:
-                await UntilDoneOrScreenShown(() => asyncCommand.ExecuteAsync(parameter));
-                break;
-            default:
-                var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
-                if (executeAsync != null)
-                    await UntilDoneOrScreenShown(() => (Task)executeAsync.Invoke(command, new[] { parameter }));
-                else
-                    command.Execute(parameter);
-                break;
+            IMvxAsyncCommand asyncCommand => asyncCommand.ExecuteAsync(parameter),
+            _ when executeAsync != null => (Task)executeAsync.Invoke(command, new[] { parameter }),
+            _ => Executed()
+        };
+        Task Executed()
+        {
+            command.Execute(parameter);
+            return Task.CompletedTask;
         }
+        // A command that waits for the result of a screen it opened ends when that screen closes: meanwhile the host reads on.
+        if (await Task.WhenAny(running, Task.Delay(TimeSpan.FromSeconds(2))) == running)
+            await running;
+        else
+            _ = running.ContinueWith(t => Console.Out.WriteLine(t.Exception is { } e ? $"error: {e.GetBaseException().Message}" : $"{name} ended"), TaskScheduler.Default);
     }
 
     /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it);
