@@ -10,18 +10,24 @@ namespace FenvaRex.Mobile.Core.Schemes.Buttons
         private string gradientBackgroundStartColorKey;
         private string gradientBackgroundFinishColorKey;
 
-        public string ForegroundColorKey { set { } }
+        public string ForegroundColorKey { set => foregroundColorKey = value; }
 
-        public string BackgroundColorKey { set { } }
+        public string BackgroundColorKey { set => backgroundColorKey = value; }
 
-        public string BorderColorKey { set { } }
+        public string BorderColorKey { set => borderColorKey = value; }
 
-        public string ShadowColorKey { set { } }
+        public string ShadowColorKey { set => shadowColorKey = value; }
 
-        public string IconColorKey { set { } }
+        public string IconColorKey { set => iconColorKey = value; }
 
-        public string GradientBackgroundStartColorKey { set { } }
+        public string GradientBackgroundStartColorKey { set => gradientBackgroundStartColorKey = value; }
 
-        public string GradientBackgroundFinishColorKey { set { } }
+        public string ForegroundColor { set => foregroundColorKey = value; }
+
+        public string BackgroundColor { set => backgroundColorKey = value; }
+
+        public string BorderColor { set => borderColorKey = value; }
+
+        public string GradientBackgroundFinishColorKey { set => gradientBackgroundFinishColorKey = value; }
     }
 }

@@ -15,7 +15,7 @@ public static partial class ButtonSchemes
             Font = Constants.Font.Primary.Bold,
             FontSize = Core.Common.Constants.Layout.FontSizes.Medium,
             ButtonColorScheme = ButtonSchemeExtensions.PromoScreenColorScheme,
-            Shadow = Common.Shadow.LightShadow,
+            Shadow = Common.Shadow.Small,
         };
 
         private static readonly ButtonScheme _readMore = new ButtonScheme
@@ -28,7 +28,7 @@ public static partial class ButtonSchemes
             Width = 120,
             Height = 48,
             Alignment = ButtonHorizontalTextAlignment.Center,
-            Shadow = Common.Shadow.Unspecified,
+            Shadow = Common.Shadow.None,
             MaxNumberOfLines = 1,
         };
 

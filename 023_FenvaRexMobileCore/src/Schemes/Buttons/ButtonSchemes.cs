@@ -25,7 +25,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -39,7 +39,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -53,7 +53,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -67,7 +67,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -94,7 +94,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 120,
         Height = 40,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -110,7 +110,7 @@ public static partial class ButtonSchemes
         Height = 22,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _miniSecondaryCallToAction = new ButtonScheme
@@ -124,7 +124,7 @@ public static partial class ButtonSchemes
         Height = 22,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _miniErrorSecondaryCallToAction = new ButtonScheme
@@ -138,7 +138,7 @@ public static partial class ButtonSchemes
         Height = 22,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _primaryCallToActionOnMarketsList = new ButtonScheme
@@ -152,7 +152,7 @@ public static partial class ButtonSchemes
         Height = 25,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _privacyPolicyUrlTextButton = new ButtonScheme
@@ -164,7 +164,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 100,
         Height = 44,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center
     };
@@ -217,7 +217,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 32,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -236,7 +236,7 @@ public static partial class ButtonSchemes
         IconPosition = IconPosition.Top,
         IconToTitleMargin = 8,
         IconMargin = 8,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -282,7 +282,7 @@ public static partial class ButtonSchemes
         Height = 44,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         HasUnderline = false
     };
 

@@ -2,9 +2,9 @@ namespace FenvaRex.Mobile.Core.Schemes.Common
 {
     public class Shadow
     {
-        public static readonly Shadow None;
-        public static readonly Shadow Small;
-        public static readonly Shadow Large;
+        public static readonly Shadow None = new EmptyShadow();
+        public static readonly Shadow Small = new Shadow(0, 1, 2);
+        public static readonly Shadow Large = new Shadow(0, 2, 4);
 
         private readonly int x;
         private readonly int y;
@@ -16,13 +16,16 @@ namespace FenvaRex.Mobile.Core.Schemes.Common
 
         private Shadow(int x, int y, float blur)
         {
+            this.x = x;
+            this.y = y;
+            this.blur = blur;
         }
 
-        public int X { get; }
+        public int X => x;
 
-        public int Y { get; }
+        public int Y => y;
 
-        public float Blur { get; }
+        public float Blur => blur;
 
         private class EmptyShadow : Shadow
         {

@@ -13,7 +13,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
         {
             ColorScheme = new Dictionary<ButtonState, ButtonColorScheme>
             {
-                { ButtonState.Default, new ButtonColorScheme
+                { ButtonState.Normal, new ButtonColorScheme
                     {
                         BackgroundColor = Colors.ToggleButtonSelectedFill,
                         ForegroundColor = Colors.ToggleButtonSelectedValue,
@@ -35,8 +35,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             BorderWidth = 1,
             MinWidth = 131,
             Height = 31,
-            ButtonSize = SegmentedControlButtonSize.ContentWidth,
-            Alignment = SegmentedControlAlignment.Leading,
+            ButtonSize = SegmentedControlButtonSize.TextBased,
+            Alignment = SegmentedControlAlignment.Left,
             MinFontSize = 13,
             FontGranularity = 2,
             TextPadding = 8
@@ -47,7 +47,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             ColorScheme = new Dictionary<ButtonState, ButtonColorScheme>
             {
                 {
-                    ButtonState.Default, new ButtonColorScheme
+                    ButtonState.Normal, new ButtonColorScheme
                     {
                         BackgroundColor = Colors.White,
                         ForegroundColor = Colors.TextGrey,
@@ -80,7 +80,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             ColorScheme = new Dictionary<ButtonState, ButtonColorScheme>
             {
                 {
-                    ButtonState.Default, new ButtonColorScheme
+                    ButtonState.Normal, new ButtonColorScheme
                     {
                         BackgroundColor = Colors.ToggleButtonSelectedFill,
                         ForegroundColor = Colors.ToggleButtonSelectedValue,
@@ -104,8 +104,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             BorderWidth = 1,
             MinWidth = 0,
             Height = 33,
-            ButtonSize = SegmentedControlButtonSize.FullHeight,
-            Alignment = SegmentedControlAlignment.Trailing,
+            ButtonSize = SegmentedControlButtonSize.Equal,
+            Alignment = SegmentedControlAlignment.Right,
             MinFontSize = 13,
             FontGranularity = 2,
             TextPadding = 5
@@ -116,7 +116,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             ColorScheme = new Dictionary<ButtonState, ButtonColorScheme>
             {
                 {
-                    ButtonState.Default, new ButtonColorScheme
+                    ButtonState.Normal, new ButtonColorScheme
                     {
                         BackgroundColor = Colors.ToggleButtonSelectedFill,
                         ForegroundColor = Colors.ToggleButtonSelectedValue,
@@ -139,8 +139,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             BorderWidth = 1,
             MinWidth = 0,
             Height = 33,
-            ButtonSize = SegmentedControlButtonSize.FullHeight,
-            Alignment = SegmentedControlAlignment.Leading,
+            ButtonSize = SegmentedControlButtonSize.Equal,
+            Alignment = SegmentedControlAlignment.Left,
             MinFontSize = 13,
             FontGranularity = 2,
             TextPadding = 5
@@ -151,7 +151,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             ColorScheme = new Dictionary<ButtonState, ButtonColorScheme>
             {
                 {
-                    ButtonState.Default, new ButtonColorScheme
+                    ButtonState.Normal, new ButtonColorScheme
                     {
                         BackgroundColor = Colors.ToggleButtonSelectedFill,
                         ForegroundColor = Colors.ToggleButtonSelectedValue,
@@ -174,8 +174,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Selectors
             BorderWidth = 1,
             MinWidth = 0,
             Height = 40,
-            ButtonSize = SegmentedControlButtonSize.FullHeight,
-            Alignment = SegmentedControlAlignment.Leading,
+            ButtonSize = SegmentedControlButtonSize.Equal,
+            Alignment = SegmentedControlAlignment.Left,
             MinFontSize = 13,
             FontGranularity = 2,
             TextPadding = 8

@@ -12,7 +12,7 @@ namespace FenvaRex.Mobile.Core.Schemes.SignalStatus
 
         public LabelStyle LabelStyle
         {
-            set => labelStyle = value ?? throw new ArgumentNullException();
+            set => labelStyle = value;
         }
         public Dictionary<int, string> StatefulSignalStateIconTint
         {
@@ -24,7 +24,7 @@ namespace FenvaRex.Mobile.Core.Schemes.SignalStatus
     {
         public static readonly SignalStatusViewScheme Standard = new SignalStatusViewScheme
         {
-            LabelStyle = LabelStyles.TinyCenteredBoldWhiteColor,
+            LabelStyle = LabelStyle.TinyCenteredBoldWhiteColor,
             StatefulSignalStateIconTint = new Dictionary<int, string>
             {
                 { 0, Colors.DefaultTint },

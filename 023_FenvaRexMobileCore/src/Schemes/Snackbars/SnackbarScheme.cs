@@ -34,7 +34,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Snackbars
 
         public ButtonStyle ButtonStyle
         {
-            set => buttonStyle = value ?? throw new ArgumentNullException();
+            set => buttonStyle = value;
         }
 
         public Shadow Shadow
@@ -121,8 +121,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Snackbars
     {
         static readonly SnackbarScheme normal = new SnackbarScheme
         {
-            ButtonStyle = ButtonStyles.SnackbarButtonStyle,
-            Shadow = Shadows.NoShadow,
+            ButtonStyle = ButtonStyle.Snackbar,
+            Shadow = Shadow.None,
             Font = "ArialMT",
             FontGranularity = 3,
             MinFontSize = 9,
@@ -151,8 +151,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Snackbars
 
         static readonly SnackbarScheme longText = new SnackbarScheme
         {
-            ButtonStyle = ButtonStyles.SnackbarLongTextButtonStyle,
-            Shadow = Shadows.NoShadow,
+            ButtonStyle = ButtonStyle.Snackbar,
+            Shadow = Shadow.None,
             Font = "ArialMT",
             FontGranularity = 3,
             MinFontSize = 9,
@@ -181,9 +181,9 @@ namespace FenvaRex.Mobile.Core.Schemes.Snackbars
 
         static readonly SnackbarScheme messagesV2Text = new SnackbarScheme
         {
-            ButtonStyle = ButtonStyles.SnackbarMessageV2TextButtonStyle,
+            ButtonStyle = ButtonStyle.Snackbar,
 
-            Shadow = Shadows.TopShadow,
+            Shadow = Shadow.Small,
             Font = "ArialMT",
             FontGranularity = 3,
             MinFontSize = 9,

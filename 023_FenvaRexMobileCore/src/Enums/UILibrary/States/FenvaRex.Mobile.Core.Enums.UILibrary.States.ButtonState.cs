@@ -4,6 +4,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.States
   {
     Normal,
     Pressed,
-    Disabled
+    Disabled,
+    Selected
   }
 }

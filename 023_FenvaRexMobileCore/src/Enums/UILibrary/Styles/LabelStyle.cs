@@ -342,6 +342,7 @@ namespace FenvaRex.Mobile.Core.Enums.UILibrary.Styles
         WhiteBold160,
         ZeroHashTag,
         ZeroNet,
-        PriceLargeType
+        PriceLargeType,
+        TinyCenteredBoldWhiteColor
     }
 }
