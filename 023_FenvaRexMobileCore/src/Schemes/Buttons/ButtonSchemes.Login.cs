@@ -3,6 +3,8 @@ using FenvaRex.Mobile.Core.Enums.UILibrary;
 
 namespace FenvaRex.Mobile.Core.Schemes.Buttons;
 
+using Constants = FenvaRex.Mobile.Core.Common.Constants;
+
 public static partial class ButtonSchemes
 {
     public static class PromoScreen
@@ -14,7 +16,7 @@ public static partial class ButtonSchemes
             CornerRadius = 2,
             Font = Constants.Font.Primary.Bold,
             FontSize = Core.Common.Constants.Layout.FontSizes.Medium,
-            ButtonColorScheme = ButtonSchemeExtensions.PromoScreenColorScheme,
+            ButtonColorScheme = CustomColorSchemes.PromoScreenColorScheme,
             Shadow = Common.Shadow.Small,
         };
 

@@ -5,6 +5,8 @@ using static FenvaRex.Mobile.Core.Schemes.Buttons.CustomColorSchemes;
 
 namespace FenvaRex.Mobile.Core.Schemes.Buttons;
 
+using Constants = FenvaRex.Mobile.Core.Common.Constants;
+
 public static partial class ButtonSchemes
 {
     private static readonly ButtonScheme _welcomeScreenDisclaimer = new ButtonScheme
@@ -253,7 +255,7 @@ public static partial class ButtonSchemes
         IconPosition = IconPosition.Left,
         IconToTitleMargin = 6,
         IconMargin = 8,
-        Alignment = ButtonHorizontalTextAlignment.Right,
+        Alignment = ButtonHorizontalTextAlignment.End,
     };
 
     private static readonly ButtonScheme _smallTextButton = new ButtonScheme

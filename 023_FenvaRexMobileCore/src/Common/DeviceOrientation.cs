@@ -1,0 +1,7 @@
+namespace FenvaRex.Mobile.Core.Common
+{
+    public enum DeviceOrientation
+    {
+        Portrait
+    }
+}
