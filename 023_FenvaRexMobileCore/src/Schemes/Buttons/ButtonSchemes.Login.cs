@@ -3,6 +3,8 @@ using FenvaRex.Mobile.Core.Enums.UILibrary;
 
 namespace FenvaRex.Mobile.Core.Schemes.Buttons;
 
+using Constants = FenvaRex.Mobile.Core.Common.Constants;
+
 public static partial class ButtonSchemes
 {
     public static class PromoScreen
@@ -14,8 +16,8 @@ public static partial class ButtonSchemes
             CornerRadius = 2,
             Font = Constants.Font.Primary.Bold,
             FontSize = Core.Common.Constants.Layout.FontSizes.Medium,
-            ButtonColorScheme = ButtonSchemeExtensions.PromoScreenColorScheme,
-            Shadow = Common.Shadow.LightShadow,
+            ButtonColorScheme = CustomColorSchemes.PromoScreenColorScheme,
+            Shadow = Common.Shadow.Small,
         };
 
         private static readonly ButtonScheme _readMore = new ButtonScheme
@@ -28,7 +30,7 @@ public static partial class ButtonSchemes
             Width = 120,
             Height = 48,
             Alignment = ButtonHorizontalTextAlignment.Center,
-            Shadow = Common.Shadow.Unspecified,
+            Shadow = Common.Shadow.None,
             MaxNumberOfLines = 1,
         };
 

@@ -5,6 +5,8 @@ using static FenvaRex.Mobile.Core.Schemes.Buttons.CustomColorSchemes;
 
 namespace FenvaRex.Mobile.Core.Schemes.Buttons;
 
+using Constants = FenvaRex.Mobile.Core.Common.Constants;
+
 public static partial class ButtonSchemes
 {
     private static readonly ButtonScheme _welcomeScreenDisclaimer = new ButtonScheme
@@ -25,7 +27,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -39,7 +41,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -53,7 +55,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -67,7 +69,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 50,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -94,7 +96,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 120,
         Height = 40,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -110,7 +112,7 @@ public static partial class ButtonSchemes
         Height = 22,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _miniSecondaryCallToAction = new ButtonScheme
@@ -124,7 +126,7 @@ public static partial class ButtonSchemes
         Height = 22,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _miniErrorSecondaryCallToAction = new ButtonScheme
@@ -138,7 +140,7 @@ public static partial class ButtonSchemes
         Height = 22,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _primaryCallToActionOnMarketsList = new ButtonScheme
@@ -152,7 +154,7 @@ public static partial class ButtonSchemes
         Height = 25,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.LightShadow,
+        Shadow = Shadow.Small,
     };
 
     private static readonly ButtonScheme _privacyPolicyUrlTextButton = new ButtonScheme
@@ -164,7 +166,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 100,
         Height = 44,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center
     };
@@ -217,7 +219,7 @@ public static partial class ButtonSchemes
         BorderWidth = 0,
         Width = 200,
         Height = 32,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -236,7 +238,7 @@ public static partial class ButtonSchemes
         IconPosition = IconPosition.Top,
         IconToTitleMargin = 8,
         IconMargin = 8,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
     };
@@ -253,7 +255,7 @@ public static partial class ButtonSchemes
         IconPosition = IconPosition.Left,
         IconToTitleMargin = 6,
         IconMargin = 8,
-        Alignment = ButtonHorizontalTextAlignment.Right,
+        Alignment = ButtonHorizontalTextAlignment.End,
     };
 
     private static readonly ButtonScheme _smallTextButton = new ButtonScheme
@@ -282,7 +284,7 @@ public static partial class ButtonSchemes
         Height = 44,
         MaxNumberOfLines = 1,
         Alignment = ButtonHorizontalTextAlignment.Center,
-        Shadow = Shadow.Unspecified,
+        Shadow = Shadow.None,
         HasUnderline = false
     };
 
