@@ -22,12 +22,46 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.Shared.Abstractions.Services;
+using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
+using FenvaRex.Mobile.Core.NavigationParams;
+using FenvaRex.Mobile.Core.ViewModels;
+using FenvaRex.Mobile.Core.ViewModels.Trade;
+using MvvmCross.Commands;
+using MvvmCross.Presenters;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
 using Xunit;
 
 namespace FenvaRex.Tests;
 
 public class TradeTicketTests
 {
+    // Job 1: a trade at market from the ticket: the simulation gives the margin it needs, the confirmation message is submitted, the
+    // trade is placed on the backend and its confirmation is shown (with the notification confirmation trigger's dialog).
+    [Fact]
+    public async Task Trade_at_market_is_simulated_placed_and_confirmed()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
+        var ticket = await phone.Opened<TradeTicketViewModel>();
+        var trade = ticket.TradeViewModel;
+        Assert.Equal(2m, trade.Quantity);
+
+        await trade.TryTriggerSimulation();
+        Assert.False(string.IsNullOrEmpty(trade.MarginRequiredFormatted));
+
+        var placing = ((IMvxAsyncCommand)ticket.PlaceTransactionCommand).ExecuteAsync();
+        (await phone.Opened<TradeOrderConfirmationMessageViewModel>()).SubmitCommand.Execute(null);
+        await placing;
+        var confirmation = await phone.Opened<TradeConfirmationViewModel>();
+        Assert.Contains(phone.Dialogs, d => d.Message == "EnableNotificationToReceiveOrderInfo"); // the notification confirmation trigger
+        var position = Assert.Single(backend.Store.AccountOf(backend.Store.FindUser("cfd")).Positions);
+        Assert.Equal((403, 2m), (position.MarketId, position.Quantity));
+        Assert.Equal(position.OrderId, confirmation.OrderId);
+    }
+
     // Job 3: the knockout ticket's levels come in batches of 10 until the market's level count (25) is reached.
     [Fact]
     public async Task Knockout_levels_load_in_batches_up_to_the_markets_level_count()
@@ -70,10 +104,22 @@ public class TradeTicketTests
     }
 
     // The phone platform: device, theme, dialogs (answered with their first button), analytics, browser and page stack.
-    internal sealed class Phone : IPlatformDeviceInfo, IThemeRepository, IDialogPresenter, IAnalyticsTracker, ISecureBrowserService,
+    internal sealed class Phone : IMvxViewPresenter, IPlatformDeviceInfo, IThemeRepository, IDialogPresenter, IAnalyticsTracker, ISecureBrowserService,
         IBackNavigationService, INavigationInformationService
     {
         public List<IDialog> Dialogs { get; } = new();
+        public List<IMvxViewModel> Shown { get; } = new();
+        public Task<bool> Show(MvxViewModelRequest request)
+        {
+            var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
+            Shown.Add(viewModel);
+            viewModel?.ViewCreated();
+            viewModel?.ViewAppearing();
+            viewModel?.ViewAppeared();
+            return Task.FromResult(true);
+        }
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
         public FenvaRex.Mobile.Core.Enums.Platforms.Platform Platform => FenvaRex.Mobile.Core.Enums.Platforms.Platform.Android;
         public bool PushNotificationsEnabled => false;
         public string OsVersion => "14";
@@ -95,6 +141,27 @@ public class TradeTicketTests
         {
             public DialogOption Option => DialogOption.First;
             public bool IsCheckboxChecked => false;
+        }
+
+        /// <summary>Starts the app on this phone against the backend stand-in, signed in as the cfd user.</summary>
+        internal async Task<(App App, Backend.Backend Backend)> SignedIn()
+        {
+            var app = AppTests.StartApp(this);
+            Register(app);
+            var backend = await BackendStartTests.StartBackend(app);
+            await BackendStartTests.SignIn(app, "cfd");
+            return (app, backend);
+        }
+
+        internal async Task<T> Opened<T>(Func<T, bool> ready = null) where T : class
+        {
+            for (var i = 0; i < 100; i++)
+            {
+                if (Shown.OfType<T>().LastOrDefault() is { } viewModel && (ready?.Invoke(viewModel) ?? true))
+                    return viewModel;
+                await Task.Delay(100);
+            }
+            throw new TimeoutException(typeof(T).Name + " was not shown");
         }
 
         internal void Register(App app)
