@@ -60,12 +60,14 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
             _actions = new Dictionary<State, Func<Task<Domain.Models.Interfaces.ITradeOrder>>>
             {
                 {State.Create, () => _createOrderAction.ExecuteGuarded(DataContext)},
+                {State.New, () => _createOrderAction.ExecuteGuarded(DataContext)},
                 {State.Edit, () => _updateOrderAction.ExecuteGuarded(DataContext)},
             };
 
             _trackingActions = new Dictionary<State, TrackOrderDelegate>()
             {
                 {State.Create, analyticsService.TrackOrderPlaced},
+                {State.New, analyticsService.TrackOrderPlaced},
                 {State.Edit, analyticsService.TrackEditOrder},
             };
             _performanceKpiService = performanceKpiService;

@@ -52,11 +52,10 @@ public class TransactionViewModelPrepareCommandBuilder : AsyncGuardedDataContext
             ? isMini ? TradeTicketType.MiniKnockoutTerm : TradeTicketType.FullKnockoutTerm
             : isMini ? TradeTicketType.Mini : TradeTicketType.Full;
         var parameters = new TradeOrderPrepareParams(market, DataContext.NavigationParameter, ticketType);
-        foreach (var viewModel in new IViewModelBase<ITradeOrderPrepareParams>[] { DataContext.TradeViewModel, DataContext.OrderViewModel })
-        {
-            viewModel.Prepare(parameters);
-            await viewModel.Initialize();
-        }
+        DataContext.TradeViewModel.Prepare(parameters);
+        DataContext.OrderViewModel.Prepare(parameters);
+        await DataContext.TradeViewModel.Initialize();
+        await DataContext.OrderViewModel.Initialize();
 
         DataContext.CurrentSegment = DataContext.NavigationParameter.TransactionGeneralType;
         DataContext.AreViewModelsInitialized = true;
