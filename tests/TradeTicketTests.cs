@@ -30,6 +30,8 @@ using MvvmCross.Commands;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
+using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
+using MvvmCross.Navigation;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -45,21 +47,63 @@ public class TradeTicketTests
         var (app, backend) = await phone.SignedIn();
         await using var _ = backend;
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
-        var ticket = await phone.Opened<TradeTicketViewModel>();
+        var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
         var trade = ticket.TradeViewModel;
         Assert.Equal(2m, trade.Quantity);
 
         await trade.TryTriggerSimulation();
         Assert.False(string.IsNullOrEmpty(trade.MarginRequiredFormatted));
 
-        var placing = ((IMvxAsyncCommand)ticket.PlaceTransactionCommand).ExecuteAsync();
-        (await phone.Opened<TradeOrderConfirmationMessageViewModel>()).SubmitCommand.Execute(null);
-        await placing;
+        await Submit(phone, ticket);
         var confirmation = await phone.Opened<TradeConfirmationViewModel>();
         Assert.Contains(phone.Dialogs, d => d.Message == "EnableNotificationToReceiveOrderInfo"); // the notification confirmation trigger
         var position = Assert.Single(backend.Store.AccountOf(backend.Store.FindUser("cfd")).Positions);
         Assert.Equal((403, 2m), (position.MarketId, position.Quantity));
         Assert.Equal(position.OrderId, confirmation.OrderId);
+    }
+
+    // Job 2: a stop/limit order from the ticket's order segment: refused with a quantity of zero, placed with a quantity and a level
+    // (confirmed), then edited to another level from the ticket opened on it.
+    [Fact]
+    public async Task Stop_limit_order_is_refused_without_quantity_placed_and_edited()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        var account = backend.Store.AccountOf(backend.Store.FindUser("cfd"));
+        var level = Math.Round(backend.Store.FindMarket(403).Mid * 0.9m, 1);
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
+        var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
+        ticket.CurrentSegment = TransactionGeneralType.Order;
+        var order = (OrderViewModel)ticket.OrderViewModel;
+        await order.TrySetDefaultQuantity(); // as the switch of segment does
+        order.OrderPrice = level;
+
+        order.Quantity = 0m;
+        Assert.False(ticket.PlaceTransactionCommand.CanExecute(null));
+        Assert.Equal("QuantityZero", order.QuantityError);
+
+        order.Quantity = 2m;
+        await Submit(phone, ticket);
+        var confirmation = await phone.Opened<OrderConfirmationViewModel>();
+        var placed = Assert.Single(account.Orders);
+        Assert.Equal((403, 2m, level), (placed.MarketId, placed.Quantity, placed.TriggerPrice));
+
+        await app.Container.Resolve<IMvxNavigationService>().Navigate<TradeTicketViewModel, ITransactionPrepareParams>(new TransactionPrepareParams(
+            ticket.Market, Direction.Buy, 2m, State.Edit, TransactionGeneralType.Order, (IOrder)confirmation.TransactionResult));
+        var editing = await phone.Opened<TradeTicketViewModel>(t => t != ticket && t.AreViewModelsInitialized);
+        var edited = (OrderViewModel)editing.OrderViewModel;
+        (edited.Quantity, edited.OrderPrice) = (2m, level - 10m);
+        await ((IMvxAsyncCommand)editing.PlaceTransactionCommand).ExecuteAsync();
+        Assert.Equal(level - 10m, Assert.Single(account.Orders).TriggerPrice);
+    }
+
+    private static async Task Submit(Phone phone, TradeTicketViewModel ticket)
+    {
+        var shown = phone.Shown.Count;
+        var placing = ((IMvxAsyncCommand)ticket.PlaceTransactionCommand).ExecuteAsync();
+        (await phone.Opened<TradeOrderConfirmationMessageViewModel>(m => phone.Shown.IndexOf(m) >= shown)).SubmitCommand.Execute(null);
+        await placing;
     }
 
     // Job 3: the knockout ticket's levels come in batches of 10 until the market's level count (25) is reached.
