@@ -8,6 +8,7 @@ using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using SOLRIRO.Watchlists.Application.Models;
+using SOLRIRO.Watchlists.Application.PresentationObjects;
 using SOLRIRO.Watchlists.Application.Storage;
 using SOLRIRO.Watchlists.Application.ViewModels;
 using System.Threading.Channels;
@@ -17,6 +18,16 @@ using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
+using SOLRIRO.Shared.Abstractions.Services;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
+using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.Markets.Contracts.Services;
+using SOLRIRO.Watchlists.Application.Actions.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Trade;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -121,12 +132,8 @@ public class WatchlistsTests
     [Fact]
     public async Task Add_to_watchlists_puts_the_market_on_the_chosen_watchlist_and_takes_it_off_again()
     {
-        var views = new RecordingViews();
-        var app = AppTests.StartApp(views);
-        await using var backend = await BackendStartTests.StartBackend(app);
-        app.Container.RegisterInstance<IDialogPresenter>(views);
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
-        await BackendStartTests.SignIn(app, "cfd");
+        var (app, views, backend) = await SignedIn();
+        await using var _ = backend;
         var indices = backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistDescription == "Indices");
         var action = app.Container.Resolve<INavigateToAddToWatchlistViewModelAction>();
 
@@ -145,5 +152,70 @@ public class WatchlistsTests
         Assert.Contains(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
         Assert.True(await Toggle(onIndices: false)); // still on FX
         Assert.DoesNotContain(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
+    }
+
+    private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd")
+    {
+        var views = new RecordingViews();
+        var app = AppTests.StartApp(views);
+        var backend = await BackendStartTests.StartBackend(app);
+        app.Container.RegisterInstance<IDialogPresenter>(views);
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IBackNavigationService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ISecureBrowserService>());
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ILocalyticsInboxService>());
+        await BackendStartTests.SignIn(app, user);
+        return (app, views, backend);
+    }
+
+    [Fact]
+    public async Task Watchlists_tab_shows_the_users_watchlists_with_their_markets_and_live_prices()
+    {
+        var (app, _, backend) = await SignedIn();
+        await using var _ = backend;
+        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
+
+        await tab.Initialize();
+        await tab.SelectLastUsedOrFirstWatchlist();
+
+        Assert.Equal(new[] { "FX", "Indices" }, tab.CollectionItems.Select(w => w.Name));
+        var fx = tab.SelectedCollectionItem;
+        Assert.Equal("FX", fx.Name);
+        Assert.Equal(new[] { 400, 401, 402 }, fx.CollectionItems.Select(m => m.Id.Value));
+        var row = Assert.IsAssignableFrom<WatchlistMarketPO>(fx.CollectionItems[0]);
+        for (var i = 0; i < 2; i++) // the first price and a move the backend streams
+        {
+            var priced = row.WaitForSubscription();
+            row.Subscribe();
+            Assert.True(await priced.WaitAsync(Wait));
+        }
+        Assert.NotNull(row.BuyLabelFormattedText);
+    }
+
+    [Theory]
+    [InlineData("cfd", 400)]    // V1: the trade action
+    [InlineData("equity", 406)] // V2: a cash equity user's quick trade
+    public async Task Quick_trade_places_the_trade_on_the_backend_and_keeps_its_filled_price(string user, int marketId)
+    {
+        var (app, views, backend) = await SignedIn(user);
+        await using var _ = backend;
+        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(20));
+        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(marketId), timeout.Token);
+        var price = await app.Container.Resolve<IMarketPriceObserver>().GetMarketPrice(market.Id);
+
+        var parameter = new IPlaceQuickTradeAction.PlaceQuickTradeParameter(market, price, Direction.Buy, 3m, 0m, null);
+        var trade = app.Container.Resolve<IPlaceQuickTradeAction>().AttachActionSource(ActionSource.Automatic).ExecuteGuarded(parameter, timeout.Token);
+        if (user == "cfd") // the V1 trade asks for its confirmation first
+            Assert.IsType<TradeOrderConfirmationMessageViewModel>(await views.Next()).SubmitCommand.Execute(null);
+        await trade.WaitAsync(Wait);
+
+        Assert.True(parameter.IsSuccess, parameter.Error?.Message);
+        var account = backend.Store.FindAccount(app.Container.Resolve<IUserRepository>().GetUser().CurrentClientAccountId);
+        var position = Assert.Single(backend.Store.OpenPositions(account), p => p.MarketId == marketId);
+        Assert.Equal(3m, position.Quantity);
+        Assert.Equal(user == "cfd" ? position.Price : null, parameter.Price); // a V2 reply carries no fill price
+
     }
 }

@@ -8,6 +8,7 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Attributes;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
@@ -50,13 +51,15 @@ public static class Program
         app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output, platform));
         var inbox = new ConsoleInbox(output);
         app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
+        app.Container.RegisterInstance(webView);
+        app.Container.Register<IChartsLifecycleManager, ConsoleCharts>(Reuse.Singleton);
         app.Initialize();
         var session = new SessionHeaders();
         app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
         if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
             await appStart.StartAsync();
-        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page <event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
+        output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -84,7 +87,15 @@ public static class Program
                         ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "run":
-                        await Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        // A command that opens a screen and waits for its answer (a confirmation) goes on while that screen is used.
+                        var shownBefore = presenter.Current;
+                        var running = Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
+                        while (!running.IsCompleted && presenter.Current == shownBefore)
+                            await Task.Delay(50);
+                        if (!running.IsCompleted)
+                            _ = running.ContinueWith(t => output.WriteLine($"error: {t.Exception!.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
+                        else
+                            await running;
                         if (presenter.Current != null)
                             ScreenPrinter.Print(output, presenter.Current);
                         break;
@@ -100,6 +111,7 @@ public static class Program
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
+                        await ShowChartsOnFirstMarket(app, output);
                         await OpenTabs(output, presenter, navigation);
                         break;
                     case "campaign":
@@ -131,6 +143,21 @@ public static class Program
                 webView.Attach(presenter.Current);
         }
         return 0;
+    }
+
+    /// <summary>The sign-in service's part for the charts: the saved chart layouts are fetched; then the platform's chart
+    /// views follow the first market the session creates (when the charts can be built).</summary>
+    private static async Task ShowChartsOnFirstMarket(App app, TextWriter output)
+    {
+        try
+        {
+            await app.Container.Resolve<IChartSettingsService>().CacheChartSettingsAfterLogin();
+            app.Container.Resolve<IChartsLifecycleManager>().StartListeningForMarketCreation();
+        }
+        catch (Exception e)
+        {
+            output.WriteLine($"charts cannot be shown: {e.GetBaseException().Message}");
+        }
     }
 
     private static IEnumerable<Type> ViewModelTypes() =>
@@ -211,19 +238,23 @@ public static class Program
             Console.Out.WriteLine($"{name} cannot run now");
             return;
         }
-        switch (command)
+        var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
+        var running = command switch
         {
-            case IMvxAsyncCommand asyncCommand:
-                await asyncCommand.ExecuteAsync(parameter);
-                break;
-            default:
-                var executeAsync = command.GetType().GetMethod(nameof(IMvxAsyncCommand.ExecuteAsync), new[] { parameterType ?? typeof(object) });
-                if (executeAsync != null)
-                    await (Task)executeAsync.Invoke(command, new[] { parameter });
-                else
-                    command.Execute(parameter);
-                break;
+            IMvxAsyncCommand asyncCommand => asyncCommand.ExecuteAsync(parameter),
+            _ when executeAsync != null => (Task)executeAsync.Invoke(command, new[] { parameter }),
+            _ => Executed()
+        };
+        Task Executed()
+        {
+            command.Execute(parameter);
+            return Task.CompletedTask;
         }
+        // A command that waits for the result of a screen it opened ends when that screen closes: meanwhile the host reads on.
+        if (await Task.WhenAny(running, Task.Delay(TimeSpan.FromSeconds(2))) == running)
+            await running;
+        else
+            _ = running.ContinueWith(t => Console.Out.WriteLine(t.Exception is { } e ? $"error: {e.GetBaseException().Message}" : $"{name} ended"), TaskScheduler.Default);
     }
 
     /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it);

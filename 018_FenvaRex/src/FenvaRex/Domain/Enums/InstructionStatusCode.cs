@@ -1,7 +1,6 @@
 namespace FenvaRex.Domain.Enums;
 
-/// <summary>Status code of a trade/order instruction response: accepted is 1 (as NewTradeAction reads a trade's reply); the others are
-/// the API's order status codes.</summary>
+/// <summary>Status code of a trade/order instruction response; accepted is 1, the status the trade action takes for an executed trade.</summary>
 public enum InstructionStatusCode
 {
     Accepted = 1,
