@@ -25,6 +25,7 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -74,6 +75,54 @@ public class TradeTicketV2Tests
         for (var i = 0; i < 100 && !condition(); i++)
             await Task.Delay(100);
         Assert.True(condition());
+    }
+
+    private static async Task<CashEquityTradeTicketViewModel> OpenCashEquityTicket(App app, Views views, int marketId)
+    {
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(marketId), Direction.Buy, null));
+        var ticket = views.Next<CashEquityTradeTicketViewModel>();
+        await Until(() => ticket.EditEnabled);
+        return ticket;
+    }
+
+    // Places the order of the ticket's selected tab through its confirmation screen.
+    private static async Task Place(Views views, CashEquityTradeTicketViewModel ticket)
+    {
+        await Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        var placing = ticket.PlaceTradeCommand.ExecuteAsync();
+        views.Next<TradeOrderV2ConfirmationViewModel>().SubmitCommand.Execute(null);
+        await placing.WaitAsync(TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public async Task Cash_equity_ticket_buys_at_market_and_places_stop_and_limit_orders_with_a_quote_tab_on_a_London_share()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(200);
+
+        var apple = await OpenCashEquityTicket(app, views, 407);
+        Assert.Equal(new[] { TransactionTypeV2.Market, TransactionTypeV2.Stop, TransactionTypeV2.Limit },
+            apple.TradeTicketOrderTypesPO.CollectionItems.Select(t => t.TransactionType));
+        var ticket = await OpenCashEquityTicket(app, views, 406);
+        Assert.Equal(TransactionTypeV2.RequestForQuote, ticket.TradeTicketOrderTypesPO.CollectionItems.Last().TransactionType);
+
+        // At market: the trade opens a position.
+        ticket.TradeTicketOrderTypesPO.SelectedCollectionItem.Quantity = 10;
+        await Place(views, ticket);
+        Assert.Equal(10m, backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406).Quantity));
+
+        // Stop and limit: each waits as an order at its price.
+        foreach (var (tab, price) in new[] { (1, 80m), (2, 60m) })
+        {
+            ticket = await OpenCashEquityTicket(app, views, 406);
+            ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = ticket.TradeTicketOrderTypesPO.CollectionItems[tab];
+            var order = (ITradeTicketCashEquityStopLimitOrderPOBase)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
+            order.Quantity = 5;
+            order.Price = price;
+            await Place(views, ticket);
+        }
+        Assert.Equal(new[] { 80m, 60m }, backend.Store.Locked(() => account.Orders.Where(o => o.MarketId == 406).Select(o => o.TriggerPrice).ToArray()));
     }
 
     [Fact]

@@ -311,7 +311,9 @@ public sealed partial class Store
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = "unknown market or no quantity" };
             if (request.Simulation)
             {
-                PublishSimulation(account, market, direction, item.Quantity.Value, requestId);
+                // A simulated stop or limit order reads as pending, a simulated market order as inactive (the tickets' readings).
+                PublishSimulation(account, market, direction, item.Quantity.Value, requestId,
+                    item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop ? FenvaRex.Domain.Enums.OrderStatus.Pending : FenvaRex.Domain.Enums.OrderStatus.Inactive);
                 continue;
             }
             if (item.ExecutionPolicyId == ExecutionPolicyType.RequestForQuote)
@@ -341,7 +343,7 @@ public sealed partial class Store
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
 
-    private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId)
+    private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId, FenvaRex.Domain.Enums.OrderStatus status)
     {
         var price = direction == Direction.Buy ? market.Offer : market.Bid;
         var value = price * quantity;
@@ -349,7 +351,7 @@ public sealed partial class Store
         {
             ["market_id"] = market.Info.MarketId.ToString(), ["order_direction_id"] = ((int)DirectionV2(direction)).ToString(), ["quantity"] = Text(quantity),
             ["commission"] = "0", ["tax"] = "0", ["request_id"] = requestId.ToString(), ["client_account_id"] = account.ClientAccountId.ToString(),
-            ["order_reason_id"] = "1", ["reason_text"] = "", ["status_id"] = ((int)OrderStatus.Accepted).ToString(), ["transaction_id"] = requestId.ToString(),
+            ["order_reason_id"] = "1", ["reason_text"] = "", ["status_id"] = ((int)status).ToString(), ["transaction_id"] = requestId.ToString(),
             ["level"] = Text(price), ["total_value"] = Text(value), ["order_value"] = Text(value), ["fx_conversion"] = "0",
         });
     }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.ChangesNotifications;
@@ -61,6 +63,7 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.Services;
 using Action = System.Action;
+using MarketDirectionSelector = FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
 using MarketExtensions = FenvaRex.Domain.Extensions.MarketExtensions;
 using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
@@ -281,6 +284,38 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
         }
 
         public override bool IsBusy => !_hasConfirmation && !EditEnabled && CurrentError is null;
+
+        /// <summary>
+        /// The ticket for the market: its order type tabs, the direction asked for (its buttons enabled in the states a tab trades in)
+        /// and any quantity given on every tab. From then on prices move the direction selector and ask for simulations,
+        /// simulated orders cost the selected tab, and a changed market status applies once it has held for its delay.
+        /// </summary>
+        public override void Prepare(ITradeTicketV2ViewModelParams parameter)
+        {
+            base.Prepare(parameter);
+            Title = parameter.Market.Name;
+            Market = parameter.Market;
+            TradeTicketOrderTypesPO = _cashEquityTradeTicketOrderTypesPOFactory.Create(parameter.Direction, Market);
+            MarketDirectionSelectionPO = new MarketDirectionSelectionPO(MarketDirectionSelector.CiMarketDirectionSegmentedControlSchemes.TradeTicket, null, null, false, parameter.Direction)
+            {
+                AcceptedStatesForEnabledButtons = TradeTicketOrderTypesPO.CollectionItems.SelectMany(tab => tab.TradeableMarketStatuses).Distinct().ToList()
+            };
+
+            if (parameter.Quantity is > 0)
+            {
+                foreach (var tab in TradeTicketOrderTypesPO.CollectionItems)
+                    tab.Quantity = parameter.Quantity;
+            }
+
+            UpdateOrderSummaryPOTotalText();
+
+            var prices = _marketPriceObserver.GetMarketPriceObservable(Market.Id);
+            _marketPriceSubscription = new CompositeDisposable(
+                prices.Subscribe(OnMarketPriceChanged),
+                prices.Select(price => price.MarketStatusSummary).DistinctUntilChanged()
+                    .Throttle(_marketStatusUpdateDelayProvider.GetMarketStatusUpdateDelay()).Subscribe(OnMarketStatusChanged));
+            _simulatedOrderSubscription.ValueChanged += SimulatedOrderSubscriptionOnValueChanged;
+        }
 
         public override void OnAttachEvents()
         {
