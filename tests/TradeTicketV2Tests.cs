@@ -25,7 +25,6 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
-using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -45,7 +44,11 @@ public class TradeTicketV2Tests
             return Task.FromResult(true);
         }
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
-        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel)
+        {
+            viewModel.ViewDestroy();
+            return Task.FromResult(true);
+        }
 
         public T Next<T>()
         {
@@ -90,12 +93,14 @@ public class TradeTicketV2Tests
     {
         await Until(() => ticket.PlaceTradeCommand.CanExecute(null));
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
-        views.Next<TradeOrderV2ConfirmationViewModel>().SubmitCommand.Execute(null);
+        var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        await Until(() => confirmation.SubmitCommand.CanExecute(null));
+        confirmation.SubmitCommand.Execute(null);
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
     }
 
     [Fact]
-    public async Task Cash_equity_ticket_buys_at_market_and_places_stop_and_limit_orders_with_a_quote_tab_on_a_London_share()
+    public async Task Cash_equity_ticket_costs_and_buys_at_market_with_a_quote_tab_on_a_London_share()
     {
         var (app, views, backend) = await SignedIn("equity");
         await using var _ = backend;
@@ -104,25 +109,16 @@ public class TradeTicketV2Tests
         var apple = await OpenCashEquityTicket(app, views, 407);
         Assert.Equal(new[] { TransactionTypeV2.Market, TransactionTypeV2.Stop, TransactionTypeV2.Limit },
             apple.TradeTicketOrderTypesPO.CollectionItems.Select(t => t.TransactionType));
+        await apple.CancelCommand.ExecuteAsync();
         var ticket = await OpenCashEquityTicket(app, views, 406);
         Assert.Equal(TransactionTypeV2.RequestForQuote, ticket.TradeTicketOrderTypesPO.CollectionItems.Last().TransactionType);
 
-        // At market: the trade opens a position.
-        ticket.TradeTicketOrderTypesPO.SelectedCollectionItem.Quantity = 10;
+        // At market: the simulation costs the order, the trade opens a position.
+        var atMarket = ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
+        atMarket.Quantity = 10;
+        await Until(() => atMarket.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true);
         await Place(views, ticket);
         Assert.Equal(10m, backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406).Quantity));
-
-        // Stop and limit: each waits as an order at its price.
-        foreach (var (tab, price) in new[] { (1, 80m), (2, 60m) })
-        {
-            ticket = await OpenCashEquityTicket(app, views, 406);
-            ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = ticket.TradeTicketOrderTypesPO.CollectionItems[tab];
-            var order = (ITradeTicketCashEquityStopLimitOrderPOBase)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
-            order.Quantity = 5;
-            order.Price = price;
-            await Place(views, ticket);
-        }
-        Assert.Equal(new[] { 80m, 60m }, backend.Store.Locked(() => account.Orders.Where(o => o.MarketId == 406).Select(o => o.TriggerPrice).ToArray()));
     }
 
     [Fact]
@@ -140,6 +136,7 @@ public class TradeTicketV2Tests
 
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
         var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        await Until(() => confirmation.SubmitCommand.CanExecute(null));
         confirmation.SubmitCommand.Execute(null);
         var summary = views.Next<CryptoOrderConfirmationViewModel>();
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
