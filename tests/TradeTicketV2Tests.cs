@@ -44,7 +44,11 @@ public class TradeTicketV2Tests
             return Task.FromResult(true);
         }
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
-        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel)
+        {
+            viewModel.ViewDestroy();
+            return Task.FromResult(true);
+        }
 
         public T Next<T>()
         {
@@ -76,6 +80,47 @@ public class TradeTicketV2Tests
         Assert.True(condition());
     }
 
+    private static async Task<CashEquityTradeTicketViewModel> OpenCashEquityTicket(App app, Views views, int marketId)
+    {
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(marketId), Direction.Buy, null));
+        var ticket = views.Next<CashEquityTradeTicketViewModel>();
+        await Until(() => ticket.EditEnabled);
+        return ticket;
+    }
+
+    // Places the order of the ticket's selected tab through its confirmation screen.
+    private static async Task Place(Views views, CashEquityTradeTicketViewModel ticket)
+    {
+        await Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        var placing = ticket.PlaceTradeCommand.ExecuteAsync();
+        var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        await Until(() => confirmation.SubmitCommand.CanExecute(null));
+        confirmation.SubmitCommand.Execute(null);
+        await placing.WaitAsync(TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public async Task Cash_equity_ticket_costs_and_buys_at_market_with_a_quote_tab_on_a_London_share()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(200);
+
+        var apple = await OpenCashEquityTicket(app, views, 407);
+        Assert.Equal(new[] { TransactionTypeV2.Market, TransactionTypeV2.Stop, TransactionTypeV2.Limit },
+            apple.TradeTicketOrderTypesPO.CollectionItems.Select(t => t.TransactionType));
+        await apple.CancelCommand.ExecuteAsync();
+        var ticket = await OpenCashEquityTicket(app, views, 406);
+        Assert.Equal(TransactionTypeV2.RequestForQuote, ticket.TradeTicketOrderTypesPO.CollectionItems.Last().TransactionType);
+
+        // At market: the simulation costs the order, the trade opens a position.
+        var atMarket = ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
+        atMarket.Quantity = 10;
+        await Until(() => atMarket.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true);
+        await Place(views, ticket);
+        Assert.Equal(10m, backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406).Quantity));
+    }
+
     [Fact]
     public async Task Crypto_ticket_values_its_quantity_and_buys_through_its_order_confirmation()
     {
@@ -91,6 +136,7 @@ public class TradeTicketV2Tests
 
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
         var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        await Until(() => confirmation.SubmitCommand.CanExecute(null));
         confirmation.SubmitCommand.Execute(null);
         var summary = views.Next<CryptoOrderConfirmationViewModel>();
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
