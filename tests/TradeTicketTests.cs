@@ -98,6 +98,32 @@ public class TradeTicketTests
         Assert.Equal(level - 10m, Assert.Single(account.Orders).TriggerPrice);
     }
 
+    // Job 3: a knockout trade: the ticket opened on the knockout market loads its levels, one is chosen from the levels screen
+    // and the trade is placed at it.
+    [Fact]
+    public async Task Knockout_trade_is_placed_at_a_level_chosen_from_the_loaded_levels()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(410), Direction.Buy, 1000m));
+        var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
+        var knockout = (KnockoutTradeTicketViewModel)ticket.KnockoutTradeTicketViewModel;
+        for (var i = 0; i < 100 && !knockout.IsKnockoutLevelInitialized; i++) await Task.Delay(100);
+
+        var choosing = ((IMvxAsyncCommand)knockout.SelectKnockoutLevelCommand).ExecuteAsync();
+        var levels = await phone.Opened<KnockoutLevelsViewModel>(l => l.KnockoutLevels?.Count > 0); // the market has one level
+        var chosen = levels.KnockoutLevels[0];
+        levels.KnockoutLevelClickedCommand.Execute(chosen);
+        await levels.DoneCommand.ExecuteAsync();
+        await choosing;
+        Assert.Same(chosen, knockout.SelectedKnockoutLevel);
+
+        await Submit(phone, ticket);
+        var position = Assert.Single(backend.Store.AccountOf(backend.Store.FindUser("cfd")).Positions);
+        Assert.Equal((410, 1000m), (position.MarketId, position.Quantity));
+    }
+
     private static async Task Submit(Phone phone, TradeTicketViewModel ticket)
     {
         var shown = phone.Shown.Count;
