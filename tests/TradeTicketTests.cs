@@ -124,6 +124,27 @@ public class TradeTicketTests
         Assert.Equal((410, 1000m), (position.MarketId, position.Quantity));
     }
 
+    // Job 4: an open trade's limit edited on its confirmation: the change makes it dirty and its command sends the update of the
+    // trade, which attaches the limit to the position on the backend.
+    [Fact]
+    public async Task Open_trades_limit_is_edited_from_its_confirmation()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        var account = backend.Store.AccountOf(backend.Store.FindUser("cfd"));
+        var level = Math.Round(backend.Store.FindMarket(403).Mid * 1.1m, 1);
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
+        await Submit(phone, await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized));
+        var confirmation = await phone.Opened<TradeConfirmationViewModel>(c => c.TakeProfitOption != null);
+
+        (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue) = (true, level);
+        Assert.True(confirmation.IsDirty);
+        await ((IMvxAsyncCommand)confirmation.ViewTransactionResultsCommand).ExecuteAsync();
+        var limit = Assert.Single(account.Orders);
+        Assert.Equal((Assert.Single(account.Positions).OrderId, "Limit", level), (limit.ParentOrderId.Value, limit.Type.ToString(), limit.TriggerPrice));
+    }
+
     private static async Task Submit(Phone phone, TradeTicketViewModel ticket)
     {
         var shown = phone.Shown.Count;
