@@ -224,6 +224,8 @@ public static class Program
         var dot = name.LastIndexOf('.');
         var owner = dot < 0 ? viewModel : Walk(viewModel, name[..dot]);
         var property = Property(owner, name[(dot + 1)..]);
+        while (property.SetMethod == null && property.DeclaringType.BaseType?.GetProperty(property.Name) is { } inherited)
+            property = inherited; // a getter-only override keeps its base's setter
         property.SetValue(owner, (value == null ? null : ItemOf(viewModel, value)) ?? ReadValue(value, property.PropertyType));
     }
 
