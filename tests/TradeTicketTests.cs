@@ -98,6 +98,53 @@ public class TradeTicketTests
         Assert.Equal(level - 10m, Assert.Single(account.Orders).TriggerPrice);
     }
 
+    // Job 3: a knockout trade: the ticket opened on the knockout market loads its levels, one is chosen from the levels screen
+    // and the trade is placed at it.
+    [Fact]
+    public async Task Knockout_trade_is_placed_at_a_level_chosen_from_the_loaded_levels()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(410), Direction.Buy, 1000m));
+        var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
+        var knockout = (KnockoutTradeTicketViewModel)ticket.KnockoutTradeTicketViewModel;
+        for (var i = 0; i < 100 && !knockout.IsKnockoutLevelInitialized; i++) await Task.Delay(100);
+
+        var choosing = ((IMvxAsyncCommand)knockout.SelectKnockoutLevelCommand).ExecuteAsync();
+        var levels = await phone.Opened<KnockoutLevelsViewModel>(l => l.KnockoutLevels?.Count > 0); // the market has one level
+        var chosen = levels.KnockoutLevels[0];
+        levels.KnockoutLevelClickedCommand.Execute(chosen);
+        await levels.DoneCommand.ExecuteAsync();
+        await choosing;
+        Assert.Same(chosen, knockout.SelectedKnockoutLevel);
+
+        await Submit(phone, ticket);
+        var position = Assert.Single(backend.Store.AccountOf(backend.Store.FindUser("cfd")).Positions);
+        Assert.Equal((410, 1000m), (position.MarketId, position.Quantity));
+    }
+
+    // Job 4: an open trade's limit edited on its confirmation: the change makes it dirty and its command sends the update of the
+    // trade, which attaches the limit to the position on the backend.
+    [Fact]
+    public async Task Open_trades_limit_is_edited_from_its_confirmation()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        var account = backend.Store.AccountOf(backend.Store.FindUser("cfd"));
+        var level = Math.Round(backend.Store.FindMarket(403).Mid * 1.1m, 1);
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
+        await Submit(phone, await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized));
+        var confirmation = await phone.Opened<TradeConfirmationViewModel>(c => c.TakeProfitOption != null);
+
+        (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue) = (true, level);
+        Assert.True(confirmation.IsDirty);
+        await ((IMvxAsyncCommand)confirmation.ViewTransactionResultsCommand).ExecuteAsync();
+        var limit = Assert.Single(account.Orders);
+        Assert.Equal((Assert.Single(account.Positions).OrderId, "Limit", level), (limit.ParentOrderId.Value, limit.Type.ToString(), limit.TriggerPrice));
+    }
+
     private static async Task Submit(Phone phone, TradeTicketViewModel ticket)
     {
         var shown = phone.Shown.Count;
