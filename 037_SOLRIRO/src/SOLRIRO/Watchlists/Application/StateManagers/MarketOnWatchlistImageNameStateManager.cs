@@ -5,5 +5,7 @@ namespace SOLRIRO.Watchlists.Application.StateManagers
 	{
 		const string OnWatchlistImage = "Favourite_Star_Solid";
 		const string OutOfWatchlistImage = "Favourite_Star_Line";
+
+		public override string GetImageName(bool isOnWatchlist) => isOnWatchlist ? OnWatchlistImage : OutOfWatchlistImage;
 	}
 }
