@@ -84,15 +84,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
         {
             var item = request switch
             {
-                StopLimitOrderCreateRequestV2 create => new OrderV2RequestItemDTO
-                {
-                    OrderDirectionId = TradeRepository.ToOrderDirection(create.Direction),
-                    OrderTypeId = create.OrderType,
-                    Quantity = create.Quantity,
-                    Level = create.TriggerPrice,
-                    ExpiryTypeId = create.OrderExpiryType,
-                    ExpiryDateTimeUtc = create.OrderExpiryDateTimeUtc,
-                },
+                StopLimitOrderCreateRequestV2 create => CreateItem(create),
                 StopLimitOrderUpdateRequestV2 update => new OrderV2RequestItemDTO
                 {
                     OrderId = update.OrderId,
@@ -107,5 +99,16 @@ namespace FenvaRex.Domain.Adapter.Repositories
 
             return TradeRepository.PlaceOrderV2(_tradesAndOrdersEndpoint.Value, _userRepository, _mapper, request, item, cancellationToken);
         }
+
+        /// <summary>The order that places a new V2 stop/limit order.</summary>
+        internal static OrderV2RequestItemDTO CreateItem(StopLimitOrderCreateRequestV2 create) => new()
+        {
+            OrderDirectionId = TradeRepository.ToOrderDirection(create.Direction),
+            OrderTypeId = create.OrderType,
+            Quantity = create.Quantity,
+            Level = create.TriggerPrice,
+            ExpiryTypeId = create.OrderExpiryType,
+            ExpiryDateTimeUtc = create.OrderExpiryDateTimeUtc,
+        };
     }
 }

@@ -94,16 +94,20 @@ namespace FenvaRex.Domain.Adapter.Repositories
             return _mapper.Map<ITradeOrder>(response);
         }
 
-        public Task<IPlaceOrderResponse> PlaceTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default)
+        public Task<IPlaceOrderResponse> PlaceTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default) =>
+            PlaceOrderV2(request, MarketTradeItem(request), cancellationToken);
+
+        /// <summary>The order that trades a V2 request at market.</summary>
+        internal static OrderV2RequestItemDTO MarketTradeItem(ITradeRequestV2 request)
         {
             var trade = (TradeRequestV2)request;
-            return PlaceOrderV2(request, new OrderV2RequestItemDTO
+            return new OrderV2RequestItemDTO
             {
                 OrderDirectionId = ToOrderDirection(trade.Direction),
                 Quantity = trade.Quantity,
                 OrderTypeId = OrderV2Type.Market,
                 ExecutionPolicyId = ExecutionPolicyType.MarketOrder,
-            }, cancellationToken);
+            };
         }
 
         public Task<IPlaceOrderResponse> TradeAgainstQuote(ITradeAgainstQuoteRequestV2 request, CancellationToken cancellationToken = default)
@@ -133,9 +137,10 @@ namespace FenvaRex.Domain.Adapter.Repositories
         internal static OrderDirectionType ToOrderDirection(Direction direction) =>
             direction == Direction.Sell ? OrderDirectionType.Sell : OrderDirectionType.Buy;
 
-        /// <summary>Sends one order for the request's market on its trading account, under the request's transaction id.</summary>
+        /// <summary>Sends one order for the request's market on its trading account, under the request's transaction id
+        /// (a simulation only streams what it would cost).</summary>
         internal static async Task<IPlaceOrderResponse> PlaceOrderV2(ITradesAndOrdersEndpoint endpoint, IUserRepository userRepository, IMapper mapper,
-            IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken)
+            IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken, bool simulation = false)
         {
             item.MarketId = request.Market.Id;
             item.TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(userRepository, mapper, request.Market);
@@ -143,6 +148,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
             var response = await endpoint.PlaceOrder(new OrderV2RequestDTO
             {
                 Orders = new List<OrderV2RequestItemDTO> { item },
+                Simulation = simulation,
                 TransactionId = request.TransactionId,
             }, cancellationToken);
 

@@ -52,45 +52,13 @@ namespace FenvaRex.Domain.Adapter.Service
             }, cancellationToken);
         }
 
-        public Task<IPlaceOrderResponse> SimulateTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default)
-        {
-            var trade = (TradeRequestV2)request;
-            return Simulate(request, new OrderV2RequestItemDTO
-            {
-                OrderDirectionId = TradeRepository.ToOrderDirection(trade.Direction),
-                Quantity = trade.Quantity,
-                OrderTypeId = OrderV2Type.Market,
-                ExecutionPolicyId = ExecutionPolicyType.MarketOrder,
-            }, cancellationToken);
-        }
+        public Task<IPlaceOrderResponse> SimulateTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default) =>
+            Simulate(request, TradeRepository.MarketTradeItem(request), cancellationToken);
 
-        public Task<IPlaceOrderResponse> SimulateOrderV2(IStopLimitOrderCreateRequestV2 request, CancellationToken cancellationToken = default)
-        {
-            var order = (StopLimitOrderCreateRequestV2)request;
-            return Simulate(request, new OrderV2RequestItemDTO
-            {
-                OrderDirectionId = TradeRepository.ToOrderDirection(order.Direction),
-                OrderTypeId = order.OrderType,
-                Quantity = order.Quantity,
-                Level = order.TriggerPrice,
-                ExpiryTypeId = order.OrderExpiryType,
-                ExpiryDateTimeUtc = order.OrderExpiryDateTimeUtc,
-            }, cancellationToken);
-        }
+        public Task<IPlaceOrderResponse> SimulateOrderV2(IStopLimitOrderCreateRequestV2 request, CancellationToken cancellationToken = default) =>
+            Simulate(request, OrderRepository.CreateItem((StopLimitOrderCreateRequestV2)request), cancellationToken);
 
-        private async Task<IPlaceOrderResponse> Simulate(IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken)
-        {
-            item.MarketId = request.Market.Id;
-            item.TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, request.Market);
-            item.OrderRequestToken = request.TransactionId;
-            var response = await _tradesAndOrdersEndpoint.PlaceOrder(new OrderV2RequestDTO
-            {
-                Orders = new List<OrderV2RequestItemDTO> { item },
-                Simulation = true,
-                TransactionId = request.TransactionId,
-            }, cancellationToken);
-
-            return new PlaceOrderResponse(response.RequestId, response.Status, response.Reason);
-        }
+        private Task<IPlaceOrderResponse> Simulate(IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken) =>
+            TradeRepository.PlaceOrderV2(_tradesAndOrdersEndpoint, _userRepository, _mapper, request, item, cancellationToken, simulation: true);
     }
 }
