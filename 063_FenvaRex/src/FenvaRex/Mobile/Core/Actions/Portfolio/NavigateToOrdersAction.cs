@@ -9,27 +9,10 @@ using SOLRIRO.Portfolio.Contracts.Actions;
 namespace FenvaRex.Mobile.Core.Actions.Portfolio;
 
 /// <summary>Opens the portfolio tab on its orders.</summary>
-public class NavigateToOrdersAction : GuardedAction, INavigateToOrdersAction
+public class NavigateToOrdersAction : NavigateToPortfolioScreenActionBase, INavigateToOrdersAction
 {
-    private readonly INavigateToPortfolioAction _navigateToPortfolioAction;
-
     public NavigateToOrdersAction(INavigateToPortfolioAction navigateToPortfolioAction)
+        : base(navigateToPortfolioAction, PortfolioScreen.Orders)
     {
-        _navigateToPortfolioAction = navigateToPortfolioAction;
     }
-
-    protected override void OnActionSourceAttached(ActionSource actionSource)
-    {
-        base.OnActionSourceAttached(actionSource);
-        _navigateToPortfolioAction.AttachActionSource(actionSource);
-    }
-
-    protected override void OnInvocationOriginAttached(InvocationOrigin invocationOrigin)
-    {
-        base.OnInvocationOriginAttached(invocationOrigin);
-        _navigateToPortfolioAction.AttachInvocationOrigin(invocationOrigin);
-    }
-
-    protected override Task Execute(CancellationToken cancellationToken = default) =>
-        _navigateToPortfolioAction.ExecuteGuarded(PortfolioScreen.Orders, cancellationToken);
 }

@@ -9,27 +9,10 @@ using SOLRIRO.Portfolio.Contracts.Actions;
 namespace FenvaRex.Mobile.Core.Actions.Portfolio;
 
 /// <summary>Opens the portfolio tab on its positions.</summary>
-public class NavigateToPositionsAction : GuardedAction, INavigateToPositionsAction
+public class NavigateToPositionsAction : NavigateToPortfolioScreenActionBase, INavigateToPositionsAction
 {
-    private readonly INavigateToPortfolioAction _navigateToPortfolioAction;
-
     public NavigateToPositionsAction(INavigateToPortfolioAction navigateToPortfolioAction)
+        : base(navigateToPortfolioAction, PortfolioScreen.Positions)
     {
-        _navigateToPortfolioAction = navigateToPortfolioAction;
     }
-
-    protected override void OnActionSourceAttached(ActionSource actionSource)
-    {
-        base.OnActionSourceAttached(actionSource);
-        _navigateToPortfolioAction.AttachActionSource(actionSource);
-    }
-
-    protected override void OnInvocationOriginAttached(InvocationOrigin invocationOrigin)
-    {
-        base.OnInvocationOriginAttached(invocationOrigin);
-        _navigateToPortfolioAction.AttachInvocationOrigin(invocationOrigin);
-    }
-
-    protected override Task Execute(CancellationToken cancellationToken = default) =>
-        _navigateToPortfolioAction.ExecuteGuarded(PortfolioScreen.Positions, cancellationToken);
 }
