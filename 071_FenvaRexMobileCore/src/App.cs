@@ -73,6 +73,8 @@ namespace FenvaRex.Mobile.Core
             Container.Register<IMvxViewModelLoader, MvxViewModelLoader>(Reuse.Singleton);
             Container.Register<IMvxNavigationService, MvxNavigationService>(Reuse.Singleton);
             Container.Register<IExtendedMvxNavigationService, ExtendedMvxNavigationService>(Reuse.Singleton);
+            // Screens across the modules (tickets, alerts, charts) time their work on a scheduler: the task pool, the chart view models' own fallback.
+            Container.RegisterInstance<System.Reactive.Concurrency.IScheduler>(System.Reactive.Concurrency.TaskPoolScheduler.Default);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using System.Reactive.Concurrency;
 using DryIoc;
 using SOLRIRO.Charts.Application.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
@@ -18,8 +17,6 @@ namespace SOLRIRO.Charts.Infrastructure.Configuration
             container.AddChartStoreModule();
             container.RegisterDelegate<IChartViewModelLocator, IResolverContext>(
                 (locator, context) => locator.Build(context.Resolve<IChartsViewModels>()));
-            // The chart view models sample their redraws on a scheduler; without one they fall back to the task pool.
-            container.RegisterInstance<IScheduler>(TaskPoolScheduler.Default);
         }
     }
 }
