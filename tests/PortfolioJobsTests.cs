@@ -147,8 +147,7 @@ public class PortfolioJobsTests
     }
 
     [Theory]
-    [InlineData("cfd", 401, 400, 1000)]
-    [InlineData("equity", 501, 406, 10)]
+    [InlineData("cfd", 401, 400, 1000)] // a cash-equity order opens the V2 order details (OrderDetailsV2Tests)
     public async Task A_selected_order_opens_the_ticket_on_its_order_segment_in_the_edit_state(string user, int tradingAccountId, int market, int quantity)
     {
         var views = new Views();

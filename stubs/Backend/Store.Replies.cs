@@ -115,12 +115,13 @@ public sealed partial class Store
             DateOpenedUtc = p.Opened, ClientAccountId = account.ClientAccountId,
         }).ToList());
 
+    // A waiting V2 order reads as live (the app's status for an order that can be edited or cancelled).
     public List<ApiOrderV2DTO> OrdersV2(Account account) => Locked(() =>
         account.Orders.Where(o => o.Status == OrderStatus.Accepted).Select(o => new ApiOrderV2DTO
         {
             MarketId = o.MarketId, MarketName = FindMarket(o.MarketId).Info.Name, OrderDirectionId = DirectionV2(o.Direction),
             OrderTypeId = o.Type == OrderType.Stop ? OrderV2Type.Stop : OrderV2Type.Limit, Quantity = o.Quantity, Level = o.TriggerPrice,
-            OrderExpiryId = (int)(o.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT), ExpiryDateTimeUtc = o.Expiry, OrderId = o.OrderId, StatusId = o.Status,
+            OrderExpiryId = (int)(o.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT), ExpiryDateTimeUtc = o.Expiry, OrderId = o.OrderId, StatusId = (OrderStatus)global::FenvaRex.Domain.Enums.OrderStatus.Live,
             CurrencyId = FindMarket(o.MarketId).Info.MarketCurrencyId, OriginalQuantity = o.OriginalQuantity, ClientAccountId = account.ClientAccountId,
             OrderReasonId = (int)global::FenvaRex.Domain.Enums.OrderStatusReasonCode.Normal, TransactionId = o.TransactionId,
         }).ToList());

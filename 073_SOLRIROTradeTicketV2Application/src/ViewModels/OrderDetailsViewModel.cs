@@ -1,0 +1,60 @@
+using System.Threading.Tasks;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Base;
+using MvvmCross.Commands;
+using SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+
+namespace SOLRIRO.TradeTicketV2.Application.ViewModels;
+
+/// <summary>
+/// A V2 order's details: the order type tabs with the order's own tab filled from the order (quantity, price, expiry);
+/// a stop or limit order is updated from its tab.
+/// </summary>
+public class OrderDetailsViewModel : ViewModelBase<IOrder>
+{
+    private readonly IOrderDetailsOrderTypesPOFactory _orderDetailsOrderTypesPOFactory;
+
+    public OrderDetailsViewModel(IOrderDetailsOrderTypesPOFactory orderDetailsOrderTypesPOFactory)
+    {
+        _orderDetailsOrderTypesPOFactory = orderDetailsOrderTypesPOFactory;
+        UpdateOrderCommand = new MvxAsyncCommand(UpdateOrder, () => StopLimitOrderPO is not null);
+    }
+
+    public IOrder Order { get; private set; }
+
+    public IOrderDetailsOrderTypesPO OrderDetailsOrderTypesPO { get; private set; }
+
+    public IMvxAsyncCommand UpdateOrderCommand { get; }
+
+    private ITradeTicketCashEquityStopLimitOrderPOBase StopLimitOrderPO =>
+        OrderDetailsOrderTypesPO?.SelectedCollectionItem as ITradeTicketCashEquityStopLimitOrderPOBase;
+
+    public override void Prepare(IOrder parameter)
+    {
+        base.Prepare(parameter);
+        Order = parameter;
+        Title = parameter.Market.Name;
+        OrderDetailsOrderTypesPO = _orderDetailsOrderTypesPOFactory.Create(parameter.Market, parameter.Type);
+        if (StopLimitOrderPO is { } order)
+        {
+            order.Quantity = parameter.Quantity?.Value;
+            order.Price = parameter.TriggerPrice?.Value;
+            order.UpdateOrderExpirationTypeOption(parameter.Applicability, parameter.ExpiryDateTimeUtc);
+        }
+    }
+
+    public override void ViewDestroy(bool viewFinishing = true)
+    {
+        OrderDetailsOrderTypesPO?.Dispose();
+        base.ViewDestroy(viewFinishing);
+    }
+
+    private async Task UpdateOrder()
+    {
+        if (await StopLimitOrderPO.UpdateOrder(Order) is not null)
+        {
+            await NavigationService.Close(this);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using DryIoc;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
+using FenvaRex.Mobile.Core.PresentationObjects;
+using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+using FenvaRex.Mobile.Core.ViewModels.Portfolio;
+using MvvmCross.Commands;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.ViewModels;
+using Xunit;
+
+namespace FenvaRex.Tests;
+
+public class OrderDetailsV2Tests
+{
+    [Fact]
+    public async Task A_cash_equity_orders_details_show_its_own_tab_filled_from_it_which_updates_its_price()
+    {
+        var (app, views, backend) = await TradeTicketV2Tests.SignedIn("equity");
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(200);
+        backend.Store.PlaceOrder(account, new NewStopLimitOrderRequestDTO { MarketId = 406, Direction = Direction.Buy, Quantity = 5, TradingAccountId = 501, TriggerPrice = 60m }, OrderType.Limit);
+        var orders = app.Container.Resolve<OrdersViewModel>();
+        await orders.Initialize();
+        await TradeTicketV2Tests.Until(() => orders.OpenItems.Count == 1);
+        var row = Assert.IsAssignableFrom<IOrderPO>(orders.OpenItems.Single());
+
+        Assert.True(row.EditOrderCommand.CanExecute(row));
+        await ((IMvxAsyncCommand<IPOBase>)row.EditOrderCommand).ExecuteAsync(row);
+
+        // Market, stop, limit and (a London share) quote tabs: only the order's own limit tab is filled.
+        var details = views.Next<OrderDetailsViewModel>();
+        var tabs = details.OrderDetailsOrderTypesPO.CollectionItems;
+        Assert.Equal(new[] { true, true, false, true }, tabs.Select(t => t is EmptyTradeTicketOrderPO));
+        var limit = Assert.IsAssignableFrom<ITradeTicketCashEquityLimitOrderPO>(details.OrderDetailsOrderTypesPO.SelectedCollectionItem);
+        Assert.Equal((5m, 60m), (limit.Quantity, limit.Price));
+
+        limit.Price = 65m;
+        await details.UpdateOrderCommand.ExecuteAsync();
+        Assert.Equal(65m, backend.Store.Locked(() => account.Orders.Single().TriggerPrice));
+    }
+}
