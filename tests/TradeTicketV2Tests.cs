@@ -149,7 +149,7 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
-    public async Task Crypto_order_summary_values_a_quantity_at_the_buy_price_and_a_cash_value_as_its_quantity()
+    public async Task Crypto_order_summary_values_a_quantity_at_the_buy_price_and_a_cash_value_as_its_quantity_plus_the_fee()
     {
         var app = AppTests.StartApp();
         await using var backend = await BackendStartTests.StartBackend(app);
@@ -160,9 +160,10 @@ public class TradeTicketV2Tests
         var byQuantity = await action.ExecuteGuarded(new CalculateCryptoOrderSummaryV2ActionParameter(market, Direction.Buy, 2, MarketOrderQuantityType.Quantity));
         var byValue = await action.ExecuteGuarded(new CalculateCryptoOrderSummaryV2ActionParameter(market, Direction.Buy, 1000, MarketOrderQuantityType.NotionalValue));
 
-        Assert.Equal(2 * market.OfferPrice, byQuantity.EstimatedValue.Value);
+        // The fee is the server's crypto trade fee (1 in the backend's data), added once to the value.
+        Assert.Equal((2 * market.OfferPrice, 1m, 2 * market.OfferPrice + 1), (byQuantity.EstimatedValue.Value, byQuantity.Fees.Value, byQuantity.TotalValue.Value));
         Assert.Equal(1000 / market.OfferPrice.Value, byValue.EstimatedQuantity);
-        Assert.Equal(1000, byValue.TotalValue.Value);
+        Assert.Equal(1001, byValue.TotalValue.Value);
     }
 }
 

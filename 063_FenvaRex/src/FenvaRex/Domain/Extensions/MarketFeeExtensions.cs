@@ -1,12 +1,16 @@
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using MvvmCross;
 
 namespace FenvaRex.Domain.Extensions
 {
     public static class MarketFeeExtensions
     {
-        /// <summary>The fee an order on the market pays in a direction. A market states no fee of its own (its price
-        /// already holds the spread), so an order adds none.</summary>
-        public static decimal GetFeesForDirection(this IMarket market, Direction direction) => 0M;
+        /// <summary>The fee an order on the market pays, an amount in the account currency added once to the order's value.
+        /// Markets carry no fee of their own: it is the server's interesting item named as the fees row ("CryptoTradeFees"),
+        /// the same for both directions; none when the server states none.</summary>
+        public static decimal GetFeesForDirection(this IMarket market, Direction direction) =>
+            Mvx.IoCProvider.Resolve<IInterestingItemsRepository>().GetItem<decimal?>("CryptoTradeFees") ?? 0M;
     }
 }

@@ -26,7 +26,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
         {
             "Allow_Trailing_Stop", "CalcPnL_NonIFX", "ChartsDataCutOffPeriod", "CostOfTrade_Commissions", "CostOfTrade_SpreadCost",
             "CostOfTrade_Taxes", "CthExtendedMobilePerformanceChartingHostname", "CthSimpleMobilePerformanceChartingHostname",
-            "DefaultStopType", "DigitalGoldFXConversionFee", "EnableFXRateConversion", "FNZPortal", SOLRIRO.FenvaRex.Common.Constants.Cfo.FundingDefaultPage, "FXConversionRateRefreshTime",
+            "CryptoTradeFees", "DefaultStopType", "DigitalGoldFXConversionFee", "EnableFXRateConversion", "FNZPortal", SOLRIRO.FenvaRex.Common.Constants.Cfo.FundingDefaultPage, "FXConversionRateRefreshTime",
             nameof(IsHedgeAllowed), "JapanKORestriction", InterestingItems.KOMarginSimulation, "MarketInfoLITE_url", "MarketsTabHeaderName",
             "Mobile_Market_Cache_Max_Age_In_Hours", "Mobile_MyAccount_EnableCrypto", "NotionalBuffer", "NotionalTab", "ShowKOtext",
             "TCW_APP_URL", SOLRIRO.FenvaRex.Common.Constants.Cfo.TransferDefaultPage, SOLRIRO.FenvaRex.Common.Constants.Cfo.WithdrawDefaultPage, "default_chart_type", "marketSearch_showFilterOptions", "mobileHostName", "mobileURLExtendedXam",
