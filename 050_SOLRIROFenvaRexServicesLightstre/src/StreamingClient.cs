@@ -1,8 +1,9 @@
 /*
  * Manages table subscriptions on top of an ILSClientWrapper and decides when the connection is
- * opened, suspended, reopened or closed. Each subscription is stored once by Id and gets a
- * LightstreamerSubscription with its UpdatesListener attached and started; removal reverses those
- * steps. Two flags steer the connection: _isSuspended blocks automatic opening until Initialize or
+ * opened, suspended, reopened or closed. Each table (subscription Id) gets one
+ * LightstreamerSubscription; every subscription of it is stored with its UpdatesListener attached
+ * and started; removal reverses those steps, the table's last one unsubscribing it. Two flags
+ * steer the connection: _isSuspended blocks automatic opening until Initialize or
  * RestoreConnection, and _disableLightstreamer blocks reconnects. Every open builds its
  * ConnectionInfo from the current settings.
  */
@@ -75,11 +76,14 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer
             }
 
             ILsTableSubscriptionData existingSubscription;
-            // For a duplicate Id the stored instance is returned, and the argument, including its
-            // listener, is not used.
+            // A table already subscribed (another screen's) takes this subscription's listener too, so each of
+            // them gets the table's updates.
             if (TryGetExistingSubscription(subscription.Id, out existingSubscription))
             {
-                return existingSubscription;
+                _subscriptions.Add(subscription);
+                FindLightstreamerSubscription(subscription.Id)?.addListener(subscription.UpdatesListener);
+                subscription.UpdatesListener.StartUpdates();
+                return subscription;
             }
 
             // Opens the connection first only if it is disconnected and not suspended. Either way
@@ -95,6 +99,14 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer
             lock (_padlock)
             {
                 _subscriptions.Remove(lsTableSubscriptionData);
+                // The table stays subscribed while another subscription of it remains; only this listener leaves.
+                if (TryGetExistingSubscription(lsTableSubscriptionData.Id, out _))
+                {
+                    lsTableSubscriptionData.UpdatesListener.StopUpdates();
+                    FindLightstreamerSubscription(lsTableSubscriptionData.Id)?.removeListener(lsTableSubscriptionData.UpdatesListener);
+                    return;
+                }
+
                 StopSubscription(lsTableSubscriptionData);
             }
         }
@@ -198,9 +210,7 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer
         {
             // Matches the Id among LightstreamerSubscription instances. If none matches, the
             // updates listener keeps running and nothing is unsubscribed.
-            var subscription = _lsClientWrapper.Subscriptions
-                .OfType<LightstreamerSubscription>()
-                .FirstOrDefault(s => s.Id == lsTableSubscriptionData.Id);
+            var subscription = FindLightstreamerSubscription(lsTableSubscriptionData.Id);
 
             if (subscription == null)
                 return;
@@ -209,6 +219,9 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer
             _lsClientWrapper.Unsubscribe(subscription);
             subscription.removeListener(lsTableSubscriptionData.UpdatesListener);
         }
+
+        private LightstreamerSubscription FindLightstreamerSubscription(string id) =>
+            _lsClientWrapper.Subscriptions.OfType<LightstreamerSubscription>().FirstOrDefault(s => s.Id == id);
 
         private bool TryGetExistingSubscription(string id, out ILsTableSubscriptionData existingSubscription)
         {
