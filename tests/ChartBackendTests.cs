@@ -134,7 +134,8 @@ public class ChartBackendTests
         screen.OnAttachEvents();
         Assert.Equal(new[] { "ChartSettingsViewModelSectionsDefaultSettings", "ChartSettingsViewModelSectionsFullScreenChartOptions", "ChartSettingsViewModelSectionsSimpleChartOptions", null },
             screen.ChartSettingsSections.Select(s => s.SectionTitle));
-        Assert.Equal(new[] { "Bar", "OneMinute", "Mid" }, screen.ChartSettingsSections[0].MenuItems.Cast<MenuItemPO>().Select(i => i.CurrentValue));
+        Assert.Equal(new[] { ("ChartSettingsViewModelSectionsChangeChart", "Bar"), ("ChartSettingsViewModelSectionsTimeFrame", "OneMinute"), ("ChartSettingsViewModelSectionsPriceType", "Mid") },
+            screen.ChartSettingsSections[0].MenuItems.Cast<MenuItemPO>().Select(i => (i.Text, i.CurrentValue)));
         var simple = screen.ChartSettingsSections[2].MenuItems;
         ((MenuSwitchItemPO)simple[0]).SwitchOnChangedCommand.Execute(true);
         Assert.Equal(3, simple.Count);

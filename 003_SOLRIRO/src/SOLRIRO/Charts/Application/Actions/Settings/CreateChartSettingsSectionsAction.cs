@@ -75,16 +75,19 @@ public class CreateChartSettingsSectionsAction : GuardedResultAction<IList<IMenu
 
     private ICiObservableCollection<IMenuItemPOBase> CreateDefaultSettingsItems()
     {
-        var changeChartType = new NavigationMenuItem<ChartTypeOptionsViewModel>(_navigationService, "ChartSettingsViewModelSectionsChangeChart")
+        var changeChartType = new NavigationMenuItem<ChartTypeOptionsViewModel>(_navigationService)
         {
+            Text = "ChartSettingsViewModelSectionsChangeChart",
             CurrentValueFunc = () => _localStorageService.ChartTypeSetting.GetTranslation()
         };
-        var chartFrame = new NavigationMenuItem<TimeFrameOptionsViewModel>(_navigationService, "ChartSettingsViewModelSectionsTimeFrame")
+        var chartFrame = new NavigationMenuItem<TimeFrameOptionsViewModel>(_navigationService)
         {
+            Text = "ChartSettingsViewModelSectionsTimeFrame",
             CurrentValueFunc = () => _localStorageService.TimeFrameSetting.GetTranslation()
         };
-        var chartPriceType = new NavigationMenuItem<PriceTypeOptionsViewModel>(_navigationService, "ChartSettingsViewModelSectionsPriceType")
+        var chartPriceType = new NavigationMenuItem<PriceTypeOptionsViewModel>(_navigationService)
         {
+            Text = "ChartSettingsViewModelSectionsPriceType",
             CurrentValueFunc = () => _localStorageService.PriceTypeSetting.GetTranslation()
         };
         return new CiObservableCollection<IMenuItemPOBase>
