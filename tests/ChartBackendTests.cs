@@ -98,6 +98,18 @@ public class ChartBackendTests
     }
 
     [Fact]
+    public async Task An_option_screen_left_without_a_pick_keeps_the_stored_option()
+    {
+        var (app, backend, _) = await SignedIn();
+        await using var _b = backend;
+        await Pick(app.Container.Resolve<TimeFrameOptionsViewModel>(), TimeFrame.FourHours);
+        var screen = app.Container.Resolve<TimeFrameOptionsViewModel>();
+        await screen.Initialize();
+        screen.ViewPause();
+        Assert.Equal(TimeFrame.FourHours, app.Container.Resolve<ILocalStorageService>().TimeFrameSetting);
+    }
+
+    [Fact]
     public async Task Positions_and_orders_of_the_market_are_drawn_on_the_chart_and_a_position_closed_from_the_chart_is_closed_on_the_server()
     {
         var (app, backend, market) = await SignedIn();

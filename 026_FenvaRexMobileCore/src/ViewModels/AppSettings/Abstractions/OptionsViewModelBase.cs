@@ -49,7 +49,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.Abstractions
                 Options.Add(option);
             }
 
-            _selectedOptionPO = Options.FirstOrDefault(o => o.IsSelected);
+            SelectedOptionPO = Options.FirstOrDefault(o => o.IsSelected);
             return base.InitializeViewModel();
         }
 
