@@ -14,7 +14,7 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
             ImageName = imageName ?? string.Empty;
         }
 
-        public string ImageName { get; }
+        public string ImageName { get; private set; }
 
         public override bool HasContent => !string.IsNullOrEmpty(ImageName);
 
@@ -22,6 +22,6 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
 
         public override string Content => ImageName;
 
-        public override void UpdateText(string newText) { }
+        public override void UpdateText(string newText) { ImageName = newText ?? string.Empty; }
     }
 }

@@ -8,6 +8,8 @@ namespace FenvaRex.Mobile.Core.Schemes.Common
         public CiPoint(float x, float y)
             : this()
         {
+            X = x;
+            Y = y;
         }
 
         public float X { get; }

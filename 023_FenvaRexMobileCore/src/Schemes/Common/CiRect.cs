@@ -10,6 +10,10 @@ namespace FenvaRex.Mobile.Core.Schemes.Common
         public CiRect(float x, float y, float width, float height)
             : this()
         {
+            X = x;
+            Y = y;
+            Width = width;
+            Height = height;
         }
 
         public readonly float X { get; }
