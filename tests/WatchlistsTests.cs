@@ -198,6 +198,22 @@ public class WatchlistsTests
         Assert.NotNull(row.BuyLabelFormattedText);
     }
 
+    [Fact] // a user left with no watchlist gets one when the tab loads
+    public async Task Watchlists_tab_creates_a_default_watchlist_for_a_user_left_without_one()
+    {
+        var (app, _, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(200);
+        var service = app.Container.Resolve<SOLRIRO.Watchlists.Application.Services.IWatchlistsService>();
+        Assert.True(await service.DeleteWatchlist(account.Watchlists.Single().WatchlistId, CancellationToken.None));
+
+        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
+        await tab.Initialize();
+
+        Assert.Equal(new[] { "DefaultWatchlistName" }, tab.CollectionItems.Select(w => w.Name));
+        Assert.Equal("DefaultWatchlistName", account.Watchlists.Single().WatchlistDescription);
+    }
+
     [Fact]
     public async Task Manage_watchlists_creates_renames_reorders_and_deletes_on_the_backend()
     {

@@ -90,10 +90,15 @@ namespace SOLRIRO.Watchlists.Application.Services {
       , bool canCreateDefaultWatchlist
       , CancellationToken token
     ) {
-      // canCreateDefaultWatchlist: the code doesn't state the default watchlist's name, so no default watchlist is created here.
+      // A user left with no watchlist gets one (named by the localization key DefaultWatchlistName) where the caller allows it.
       await _semaphoreSlim.WaitAsync(token);
       try {
-        return (await _watchlistsRepository.GetAll(token, refreshLocalCache)).OrderBy(w => w.DisplayOrder).ToList();
+        var watchlists = await _watchlistsRepository.GetAll(token, refreshLocalCache);
+        if (canCreateDefaultWatchlist && watchlists.Count == 0
+            && (await _watchlistsRepository.CreateWatchlist(_localizationProvider["DefaultWatchlistName"], token)).Id != 0) {
+          watchlists = await _watchlistsRepository.GetAll(token, true);
+        }
+        return watchlists.OrderBy(w => w.DisplayOrder).ToList();
       } finally {
         _semaphoreSlim.Release();
       }
