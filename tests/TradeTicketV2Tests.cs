@@ -25,6 +25,7 @@ using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -100,7 +101,7 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
-    public async Task Cash_equity_ticket_costs_and_buys_at_market_with_a_quote_tab_on_a_London_share()
+    public async Task Cash_equity_ticket_costs_and_buys_at_market_places_stop_and_limit_orders_with_a_quote_tab_on_a_London_share()
     {
         var (app, views, backend) = await SignedIn("equity");
         await using var _ = backend;
@@ -119,6 +120,20 @@ public class TradeTicketV2Tests
         await Until(() => atMarket.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true);
         await Place(views, ticket);
         Assert.Equal(10m, backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406).Quantity));
+
+        // Stop and limit: each waits as an order of its type at its price.
+        foreach (var (tab, price) in new[] { (1, 80m), (2, 60m) })
+        {
+            await ticket.CancelCommand.ExecuteAsync();
+            ticket = await OpenCashEquityTicket(app, views, 406);
+            ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = ticket.TradeTicketOrderTypesPO.CollectionItems[tab];
+            var order = (ITradeTicketCashEquityStopLimitOrderPOBase)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
+            order.Quantity = 5;
+            order.Price = price;
+            await Place(views, ticket);
+        }
+        Assert.Equal(new[] { (80m, SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderType.Stop), (60m, SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderType.Limit) },
+            backend.Store.Locked(() => account.Orders.Where(o => o.MarketId == 406 && o.Status == SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderStatus.Accepted).Select(o => (o.TriggerPrice, o.Type)).ToArray()));
     }
 
     [Fact]

@@ -43,6 +43,10 @@ public class OrderMap : IMap
 
     public void Register()
     {
+        // The ticket's order types and the V2 request's number Stop and Limit the other way round: they map by name.
+        TypeAdapterConfig<FenvaRex.Mobile.Core.Enums.TransactionTypeV2, OrderV2Type>.NewConfig().MapWith(src =>
+            src == FenvaRex.Mobile.Core.Enums.TransactionTypeV2.Stop ? OrderV2Type.Stop : src == FenvaRex.Mobile.Core.Enums.TransactionTypeV2.Limit ? OrderV2Type.Limit : (OrderV2Type)src);
+
         TypeAdapterConfig<OrderWithMarket<SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response.ApiActiveOrderDTO>, FenvaRex.Domain.Models.Interfaces.IOrder>
                 .NewConfig()
                 .MapWith(src => MapFromOrderWithMarkets(src));
