@@ -81,7 +81,7 @@ public class TradeTicketV2Tests
         Assert.True(condition());
     }
 
-    private static async Task<CashEquityTradeTicketViewModel> OpenCashEquityTicket(App app, Views views, int marketId)
+    internal static async Task<CashEquityTradeTicketViewModel> OpenCashEquityTicket(App app, Views views, int marketId)
     {
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(marketId), Direction.Buy, null));
         var ticket = views.Next<CashEquityTradeTicketViewModel>();
@@ -183,31 +183,37 @@ public class TradeTicketV2Tests
 
 public class RfqConfirmationTests
 {
-    private static async Task<(RfqOrderV2ConfirmationViewModel Screen, Task<ITradeOrderV2ConfirmationResult> Result)> RequestQuote(App app, TradeTicketV2Tests.Views views, IMarket market)
+    // The London share's quote tab asks for a quote for 10 shares from the ticket.
+    private static async Task<(CashEquityTradeTicketViewModel Ticket, RfqOrderV2ConfirmationViewModel Screen, Task Placing)> RequestQuote(App app, TradeTicketV2Tests.Views views)
     {
-        var parameters = new RfqOrderV2ConfirmationViewModelParams(app.Container.Resolve<ICashEquityOrderSummaryV2POFactory>().Create(),
-            TransactionTypeV2.RequestForQuote, Direction.Buy, app.Container.Resolve<IFormattedDecimalFactory>().Create(10m, 0), market);
-        var result = app.Container.Resolve<FenvaRex.Mobile.Core.Services.Navigation.Interfaces.IExtendedMvxNavigationService>()
-            .Navigate<RfqOrderV2ConfirmationViewModel, IRfqOrderV2ConfirmationViewModelParams, ITradeOrderV2ConfirmationResult>(parameters);
-        return (views.Next<RfqOrderV2ConfirmationViewModel>(), result);
+        var ticket = await TradeTicketV2Tests.OpenCashEquityTicket(app, views, 406);
+        var quoteTab = ticket.TradeTicketOrderTypesPO.CollectionItems.Last();
+        ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = quoteTab;
+        quoteTab.Quantity = 10;
+        await TradeTicketV2Tests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        var placing = ticket.PlaceTradeCommand.ExecuteAsync();
+        return (ticket, views.Next<RfqOrderV2ConfirmationViewModel>(), placing);
     }
 
     [Fact]
-    public async Task A_quote_is_accepted_into_a_position_and_a_quote_left_to_expire_closes_the_screen_as_expired()
+    public async Task A_quote_is_accepted_into_a_position_and_a_quote_left_to_expire_leaves_the_ticket_to_try_again()
     {
         var (app, views, backend) = await TradeTicketV2Tests.SignedIn("equity");
         await using var _ = backend;
-        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(406));
 
-        var (screen, result) = await RequestQuote(app, views, market);
+        var (ticket, screen, placing) = await RequestQuote(app, views);
         await TradeTicketV2Tests.Until(() => !screen.IsWaitingForQuote);
         Assert.InRange(screen.QuoteExpirationTime.TotalSeconds, 1, FenvaRex.Backend.Store.QuoteSeconds);
         screen.SubmitCommand.Execute(null);
-        Assert.Equal(OrderV2ExecutionResult.OrderSubmitted, (await result.WaitAsync(TimeSpan.FromSeconds(10))).OrderV2ExecutionResult);
+        await placing.WaitAsync(TimeSpan.FromSeconds(10));
+        // Accepted: the ticket goes on to the open orders, with no error.
+        Assert.False(ticket.CanRetry);
         var account = backend.Store.FindAccount(200);
         Assert.Equal(10m, backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406).Quantity));
 
-        var (_, expiring) = await RequestQuote(app, views, market);
-        Assert.Equal(OrderV2ExecutionResult.QuoteExpired, (await expiring.WaitAsync(TimeSpan.FromSeconds(20))).OrderV2ExecutionResult);
+        await ticket.CancelCommand.ExecuteAsync();
+        var (expiredTicket, _, expiring) = await RequestQuote(app, views);
+        await expiring.WaitAsync(TimeSpan.FromSeconds(20));
+        Assert.True(expiredTicket.CanRetry);
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the trading servers: requests for quote on V2 orders. A request is answered on the ORDERS_V2 stream: submitted at once,
 // then, QuoteDelay later (the app's stream keeps one update per order in each of its cycles), working with the quote: the price for its
-// direction then, valid QuoteSeconds. Trading against a live quote trades its market, direction and quantity; an unknown or expired
+// direction then, valid QuoteSeconds. Trading against a live quote trades its market, direction and quantity at its price; an unknown or expired
 // quote is refused. Each V2 request is answered by an ORDERS_V2 row under its transaction id: a waiting order as working orders, a
 // closing trade as filled, an opening trade as accepted (on a cash-equity account as open position), as each ticket reads them.
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
@@ -42,7 +42,7 @@ public sealed partial class Store
         return (Trade(account, new NewTradeOrderRequestDTO
         {
             MarketId = quote.Market.Info.MarketId, Direction = quote.Direction, Quantity = quote.Quantity, TradingAccountId = quote.TradingAccountId,
-        }), quote);
+        }, quote.Price), quote);
     }
 
     private void PublishQuote(Quote quote, AppOrderStatus status) => PublishOrderV2(quote.Account, quote.Market, quote.Direction, quote.Quantity,

@@ -19,7 +19,7 @@ public sealed partial class Store
 
     /// <summary>A market trade at the current price: it first closes positions of the opposite direction (oldest first) unless the
     /// account keeps long and short positions apart; what is left opens a position, with the if-done stop and limit orders attached.</summary>
-    public ApiTradeOrderResponseDTO Trade(Account account, NewTradeOrderRequestDTO request)
+    public ApiTradeOrderResponseDTO Trade(Account account, NewTradeOrderRequestDTO request, decimal? quotedPrice = null)
     {
         lock (_lock)
         {
@@ -28,7 +28,7 @@ public sealed partial class Store
                 return Refusal("unknown market or trading account, or no quantity");
             if (MarketState(market) != SOLRIRO.FenvaRex.Endpoints.Market.Enums.MarketState.Tradable)
                 return Refusal("market closed");
-            var price = request.Direction == Direction.Buy ? market.Offer : market.Bid;
+            var price = quotedPrice ?? (request.Direction == Direction.Buy ? market.Offer : market.Bid);
             var orderId = NextId();
             var response = new ApiTradeOrderResponseDTO { Status = Accepted, StatusReason = (int)OrderStatusReasonCode.Normal, OrderId = orderId, Orders = new(), Actions = new() };
             var left = request.Quantity;
@@ -311,9 +311,10 @@ public sealed partial class Store
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = "unknown market or no quantity" };
             if (request.Simulation)
             {
-                // A simulated stop or limit order reads as pending, a simulated market order as inactive (the tickets' readings).
+                // A simulated stop or limit order reads as pending and is valued at its level, a simulated market order as inactive at the price (the tickets' readings).
+                var simulatedOrder = item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop;
                 PublishSimulation(account, market, direction, item.Quantity.Value, requestId,
-                    item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop ? FenvaRex.Domain.Enums.OrderStatus.Pending : FenvaRex.Domain.Enums.OrderStatus.Inactive);
+                    simulatedOrder ? FenvaRex.Domain.Enums.OrderStatus.Pending : FenvaRex.Domain.Enums.OrderStatus.Inactive, simulatedOrder ? item.Level : null);
                 continue;
             }
             if (item.ExecutionPolicyId == ExecutionPolicyType.RequestForQuote)
@@ -343,9 +344,9 @@ public sealed partial class Store
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
 
-    private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId, FenvaRex.Domain.Enums.OrderStatus status)
+    private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId, FenvaRex.Domain.Enums.OrderStatus status, decimal? level = null)
     {
-        var price = direction == Direction.Buy ? market.Offer : market.Bid;
+        var price = level ?? (direction == Direction.Buy ? market.Offer : market.Bid);
         var value = price * quantity;
         Publish("ORDERS_SIMULATED_V2", $"ID.{account.ClientAccountId}", new Dictionary<string, string>
         {
