@@ -9,7 +9,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels;
 
 /// <summary>
 /// A V2 order's details: the order type tabs with the order's own tab filled from the order (quantity, price, expiry);
-/// a stop or limit order is updated from its tab.
+/// a stop or limit order is edited on its tab and updated from it.
 /// </summary>
 public class OrderDetailsViewModel : ViewModelBase<IOrder>
 {
@@ -41,6 +41,7 @@ public class OrderDetailsViewModel : ViewModelBase<IOrder>
             order.Quantity = parameter.Quantity?.Value;
             order.Price = parameter.TriggerPrice?.Value;
             order.UpdateOrderExpirationTypeOption(parameter.Applicability, parameter.ExpiryDateTimeUtc);
+            order.EditEnabled = true;
         }
     }
 
