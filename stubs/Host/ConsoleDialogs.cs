@@ -20,13 +20,32 @@ public class ConsoleDialogs : IDialogPresenter
         _platform = platform;
     }
 
+    /// <summary>Whether a dialog or sheet waits for its answer, and when one was last answered: the host waits for a command
+    /// while it asks, so that its next question, not the command prompt, takes the next line.</summary>
+    public bool Asking { get; private set; }
+
+    public DateTime LastAnswered { get; private set; }
+
+    private string ReadAnswer()
+    {
+        Asking = true;
+        try
+        {
+            return _input.ReadLine();
+        }
+        finally
+        {
+            (Asking, LastAnswered) = (false, DateTime.UtcNow);
+        }
+    }
+
     public Task<IDialogResult> Present(IDialog dialog)
     {
         _output.WriteLine($"[dialog] {dialog.Title} {dialog.Subtitle} {dialog.Message}".TrimEnd());
         if (!string.IsNullOrEmpty(dialog.CheckboxTitle))
             _output.WriteLine($"  [ ] {dialog.CheckboxTitle} (add x to tick)");
         _output.WriteLine($"  1: {dialog.FirstButtonText}  2: {dialog.SecondButtonText}");
-        var answer = (_input.ReadLine() ?? "").Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        var answer = (ReadAnswer() ?? "").Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (answer.Contains("p"))
             _platform.PushNotificationsEnabled = true;
         var option = answer.FirstOrDefault() switch { "1" => DialogOption.First, "2" => DialogOption.Second, _ => DialogOption.Canceled };
@@ -38,7 +57,7 @@ public class ConsoleDialogs : IDialogPresenter
         _output.WriteLine($"[action sheet] {actionSheet.Title} {actionSheet.Message}".TrimEnd());
         for (var i = 0; i < actionSheet.Options.Count; i++)
             _output.WriteLine($"  {i + 1}: {actionSheet.Options[i].Title}");
-        var chosen = int.TryParse(_input.ReadLine(), out var number) && number >= 1 && number <= actionSheet.Options.Count
+        var chosen = int.TryParse(ReadAnswer(), out var number) && number >= 1 && number <= actionSheet.Options.Count
             ? actionSheet.Options[number - 1]
             : null;
         return Task.FromResult(chosen);

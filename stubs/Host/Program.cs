@@ -28,6 +28,8 @@ namespace FenvaRex.Host;
 
 public static class Program
 {
+    private static ConsoleDialogs Dialogs;
+
     private static readonly JsonSerializer Json = JsonSerializer.Create(new JsonSerializerSettings { ContractResolver = new AppContractResolver() });
 
     public static async Task<int> Main()
@@ -48,7 +50,8 @@ public static class Program
         app.Container.RegisterInstance<IInAppReviewService>(platform);
         app.Container.RegisterInstance<ISecureBrowserService>(platform);
         app.Container.RegisterInstance<IDevOptionsService>(platform);
-        app.Container.RegisterInstance<IDialogPresenter>(new ConsoleDialogs(Console.In, output, platform));
+        Dialogs = new ConsoleDialogs(Console.In, output, platform);
+        app.Container.RegisterInstance<IDialogPresenter>(Dialogs);
         var inbox = new ConsoleInbox(output);
         app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
         app.Container.RegisterInstance(webView);
@@ -253,16 +256,20 @@ public static class Program
             return Task.CompletedTask;
         }
         // A command that waits for the result of a screen it opened ends when that screen closes: meanwhile the host reads on.
-        if (await Task.WhenAny(running, Task.Delay(TimeSpan.FromSeconds(2))) == running)
+        // It is waited for while it asks (its dialogs read the next lines) and 2 s after its last answer.
+        var started = DateTime.UtcNow;
+        while (!running.IsCompleted && (Dialogs.Asking || DateTime.UtcNow - (Dialogs.LastAnswered > started ? Dialogs.LastAnswered : started) < TimeSpan.FromSeconds(2)))
+            await Task.Delay(50);
+        if (running.IsCompleted)
             await running;
         else
             _ = running.ContinueWith(t => Console.Out.WriteLine(t.Exception is { } e ? $"error: {e.GetBaseException().Message}" : $"{name} ended"), TaskScheduler.Default);
     }
 
     /// <summary>An argument "Name[i]" is the i-th item of the screen's collection Name (as a tap on a row gives it);
-    /// "A.B[i]" reaches into what the screen holds.</summary>
+    /// "A.B[i]" reaches into what the screen holds, "A[i].C" into what a row holds (a row's command given its order).</summary>
     private static object ItemOf(object viewModel, string argument) =>
-        System.Text.RegularExpressions.Regex.IsMatch(argument, @"^[\w.]+\[\d+\]$") ? Walk(viewModel, argument) : null;
+        System.Text.RegularExpressions.Regex.IsMatch(argument, @"^[\w.]+\[\d+\](\.\w+(\[\d+\])?)*$") ? Walk(viewModel, argument) : null;
 
     /// <summary>The value at a path of properties ("TabsPO.SelectedCollectionItem", "Items[2].Name") from the screen.</summary>
     private static object Walk(object viewModel, string path)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Input;
+using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Host;
 
@@ -31,6 +32,10 @@ public static class ScreenPrinter
             if (value is IEnumerable items and not string)
             {
                 var list = items.Cast<object>().ToList();
+                // A list that leaves its rows' live data to its view (RefreshCollectionSubscriptionsInteraction): the rows shown are subscribed.
+                if (target.GetType().GetProperty("RefreshCollectionSubscriptionsInteraction") != null)
+                    foreach (var row in list.Take(MaxItems).OfType<ISubscriber>())
+                        row.Subscribe();
                 output.WriteLine($"{indent}{property.Name}: [{list.Count}]");
                 foreach (var item in list.Take(MaxItems))
                     output.WriteLine($"{indent}  - {Describe(item)}");

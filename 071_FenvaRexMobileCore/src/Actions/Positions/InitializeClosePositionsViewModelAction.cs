@@ -76,6 +76,9 @@ public class InitializeClosePositionsViewModelAction : GuardedDataContextAction<
         // populate PositionsAggregate
         DataContext.PositionsAggregate = _positionsAggregateFactory.Create(positions);
         DataContext.MarketPO = marketPo;
+        // The close trade's direction: opposite to the positions'.
+        DataContext.MarketDirectionSelection = new MarketDirectionSelectionPO(Schemes.Selectors.MarketDirectionSelector.CiMarketDirectionSegmentedControlSchemes.TradeTicket,
+            null, null, true, DataContext.PositionsAggregate.CloseOrderDirection, isReadOnly: true);
         DataContext.ClosePositionCommandBuilder = DataContext.PositionsAggregate.IsOneDirection
             ? _commandBuilderFactory.Get<ICloseSameDirectionPositionsCommandBuilder>()
             : _commandBuilderFactory.Get<ICloseMultiDirectionPositionsCommandBuilder>();
