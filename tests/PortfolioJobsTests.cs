@@ -112,6 +112,8 @@ public class PortfolioJobsTests
 
         Trade(backend, account, otherMarket, tradingAccountId, quantity);
         await Until(() => positions.OpenItems.Count == 2);
+        backend.Store.PlaceOrder(account, order, OrderType.Limit);
+        await Until(() => orders.OpenItems.Count == 2);
     }
 
     [Theory]
@@ -134,6 +136,7 @@ public class PortfolioJobsTests
             await Until(() => views.Last<ClosePositionViewModel>() is { PositionsAggregate: not null });
             var close = views.Last<ClosePositionViewModel>();
             close.ViewAppeared();
+            Assert.Equal(FenvaRex.Domain.Enums.Direction.Sell, close.Direction); // the close trade's direction, opposite to the bought position's
             close.QuantityToClose = part;
             await Until(() => close.CanClose);
             await close.ClosePositionCommand.ExecuteAsync();

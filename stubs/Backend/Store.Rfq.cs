@@ -48,14 +48,14 @@ public sealed partial class Store
     private void PublishQuote(Quote quote, AppOrderStatus status) => PublishOrderV2(quote.Account, quote.Market, quote.Direction, quote.Quantity,
         quote.Price, quote.OrderId, status, quote.TransactionId, ExecutionPolicyType.RequestForQuote, quote.Expiry);
 
-    /// <summary>The ORDERS_V2 row that answers a V2 request (under its transaction id). The app's V2 statuses past the API's numbers
+    /// <summary>The ORDERS_V2 row that answers a V2 request (under its transaction id; a market order unless a stop/limit type is given). The app's V2 statuses past the API's numbers
     /// (submitted, working, filled, open position, working orders) go as the app numbers them.</summary>
     private void PublishOrderV2(Account account, Market market, Direction direction, decimal quantity, decimal price, long orderId,
-        AppOrderStatus status, Guid transactionId, ExecutionPolicyType policy, DateTime? expiry = null) =>
+        AppOrderStatus status, Guid transactionId, ExecutionPolicyType policy, DateTime? expiry = null, OrderV2Type type = OrderV2Type.Market) =>
         Publish("ORDERS_V2", $"ID.{account.ClientAccountId}", new Dictionary<string, string>
         {
             ["market_id"] = market.Info.MarketId.ToString(), ["market_name"] = market.Info.Name,
-            ["order_direction_id"] = ((int)DirectionV2(direction)).ToString(), ["order_type_id"] = ((int)OrderV2Type.Market).ToString(),
+            ["order_direction_id"] = ((int)DirectionV2(direction)).ToString(), ["order_type_id"] = ((int)type).ToString(),
             ["quantity"] = Text(quantity), ["original_quantity"] = Text(quantity), ["level"] = Text(price),
             ["execution_policy_id"] = ((int)policy).ToString(), ["expiry_date_time_utc"] = expiry is { } e ? IsoText(e) : "",
             ["order_id"] = orderId.ToString(), ["status_id"] = ((int)status).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),

@@ -338,7 +338,8 @@ public sealed partial class Store
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = reply.ErrorMessage };
             PublishOrderV2(account, market, direction, trade.Quantity, isOrder ? item.Level.Value : direction == Direction.Buy ? market.Offer : market.Bid,
                 reply.OrderId, isOrder ? FenvaRex.Domain.Enums.OrderStatus.WorkingOrders : item.PositionId != null ? FenvaRex.Domain.Enums.OrderStatus.Filled
-                    : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? ExecutionPolicyType.MarketOrder);
+                    : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? (isOrder ? ExecutionPolicyType.Balance : ExecutionPolicyType.MarketOrder),
+                type: isOrder ? item.OrderTypeId.Value : OrderV2Type.Market);
         }
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
@@ -385,6 +386,7 @@ public sealed partial class Store
         });
     }
 
+    /// <summary>A stop/limit order's rows (V1 and V2); on the V2 row its execution policy is Balance: it works in the market until it fills.</summary>
     private void PublishOrder(Account account, Order order)
     {
         var market = FindMarket(order.MarketId);
@@ -396,7 +398,7 @@ public sealed partial class Store
             ["market_id"] = market.Info.MarketId.ToString(), ["market_name"] = market.Info.Name, ["order_direction_id"] = ((int)DirectionV2(order.Direction)).ToString(),
             ["order_type_id"] = ((int)(order.Type == OrderType.Stop ? OrderV2Type.Stop : OrderV2Type.Limit)).ToString(), ["quantity"] = Text(order.Quantity),
             ["level"] = Text(order.TriggerPrice), ["order_expiry_id"] = ((int)(order.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT)).ToString(),
-            ["execution_policy_id"] = ((int)ExecutionPolicyType.MarketOrder).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
+            ["execution_policy_id"] = ((int)ExecutionPolicyType.Balance).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
             ["order_id"] = order.OrderId.ToString(), ["status_id"] = ((int)order.Status).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),
             ["original_quantity"] = Text(order.OriginalQuantity), ["request_id"] = "", ["client_account_id"] = account.ClientAccountId.ToString(), ["tax"] = "0",
             ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = order.TransactionId.ToString(), ["fill_level"] = "",
