@@ -143,6 +143,7 @@ public class TradeTicketTests
         await ((IMvxAsyncCommand)confirmation.ViewTransactionResultsCommand).ExecuteAsync();
         var limit = Assert.Single(account.Orders);
         Assert.Equal((Assert.Single(account.Positions).OrderId, "Limit", level), (limit.ParentOrderId.Value, limit.Type.ToString(), limit.TriggerPrice));
+        Assert.Equal((true, level), (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue)); // the refreshed confirmation shows it
     }
 
     private static async Task Submit(Phone phone, TradeTicketViewModel ticket)

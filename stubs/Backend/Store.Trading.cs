@@ -216,6 +216,8 @@ public sealed partial class Store
                             TriggerPrice = leg.TriggerPrice, Guaranteed = leg.Guaranteed, Applicability = leg.Applicability, ExpiryDateTimeUTC = leg.ExpiryDateTimeUTC,
                         }, type, position.OrderId);
                 }
+            position.Changed = DateTime.UtcNow; // the trade's row changes with its stop and limit
+            PublishPosition(account, position);
             PublishAccount(account);
             return new ApiTradeOrderResponseDTO { Status = Accepted, StatusReason = (int)OrderStatusReasonCode.Normal, OrderId = position.OrderId, Orders = new(), Actions = new() };
         }

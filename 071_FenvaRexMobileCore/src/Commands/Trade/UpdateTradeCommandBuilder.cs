@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
@@ -14,7 +15,8 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
 {
     /// <summary>
     /// Sends the open trade's stop and limit as the confirmation holds them (an update of the trade's order), then shows
-    /// the server's refusal (through the command's exception guard) or refreshes the confirmation.
+    /// the server's refusal (through the command's exception guard) or refreshes the confirmation from the trade as the positions
+    /// pool holds it once reloaded (the trade it was opened with keeps its old stop and limit).
     /// </summary>
     public class UpdateTradeCommandBuilder : AsyncGuardedDataContextCommandBuilder<ITradeConfirmationViewModel>, IUpdateTradeCommandBuilder
     {
@@ -22,14 +24,16 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
         private readonly ITradeTransactionFactory _tradeTransactionFactory;
         private readonly IMarketPriceObserver _marketPriceObserver;
         private readonly ITradeResponseService _tradeResponseService;
+        private readonly IOpenPositionsPool _openPositionsPool;
 
         public UpdateTradeCommandBuilder(ITradeRepository tradeRepository, ITradeTransactionFactory tradeTransactionFactory,
-            IMarketPriceObserver marketPriceObserver, ITradeResponseService tradeResponseService)
+            IMarketPriceObserver marketPriceObserver, ITradeResponseService tradeResponseService, IOpenPositionsPool openPositionsPool)
         {
             _tradeRepository = tradeRepository;
             _tradeTransactionFactory = tradeTransactionFactory;
             _marketPriceObserver = marketPriceObserver;
             _tradeResponseService = tradeResponseService;
+            _openPositionsPool = openPositionsPool;
         }
 
         protected override async Task ExecuteCommandAction(CancellationToken cancellationToken = default)
@@ -46,6 +50,8 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
                 throw new InvalidOperationException(error.Message);
             }
 
+            await _openPositionsPool.Refresh();
+            DataContext.TransactionResult = await _openPositionsPool.GetPosition(DataContext.OrderId) ?? trade;
             await DataContext.Refresh();
         }
     }
