@@ -50,6 +50,12 @@ public class TradeTicketTests
         var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
         var trade = ticket.TradeViewModel;
         Assert.Equal(2m, trade.Quantity);
+        var mid = backend.Store.FindMarket(403).Mid;
+        ticket.IsAdvancedTicket = true; // the more menu's switch: the trade's stop and limit go with it only in the advanced view
+        for (var i = 0; i < 50 && !trade.IsAdvancedTicket; i++) await Task.Delay(100);
+        (trade.TakeProfitOption.Selected, trade.TakeProfitOption.PriceValue) = (true, Math.Round(mid * 1.1m, 1));
+        (trade.StopLossOption.Selected, trade.StopLossOption.PriceValue) = (true, Math.Round(mid * 0.9m, 1));
+        Assert.Equal(2, ticket.GetChartOrders().Count); // the chart draws them as orders
 
         await trade.TryTriggerSimulation();
         Assert.False(string.IsNullOrEmpty(trade.MarginRequiredFormatted));
@@ -60,6 +66,9 @@ public class TradeTicketTests
         var position = Assert.Single(backend.Store.AccountOf(backend.Store.FindUser("cfd")).Positions);
         Assert.Equal((403, 2m), (position.MarketId, position.Quantity));
         Assert.Equal(position.OrderId, confirmation.OrderId);
+        Assert.Equal(new[] { ("Limit", Math.Round(mid * 1.1m, 1)), ("Stop", Math.Round(mid * 0.9m, 1)) },
+            backend.Store.AccountOf(backend.Store.FindUser("cfd")).Orders.Where(o => o.ParentOrderId == position.OrderId)
+                .Select(o => (o.Type.ToString(), o.TriggerPrice)).OrderBy(o => o.Item1));
     }
 
     // Job 2: a stop/limit order from the ticket's order segment: refused with a quantity of zero, placed with a quantity and a level

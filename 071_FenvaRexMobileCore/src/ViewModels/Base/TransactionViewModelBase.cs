@@ -39,6 +39,8 @@ using static FenvaRex.Mobile.Core.NavigationParams.Interfaces.ITransactionPrepar
 
 using MvvmCross.Localization;
 using SOLRIRO.TradeTicketV1.Application.Storage;
+using FenvaRex.Mobile.Core.Messenger.Observers.Base;
+using FenvaRex.Mobile.Core.Messenger.Observers.Trade;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Base
 {
@@ -774,6 +776,9 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
                 .ExecuteGuarded()
                 .FireAndForget();
         }
+
+        protected override IEnumerable<IMessageObserver> GetObservers() =>
+            base.GetObservers().Append(new TicketLevelOfAdvancementChangeObserver(this));
 
         protected virtual bool CheckIsDirty()
         {
