@@ -635,6 +635,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
         public virtual void DecideTicketMode()
         {
             IsAdvancedTicket = IsNfaUserInTradeSegment == true || _tradeTicketV1Storage.AdvancedTradeTicketUser == true;
+            CurrentInnerViewModel.IsAdvancedTicket = IsAdvancedTicket; // the segment shown now was not listening to the last switch
         }
 
         public void SetAdjustmentsToPricing(decimal offerAdjustment, decimal bidAdjustment)
