@@ -14,7 +14,8 @@ public class AppContractResolver : DefaultContractResolver
         if (type.Assembly != typeof(App).Assembly || (!type.IsInterface && !type.IsAbstract))
             return null;
         var implementations = typeof(App).Assembly.GetTypes()
-            .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && type.IsAssignableFrom(t)).Take(2).ToList();
-        return implementations.Count == 1 ? implementations[0] : null;
+            .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && type.IsAssignableFrom(t)).ToList();
+        // Of several, the class named as the interface without its "I" (ITransactionPrepareParams: TransactionPrepareParams).
+        return implementations.Count == 1 ? implementations[0] : implementations.SingleOrDefault(t => "I" + t.Name == type.Name);
     }
 }

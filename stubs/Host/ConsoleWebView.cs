@@ -73,7 +73,7 @@ public class ConsoleWebView
     {
         try
         {
-            return target.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.Instance)?.GetValue(target);
+            return target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(p => p.Name == property)?.GetValue(target); // a `new` property hides its base's
         }
         catch (TargetInvocationException)
         {

@@ -54,6 +54,7 @@ public static class Program
         app.Container.RegisterInstance(webView);
         app.Container.Register<IChartsLifecycleManager, ConsoleCharts>(Reuse.Singleton);
         app.Initialize();
+        Json.Converters.Add(new MarketByIdConverter(() => app.Container.Resolve<SOLRIRO.Markets.Contracts.Repositories.IMarketsRepository>()));
         var session = new SessionHeaders();
         app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
         var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
@@ -280,7 +281,8 @@ public static class Program
 
     private static PropertyInfo Property(object viewModel, string name) =>
         (viewModel ?? throw new InvalidOperationException("no screen is shown")).GetType()
-        .GetProperty(name, BindingFlags.Public | BindingFlags.Instance) ?? throw new ArgumentException($"no property {name}");
+        .GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(p => p.Name == name) // the most derived of a `new` one
+        ?? throw new ArgumentException($"no property {name}");
 
     private static object ReadValue(string text, Type type)
     {
