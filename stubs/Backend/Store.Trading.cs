@@ -129,6 +129,7 @@ public sealed partial class Store
             if (FindMarket(request.MarketId) == null || !account.TradingAccountIds.Contains(request.TradingAccountId) || request.Quantity <= 0 || request.TriggerPrice == null)
                 return Refusal("unknown market or trading account, no quantity or no trigger price");
             var order = AddOrder(account, request, type, null);
+            SetIfDone(account, order, request.IfDone);
             PublishAccount(account);
             return Reply(order);
         }
@@ -140,13 +141,13 @@ public sealed partial class Store
         Orders = [new ApiOrderResponseDTO { OrderId = order.OrderId, Status = (int)order.Status, StatusReason = (int)OrderStatusReasonCode.Normal, Price = order.TriggerPrice, Quantity = order.Quantity }],
     };
 
-    private Order AddOrder(Account account, NewStopLimitOrderRequestDTO request, OrderType type, int? parentOrderId)
+    private Order AddOrder(Account account, NewStopLimitOrderRequestDTO request, OrderType type, int? parentOrderId, OrderStatus status = OrderStatus.Accepted)
     {
         var order = new Order
         {
             OrderId = NextId(), MarketId = request.MarketId, TradingAccountId = request.TradingAccountId, ParentOrderId = parentOrderId,
             Direction = request.Direction, Quantity = request.Quantity, OriginalQuantity = request.Quantity, TriggerPrice = request.TriggerPrice ?? 0,
-            Type = type, Status = OrderStatus.Accepted, Applicability = request.Applicability, Expiry = request.ExpiryDateTimeUTC,
+            Type = type, Status = status, Applicability = request.Applicability, Expiry = request.ExpiryDateTimeUTC,
             Guaranteed = request.Guaranteed, Created = DateTime.UtcNow, Changed = DateTime.UtcNow,
         };
         account.Orders.Add(order);
@@ -164,6 +165,25 @@ public sealed partial class Store
         return request.Direction == Direction.Buy == request.TriggerPrice < market.Mid ? OrderType.Limit : OrderType.Stop;
     }
 
+    /// <summary>An order's if-done stop and limit wait (pending) on it until it fills; the legs a request names replace the order's.</summary>
+    private void SetIfDone(Account account, Order order, ApiIfDoneDTO[] ifDone)
+    {
+        foreach (var (leg, type) in (ifDone ?? []).SelectMany(i => new[] { (i.Stop, OrderType.Stop), (i.Limit, OrderType.Limit) }).Where(l => l.Item1 != null))
+        {
+            foreach (var old in PendingLegs(account, order).Where(o => o.Type == type).ToList())
+                SetOrderStatus(account, old, OrderStatus.Cancelled);
+            if (leg.TriggerPrice != null)
+                AddOrder(account, new NewStopLimitOrderRequestDTO
+                {
+                    MarketId = order.MarketId, Direction = Opposite(order.Direction), Quantity = order.Quantity, TradingAccountId = order.TradingAccountId,
+                    TriggerPrice = leg.TriggerPrice, Guaranteed = leg.Guaranteed, Applicability = leg.Applicability, ExpiryDateTimeUTC = leg.ExpiryDateTimeUTC,
+                }, type, order.OrderId, OrderStatus.Pending);
+        }
+    }
+
+    private static List<Order> PendingLegs(Account account, Order order) =>
+        account.Orders.Where(o => o.ParentOrderId == order.OrderId && o.Status == OrderStatus.Pending).ToList();
+
     public ApiTradeOrderResponseDTO UpdateOrder(Account account, NewStopLimitOrderRequestDTO request)
     {
         lock (_lock)
@@ -177,6 +197,7 @@ public sealed partial class Store
             order.Expiry = request.ExpiryDateTimeUTC;
             order.Guaranteed = request.Guaranteed;
             order.Changed = DateTime.UtcNow;
+            SetIfDone(account, order, request.IfDone);
             PublishOrder(account, order);
             PublishAccount(account);
             return Reply(order);
@@ -190,7 +211,8 @@ public sealed partial class Store
             var order = account.Orders.FirstOrDefault(o => o.OrderId == orderId && o.Status == OrderStatus.Accepted);
             if (order == null)
                 return Refusal("no such active order");
-            SetOrderStatus(account, order, OrderStatus.Cancelled);
+            foreach (var leg in PendingLegs(account, order).Append(order))
+                SetOrderStatus(account, leg, OrderStatus.Cancelled);
             PublishAccount(account);
             return Reply(order);
         }
@@ -237,10 +259,15 @@ public sealed partial class Store
                 if (!reached)
                     continue;
                 SetOrderStatus(account, order, OrderStatus.Triggered);
+                var legs = PendingLegs(account, order);
                 Trade(account, new NewTradeOrderRequestDTO
                 {
                     MarketId = order.MarketId, Direction = order.Direction, Quantity = order.Quantity, TradingAccountId = order.TradingAccountId,
+                    IfDone = [new ApiIfDoneDTO { Stop = legs.Where(l => l.Type == OrderType.Stop).Select(l => StopLimit(account, l)).FirstOrDefault(),
+                        Limit = legs.Where(l => l.Type == OrderType.Limit).Select(l => StopLimit(account, l)).FirstOrDefault() }],
                 });
+                foreach (var leg in legs)
+                    SetOrderStatus(account, leg, OrderStatus.Cancelled);
             }
     }
 

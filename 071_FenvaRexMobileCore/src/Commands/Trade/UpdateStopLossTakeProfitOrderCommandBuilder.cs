@@ -1,24 +1,39 @@
 using System.Threading;
 using System.Threading.Tasks;
+using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
 using FenvaRex.Mobile.Core.Options.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Trade.Base;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade
 {
-    /// <summary>Sends the edited order through the order update action.</summary>
+    /// <summary>
+    /// Sends the edited order through the order update action; once accepted, a confirmation is refreshed from the order as the
+    /// reloaded orders pool holds it (the order it was opened with keeps its old stop and limit).
+    /// </summary>
     public class UpdateStopLossTakeProfitOrderCommandBuilder : AsyncGuardedDataContextCommandBuilder<IEditOrderViewModel>,
         IUpdateStopLossTakeProfitOrderCommandBuilder
     {
         private readonly IUpdateOrderAction _updateOrderAction;
+        private readonly IActiveOrdersPool _activeOrdersPool;
 
-        public UpdateStopLossTakeProfitOrderCommandBuilder(IUpdateOrderAction updateOrderAction)
+        public UpdateStopLossTakeProfitOrderCommandBuilder(IUpdateOrderAction updateOrderAction, IActiveOrdersPool activeOrdersPool)
         {
             _updateOrderAction = updateOrderAction;
+            _activeOrdersPool = activeOrdersPool;
         }
 
-        protected override Task ExecuteCommandAction(CancellationToken cancellationToken = default) =>
-            _updateOrderAction.ExecuteGuarded(DataContext, cancellationToken);
+        protected override async Task ExecuteCommandAction(CancellationToken cancellationToken = default)
+        {
+            var response = await _updateOrderAction.ExecuteGuarded(DataContext, cancellationToken);
+            if (response?.IsAccepted != true || DataContext is not IConfirmationViewModelBase confirmation)
+                return;
+
+            await _activeOrdersPool.Refresh();
+            confirmation.TransactionResult = await _activeOrdersPool.GetOrder(confirmation.OrderId) ?? confirmation.TransactionResult;
+            await confirmation.Refresh();
+        }
     }
 }
