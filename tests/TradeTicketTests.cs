@@ -155,6 +155,31 @@ public class TradeTicketTests
         Assert.Equal((true, level), (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue)); // the refreshed confirmation shows it
     }
 
+    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update
+    // (the confirmation used to rebuild its items from the order it was opened with).
+    [Fact]
+    public async Task Orders_limit_edited_from_its_confirmation_is_shown()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        var mid = backend.Store.FindMarket(403).Mid;
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
+        var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
+        ticket.IsAdvancedTicket = true;
+        ticket.CurrentSegment = TransactionGeneralType.Order;
+        var order = (OrderViewModel)ticket.OrderViewModel;
+        (order.Quantity, order.OrderPrice) = (2m, Math.Round(mid * 0.9m, 1));
+        (order.TakeProfitOption.Selected, order.TakeProfitOption.PriceValue) = (true, Math.Round(mid * 1.1m, 1));
+        await Submit(phone, ticket);
+        var confirmation = await phone.Opened<OrderConfirmationViewModel>(c => c.TakeProfitOption?.PriceValue != null);
+        Assert.Equal(Math.Round(mid * 1.1m, 1), confirmation.TakeProfitOption.PriceValue);
+
+        confirmation.TakeProfitOption.PriceValue = Math.Round(mid * 1.2m, 1);
+        await ((IMvxAsyncCommand)confirmation.ViewTransactionResultsCommand).ExecuteAsync();
+        Assert.Equal((Math.Round(mid * 1.2m, 1), false), (confirmation.TakeProfitOption.PriceValue, confirmation.IsDirty));
+    }
+
     private static async Task Submit(Phone phone, TradeTicketViewModel ticket)
     {
         var shown = phone.Shown.Count;
