@@ -19,7 +19,7 @@ public sealed partial class Store
 
     /// <summary>A market trade at the current price: it first closes positions of the opposite direction (oldest first) unless the
     /// account keeps long and short positions apart; what is left opens a position, with the if-done stop and limit orders attached.</summary>
-    public ApiTradeOrderResponseDTO Trade(Account account, NewTradeOrderRequestDTO request)
+    public ApiTradeOrderResponseDTO Trade(Account account, NewTradeOrderRequestDTO request, decimal? quotedPrice = null)
     {
         lock (_lock)
         {
@@ -28,7 +28,7 @@ public sealed partial class Store
                 return Refusal("unknown market or trading account, or no quantity");
             if (MarketState(market) != SOLRIRO.FenvaRex.Endpoints.Market.Enums.MarketState.Tradable)
                 return Refusal("market closed");
-            var price = request.Direction == Direction.Buy ? market.Offer : market.Bid;
+            var price = quotedPrice ?? (request.Direction == Direction.Buy ? market.Offer : market.Bid);
             var orderId = NextId();
             var response = new ApiTradeOrderResponseDTO { Status = Accepted, StatusReason = (int)OrderStatusReasonCode.Normal, OrderId = orderId, Orders = new(), Actions = new() };
             var left = request.Quantity;
@@ -340,9 +340,10 @@ public sealed partial class Store
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = "unknown market or no quantity" };
             if (request.Simulation)
             {
-                // A simulated stop or limit order reads as pending, a simulated market order as inactive (the tickets' readings).
+                // A simulated stop or limit order reads as pending and is valued at its level, a simulated market order as inactive at the price (the tickets' readings).
+                var simulatedOrder = item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop;
                 PublishSimulation(account, market, direction, item.Quantity.Value, requestId,
-                    item.OrderTypeId is OrderV2Type.Limit or OrderV2Type.Stop ? FenvaRex.Domain.Enums.OrderStatus.Pending : FenvaRex.Domain.Enums.OrderStatus.Inactive);
+                    simulatedOrder ? FenvaRex.Domain.Enums.OrderStatus.Pending : FenvaRex.Domain.Enums.OrderStatus.Inactive, simulatedOrder ? item.Level : null);
                 continue;
             }
             if (item.ExecutionPolicyId == ExecutionPolicyType.RequestForQuote)
@@ -367,14 +368,15 @@ public sealed partial class Store
                 return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Failure, Reason = reply.ErrorMessage };
             PublishOrderV2(account, market, direction, trade.Quantity, isOrder ? item.Level.Value : direction == Direction.Buy ? market.Offer : market.Bid,
                 reply.OrderId, isOrder ? FenvaRex.Domain.Enums.OrderStatus.WorkingOrders : item.PositionId != null ? FenvaRex.Domain.Enums.OrderStatus.Filled
-                    : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? ExecutionPolicyType.MarketOrder);
+                    : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? (isOrder ? ExecutionPolicyType.Balance : ExecutionPolicyType.MarketOrder),
+                type: isOrder ? item.OrderTypeId.Value : OrderV2Type.Market);
         }
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
 
-    private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId, FenvaRex.Domain.Enums.OrderStatus status)
+    private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId, FenvaRex.Domain.Enums.OrderStatus status, decimal? level = null)
     {
-        var price = direction == Direction.Buy ? market.Offer : market.Bid;
+        var price = level ?? (direction == Direction.Buy ? market.Offer : market.Bid);
         var value = price * quantity;
         Publish("ORDERS_SIMULATED_V2", $"ID.{account.ClientAccountId}", new Dictionary<string, string>
         {
@@ -414,6 +416,7 @@ public sealed partial class Store
         });
     }
 
+    /// <summary>A stop/limit order's rows (V1 and V2); on the V2 row its execution policy is Balance: it works in the market until it fills.</summary>
     private void PublishOrder(Account account, Order order)
     {
         var market = FindMarket(order.MarketId);
@@ -425,7 +428,7 @@ public sealed partial class Store
             ["market_id"] = market.Info.MarketId.ToString(), ["market_name"] = market.Info.Name, ["order_direction_id"] = ((int)DirectionV2(order.Direction)).ToString(),
             ["order_type_id"] = ((int)(order.Type == OrderType.Stop ? OrderV2Type.Stop : OrderV2Type.Limit)).ToString(), ["quantity"] = Text(order.Quantity),
             ["level"] = Text(order.TriggerPrice), ["order_expiry_id"] = ((int)(order.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT)).ToString(),
-            ["execution_policy_id"] = ((int)ExecutionPolicyType.MarketOrder).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
+            ["execution_policy_id"] = ((int)ExecutionPolicyType.Balance).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
             ["order_id"] = order.OrderId.ToString(), ["status_id"] = ((int)order.Status).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),
             ["original_quantity"] = Text(order.OriginalQuantity), ["request_id"] = "", ["client_account_id"] = account.ClientAccountId.ToString(), ["tax"] = "0",
             ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = order.TransactionId.ToString(), ["fill_level"] = "",
