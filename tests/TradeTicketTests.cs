@@ -50,6 +50,12 @@ public class TradeTicketTests
         var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
         var trade = ticket.TradeViewModel;
         Assert.Equal(2m, trade.Quantity);
+        var mid = backend.Store.FindMarket(403).Mid;
+        ticket.IsAdvancedTicket = true; // the more menu's switch: the trade's stop and limit go with it only in the advanced view
+        for (var i = 0; i < 50 && !trade.IsAdvancedTicket; i++) await Task.Delay(100);
+        (trade.TakeProfitOption.Selected, trade.TakeProfitOption.PriceValue) = (true, Math.Round(mid * 1.1m, 1));
+        (trade.StopLossOption.Selected, trade.StopLossOption.PriceValue) = (true, Math.Round(mid * 0.9m, 1));
+        Assert.Equal(2, ticket.GetChartOrders().Count); // the chart draws them as orders
 
         await trade.TryTriggerSimulation();
         Assert.False(string.IsNullOrEmpty(trade.MarginRequiredFormatted));
@@ -60,6 +66,9 @@ public class TradeTicketTests
         var position = Assert.Single(backend.Store.AccountOf(backend.Store.FindUser("cfd")).Positions);
         Assert.Equal((403, 2m), (position.MarketId, position.Quantity));
         Assert.Equal(position.OrderId, confirmation.OrderId);
+        Assert.Equal(new[] { ("Limit", Math.Round(mid * 1.1m, 1)), ("Stop", Math.Round(mid * 0.9m, 1)) },
+            backend.Store.AccountOf(backend.Store.FindUser("cfd")).Orders.Where(o => o.ParentOrderId == position.OrderId)
+                .Select(o => (o.Type.ToString(), o.TriggerPrice)).OrderBy(o => o.Item1));
     }
 
     // Job 2: a stop/limit order from the ticket's order segment: refused with a quantity of zero, placed with a quantity and a level
@@ -143,6 +152,32 @@ public class TradeTicketTests
         await ((IMvxAsyncCommand)confirmation.ViewTransactionResultsCommand).ExecuteAsync();
         var limit = Assert.Single(account.Orders);
         Assert.Equal((Assert.Single(account.Positions).OrderId, "Limit", level), (limit.ParentOrderId.Value, limit.Type.ToString(), limit.TriggerPrice));
+        Assert.Equal((true, level), (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue)); // the refreshed confirmation shows it
+    }
+
+    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update
+    // (the confirmation used to rebuild its items from the order it was opened with).
+    [Fact]
+    public async Task Orders_limit_edited_from_its_confirmation_is_shown()
+    {
+        var phone = new Phone();
+        var (app, backend) = await phone.SignedIn();
+        await using var _ = backend;
+        var mid = backend.Store.FindMarket(403).Mid;
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
+        var ticket = await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized);
+        ticket.IsAdvancedTicket = true;
+        ticket.CurrentSegment = TransactionGeneralType.Order;
+        var order = (OrderViewModel)ticket.OrderViewModel;
+        (order.Quantity, order.OrderPrice) = (2m, Math.Round(mid * 0.9m, 1));
+        (order.TakeProfitOption.Selected, order.TakeProfitOption.PriceValue) = (true, Math.Round(mid * 1.1m, 1));
+        await Submit(phone, ticket);
+        var confirmation = await phone.Opened<OrderConfirmationViewModel>(c => c.TakeProfitOption?.PriceValue != null);
+        Assert.Equal(Math.Round(mid * 1.1m, 1), confirmation.TakeProfitOption.PriceValue);
+
+        confirmation.TakeProfitOption.PriceValue = Math.Round(mid * 1.2m, 1);
+        await ((IMvxAsyncCommand)confirmation.ViewTransactionResultsCommand).ExecuteAsync();
+        Assert.Equal((Math.Round(mid * 1.2m, 1), false), (confirmation.TakeProfitOption.PriceValue, confirmation.IsDirty));
     }
 
     private static async Task Submit(Phone phone, TradeTicketViewModel ticket)
