@@ -57,8 +57,13 @@ public class TradeTicketTests
         (trade.StopLossOption.Selected, trade.StopLossOption.PriceValue) = (true, Math.Round(mid * 0.9m, 1));
         Assert.Equal(2, ticket.GetChartOrders().Count); // the chart draws them as orders
 
+        // A quantity typed in is simulated again: ten times the quantity, about ten times the margin.
+        static decimal Margin(string text) => decimal.Parse(new string(text.Where(c => char.IsDigit(c) || c == '.').ToArray()), System.Globalization.CultureInfo.InvariantCulture);
         await trade.TryTriggerSimulation();
-        Assert.False(string.IsNullOrEmpty(trade.MarginRequiredFormatted));
+        var margin = Margin(trade.MarginRequiredFormatted);
+        ((TradeViewModel)trade).Quantity = 20m;
+        await MarketsJobsTests.Until(() => Margin(trade.MarginRequiredFormatted) > 5 * margin);
+        ((TradeViewModel)trade).Quantity = 2m;
 
         await Submit(phone, ticket);
         var confirmation = await phone.Opened<TradeConfirmationViewModel>();

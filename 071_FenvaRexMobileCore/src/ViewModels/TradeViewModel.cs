@@ -214,7 +214,15 @@ namespace FenvaRex.Mobile.Core.ViewModels
         public IRunQuoteDataContextResultAction RunQuoteAction { get; }
         public override IList<ValidationFailure> Errors => _placeTradeCommandBuilder?.Errors;
 
-        public override decimal? Quantity => base.Quantity;
+        public override decimal? Quantity
+        {
+            get => base.Quantity;
+            set
+            {
+                base.Quantity = value;
+                TryTriggerSimulation().FireAndForget();
+            }
+        }
 
         public IAutoRolloverSelectableTransactionOption AutoRolloverOption
         {
