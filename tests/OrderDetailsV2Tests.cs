@@ -27,7 +27,7 @@ public class OrderDetailsV2Tests
         await TradeTicketV2Tests.Until(() => orders.OpenItems.Count == 1);
         var row = Assert.IsAssignableFrom<IOrderPO>(orders.OpenItems.Single());
 
-        Assert.True(row.EditOrderCommand.CanExecute(row));
+        await TradeTicketV2Tests.Until(() => row.EditOrderCommand.CanExecute(row)); // once the market's status has come
         await ((IMvxAsyncCommand<IPOBase>)row.EditOrderCommand).ExecuteAsync(row);
 
         // Market, stop, limit and (a London share) quote tabs: only the order's own limit tab is filled.

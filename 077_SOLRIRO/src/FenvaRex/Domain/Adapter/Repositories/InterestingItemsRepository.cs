@@ -50,6 +50,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
                 .GroupBy(item => item.Key, StringComparer.OrdinalIgnoreCase)
                 .ToDictionary(group => group.Key, group => new InterestingItem(group.Key, group.Last().Value), StringComparer.OrdinalIgnoreCase);
             AreInterestingItemsLoaded = true;
+            global::FenvaRex.Domain.Extensions.MarketFeeExtensions.CryptoTradeFees = GetItem<decimal?>("CryptoTradeFees") ?? 0M;
         }
 
         public string GetItem(string key) => Find(key)?.Value;
