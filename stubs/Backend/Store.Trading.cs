@@ -370,6 +370,10 @@ public sealed partial class Store
                 reply.OrderId, isOrder ? FenvaRex.Domain.Enums.OrderStatus.WorkingOrders : item.PositionId != null ? FenvaRex.Domain.Enums.OrderStatus.Filled
                     : TradeStatusV2(account, tradingAccountId), requestId, item.ExecutionPolicyId ?? (isOrder ? ExecutionPolicyType.Balance : ExecutionPolicyType.MarketOrder),
                 type: isOrder ? item.OrderTypeId.Value : OrderV2Type.Market);
+            // A working order then shows, a moment later, as any waiting order does (Live), under the request's id.
+            if (isOrder)
+                Task.Delay(QuoteDelay).ContinueWith(_ => Locked(() => account.Orders.Where(o => o.OrderId == reply.OrderId && o.Status == OrderStatus.Accepted)
+                    .Select(o => { o.TransactionId = requestId; PublishOrder(account, o); return o; }).ToList()));
         }
         return new ApiPlaceOrderResponseDTO { RequestId = requestId, Status = PlaceOrderStatus.Success };
     }
