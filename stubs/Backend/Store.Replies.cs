@@ -60,10 +60,7 @@ public sealed partial class Store
         TriggerPrice = o.TriggerPrice, TradingAccountId = o.TradingAccountId, CurrencyId = FindMarket(o.MarketId).Info.MarketCurrencyId, OrderStatus = o.Status,
         OrderType = o.Type, LastChangedDateTimeUTC = o.Changed, ExpiryDateTimeUTC = o.Expiry, Applicability = o.Applicability, ParentOrderId = o.ParentOrderId,
         Guaranteed = o.Guaranteed, Associated = o.ParentOrderId != null,
-        IfDone = PendingLegs(account, o) is { Count: > 0 } legs
-            ? [new ApiIfDoneDTO { Stop = legs.Where(l => l.Type == OrderType.Stop).Select(l => StopLimit(account, l)).FirstOrDefault(),
-                Limit = legs.Where(l => l.Type == OrderType.Limit).Select(l => StopLimit(account, l)).FirstOrDefault() }]
-            : null,
+        IfDone = PendingLegs(account, o) is { Count: > 0 } legs ? [IfDoneOf(account, legs)] : null,
     };
 
     private ApiTradeOrderDTO TradeOrder(Account account, Position p) => new()

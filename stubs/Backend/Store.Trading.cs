@@ -184,6 +184,13 @@ public sealed partial class Store
     private static List<Order> PendingLegs(Account account, Order order) =>
         account.Orders.Where(o => o.ParentOrderId == order.OrderId && o.Status == OrderStatus.Pending).ToList();
 
+    /// <summary>An order's pending stop and limit as the if-done legs of a request or reply.</summary>
+    private ApiIfDoneDTO IfDoneOf(Account account, List<Order> legs) => new()
+    {
+        Stop = legs.Where(l => l.Type == OrderType.Stop).Select(l => StopLimit(account, l)).FirstOrDefault(),
+        Limit = legs.Where(l => l.Type == OrderType.Limit).Select(l => StopLimit(account, l)).FirstOrDefault(),
+    };
+
     public ApiTradeOrderResponseDTO UpdateOrder(Account account, NewStopLimitOrderRequestDTO request)
     {
         lock (_lock)
@@ -263,8 +270,7 @@ public sealed partial class Store
                 Trade(account, new NewTradeOrderRequestDTO
                 {
                     MarketId = order.MarketId, Direction = order.Direction, Quantity = order.Quantity, TradingAccountId = order.TradingAccountId,
-                    IfDone = [new ApiIfDoneDTO { Stop = legs.Where(l => l.Type == OrderType.Stop).Select(l => StopLimit(account, l)).FirstOrDefault(),
-                        Limit = legs.Where(l => l.Type == OrderType.Limit).Select(l => StopLimit(account, l)).FirstOrDefault() }],
+                    IfDone = [IfDoneOf(account, legs)],
                 });
                 foreach (var leg in legs)
                     SetOrderStatus(account, leg, OrderStatus.Cancelled);
