@@ -58,8 +58,10 @@ public class TradeTicketTests
         Assert.Equal(2, ticket.GetChartOrders().Count); // the chart draws them as orders
 
         // A quantity typed in is simulated again: ten times the quantity, about ten times the margin.
-        static decimal Margin(string text) => decimal.Parse(new string(text.Where(c => char.IsDigit(c) || c == '.').ToArray()), System.Globalization.CultureInfo.InvariantCulture);
+        static decimal Margin(string text) => decimal.TryParse(new string(text.Where(c => char.IsDigit(c) || c == '.').ToArray()),
+            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : 0; // empty while simulating
         await trade.TryTriggerSimulation();
+        await MarketsJobsTests.Until(() => Margin(trade.MarginRequiredFormatted) > 0);
         var margin = Margin(trade.MarginRequiredFormatted);
         ((TradeViewModel)trade).Quantity = 20m;
         await MarketsJobsTests.Until(() => Margin(trade.MarginRequiredFormatted) > 5 * margin);

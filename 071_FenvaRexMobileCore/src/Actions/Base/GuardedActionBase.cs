@@ -6,10 +6,11 @@ using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 namespace FenvaRex.Mobile.Core.Actions.Base;
 
 /// <summary>Runs an action's body through the exception guard: optional background thread, no overlapping runs when
-/// <see cref="AllowConcurrentExecutions"/> is false, long-operation messages, and a Finally step that always runs.</summary>
+/// <see cref="AllowConcurrentExecutions"/> is false (a run waits for the one before it, so a refresh asked for meanwhile is not lost),
+/// long-operation messages, and a Finally step that always runs.</summary>
 public abstract class GuardedActionBase : ExecutionContextHolderBase
 {
-    private int _runningExecutions;
+    private readonly SemaphoreSlim _oneAtATime = new(1, 1);
 
     protected virtual bool ShouldRunOnBackgroundThread => false;
 
@@ -18,11 +19,9 @@ public abstract class GuardedActionBase : ExecutionContextHolderBase
     protected async Task<TResult> RunGuarded<TResult>(Func<CancellationToken, Task<TResult>> execute, Func<Task> @finally,
         CancellationToken cancellationToken)
     {
-        if (Interlocked.Increment(ref _runningExecutions) > 1 && !AllowConcurrentExecutions)
-        {
-            Interlocked.Decrement(ref _runningExecutions);
-            return default;
-        }
+        var alone = !AllowConcurrentExecutions;
+        if (alone)
+            await _oneAtATime.WaitAsync();
 
         TResult result = default;
         try
@@ -37,7 +36,8 @@ public abstract class GuardedActionBase : ExecutionContextHolderBase
         }
         finally
         {
-            Interlocked.Decrement(ref _runningExecutions);
+            if (alone)
+                _oneAtATime.Release();
         }
 
         return result;
