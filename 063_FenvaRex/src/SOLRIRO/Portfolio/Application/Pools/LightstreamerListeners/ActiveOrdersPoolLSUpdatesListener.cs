@@ -101,7 +101,7 @@ public class ActiveOrdersPoolLSUpdatesListener : TransactionPoolLSUpdatesListene
             if (!itemsOnTradingAccount.Contains(existingItem))
                 continue;
 
-            PoolInteractor.RemoveItem(tradingAccountId, existingItem);
+            PoolInteractor.RemoveItem(accountId, existingItem);
             break;
         }
     }

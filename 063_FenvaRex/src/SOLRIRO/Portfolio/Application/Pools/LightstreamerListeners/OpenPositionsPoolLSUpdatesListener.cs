@@ -90,7 +90,7 @@ public class OpenPositionsPoolLSUpdatesListener : TransactionPoolLSUpdatesListen
             if (!itemsOnTradingAccount.Contains(existingItem))
                 continue;
 
-            PoolInteractor.RemoveItem(tradingAccountId, existingItem);
+            PoolInteractor.RemoveItem(accountId, existingItem);
             break;
         }
     }
