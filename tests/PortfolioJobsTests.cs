@@ -193,6 +193,8 @@ public class PortfolioJobsTests
         var (app, backend, account, snackbars) = await Start(user);
         await using var _ = backend;
         backend.Store.PlaceOrder(account, new NewStopLimitOrderRequestDTO { MarketId = market, Direction = Direction.Buy, Quantity = quantity, TradingAccountId = tradingAccountId, TriggerPrice = 1m }, OrderType.Limit);
+        // The orders screen of an earlier visit to the tab is still there, as after the tab was left and opened again.
+        await app.Container.Resolve<OrdersViewModel>().Initialize();
         var orders = app.Container.Resolve<OrdersViewModel>();
         await orders.Initialize();
         await Until(() => orders.OpenItems.Count == 1);

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Adapter.Factories.Interfaces;
-using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Shared.Abstractions.Timers
 {
-    [SingleInstanceIoCRegistration]
+    /// <summary>One per user: a sample's key is its user's own (two orders screens each refresh their list).</summary>
     public class TimerWrapperFactory : ITimerWrapperFactory
     {
         private readonly Dictionary<string, Task> _samples = new Dictionary<string, Task>();
