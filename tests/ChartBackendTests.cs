@@ -150,7 +150,7 @@ public class ChartBackendTests
             screen.ChartSettingsSections[0].MenuItems.Cast<MenuItemPO>().Select(i => (i.Text, i.CurrentValue)));
         var simple = screen.ChartSettingsSections[2].MenuItems;
         ((MenuSwitchItemPO)simple[0]).SwitchOnChangedCommand.Execute(true);
-        Assert.Equal(3, simple.Count);
+        await PortfolioJobsTests.Until(() => simple.Count == 3);
         Assert.True(app.Container.Resolve<IChartsStorage>().SimpleChartShowPositions);
 
         var chart = await Show<IMarketExtendedChartViewModel>(app, market);

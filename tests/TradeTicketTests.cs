@@ -60,11 +60,19 @@ public class TradeTicketTests
         // A quantity typed in is simulated again: ten times the quantity, about ten times the margin.
         static decimal Margin(string text) => decimal.TryParse(new string(text.Where(c => char.IsDigit(c) || c == '.').ToArray()),
             System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : 0; // empty while simulating
-        await trade.TryTriggerSimulation();
-        await MarketsJobsTests.Until(() => Margin(trade.MarginRequiredFormatted) > 0);
+        // Simulations run side by side, so a late reply to an earlier one (an option set above) may overwrite the margin: asked again.
+        async Task MarginAbove(decimal floor, Func<Task> simulate)
+        {
+            for (var i = 0; i < 30 && Margin(trade.MarginRequiredFormatted) <= floor; i++)
+            {
+                await simulate();
+                await Task.Delay(500);
+            }
+            Assert.True(Margin(trade.MarginRequiredFormatted) > floor);
+        }
+        await MarginAbove(0, trade.TryTriggerSimulation);
         var margin = Margin(trade.MarginRequiredFormatted);
-        ((TradeViewModel)trade).Quantity = 20m;
-        await MarketsJobsTests.Until(() => Margin(trade.MarginRequiredFormatted) > 5 * margin);
+        await MarginAbove(5 * margin, () => { ((TradeViewModel)trade).Quantity = 20m; return Task.CompletedTask; });
         ((TradeViewModel)trade).Quantity = 2m;
 
         await Submit(phone, ticket);

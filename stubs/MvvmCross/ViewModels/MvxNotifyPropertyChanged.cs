@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using MvvmCross.Base;
 
 namespace MvvmCross.ViewModels;
 
@@ -17,9 +18,14 @@ public abstract class MvxNotifyPropertyChanged : IMvxNotifyPropertyChanged
 
     public Task RaisePropertyChanged<T>(Expression<Func<T>> property) => RaisePropertyChanged(PropertyName(property));
 
+    /// <summary>Listeners hear a change on the UI thread, as the platform raises it there.</summary>
     public Task RaisePropertyChanged(PropertyChangedEventArgs changedArgs)
     {
-        PropertyChanged?.Invoke(this, changedArgs);
+        if (PropertyChanged == null)
+            return Task.CompletedTask;
+        if (!MvxMainThread.IsCurrent)
+            return MvxMainThread.Post(() => PropertyChanged?.Invoke(this, changedArgs));
+        PropertyChanged.Invoke(this, changedArgs);
         return Task.CompletedTask;
     }
 
