@@ -1,6 +1,7 @@
 // Part of the stand-in for the phone platform: dialogs and action sheets are printed and the choice is read from the next input line
 // ("1"/"2" for a dialog's buttons, optionally followed by "x" to tick its checkbox and "p" to turn the device's push notifications
 // on, as the user does in the device settings a dialog sends them to; an option's number for a sheet; anything else cancels).
+using System.Collections.Concurrent;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
@@ -13,11 +14,55 @@ public class ConsoleDialogs : IDialogPresenter
     private readonly TextWriter _output;
     private readonly ConsolePlatform _platform;
 
+    // One reader takes the input lines: a dialog waiting for its answer gets the next one, the command prompt the others.
+    private readonly BlockingCollection<string> _lines = new();
+    private TaskCompletionSource<string> _waiting;
+
     public ConsoleDialogs(TextReader input, TextWriter output, ConsolePlatform platform)
     {
         _input = input;
         _output = output;
         _platform = platform;
+        new Thread(ReadInput) { IsBackground = true, Name = "input" }.Start();
+    }
+
+    /// <summary>The next line for the command prompt (null when the input ends).</summary>
+    public string ReadCommand()
+    {
+        try
+        {
+            return _lines.Take();
+        }
+        catch (InvalidOperationException)
+        {
+            return null;
+        }
+    }
+
+    private void ReadInput()
+    {
+        string line;
+        while ((line = _input.ReadLine()) != null)
+            Deliver(line);
+        lock (_lines)
+        {
+            _waiting?.SetResult(null);
+            _lines.CompleteAdding();
+        }
+    }
+
+    private void Deliver(string line)
+    {
+        lock (_lines)
+        {
+            if (_waiting == null)
+            {
+                _lines.Add(line);
+                return;
+            }
+            _waiting.SetResult(line);
+            _waiting = null;
+        }
     }
 
     /// <summary>Whether a dialog or sheet waits for its answer, and when one was last answered: the host waits for a command
@@ -31,7 +76,15 @@ public class ConsoleDialogs : IDialogPresenter
         Asking = true;
         try
         {
-            return _input.ReadLine();
+            TaskCompletionSource<string> waiting;
+            lock (_lines)
+            {
+                // A line typed ahead (while a command ran) answers it.
+                if (_lines.TryTake(out var typedAhead) || _lines.IsAddingCompleted)
+                    return typedAhead;
+                _waiting = waiting = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
+            }
+            return waiting.Task.Result;
         }
         finally
         {

@@ -66,7 +66,7 @@ public static class Program
         output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
-        while ((line = Console.ReadLine()) != null)
+        while ((line = Dialogs.ReadCommand()) != null)
         {
             var parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0)
