@@ -1,7 +1,7 @@
 // Example: drives the 044 facade (SalesforceSdk) as an Android app would, on the Mono.Android stand-in.
-// The stand-in has no Java SDK behind it: each Java call is printed ("java: ...") and returns nothing,
-// so objects the Java SDK would hand back (the config builder, MarketingCloudSdk.Instance) are null and
-// the facade reports that through RegistrationConfig.ExceptionCaught.
+// The stand-in has no Java SDK behind it (nothing is sent anywhere): each Java call is printed ("java: ...");
+// a call that returns an object hands back a new object of its declared Java type (the config builder,
+// MarketingCloudSdk.Instance, its managers, the registration editor), others return nothing (false, 0).
 // Then it attaches handlers to the 042 binding's listener events (TeldaVo) and lets Java call the listeners back.
 using BindingsExample;
 using Java.Interop;
@@ -36,19 +36,12 @@ Console.WriteLine("2. create SalesforceSdk");
 var sdk = new SalesforceSdk(new RegistrationConfig(
 	() => Console.WriteLine("   configured successfully"),
 	NotificationCustomizationOptions.Create(SmallIconResId),
-	e => Console.WriteLine($"   reported to ExceptionCaught: {e.GetType().Name}: {e.Message}"),
+	e => throw new InvalidOperationException($"the facade reported to ExceptionCaught: {e.GetType().Name}: {e.Message}", e), // ends the example
 	new InitializationListener()));
 
 Console.WriteLine("3. Registration.RegisterSdk");
-try
-{
-	var registered = sdk.Registration.RegisterSdk(config);
-	Console.WriteLine($"   registration {(registered.IsCompleted ? "done" : "waits for the SDK's ready callback")}");
-}
-catch (NullReferenceException)
-{
-	Console.WriteLine("   MarketingCloudConfig.builder() gave no builder back: there is no Java SDK behind the stand-in");
-}
+var registered = sdk.Registration.RegisterSdk(config);
+Console.WriteLine($"   registration {(registered.IsCompleted ? "done" : "waits for the SDK's ready callback")}");
 
 Console.WriteLine("4. Identity: contact key and attributes");
 sdk.Identity.SetContactKey("example-contact");
@@ -76,18 +69,18 @@ Console.WriteLine("9. MelleVexRequester.RequestSdkAsync");
 var request = MelleVexRequester.RequestSdkAsync();
 Console.WriteLine($"   SDK request {(request.IsCompleted ? "answered" : "waits for the SDK's ready callback")}");
 
-Console.WriteLine("10. TeldaVo analytics listener (042): session and tagged-event handlers");
-// The part binds no SDK class with listener setters and no invoker for AnalyticsListener (its [Register] names
-// one), so the app attaches its handlers to the implementor and the SDK's calls land on the implementor's methods.
+Console.WriteLine("10. TeldaVo analytics listener (042): Java calls back through the binding's connectors");
+// The part binds no SDK class with listener setters, so the app attaches its handlers to the implementor,
+// the listener the SDK would be handed, and Java calls its methods by their Java names.
 var analytics = new IAnalyticsListenerImplementor(null);
 analytics.SessionWillOpenHandler += (_, e) => Console.WriteLine($"   session will open: first {e.First}, upgrade {e.Upgrade}, resume {e.Resume}");
 analytics.SessionDidOpenHandler += (_, e) => Console.WriteLine($"   session did open: first {e.First}, upgrade {e.Upgrade}, resume {e.Resume}");
 analytics.DidTagEventHandler += (_, e) => Console.WriteLine($"   tagged {e.EventName} ({string.Join(", ", e.Attributes.Select(a => a.Key + "=" + a.Value))}), customer value {e.CustomerValue}");
 analytics.SessionWillCloseHandler += (_, _) => Console.WriteLine("   session will close");
-analytics.SessionWillOpen(true, false, false);
-analytics.SessionDidOpen(true, false, false);
-analytics.DidTagEvent("watchlist_opened", new Dictionary<string, string> { ["Source"] = "example" }, 250);
-analytics.SessionWillClose();
+JavaCallbacks.Call(analytics, typeof(IAnalyticsListener), "telladexSessionWillOpen", true, false, false);
+JavaCallbacks.Call(analytics, typeof(IAnalyticsListener), "telladexSessionDidOpen", true, false, false);
+JavaCallbacks.Call(analytics, typeof(IAnalyticsListener), "telladexDidTagEvent", "watchlist_opened", new Dictionary<string, string> { ["Source"] = "example" }, 250L);
+JavaCallbacks.Call(analytics, typeof(IAnalyticsListener), "telladexSessionWillClose");
 
 Console.WriteLine("11. TeldaVo call-to-action listener (042): Java calls back through the binding's connectors");
 var callToAction = new ICallToActionListenerImplementor(null);
@@ -98,8 +91,8 @@ callToAction.LocalyticsShouldDeeplinkHandler += (_, e) =>
 };
 callToAction.LocalyticsDidOptOutHandler += (_, e) => Console.WriteLine($"   opted out: {e.P0}, from {e.P1.GetType().Name}");
 var campaign = new InAppCampaign(JNIEnv.StartCreateInstance("com/localytics/androidx/InAppCampaign", "()V"), JniHandleOwnership.TransferLocalRef);
-var deeplink = JavaCallbacks.Call(callToAction, typeof(ICallToActionListener), "GetLocalyticsShouldDeeplink_Ljava_lang_String_Lcom_localytics_androidx_Campaign_Handler", "example://markets/42", campaign);
+var deeplink = JavaCallbacks.Call(callToAction, typeof(ICallToActionListener), "localyticsShouldDeeplink", "example://markets/42", campaign);
 Console.WriteLine($"   Java gets back: should deeplink {deeplink}");
-JavaCallbacks.Call(callToAction, typeof(ICallToActionListener), "GetLocalyticsDidOptOut_ZLcom_localytics_androidx_Campaign_Handler", true, campaign);
+JavaCallbacks.Call(callToAction, typeof(ICallToActionListener), "localyticsDidOptOut", true, campaign);
 
 Console.WriteLine("example finished");

@@ -6,7 +6,8 @@ using Java.Interop;
 
 namespace Android.Runtime
 {
-	/// <summary>The JNI calls the bindings make. Handles live in the stand-in's handle table; calls into Java are noted and return nothing.</summary>
+	/// <summary>The JNI calls the bindings make. Handles live in the stand-in's handle table; calls into Java are noted and return
+	/// nothing but, for an object return, a new object of the declared class.</summary>
 	public static unsafe class JNIEnv
 	{
 		public static IntPtr NewString(string text) => JniHandles.Add(text);
@@ -36,6 +37,8 @@ namespace Android.Runtime
 			var name = JniHandles.Get(klass) as string;
 			if (peer == null || name == null)
 				return false;
+			if (peer is JniHandles.JavaObject made)
+				return made.ClassName == name;
 			var types = new[] { peer.GetType() }.Concat(peer.GetType().GetInterfaces());
 			for (var t = peer.GetType().BaseType; t != null; t = t.BaseType)
 				types = types.Append(t);
@@ -46,6 +49,7 @@ namespace Android.Runtime
 		{
 			null => null,
 			string _ => "java/lang/String",
+			JniHandles.JavaObject made => made.ClassName,
 			IJavaPeerable peer => peer.JniPeerMembers.JniPeerTypeName,
 			_ => "java/lang/Object",
 		};
@@ -58,7 +62,7 @@ namespace Android.Runtime
 			var id = JniHandles.Get(member) as string ?? "";
 			var dot = id.IndexOf('.');
 			JavaCalls.Note(dot < 0 ? id : id.Substring(0, dot), dot < 0 ? "" : id.Substring(dot + 1));
-			return default;
+			return typeof(T) == typeof(IntPtr) ? (T)(object)JniHandles.NewObject(id) : default;
 		}
 
 		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<bool>(jmethod);

@@ -5,9 +5,13 @@ using System.Threading;
 
 namespace Java.Interop
 {
-	/// <summary>The stand-in's table of JNI handles: each live handle names a managed value (a peer, a string, a list, a class name).</summary>
+	/// <summary>The stand-in's table of JNI handles: each live handle names a managed value (a peer, a string, a list, a class name,
+	/// or a <see cref="JavaObject"/> that Java handed back and no peer wraps yet).</summary>
 	internal static class JniHandles
 	{
+		/// <summary>A Java object of the named class, made by the Java side; the first peer that takes its handle replaces it.</summary>
+		internal sealed record JavaObject(string ClassName);
+
 		static long _next = 0x1000;
 		static readonly Dictionary<IntPtr, object> _live = new Dictionary<IntPtr, object>();
 
@@ -19,6 +23,17 @@ namespace Java.Interop
 			lock (_live)
 				_live[handle] = value;
 			return handle;
+		}
+
+		/// <summary>The answer of a Java call "name.(args)return": a new object of its declared class for an object return
+		/// (a string is empty, as a new java.lang.String is), no object for anything else.</summary>
+		public static IntPtr NewObject(string member)
+		{
+			var type = member.Substring(member.LastIndexOf(')') + 1);
+			if (!member.Contains(')') || !type.StartsWith("L"))
+				return IntPtr.Zero;
+			type = type.Substring(1, type.Length - 2);
+			return Add(type == "java/lang/String" ? "" : new JavaObject(type));
 		}
 
 		public static void Set(IntPtr handle, object value)

@@ -25,11 +25,11 @@ namespace Java.Interop
 		public JniInstanceFields InstanceFields { get; }
 		public JniStaticFields StaticFields { get; }
 
-		/// <summary>A Java method call: noted, and answered with nothing, as no Java VM is behind the stand-in.</summary>
+		/// <summary>A Java method call: noted; as no Java VM is behind the stand-in, an object return is a new object of the declared class, others nothing.</summary>
 		internal T Call<T>(string encodedMember)
 		{
 			JavaCalls.Note(JniPeerTypeName, encodedMember);
-			return default;
+			return typeof(T) == typeof(JniObjectReference) ? (T)(object)new JniObjectReference(JniHandles.NewObject(encodedMember)) : default;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stands in for Mono.Android (not the real one; written from its callers in parts 022, 042, 043, 044).
 using System;
+using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
 
@@ -51,10 +52,16 @@ namespace Java.Lang
 			_handle = IntPtr.Zero;
 		}
 
-		/// <summary>The peer of a Java object handle (null for a Java null).</summary>
+		/// <summary>The peer of a Java object handle (null for a Java null). An object that Java handed back gets its peer here,
+		/// as the runtime makes it: the asked type, or for an interface or abstract class its invoker (the type named as it with "Invoker").</summary>
 		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			var value = JniHandles.Get(handle);
+			if (value is JniHandles.JavaObject)
+			{
+				var type = typeof(T).IsInterface || typeof(T).IsAbstract ? typeof(T).Assembly.GetType(typeof(T).FullName + "Invoker", true) : typeof(T);
+				value = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
+			}
 			if (transfer == JniHandleOwnership.TransferLocalRef)
 				JniHandles.DeleteLocal(handle);
 			return value as T;

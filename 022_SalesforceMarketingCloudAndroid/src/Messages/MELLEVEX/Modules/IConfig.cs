@@ -12,7 +12,7 @@ using Java.Interop;
 namespace Salesforce.MarketingCloud.Android.Messages.MELLEVEX.Modules {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.salesforce.marketingcloud.mellevex.modules']/interface[@name='Config']"
 	[Register ("com/salesforce/marketingcloud/mellevex/modules/Config", "", "Salesforce.MarketingCloud.Android.Messages.MELLEVEX.Modules.IConfigInvoker")]
-	public interface IConfig : global::Android.Runtime.IJavaObject {
+	public interface IConfig : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 		/// <summary>
 		/// Peer-member table bound to the Java interface. The two bodied properties use it to find
 		/// and invoke Java methods by name and signature.
