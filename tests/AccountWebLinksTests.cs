@@ -13,7 +13,6 @@ using MvvmCross.ViewModels;
 using SOLRIRO.Shared.Abstractions.Services;
 using FenvaRex.Mobile.Core.Messenger.Messages;
 using MvvmCross.Plugin.Messenger;
-using SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO;
 using SOLRIRO.Shared.Abstractions.Actions.Account;
 using SOLRIRO.Shared.Abstractions.PresentationObjects.Account;
 using Xunit;
@@ -103,11 +102,7 @@ public class AccountWebLinksTests
     public async Task Account_switch_offers_the_client_accounts_and_loads_the_chosen_one()
     {
         var app = AppTests.StartApp();
-        await using var backend = await BackendStartTests.StartBackend(app);
-        var seed = backend.Store.FindUser("cfd").Account; // a second client account of the same user
-        seed.ClientAccounts.Add(new ClientAccountDTO { ClientAccountId = 101, ClientAccountCurrency = "USD", AccountOperatorId = 1, CultureId = 69,
-            ClientAccountCreationDate = seed.ClientAccounts[0].ClientAccountCreationDate });
-        seed.TradingAccounts.Add(new TradingAccountDTO { ClientAccountId = 101, TradingAccountId = 403, TradingAccountCode = "TA403", TradingAccountType = "CFD", TradingAccountName = "CFD" });
+        await using var backend = await BackendStartTests.StartBackend(app); // cfd has a second client account, 101
         var dialogs = new ChooseAccount(101);
         app.Container.RegisterInstance<IDialogPresenter>(dialogs);
         var user = await BackendStartTests.SignIn(app, "cfd");
@@ -119,6 +114,7 @@ public class AccountWebLinksTests
         Assert.Equal(new[] { 100, 101 }, dialogs.Offered);
         Assert.Equal((101, 403, 1), (user.CurrentClientAccountId, user.SelectedTradingAccountId, switched));
         Assert.Equal(101, app.Container.Resolve<IAccountSwitcherPO>().CurrentClientAccountId);
+        Assert.Equal("$2,500.00", (await app.Container.Resolve<FenvaRex.Domain.Pools.Interfaces.IMarginPool>().Get()).Cash.FormattedWithCurrencySymbol); // its own figures
         app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }

@@ -92,8 +92,9 @@ public class ChartBackendTests
         var extended = await Show<IMarketExtendedChartViewModel>(app, market);
 
         const string query = "?session=session-cfd&user=cfd&interval=240&timezone=Etc%2FUTC&market=400&locale=iv&theme=dark&closeButton=false&hideMarketName={0}&chartType=8&priceType=1&closeFifo=false&account=100&timeout=4000&utm_medium=app";
-        Assert.Equal("http://127.0.0.1:5080/charts/simple" + string.Format(query, "true"), simple.Url);
-        Assert.Equal("http://127.0.0.1:5080/charts/extended" + string.Format(query, "false"), extended.Url);
+        var host = backend.ApiAddress.GetLeftPart(UriPartial.Authority); // the pages are on the backend's own address
+        Assert.Equal(host + "/charts/simple" + string.Format(query, "true"), simple.Url);
+        Assert.Equal(host + "/charts/extended" + string.Format(query, "false"), extended.Url);
         Assert.Equal((TimeFrame.FourHours, TimeFrame.FourHours), (simple.CurrentChartIntervalKey.TimeFrame, extended.CurrentChartIntervalKey.TimeFrame));
     }
 

@@ -41,11 +41,15 @@ public class ClientMessagesTests
             Shown.Add($"{dialog.Title}: {dialog.Message}");
             return Task.FromResult<IDialogResult>(this);
         }
-        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet)
+        {
+            Shown.Add($"{actionSheet.Title}: {actionSheet.Message} [{string.Join(", ", actionSheet.Options.Select(o => o.Title))}]");
+            return Task.FromResult(actionSheet.Options[1]);
+        }
     }
 
-    [Fact]
-    public async Task A_client_message_is_shown_and_its_accepted_answer_reaches_the_server_which_drops_it()
+    [Fact] // cfd has an Ok message and one that asks for a radio answer
+    public async Task Client_messages_are_shown_and_their_answers_reach_the_server_which_drops_them()
     {
         var app = AppTests.StartApp();
         var dialogs = new Dialogs();
@@ -55,7 +59,8 @@ public class ClientMessagesTests
 
         await app.Container.Resolve<IClientMessagingService>().ShowAllMessagesAsync();
 
-        Assert.Equal(new[] { "Trading hours over the holidays: Markets close early on 24 December." }, dialogs.Shown);
+        Assert.Equal(new[] { "Trading hours over the holidays: Markets close early on 24 December.",
+            "Statements: How would you like to receive your statements? [Email, Post]" }, dialogs.Shown);
         Assert.Empty(backend.Store.FindUser("cfd").Messages);
         app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }

@@ -2,6 +2,11 @@ using System.Net;
 using System.Text;
 using DryIoc;
 using SOLRIRO.Portfolio.Application.Strategies.Interfaces;
+using FenvaRex.Domain.Enums;
+using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Domain.Values;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -34,5 +39,24 @@ public class PortfolioDmaTests
         await app.Container.Resolve<IFetchingOrderHistoryStrategyContext>().GetHistoricalOrders(new[] { 401 });
 
         Assert.Contains(requests, r => r.StartsWith("/dma/gethistoricalorders?tradingAccountId=402&"));
+    }
+
+    [Fact]
+    public async Task A_dma_trade_reads_the_normal_status_reason_when_filled_and_none_when_refused()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        backend.Store.FindUser("cfd").Account.TradingAccounts.Add(new TradingAccountDTO { ClientAccountId = 100, TradingAccountId = 409, TradingAccountType = "DMA" });
+        await BackendStartTests.SignIn(app, "cfd");
+        var trades = app.Container.Resolve<IDMATradeRepository>();
+        ITradeRequest Trade(int marketId) => PortfolioActionsTests.Fake.Of<ITradeRequest>(("Market", PortfolioActionsTests.Fake.Of<IMarket>(("Id", new MarketId(marketId)))),
+            ("Direction", Direction.Buy), ("Quantity", 1m));
+
+        var filled = await trades.PlaceTrade(Trade(406));
+        var refused = await trades.PlaceTrade(Trade(999));
+
+        Assert.Equal((true, (int)OrderStatusReasonCode.Normal), (filled.IsAccepted, filled.StatusReason));
+        Assert.Equal((false, 0), (refused.IsAccepted, refused.StatusReason));
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }

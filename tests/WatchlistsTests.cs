@@ -233,17 +233,18 @@ public class WatchlistsTests
             await command.WaitAsync(Wait);
         }
 
-        await Name(((IMvxAsyncCommand)manage.CreateWatchlistCommand).ExecuteAsync(), "Metals"); // a new watchlist comes first
-        Assert.Equal(new[] { "Metals", "FX", "Indices" }, Stored());
-        await Name(((IMvxAsyncCommand<IWatchlistPO>)manage.RenameWatchlistCommand).ExecuteAsync(manage.CollectionItems[1]), "Majors");
+        await Name(((IMvxAsyncCommand)manage.CreateWatchlistCommand).ExecuteAsync(), "Metals"); // a new watchlist comes last
+        Assert.Equal(new[] { "FX", "Indices", "Metals" }, Stored());
+        Assert.Equal(Stored(), manage.CollectionItems.Select(w => w.Name));
+        await Name(((IMvxAsyncCommand<IWatchlistPO>)manage.RenameWatchlistCommand).ExecuteAsync(manage.CollectionItems[0]), "Majors");
         await ((IMvxAsyncCommand<ListItemMoveIndices>)manage.ReorderWatchlistsCommand).ExecuteAsync(new ListItemMoveIndices(2, 0));
-        Assert.Equal(new[] { "Indices", "Metals", "Majors" }, Stored());
+        Assert.Equal(new[] { "Metals", "Majors", "Indices" }, Stored());
         Assert.Equal(Stored(), manage.CollectionItems.Select(w => w.Name));
 
         manage.DeleteWatchlistCommand.Execute(manage.CollectionItems[1]);
         manage.OnDetachEvents(); // leaving the screen deletes what the undo snackbar still held
         await Task.Delay(500);
-        Assert.Equal(new[] { "Indices", "Majors" }, Stored());
+        Assert.Equal(new[] { "Metals", "Indices" }, Stored());
     }
 
     [Fact]
@@ -270,7 +271,7 @@ public class WatchlistsTests
         await traded.WaitAsync(Wait);
 
         Assert.Equal(QuickTransactionState.Successful, row.TransactionState);
-        var position = Assert.Single(backend.Store.OpenPositions(backend.Store.FindAccount(100)), p => p.MarketId == 400);
+        var position = Assert.Single(backend.Store.FindAccount(100).Positions, p => p.MarketId == 400);
         Assert.Equal(2000m, position.Quantity);
     }
 
@@ -290,7 +291,7 @@ public class WatchlistsTests
 
         Assert.True(parameter.IsSuccess, parameter.Error?.Message);
         var account = backend.Store.FindAccount(app.Container.Resolve<IUserRepository>().GetUser().CurrentClientAccountId);
-        var position = Assert.Single(backend.Store.OpenPositions(account), p => p.MarketId == marketId);
+        var position = Assert.Single(account.Positions, p => p.MarketId == marketId);
         Assert.Equal(3m, position.Quantity);
         Assert.Null(parameter.Price); // a V2 reply carries no fill price
 

@@ -40,8 +40,8 @@ public sealed partial class Backend : IAsyncDisposable
     /// <summary>The streaming server's bound address (FENVAREX_STREAMING_URL).</summary>
     public string StreamingAddress => _streaming.Address;
 
-    /// <summary>Starts both servers (port 0: any free port), seeded from the data file (default: data.json beside the program);
-    /// prices move every <paramref name="tick"/> (default 1 s).</summary>
+    /// <summary>Starts both servers (port 0: any free port), seeded from the data file (default: data.json beside the program) with
+    /// the API's bound address where the data names its host; prices move every <paramref name="tick"/> (default 1 s).</summary>
     public static async Task<Backend> Start(string apiUrl = "http://127.0.0.1:0", string streamingUrl = "http://127.0.0.1:0", string dataFile = null, TimeSpan? tick = null)
     {
         var seed = JsonConvert.DeserializeObject<Seed>(await File.ReadAllTextAsync(dataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json")));
@@ -53,7 +53,9 @@ public sealed partial class Backend : IAsyncDisposable
         MapRoutes(api, store);
         MapMockServerRoutes(api);
         await api.StartAsync();
-        return new Backend(api, new StreamServer(store, streamingUrl), store, tick ?? TimeSpan.FromSeconds(1));
+        var backend = new Backend(api, new StreamServer(store, streamingUrl), store, tick ?? TimeSpan.FromSeconds(1));
+        seed.PlaceHost(backend.ApiAddress);
+        return backend;
     }
 
     /// <summary>Completes when the program is asked to stop (Ctrl+C, SIGTERM).</summary>

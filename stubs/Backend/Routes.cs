@@ -7,20 +7,15 @@ using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Response;
-using SOLRIRO.FenvaRex.Endpoints.LedgerReport.DTO.Request;
-using SOLRIRO.FenvaRex.Endpoints.LedgerReport.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.Messages.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.Messages.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.News.DTO.Response;
-using SOLRIRO.FenvaRex.Endpoints.PerformanceKPI.DTO;
 using SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO;
 using SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.PriceAlert.DTO.Response;
-using SOLRIRO.FenvaRex.Endpoints.Preferences.DTO;
-using SOLRIRO.FenvaRex.Endpoints.Preferences.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.Watchlist.DTO;
@@ -29,6 +24,7 @@ using SOLRIRO.FenvaRex.Endpoints.Messages.DTO;
 using SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.DMA.DTO.Response;
 using DmaOrderStatus = SOLRIRO.FenvaRex.Endpoints.DMA.Enums.OrderStatus;
+using OrderStatusReasonCode = FenvaRex.Domain.Enums.OrderStatusReasonCode;
 
 namespace FenvaRex.Backend;
 
@@ -71,42 +67,12 @@ public sealed partial class Backend
         api.MapGet("/tradingapi/v2/UserAccount/ClientAndTradingAccount", (HttpRequest request) => Reply(Account(request).User.Account));
         api.MapGet("/tradingapi/v2/margin/ClientAccountMargin", (HttpRequest request) => Reply(store.MarginOf(Account(request))));
 
-        // Preferences (per user) and client preferences (per client account)
-        api.MapGet("/tradingapi/v2/preference", (HttpRequest request) =>
-        {
-            var account = Account(request);
-            var keys = request.Query["preferences"].ToArray();
-            return Reply(new PreferencesCollectionDTO
-            {
-                Preferences = store.Locked(() => account.Preferences.Where(p => keys.Length == 0 || keys.Contains(p.Key))
-                    .Select(p => new PreferenceDTO { Key = p.Key, Value = p.Value }).ToList()),
-            });
-        });
-        api.MapDelete("/tradingapi/v2/preference", (HttpRequest request) =>
-        {
-            var account = Account(request);
-            store.Locked(() => request.Query["preferences"].Count(k => account.Preferences.Remove(k!)));
-            return Results.Ok();
-        });
-        api.MapPost("/tradingapi/v2/preference/save", async (HttpRequest request) =>
-        {
-            var account = Account(request);
-            var body = await Body<PreferencesCollectionDTO>(request);
-            store.Locked(() => (body.Preferences ?? []).Select(p => account.Preferences[p.Key] = p.Value).Count());
-            return Results.Ok();
-        });
+        // Client preferences (per client account)
         api.MapGet("/tradingapi/v2/clientPreference", (HttpRequest request) =>
         {
             var key = request.Query["key"].ToString();
             var value = ClientPreferences(store, Account(request), [key]).FirstOrDefault();
             return Reply(new GetClientPreferenceResponseDTO { ClientPreference = value });
-        });
-        api.MapGet("/tradingapi/v2/clientpreference/list", (HttpRequest request) =>
-            Reply(new GetClientPreferencesResponseDTO(ClientPreferences(store, Account(request), request.Query["keys"].SelectMany(k => k!.Split(',')).ToList()))));
-        api.MapGet("/tradingapi/v2/clientpreference/keylist", (HttpRequest request) =>
-        {
-            var account = Account(request);
-            return Reply(new GetKeyListClientPreferenceResponseDTO(store.Locked(() => account.ClientPreferences.Keys.ToList())));
         });
         api.MapPost("/tradingapi/v2/clientpreference/save", async (HttpRequest request) =>
         {
@@ -115,17 +81,8 @@ public sealed partial class Backend
             store.Locked(() => account.ClientPreferences[body.ClientPreference.Key] = body.ClientPreference.Value);
             return Reply(new UpdateDeleteClientPreferenceResponseDTO { Successful = true });
         });
-        api.MapDelete("/tradingapi/v2/clientpreference", (HttpRequest request) =>
-        {
-            var account = Account(request);
-            return Reply(new UpdateDeleteClientPreferenceResponseDTO { Successful = store.Locked(() => account.ClientPreferences.Remove(request.Query["key"].ToString())) });
-        });
 
         // Markets
-        api.MapGet("/tradingapi/v2/market/{marketId}/information", (HttpRequest request, string marketId) =>
-            int.TryParse(marketId, out var id) && store.FindMarket(id) is { } market
-                ? Reply(new GetMarketInformationResponseDTO { MarketInformation = store.Information(market) })
-                : Results.NotFound());
         api.MapPost("/tradingapi/v2/market/information", async (HttpRequest request) =>
         {
             var body = await Body<ListMarketInformationRequestDTO>(request);
@@ -139,22 +96,6 @@ public sealed partial class Backend
             var query = Query<FullSearchWithTagsRequestDTO>(request);
             var markets = store.Search(query.Query, query.TagId, query.MaxResults, query.IncludeOptions);
             return Reply(new FullMarketInformationSearchWithTagsResponseDTO { MarketInformations = markets, Tags = store.TagsOf(markets) });
-        });
-        api.MapGet("/tradingapi/market/informationsearch", (HttpRequest request) =>
-        {
-            var query = Query<ListMarketSearchRequestDTO>(request);
-            return Reply(new ListMarketInformationSearchResponseDTO { MarketInformations = store.Search(query.Query, 0, query.MaxResults) });
-        });
-        api.MapGet("/tradingapi/market/search", (HttpRequest request) =>
-        {
-            var query = Query<ListMarketSearchRequestDTO>(request);
-            return Reply(new ListMarketSearchResponseDTO { Markets = ShortMarkets(store.Search(query.Query, 0, query.MaxResults)) });
-        });
-        api.MapGet("/tradingapi/market/searchwithtags", (HttpRequest request) =>
-        {
-            var query = Query<SearchWithTagsRequestDTO>(request);
-            var markets = store.Search(query.Query, query.TagId ?? 0, query.MaxResults);
-            return Reply(new MarketInformationSearchWithTagsResponseDTO { Markets = ShortMarkets(markets), Tags = store.TagsOf(markets) });
         });
         api.MapGet("/tradingapi/v2/market/taglookup", (HttpRequest request) =>
         {
@@ -188,7 +129,6 @@ public sealed partial class Backend
                 : Results.NotFound());
 
         // Watchlists
-        api.MapGet("/tradingapi/v2/watchlists", (HttpRequest request) => Reply(Watchlists(store, Account(request))));
         api.MapPost("/tradingapi/v2/watchlists/list", async (HttpRequest request) =>
         {
             var body = await Body<ListWatchlistRequestDTO>(request);
@@ -226,8 +166,6 @@ public sealed partial class Backend
         api.MapPost("/tradingapi/pricealert/delete/{alertId:int}", (HttpRequest request, int alertId) => Reply(store.DeleteAlert(Account(request), alertId)));
 
         // Positions, orders and history
-        api.MapGet("/tradingapi/v2/fix/orders/openPositions", (HttpRequest request) =>
-            Reply(new ListOpenPositionsResponseDTO { OpenPositions = store.OpenPositions(Account(request)) }));
         api.MapPost("/tradingapi/order/activeorders", async (HttpRequest request) =>
         {
             var body = await Body<ListActiveOrdersRequestDTO>(request);
@@ -306,24 +244,17 @@ public sealed partial class Backend
         {
             var body = await Body<DMAOrderRequestDTO>(request);
             var report = store.PlaceDmaOrder(AccountOf(request, store, tradingAccountId: body.Order?.TradingAccountId), body.Order);
-            return Reply(new DMAOrderResponseDTO { Success = report.OrderStatus != DmaOrderStatus.Rejected, StatusReasonId = 1, StatusReasonDescription = report.Text, ExecutionReport = report });
-        });
-        api.MapGet("/dma/getorder", (HttpRequest request, int tradingAccountId, string clientOrderId) =>
-        {
-            AccountOf(request, store, tradingAccountId: tradingAccountId);
-            return store.FindDmaOrder(tradingAccountId, clientOrderId) is { } report
-                ? Reply(new DMAOrderResponseDTO { Success = true, StatusReasonId = 1, ExecutionReport = report })
-                : Results.NotFound();
+            return Reply(new DMAOrderResponseDTO { Success = report.OrderStatus != DmaOrderStatus.Rejected, StatusReasonId = Store.StatusReason(report), StatusReasonDescription = report.Text, ExecutionReport = report });
         });
         api.MapGet("/dma/getactiveorders", (HttpRequest request, int tradingAccountId) =>
         {
             AccountOf(request, store, tradingAccountId: tradingAccountId);
-            return Reply(new DMAOrdersResponseDTO { Success = true, StatusReasonId = 1, ExecutionReports = store.DmaOrders(tradingAccountId, true) });
+            return Reply(new DMAOrdersResponseDTO { Success = true, StatusReasonId = (int)OrderStatusReasonCode.Normal, ExecutionReports = store.DmaOrders(tradingAccountId, true) });
         });
         api.MapGet("/dma/gethistoricalorders", (HttpRequest request, int tradingAccountId, long from) =>
         {
             AccountOf(request, store, tradingAccountId: tradingAccountId);
-            return Reply(new DMAOrdersResponseDTO { Success = true, StatusReasonId = 1, ExecutionReports = store.DmaOrders(tradingAccountId, false, from) });
+            return Reply(new DMAOrdersResponseDTO { Success = true, StatusReasonId = (int)OrderStatusReasonCode.Normal, ExecutionReports = store.DmaOrders(tradingAccountId, false, from) });
         });
         api.MapPost("/dma/cancelorder", async (HttpRequest request) =>
         {
@@ -331,7 +262,7 @@ public sealed partial class Backend
             var report = store.CancelDmaOrder(AccountOf(request, store, tradingAccountId: body.TradingAccountId), body);
             return Reply(new DMACancelledOrderResponseDTO
             {
-                Success = report != null, StatusReasonId = 1, CancelClientOrderId = body.CancelClientOrderId ?? body.ClientOrderId, CancelSuccess = report != null,
+                Success = report != null, StatusReasonId = Store.StatusReason(report), CancelClientOrderId = body.CancelClientOrderId ?? body.ClientOrderId, CancelSuccess = report != null,
                 CancelRejectReasonText = report == null ? "no such active order" : null, CancelledExecutionReport = report,
             });
         });
@@ -341,7 +272,7 @@ public sealed partial class Backend
             return Reply(store.CloseDma(AccountOf(request, store, tradingAccountId: body.TradingAccountId), body));
         });
 
-        // Messages, statistics, ledger, static files
+        // Messages, statistics
         api.MapGet("/tradingapi/v2/message/ClientCommunicationMessages", (HttpRequest request) =>
         {
             var account = Account(request);
@@ -362,31 +293,7 @@ public sealed partial class Backend
             ApiLookupDTOList = Enum.GetValues<global::FenvaRex.Domain.Enums.OrderStatusReasonCode>()
                 .Select(code => new ApiLookupDTO { Id = (int)code, Description = code.ToString(), TranslationText = code.ToString(), IsActive = true, IsAllowed = true }).ToList(),
         }));
-        api.MapPost("/tradingapi/statistics/performance", async (HttpRequest request) =>
-        {
-            var body = await Body<ApiStatisticsPerformanceRequestDTO>(request);
-            store.CountKpis(body.ProfileEntry?.Count ?? 0);
-            return Results.Ok();
-        });
-        api.MapGet("/v2/ledgerreport", (HttpRequest request) =>
-        {
-            var query = Query<LedgerReportRequestDTO>(request);
-            var account = AccountOf(request, store, query.ClientAccountId);
-            var from = DateTimeOffset.FromUnixTimeSeconds(query.StartDateSeconds).UtcDateTime;
-            var to = query.EndDateSeconds > 0 ? DateTimeOffset.FromUnixTimeSeconds(query.EndDateSeconds).UtcDateTime : DateTime.MaxValue;
-            var fills = store.Locked(() => account.Fills.Where(f => f.Time >= from && f.Time <= to && (query.TradingAccountId == 0 || f.TradingAccountId == query.TradingAccountId)).ToList());
-            var ordered = query.SortOrder?.StartsWith("asc", StringComparison.OrdinalIgnoreCase) == true ? fills.OrderBy(f => f.Time) : fills.OrderByDescending(f => f.Time);
-            return Reply(new LedgerReportResponseDTO
-            {
-                TotalNumberOfResults = fills.Count,
-                LedgerReportResults = ordered.Skip(query.Start).Take(query.PageSize > 0 ? query.PageSize : fills.Count).Select(f => new LedgerReportResultsPageDTO
-                {
-                    TransactionDate = new TransactionDateDTO { Seconds = new DateTimeOffset(f.Time).ToUnixTimeSeconds(), Nanos = f.Time.Ticks % TimeSpan.TicksPerSecond * 100 },
-                }).ToList(),
-            });
-        });
-        api.MapGet("/{file}.json", (string file) =>
-            store.Seed.StaticFiles.TryGetValue(file + ".json", out var json) ? Results.Content(json.ToString(), "application/json") : Results.NotFound());
+        api.MapPost("/tradingapi/statistics/performance", () => Results.Ok());
     }
 
     private static Store.Account AccountOfAlert(Store store, HttpRequest request, int alertId) =>
@@ -402,9 +309,6 @@ public sealed partial class Backend
 
     private static List<ClientPreferenceDTO> ClientPreferences(Store store, Store.Account account, IEnumerable<string> keys) => store.Locked(() =>
         account.ClientPreferences.Where(p => keys == null || keys.Contains(p.Key)).Select(p => new ClientPreferenceDTO(p.Key, p.Value)).ToList());
-
-    private static List<ApiMarketDTO> ShortMarkets(IEnumerable<ApiMarketInformationDTO> markets) =>
-        markets.Select(m => new ApiMarketDTO { MarketId = m.MarketId, Name = m.Name, Weighting = m.Weighting }).ToList();
 
     private static List<HeadlineDTO> Headlines(IEnumerable<NewsSeed> news, int maxResults) =>
         news.OrderByDescending(n => n.PublishDate).Take(maxResults > 0 ? maxResults : int.MaxValue)

@@ -3,7 +3,6 @@
 using SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO.Response;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO;
 using SOLRIRO.FenvaRex.Endpoints.Market.DTO.Response;
-using Newtonsoft.Json.Linq;
 using SOLRIRO.FenvaRex.Endpoints.Messages.DTO;
 
 namespace FenvaRex.Backend;
@@ -17,8 +16,14 @@ public class Seed
     public List<NewsSeed> News { get; set; } = new();
     public List<UserSeed> Users { get; set; } = new();
 
-    /// <summary>The JSON files of the static root (ESMA onboarding links and disclaimers), by file name.</summary>
-    public Dictionary<string, JToken> StaticFiles { get; set; } = new();
+    /// <summary>Where the interesting items name <see cref="HostPlaceholder"/>, the backend's own address goes.</summary>
+    public const string HostPlaceholder = "{host}";
+
+    public void PlaceHost(Uri address)
+    {
+        foreach (var item in InterestingItems)
+            item.Value = item.Value?.Replace(HostPlaceholder, address.GetLeftPart(UriPartial.Authority));
+    }
 }
 
 /// <summary>A market: its information as the market endpoints send it, its tags, its mid price and spread (prices move around them),
@@ -44,12 +49,12 @@ public class NewsSeed
     public int[] MarketIds { get; set; } = [];
 }
 
-/// <summary>A user: the login name the streaming and REST calls carry, the cash of its client account, its accounts as the account
+/// <summary>A user: the login name the streaming and REST calls carry, the cash of each of its client accounts (by id), its accounts as the account
 /// endpoint sends them, its first watchlists (market ids), the messages waiting for it and the message popup it is shown (none unless set).</summary>
 public class UserSeed
 {
     public string Name { get; set; }
-    public decimal Cash { get; set; }
+    public Dictionary<int, decimal> Cash { get; set; } = new();
     public AccountInformationResponseDTO Account { get; set; }
     public Dictionary<string, int[]> Watchlists { get; set; } = new();
     public List<ClientCommunicationMessageDTO> Messages { get; set; } = new();

@@ -83,6 +83,10 @@ public sealed partial class Store
                 ? AccountDirection.Buy : AccountDirection.Sell,
         });
 
+    /// <summary>A DMA order's status reason: Normal, or none (0) for a rejected order or none found (OrderStatusReasonCode names no refusal).</summary>
+    public static int StatusReason(ExecutionReport report) =>
+        report is null or { OrderStatus: OrderStatus.Rejected } ? 0 : (int)global::FenvaRex.Domain.Enums.OrderStatusReasonCode.Normal;
+
     private static string Member<T>(T value) where T : Enum =>
         typeof(T).GetField(value.ToString())?.GetCustomAttributes(typeof(EnumMemberAttribute), false).OfType<EnumMemberAttribute>().FirstOrDefault()?.Value ?? value.ToString();
 
@@ -95,7 +99,7 @@ public sealed partial class Store
             ["OrderQty"] = Text(r.OrderQuantity), ["OrderStatus"] = Member(r.OrderStatus), ["OrderType"] = Member(r.OrderType),
             ["StopPrice"] = r.StopPrice is { } stop ? Text(stop) : "", ["ClientOrderId"] = r.ClientOrderId, ["ExpireDateTime"] = r.ExpireDateTime is { } expiry ? Text(expiry) : "",
             ["ExpireTimeMs"] = r.ExpireTimeMs?.ToString(CultureInfo.InvariantCulture) ?? "", ["OrderRejectReason"] = r.OrderRejectReason.ToString(),
-            ["StatusReasonId"] = "1", ["TimeInForce"] = Member(r.TimeInForce), ["TradingAccountId"] = r.TradingAccountId.ToString(),
+            ["StatusReasonId"] = StatusReason(r).ToString(), ["TimeInForce"] = Member(r.TimeInForce), ["TradingAccountId"] = r.TradingAccountId.ToString(),
             ["TransactionDateTime"] = Text(r.TransactionDateTime),
         });
 }

@@ -43,14 +43,6 @@ public sealed partial class Store
         return Seed.Tags.SelectMany(t => new ApiMarketTagDTO[] { t }.Concat(t.Children ?? [])).Where(t => ids.Contains(t.MarketTagId)).ToList();
     }
 
-    public List<ApiOpenPositionDTO> OpenPositions(Account account) => Locked(() => account.Positions.Select(p => new ApiOpenPositionDTO
-    {
-        OrderId = p.OrderId, MarketId = p.MarketId, MarketName = FindMarket(p.MarketId).Info.Name, Direction = p.Direction, Quantity = p.Quantity, Price = p.Price,
-        TradingAccountId = p.TradingAccountId, Currency = CurrencyIso(FindMarket(p.MarketId).Info.MarketCurrencyId), Status = (int)OrderStatus.Open,
-        StopOrder = Attached(account, p, OrderType.Stop), LimitOrder = Attached(account, p, OrderType.Limit), LastChangedDateTimeUTC = p.Changed,
-        CreatedDateTimeUTC = p.Opened, PositionMethodId = (int)PositionMethod.LongOrShortOnly,
-    }).ToList());
-
     private ApiStopLimitOrderDTO Attached(Account account, Position position, OrderType type) =>
         account.Orders.Where(o => o.ParentOrderId == position.OrderId && o.Type == type && o.Status == OrderStatus.Accepted).Select(o => StopLimit(account, o)).FirstOrDefault();
 

@@ -72,8 +72,9 @@ public sealed partial class Store
         public readonly List<Fill> Fills = new();
         public readonly List<ApiClientAccountWatchlistDTO> Watchlists = new();
         public readonly List<AlertDTO> Alerts = new();
-        public readonly Dictionary<string, string> Preferences = new(), ClientPreferences = new();
-        public IEnumerable<int> TradingAccountIds => User.Account.TradingAccounts.Select(t => t.TradingAccountId);
+        public readonly Dictionary<string, string> ClientPreferences = new();
+        public IEnumerable<int> TradingAccountIds =>
+            User.Account.TradingAccounts.Where(t => t.ClientAccountId == ClientAccountId).Select(t => t.TradingAccountId);
     }
 
     private readonly object _lock = new();
@@ -95,7 +96,8 @@ public sealed partial class Store
             {
                 var account = new Account
                 {
-                    User = user, ClientAccountId = clientAccount.ClientAccountId, Currency = clientAccount.ClientAccountCurrency, Cash = user.Cash,
+                    User = user, ClientAccountId = clientAccount.ClientAccountId, Currency = clientAccount.ClientAccountCurrency,
+                    Cash = user.Cash.GetValueOrDefault(clientAccount.ClientAccountId),
                     CurrencyId = CurrencyId(clientAccount.ClientAccountCurrency),
                 };
                 foreach (var (name, marketIds) in user.Watchlists)
@@ -125,13 +127,6 @@ public sealed partial class Store
     public int CurrencyId(string iso) => Seed.Currencies.FirstOrDefault(c => c.Description == iso)?.Id ?? 0;
 
     public string CurrencyIso(int id) => Seed.Currencies.FirstOrDefault(c => c.Id == id)?.Description;
-
-    /// <summary>Performance measurements the app has posted.</summary>
-    public int KpiCount => _kpis;
-
-    private int _kpis;
-
-    public void CountKpis(int count) => Interlocked.Add(ref _kpis, count);
 
     private int NextId() => Interlocked.Increment(ref _nextId);
 
@@ -269,19 +264,20 @@ public sealed partial class Store
         return watchlist;
     }
 
-    /// <summary>Creates (id 0) or replaces a watchlist: its name, its place among the others and its markets in their order.</summary>
+    /// <summary>Creates (id 0; it comes last) or replaces a watchlist: its name, its place among the others and its markets in their order.</summary>
     public int SaveWatchlist(Account account, ApiClientAccountWatchlistDTO watchlist)
     {
         lock (_lock)
         {
             var items = (watchlist.Items ?? []).OrderBy(i => i.DisplayOrder).Select(i => i.MarketId).ToList();
             var stored = account.Watchlists.FirstOrDefault(w => w.WatchlistId == watchlist.WatchlistId);
+            var place = stored == null ? account.Watchlists.Count : watchlist.DisplayOrder;
             if (stored == null)
                 stored = AddWatchlist(account, watchlist.WatchlistDescription, items);
             stored.WatchlistDescription = watchlist.WatchlistDescription ?? stored.WatchlistDescription;
             stored.Items = items.Select((m, i) => new ApiClientAccountWatchlistItemDTO { WatchlistId = stored.WatchlistId, MarketId = m, DisplayOrder = i }).ToArray();
             account.Watchlists.Remove(stored);
-            account.Watchlists.Insert(Math.Clamp(watchlist.DisplayOrder, 0, account.Watchlists.Count), stored);
+            account.Watchlists.Insert(Math.Clamp(place, 0, account.Watchlists.Count), stored);
             for (var i = 0; i < account.Watchlists.Count; i++)
                 account.Watchlists[i].DisplayOrder = i;
             return stored.WatchlistId;
