@@ -137,6 +137,26 @@ public class ChartBackendTests
     }
 
     [Fact]
+    public async Task The_market_overviews_full_screen_chart_draws_the_markets_positions_and_closes_the_one_the_page_asks_to_close()
+    {
+        var (app, screens, backend) = await MarketsJobsTests.Start(dialogs: new Device());
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(100);
+        backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 100000, TradingAccountId = 401 });
+        app.Container.Resolve<IChartsStorage>().FullScreenChartShowPositions = true;
+        var chart = await Show<IMarketExtendedChartViewModel>(app, await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400)));
+        var scripts = new List<string>();
+        chart.EvaluateJavaScriptInteraction.Requested += (_, script) => { lock (scripts) scripts.Add(script); };
+
+        await MarketsJobsTests.OpenOverview(app, screens, 400);
+
+        var position = account.Positions.Single().OrderId;
+        Assert.Equal(position, Drawn(scripts, "updatePositions"));
+        ((MarketChartViewModelBase)(object)chart).JavaScriptEventHandlers["closeTrade"](position.ToString());
+        await MarketsJobsTests.Until(() => account.Positions.Count == 0);
+    }
+
+    [Fact]
     public async Task Chart_settings_list_their_sections_and_a_layout_sent_by_the_full_screen_page_is_saved_compressed_on_the_server_and_restored_in_the_app_theme()
     {
         var (app, backend, market) = await SignedIn();

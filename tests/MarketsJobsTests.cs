@@ -77,12 +77,12 @@ public class MarketsJobsTests
     }
 
     // The app with the platform's services (the host registers its own), the backend and a signed-in user.
-    internal static async Task<(App App, Screens Screens, FenvaRex.Backend.Backend Backend)> Start(string user = "cfd")
+    internal static async Task<(App App, Screens Screens, FenvaRex.Backend.Backend Backend)> Start(string user = "cfd", IDialogPresenter dialogs = null)
     {
         var screens = new Screens();
         var app = AppTests.StartApp(screens);
         var c = app.Container;
-        c.RegisterInstance(PortfolioActionsTests.Fake.Of<IDialogPresenter>());
+        c.RegisterInstance(dialogs ?? PortfolioActionsTests.Fake.Of<IDialogPresenter>());
         c.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
         c.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
         c.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
@@ -166,7 +166,7 @@ public class MarketsJobsTests
         Assert.Equal(412, (int)app.Container.Resolve<IRecentMarketSearchesService>().GetRecentMarketSearches()[0].Value);
     }
 
-    private static async Task<MarketOverviewViewModel> OpenOverview(App app, Screens screens, int marketId)
+    internal static async Task<MarketOverviewViewModel> OpenOverview(App app, Screens screens, int marketId)
     {
         await app.Container.Resolve<INavigateToMarketOverviewAction>()
             .ExecuteGuarded(new MarketOverviewPrepareParamsV2(new MarketId(marketId), MarketOverviewInitialScreen.Details));
@@ -176,9 +176,9 @@ public class MarketsJobsTests
     }
 
     [Fact]
-    public async Task Market_overview_shows_price_details_and_tabs_and_its_trade_watchlist_and_alert_actions_open_their_screens()
+    public async Task Market_overview_shows_price_details_and_tabs_and_its_trade_watchlist_alert_and_chart_settings_actions_open_their_screens()
     {
-        var (app, screens, backend) = await Start();
+        var (app, screens, backend) = await Start(dialogs: new PortfolioActionsTests.Dialogs(0)); // the more menu's first option
         await using var _ = backend;
 
         var overview = await OpenOverview(app, screens, 400);
@@ -192,6 +192,7 @@ public class MarketsJobsTests
 
         var alerts = (SOLRIRO.PriceAlerts.Application.PresentationObjects.PriceAlertsPO)tabs[2];
         overview.TabsPO.SelectedCollectionItem = alerts;
+        await Until(() => alerts.Selected && !alerts.IsBusy); // the tab is initialised as it is selected
         alerts.AddAlertCommand.Execute();
         await Until(() => screens.Top != overview);
         Assert.Equal("PriceAlertDetailsViewModel", screens.Top.GetType().Name);
@@ -202,6 +203,10 @@ public class MarketsJobsTests
         Assert.Equal("AddMarketToWatchlistsViewModel", screens.Top.GetType().Name);
         await screens.Close(screens.Top);
         await adding.WaitAsync(TimeSpan.FromSeconds(15));
+
+        await overview.MarketOverviewShowMoreActionsMenuCommand.ExecuteAsync();
+        Assert.Equal("ChartSettingsViewModel", screens.Top.GetType().Name);
+        await screens.Close(screens.Top);
 
         overview.MarketDirectionSelection.DirectionSelectedCommand.Execute(Direction.Buy);
         await Until(() => screens.Top != overview);

@@ -66,14 +66,16 @@ public class MocksTests
     private static string Told(object content) => JsonConvert.SerializeObject(new MockedApiResponse<object> { StatusCode = HttpStatusCode.OK, Content = content });
 
     [Fact]
-    public async Task With_mocks_on_sign_in_markets_watchlists_and_alerts_come_from_the_templates_without_a_server()
+    public async Task With_mocks_on_sign_in_chart_layouts_markets_watchlists_and_alerts_come_from_the_templates_without_a_server()
     {
         var app = StartMocked();
         app.Container.RegisterInstance<IRestApiSettings>(new UserTests.LoopbackApi(NoServer()));
+        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<FenvaRex.Domain.Repositories.Interfaces.IThemeRepository>());
 
         var user = await app.Container.Resolve<InitialCallService>().Start("cfd", "s1");
 
         Assert.Equal(100, user.CurrentClientAccountId);
+        await app.Container.Resolve<FenvaRex.Mobile.Core.Services.Charts.Interfaces.IChartSettingsService>().CacheChartSettingsAfterLogin(); // the charts' layouts (none saved)
         var markets = await app.Container.Resolve<IMarketsRepository>().GetPopularMarkets(5);
         Assert.Equal(new[] { 407, 408 }, markets.GetMarkets().Select(m => (int)m.Id.Value).OrderBy(id => id));
         Assert.Equal(new[] { "Popular" }, (await app.Container.Resolve<FenvaRex.Domain.Repositories.Interfaces.ITagsRepository>().GetTags()).Select(t => t.Name)); // the markets tab's tags

@@ -41,7 +41,7 @@ namespace FenvaRex.Tests;
 public class PortfolioActionsTests
 {
     // The platform's dialogs: records what was shown and answers with the option of the given id (none: cancelled).
-    private class Dialogs(int? choose) : IDialogPresenter
+    internal class Dialogs(int? choose) : IDialogPresenter
     {
         public List<IActionSheet> Sheets { get; } = new();
         public List<IDialog> Shown { get; } = new();

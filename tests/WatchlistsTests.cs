@@ -179,6 +179,7 @@ public class WatchlistsTests
     {
         var (app, _, backend) = await SignedIn();
         await using var _ = backend;
+        await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400)); // cached: the markets repository gives it last
         var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
 
         await tab.Initialize();

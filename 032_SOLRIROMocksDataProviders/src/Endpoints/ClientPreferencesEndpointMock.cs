@@ -4,6 +4,7 @@ using SOLRIRO.FenvaRex.Endpoints.Mocks;
 using System.Collections.Generic;
 using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO.Request;
 using SOLRIRO.FenvaRex.Endpoints.ClientPreferences.DTO.Response;
+using SOLRIRO.Mocks.DataProviders.DataProviders;
 using System.Runtime.CompilerServices;
 using SOLRIRO.FenvaRex.Endpoints.ClientPreferences;
 using SOLRIRO.Mocks.DataProviders.Endpoints.Base;
@@ -12,7 +13,7 @@ namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
     public class ClientPreferencesEndpointMock : EndpointMockBase, IClientPreferencesEndpoint
     {
-        public ClientPreferencesEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint)
+        public ClientPreferencesEndpointMock(IMockServerEndpoint mockServerEndpoint) : base(mockServerEndpoint, new ClientPreferencesDataProvider(false).GetFileName)
         {
         }
 

@@ -189,7 +189,9 @@ public partial class WatchlistsRepository : IWatchlistsRepository, ICachedDataCo
             var watchlistId = marketsGroupedByWatchlistId.Key;
             var marketsIds = marketsGroupedByWatchlistId.Select(ci => new MarketId(ci.MarketId)).ToList();
 
-            var marketsAggregate = (await _marketsRepository.GetMarketsByIds(marketsIds, cancellationToken)).GetMarkets();
+            // The markets come back in no set order (cached ones first): they are added in the watchlist's order.
+            var marketsAggregate = (await _marketsRepository.GetMarketsByIds(marketsIds, cancellationToken)).GetMarkets()
+                .OrderBy(m => marketsGroupedByWatchlistId.FirstOrDefault(d => d.MarketId == m.Id)?.DisplayOrder).ToList();
 
             var watchlistAggregate = _watchlists[watchlistId];
             var watchlistMarkets = new List<WatchlistMarket>();

@@ -1,5 +1,7 @@
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core.Common.Interfaces;
+using FenvaRex.Mobile.Core.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using MvvmCross.Commands;
 using SOLRIRO.PriceAlerts.Application.Models;
 using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
@@ -7,7 +9,7 @@ using IPOBase = FenvaRex.Mobile.Core.PresentationObjects.Abstraction.IPOBase;
 using ITextSourceHolder = FenvaRex.Mobile.Core.PresentationObjects.Abstraction.ITextSourceHolder;
 
 namespace SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces {
-	public interface IPriceAlertsPO : IPOBase, ITextSourceHolder {
+	public interface IPriceAlertsPO : IPOBase, ITextSourceHolder, ICollectionItem, IInitialize, ICleanup {
 		ICiConcurrentObservableCollection<IPriceAlertItemPO> PriceAlerts { get; }
 
 		IMvxCommand<IPriceAlertItemPO> PriceAlertSelectedCommand { get; }
@@ -29,9 +31,5 @@ namespace SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces {
 		void AddOrRemovePriceAlertFooterPO();
 
 		void DeletePriceAlert(int id);
-
-		void Initialize();
-
-		void Cleanup();
 	}
 }

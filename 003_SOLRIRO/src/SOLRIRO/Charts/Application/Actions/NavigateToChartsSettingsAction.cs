@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Actions.Common.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
@@ -26,5 +28,8 @@ namespace SOLRIRO.Charts.Application.Actions
         }
 
         #endregion Constructors
+
+        protected override Task Execute(ChartSettingsViewModelParameter parameter, CancellationToken cancellationToken = default) =>
+            _navigateToChartSettingsAction.ExecuteGuarded(parameter, cancellationToken);
     }
 }

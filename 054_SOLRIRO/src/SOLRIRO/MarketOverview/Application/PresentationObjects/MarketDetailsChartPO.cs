@@ -14,7 +14,7 @@ namespace SOLRIRO.MarketOverview.Application.PresentationObjects {
     public class MarketDetailsChartPO : ChartContainerPO, IMarketDetailsChartPO {
         #region Members
 
-        private readonly IGetAllOrdersAndPositionsChartDataForSimpleAdapter _chartDataAdapter;
+        private readonly IChartDataAdapter _chartDataAdapter;
         private readonly IMvxMessenger _messenger;
         private static string[] SnackbarsToDismiss => new[] {
             "CloseChartTradeError",
@@ -30,7 +30,7 @@ namespace SOLRIRO.MarketOverview.Application.PresentationObjects {
         
         public MarketDetailsChartPO(
             _ChartSize chartSize,
-            IGetAllOrdersAndPositionsChartDataForSimpleAdapter chartDataAdapter,
+            IChartDataAdapter chartDataAdapter,
             IMarketChartService marketChartService,
             IChartViewModelLocator chartViewModelLocator,
             IMvxMessenger messenger
@@ -61,7 +61,6 @@ namespace SOLRIRO.MarketOverview.Application.PresentationObjects {
         public override void Initialize() {
             base.Initialize();
 
-            _chartDataAdapter.SetMarket(Market);
             _chartDataAdapter.AttachObservers();
             _chartDataAdapter.ScheduleChartUpdate();
         }

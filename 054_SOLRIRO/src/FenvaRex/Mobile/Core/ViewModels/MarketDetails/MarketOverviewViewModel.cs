@@ -231,6 +231,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.MarketDetails
                 if (initializeTabs)
                     poBase.AttachEvents();
             }
+            FullscreenChartPO?.Initialize();
         }
 
         public override void ViewPause()

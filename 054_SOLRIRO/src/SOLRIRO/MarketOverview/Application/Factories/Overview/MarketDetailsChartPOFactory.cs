@@ -12,6 +12,7 @@ namespace SOLRIRO.MarketOverview.Application.Factories.Overview {
 		#region Members
 
 		private readonly IGetAllOrdersAndPositionsChartDataForSimpleAdapter _chartDataAdapter;
+		private readonly IGetAllOrdersAndPositionsChartDataForExtendedAdapter _extendedChartDataAdapter;
 		private readonly IMarketChartService _marketChartService;
 		private readonly IChartViewModelLocator _chartViewModelLocator;
 		private readonly IMvxMessenger _messenger;
@@ -21,11 +22,13 @@ namespace SOLRIRO.MarketOverview.Application.Factories.Overview {
 
 		public MarketDetailsChartPOFactory(
 			IGetAllOrdersAndPositionsChartDataForSimpleAdapter chartDataAdapter,
+			IGetAllOrdersAndPositionsChartDataForExtendedAdapter extendedChartDataAdapter,
 			IMarketChartService marketChartService,
 			IChartViewModelLocator chartViewModelLocator,
 			IMvxMessenger messenger
 		) {
 			_chartDataAdapter = chartDataAdapter;
+			_extendedChartDataAdapter = extendedChartDataAdapter;
 			_marketChartService = marketChartService;
 			_chartViewModelLocator = chartViewModelLocator;
 			_messenger = messenger;
@@ -36,15 +39,27 @@ namespace SOLRIRO.MarketOverview.Application.Factories.Overview {
 		public IMarketDetailsChartPO Create(
 			ChartSize chartSize,
 			IMarket market
-		) => new MarketDetailsChartPO(
+		) {
+			// The full-screen chart is the extended one: its adapter fills that chart, the simple adapter the others.
+			IChartDataAdapter chartDataAdapter;
+			if (chartSize == ChartSize.Fullscreen) {
+				_extendedChartDataAdapter.SetMarket(market);
+				chartDataAdapter = _extendedChartDataAdapter;
+			} else {
+				_chartDataAdapter.SetMarket(market);
+				chartDataAdapter = _chartDataAdapter;
+			}
+
+			return new MarketDetailsChartPO(
 				chartSize,
-		_chartDataAdapter,
+		chartDataAdapter,
 		_marketChartService,
 		_chartViewModelLocator,
 		_messenger
 		) {
 				Market = market
 			};
+		}
 
 		#endregion
 
