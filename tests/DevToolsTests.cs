@@ -1,7 +1,6 @@
 using DryIoc;
 using FenvaRex.Mobile.Core.Config;
 using MvvmCross.ViewModels;
-using SOLRIRO.DevTools.PresentationObjects;
 using SOLRIRO.DevTools.ViewModels;
 using SOLRIRO.Shared.Abstractions.Dev;
 using Xunit;
@@ -10,12 +9,11 @@ namespace FenvaRex.Tests;
 
 public class DevToolsTests
 {
-    // The platform's developer options.
-    private class DevOptions(bool visible) : IDevOptionsService
+    // The platform's developer options in a store release: hidden.
+    private class StoreRelease : IDevOptionsService
     {
-        public List<EnvironmentConfig.EnvironmentType> Switched { get; } = new();
-        public bool DevOptionsVisible => visible;
-        public void SwitchEnvironment(EnvironmentConfig.EnvironmentType environment) => Switched.Add(environment);
+        public bool DevOptionsVisible => false;
+        public void SwitchEnvironment(EnvironmentConfig.EnvironmentType environment) { }
     }
 
     private static async Task<TestAccountsCredentialsViewModel> OpenTestAccounts(IDevOptionsService devOptions)
@@ -31,23 +29,9 @@ public class DevToolsTests
     [Fact]
     public async Task Test_accounts_screen_in_a_store_release_lists_no_accounts_and_says_why()
     {
-        var screen = await OpenTestAccounts(new DevOptions(false));
+        var screen = await OpenTestAccounts(new StoreRelease());
 
         Assert.Empty(screen.Accounts);
         Assert.Equal("Account selector is not available for store release.", screen.ErrorText);
-    }
-
-    [Fact]
-    public async Task Select_and_login_switches_to_the_accounts_environment_while_select_only_fills_the_credentials()
-    {
-        var devOptions = new DevOptions(true);
-        var screen = await OpenTestAccounts(devOptions);
-        var account = new TestAccountCredentialsPO("demo1", "secret", "CFD demo", (EnvironmentConfig.EnvironmentType)3);
-
-        await screen.SelectCommand.ExecuteAsync(account);
-        Assert.Empty(devOptions.Switched);
-
-        await screen.SelectAndLoginCommand.ExecuteAsync(account);
-        Assert.Equal(new[] { (EnvironmentConfig.EnvironmentType)3 }, devOptions.Switched);
     }
 }

@@ -1,4 +1,4 @@
-// Part of the stand-in for the phone platform: device facts, the light theme (one neutral colour set: backgrounds white, texts black, all else grey), the analytics sink, the in-app review prompt, the browser and the developer options (shown: this is a developer's console), printed instead of sent.
+// Part of the stand-in for the phone platform: device facts, the light theme (one neutral colour set: backgrounds white, texts black, all else grey), the analytics sink, the in-app review prompt, the browser and the developer options (hidden, as in a store build), printed instead of sent.
 using System.Drawing;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Config;
@@ -43,7 +43,7 @@ public class ConsolePlatform : IPlatformDeviceInfo, IAnalyticsTracker, IThemeRep
         return Task.CompletedTask;
     }
 
-    public bool DevOptionsVisible => true;
+    public bool DevOptionsVisible => false;
 
     public void SwitchEnvironment(EnvironmentConfig.EnvironmentType environment) => _output.WriteLine($"[dev options] switch environment to {environment}");
 

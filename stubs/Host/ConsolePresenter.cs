@@ -1,6 +1,9 @@
-// Stand-in for the phone platform's view presenter (no real views): keeps the stack of shown view models and prints
-// the top one as text each time the app's navigation changes it.
-using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
+// Stand-in for the phone platform's view presenter (no real views): keeps the stack of shown view models, drives each one's
+// view (ConsoleView) as the phone does and prints the top one as text each time the app's navigation changes it. Its tab bar
+// holds the screens marked [TabBarTitle], each tab with its own stack kept while another tab is shown: a navigation to a tab's
+// screen switches to that tab with the new screen as its root, a tap on a tab (SwitchTo) shows its stack as it was left.
+using System.Reflection;
+using FenvaRex.Mobile.Core.Attributes;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
@@ -9,7 +12,9 @@ namespace FenvaRex.Host;
 
 public class ConsolePresenter : IMvxViewPresenter
 {
-    private readonly List<IMvxViewModel> _stack = new();
+    private readonly Dictionary<Type, List<IMvxViewModel>> _tabs = new();
+    private readonly Dictionary<IMvxViewModel, ConsoleView> _views = new();
+    private List<IMvxViewModel> _stack = new();
     private readonly TextWriter _output;
 
     public ConsolePresenter(TextWriter output)
@@ -30,16 +35,24 @@ public class ConsolePresenter : IMvxViewPresenter
         var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
         if (viewModel == null)
             return false;
-        _stack.Add(viewModel);
         Shown?.Invoke(viewModel);
+        // Its view is created as it is pushed; the screen it covers (or the tab it switches from) disappears.
+        var view = _views[viewModel] = new ConsoleView(viewModel);
+        view.Create();
+        View(Current)?.Disappear();
+        if (viewModel.GetType().GetCustomAttribute<TabBarTitleAttribute>() != null)
+        {
+            if (_tabs.Remove(viewModel.GetType(), out var replaced))
+                Destroy(replaced);
+            _stack = _tabs[viewModel.GetType()] = new();
+        }
+        _stack.Add(viewModel);
         // The view appears once its view model has loaded, as a phone's view does a moment after it is pushed (at most a few seconds).
         if (viewModel.InitializeTask?.Task is { } loading)
             await Task.WhenAny(loading, Task.Delay(TimeSpan.FromSeconds(5)));
-        viewModel.ViewCreated();
-        viewModel.ViewAppearing();
-        viewModel.ViewAppeared();
-        // A screen that follows live data (ISubscriber) is subscribed by its view while shown.
-        (viewModel as ISubscriber)?.Subscribe();
+        if (Current != viewModel)
+            return true; // closed or covered meanwhile
+        view.Appear();
         ScreenPrinter.Print(_output, viewModel);
         return true;
     }
@@ -67,28 +80,55 @@ public class ConsolePresenter : IMvxViewPresenter
         return Task.FromResult(true);
     }
 
-    /// <summary>Closes every screen (a switch of tabs starts a new stack).</summary>
+    /// <summary>A tap on a tab: its stack shows as it was left (false when the tab holds no screen).</summary>
+    public bool SwitchTo(Type tab)
+    {
+        if (!_tabs.TryGetValue(tab, out var stack) || stack.Count == 0)
+            return false;
+        if (stack != _stack)
+            View(Current)?.Disappear();
+        _stack = stack;
+        ShowCurrent();
+        return true;
+    }
+
+    /// <summary>Closes every screen of every tab.</summary>
     public Task CloseAll()
     {
-        foreach (var viewModel in Enumerable.Reverse(_stack.ToList()))
-            Destroy(viewModel);
-        _stack.Clear();
+        foreach (var stack in _tabs.Values.Append(_stack).Distinct().ToList())
+            Destroy(stack);
+        _tabs.Clear();
+        _stack = new();
         return Task.CompletedTask;
     }
 
+    /// <summary>The shown screen's view follows what it holds now (between the host's commands).</summary>
+    public void Refresh() => View(Current)?.Refresh();
+
+    /// <summary>The screen a close uncovers appears again.</summary>
     private void ShowCurrent()
     {
-        if (Current != null)
-            ScreenPrinter.Print(_output, Current);
-        else
+        if (Current == null)
+        {
             _output.WriteLine("(no screen)");
+            return;
+        }
+        View(Current)?.Appear();
+        ScreenPrinter.Print(_output, Current);
     }
 
-    private static void Destroy(IMvxViewModel viewModel)
+    private ConsoleView View(IMvxViewModel viewModel) => viewModel != null && _views.TryGetValue(viewModel, out var view) ? view : null;
+
+    private void Destroy(List<IMvxViewModel> stack)
     {
-        (viewModel as ISubscriber)?.Unsubscribe();
-        viewModel.ViewDisappearing();
-        viewModel.ViewDisappeared();
-        viewModel.ViewDestroy(true);
+        foreach (var viewModel in Enumerable.Reverse(stack.ToList()))
+            Destroy(viewModel);
+        stack.Clear();
+    }
+
+    private void Destroy(IMvxViewModel viewModel)
+    {
+        if (_views.Remove(viewModel, out var view))
+            view.Destroy();
     }
 }

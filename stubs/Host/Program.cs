@@ -35,36 +35,49 @@ public static class Program
     public static async Task<int> Main()
     {
         var output = Console.Out;
-        var app = new App();
-        var presenter = new ConsolePresenter(output);
-        var webView = new ConsoleWebView(output);
-        presenter.Shown = webView.Attach;
-        app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
-        var backNavigation = new ConsoleBackNavigation(presenter);
-        app.Container.RegisterInstance<IBackNavigationService>(backNavigation);
-        app.Container.RegisterInstance<INavigationInformationService>(backNavigation);
         var platform = new ConsolePlatform(output);
-        app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
-        app.Container.RegisterInstance<IAnalyticsTracker>(platform);
-        app.Container.RegisterInstance<IThemeRepository>(platform);
-        app.Container.RegisterInstance<IInAppReviewService>(platform);
-        app.Container.RegisterInstance<ISecureBrowserService>(platform);
-        app.Container.RegisterInstance<IDevOptionsService>(platform);
         Dialogs = new ConsoleDialogs(Console.In, output, platform);
-        app.Container.RegisterInstance<IDialogPresenter>(Dialogs);
         var inbox = new ConsoleInbox(output);
-        app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
-        app.Container.RegisterInstance(webView);
-        app.Container.Register<IChartsLifecycleManager, ConsoleCharts>(Reuse.Singleton);
-        app.Initialize();
+        App app = null;
+        ConsolePresenter presenter = null;
+        ConsoleWebView webView = null;
+        SessionHeaders session = null;
+        ConsoleSnackbars snackbars = null;
+        IMvxNavigationService navigation = null;
         Json.Converters.Add(new MarketByIdConverter(() => app.Container.Resolve<SOLRIRO.Markets.Contracts.Repositories.IMarketsRepository>()));
-        var session = new SessionHeaders();
-        app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
-        var snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
-        if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
-            await appStart.StartAsync();
+
+        // The app starts as the phone starts it, with the platform's services (the device's: the same for each start).
+        async Task Start()
+        {
+            app = new App();
+            presenter = new ConsolePresenter(output);
+            webView = new ConsoleWebView(output);
+            presenter.Shown = webView.Attach;
+            app.Container.RegisterInstance<IMvxViewPresenter>(presenter);
+            var backNavigation = new ConsoleBackNavigation(presenter);
+            app.Container.RegisterInstance<IBackNavigationService>(backNavigation);
+            app.Container.RegisterInstance<INavigationInformationService>(backNavigation);
+            app.Container.RegisterInstance<IPlatformDeviceInfo>(platform);
+            app.Container.RegisterInstance<IAnalyticsTracker>(platform);
+            app.Container.RegisterInstance<IThemeRepository>(platform);
+            app.Container.RegisterInstance<IInAppReviewService>(platform);
+            app.Container.RegisterInstance<ISecureBrowserService>(platform);
+            app.Container.RegisterInstance<IDevOptionsService>(platform);
+            app.Container.RegisterInstance<IDialogPresenter>(Dialogs);
+            app.Container.RegisterInstance<ILocalyticsInboxService>(inbox);
+            app.Container.RegisterInstance(webView);
+            app.Container.Register<IChartsLifecycleManager, ConsoleCharts>(Reuse.Singleton);
+            app.Initialize();
+            session = new SessionHeaders();
+            app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
+            snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
+            if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
+                await appStart.StartAsync();
+            navigation = app.Container.Resolve<IMvxNavigationService>();
+        }
+
+        await Start();
         output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
-        var navigation = app.Container.Resolve<IMvxNavigationService>();
         string line;
         while ((line = Dialogs.ReadCommand()) != null)
         {
@@ -73,6 +86,7 @@ public static class Program
                 continue;
             try
             {
+                presenter.Refresh();
                 switch (parts[0])
                 {
                     case "quit":
@@ -82,9 +96,9 @@ public static class Program
                             output.WriteLine($"  {type.Name}{ParameterHint(type)}");
                         break;
                     case "open":
-                        if (TabTypes().Any(t => t.Name == parts[1]))
-                            await presenter.CloseAll();
-                        await Open(navigation, parts[1], parts.Length > 2 ? parts[2] : null);
+                        // A tab without a parameter is tapped on the tab bar: its screens show as they were left.
+                        if (parts.Length > 2 || !TabTypes().Any(t => t.Name == parts[1] && presenter.SwitchTo(t)))
+                            await Open(navigation, parts[1], parts.Length > 2 ? parts[2] : null);
                         break;
                     case "set":
                         Set(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
@@ -111,7 +125,14 @@ public static class Program
                         break;
                     case "signin":
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
-                        // it would return start the session.
+                        // it would return start the session. A session already started ends first, as the app's end would end it:
+                        // its screens close, its services (the container) are disposed and a new App starts.
+                        if (session.User != null)
+                        {
+                            await presenter.CloseAll();
+                            app.Container.Dispose();
+                            await Start();
+                        }
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
@@ -177,7 +198,6 @@ public static class Program
     {
         var tabs = TabTypes().ToList();
         output.WriteLine("tabs: " + string.Join(" | ", tabs.Select(t => $"{t.Name} ({t.GetCustomAttribute<TabBarTitleAttribute>().TitleKey})")));
-        await presenter.CloseAll();
         foreach (var tab in tabs)
         {
             try
@@ -205,7 +225,7 @@ public static class Program
     {
         var type = ViewModelTypes().FirstOrDefault(t => t.Name == name) ?? throw new ArgumentException($"no view model named {name}");
         var parameterType = ParameterType(type);
-        if (parameterType == null)
+        if (parameterType == null || json == null && type.GetCustomAttribute<TabBarTitleAttribute>() != null) // a tab as its tab bar opens it
         {
             await navigation.Navigate(type);
             return;

@@ -3,16 +3,24 @@ using System.Collections;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Input;
-using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Host;
 
 public static class ScreenPrinter
 {
-    private const int MaxItems = 20;
+    public const int MaxItems = 20;
 
+    /// <summary>How many levels of the app objects a screen holds are shown inside it.</summary>
+    public const int MaxDepth = 2;
+
+    /// <summary>A screen or an app object is shown with its properties; a plain value (null, text, number, bool, enum) as itself.</summary>
     public static void Print(TextWriter output, object viewModel)
     {
+        if (viewModel is null or string or decimal or Enum || viewModel.GetType().IsPrimitive)
+        {
+            output.WriteLine(Format(viewModel));
+            return;
+        }
         output.WriteLine($"== {viewModel.GetType().Name}");
         PrintProperties(output, viewModel, "  ");
     }
@@ -32,15 +40,11 @@ public static class ScreenPrinter
             if (value is IEnumerable items and not string)
             {
                 var list = items.Cast<object>().ToList();
-                // A list that leaves its rows' live data to its view (RefreshCollectionSubscriptionsInteraction): the rows shown are subscribed.
-                if (target.GetType().GetProperty("RefreshCollectionSubscriptionsInteraction") != null)
-                    foreach (var row in list.Take(MaxItems).OfType<ISubscriber>())
-                        row.Subscribe();
                 output.WriteLine($"{indent}{property.Name}: [{list.Count}]");
                 foreach (var item in list.Take(MaxItems))
                     output.WriteLine($"{indent}  - {Describe(item)}");
             }
-            else if (value is INotifyPropertyChanged && value.GetType().Assembly == target.GetType().Assembly && indent.Length < 6)
+            else if (value is INotifyPropertyChanged && value.GetType().Assembly == target.GetType().Assembly && indent.Length <= 2 * MaxDepth)
             {
                 output.WriteLine($"{indent}{property.Name}: {value.GetType().Name}");
                 PrintProperties(output, value, indent + "  ");
