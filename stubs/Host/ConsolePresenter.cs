@@ -1,7 +1,8 @@
 // Stand-in for the phone platform's view presenter (no real views): keeps the stack of shown view models, drives each one's
 // view (ConsoleView) as the phone does and prints the top one as text each time the app's navigation changes it. Its tab bar
 // holds the screens marked [TabBarTitle], each tab with its own stack kept while another tab is shown: a navigation to a tab's
-// screen switches to that tab with the new screen as its root, a tap on a tab (SwitchTo) shows its stack as it was left.
+// screen switches to that tab with the new screen as its root (that screen, closed, gives the screen back to the tab it came
+// from), a tap on a tab (SwitchTo) shows its stack as it was left.
 using System.Reflection;
 using FenvaRex.Mobile.Core.Attributes;
 using MvvmCross.Presenters;
@@ -14,6 +15,7 @@ public class ConsolePresenter : IMvxViewPresenter
 {
     private readonly Dictionary<Type, List<IMvxViewModel>> _tabs = new();
     private readonly Dictionary<IMvxViewModel, ConsoleView> _views = new();
+    private readonly Dictionary<List<IMvxViewModel>, List<IMvxViewModel>> _openedFrom = new();
     private List<IMvxViewModel> _stack = new();
     private readonly TextWriter _output;
 
@@ -44,7 +46,9 @@ public class ConsolePresenter : IMvxViewPresenter
         {
             if (_tabs.Remove(viewModel.GetType(), out var replaced))
                 Destroy(replaced);
+            var from = _stack;
             _stack = _tabs[viewModel.GetType()] = new();
+            _openedFrom[_stack] = from;
         }
         _stack.Add(viewModel);
         // The view appears once its view model has loaded, as a phone's view does a moment after it is pushed (at most a few seconds).
@@ -62,6 +66,9 @@ public class ConsolePresenter : IMvxViewPresenter
         if (!_stack.Remove(viewModel))
             return Task.FromResult(false);
         Destroy(viewModel);
+        // A tab's screen that a navigation opened and that closes itself (a picker) gives the screen back to the tab it came from.
+        if (_stack.Count == 0 && _openedFrom.Remove(_stack, out var from))
+            _stack = from;
         ShowCurrent();
         return Task.FromResult(true);
     }
@@ -98,6 +105,7 @@ public class ConsolePresenter : IMvxViewPresenter
         foreach (var stack in _tabs.Values.Append(_stack).Distinct().ToList())
             Destroy(stack);
         _tabs.Clear();
+        _openedFrom.Clear();
         _stack = new();
         return Task.CompletedTask;
     }
