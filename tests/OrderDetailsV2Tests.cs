@@ -16,7 +16,7 @@ namespace FenvaRex.Tests;
 public class OrderDetailsV2Tests
 {
     [Fact]
-    public async Task A_cash_equity_orders_details_show_its_own_tab_filled_from_it_which_updates_its_price()
+    public async Task A_cash_equity_orders_details_show_its_own_tab_filled_from_it_which_updates_it_when_valid_until_it_fills()
     {
         var (app, views, backend) = await TradeTicketV2Tests.SignedIn("equity");
         await using var _ = backend;
@@ -37,8 +37,17 @@ public class OrderDetailsV2Tests
         var limit = Assert.IsAssignableFrom<ITradeTicketCashEquityLimitOrderPO>(details.OrderDetailsOrderTypesPO.SelectedCollectionItem);
         Assert.Equal((5m, 60m), (limit.Quantity, limit.Price));
 
-        limit.Price = 65m;
+        limit.Price = 0; // refused on the tab: nothing is sent
+        Assert.False(details.UpdateOrderCommand.CanExecute(null));
+        (limit.Price, limit.Quantity) = (65m, 7m);
         await details.UpdateOrderCommand.ExecuteAsync();
-        Assert.Equal(65m, backend.Store.Locked(() => account.Orders.Single().TriggerPrice));
+        var order = backend.Store.Locked(() => account.Orders.Single());
+        Assert.Equal(65m, order.TriggerPrice);
+        await TradeTicketV2Tests.Until(() => orders.OpenItems.OfType<IOrderPO>().SingleOrDefault()?.Quantity?.Value == 7m); // the list shows the edited quantity
+
+        // Moved above the offer, the buy limit fills: it leaves the list.
+        backend.Store.UpdateOrder(account, new NewStopLimitOrderRequestDTO { OrderId = order.OrderId, Quantity = 7, TriggerPrice = 100m });
+        await TradeTicketV2Tests.Until(() => orders.OpenItems.Count == 0);
+        Assert.Equal(7m, backend.Store.Locked(() => account.Positions.Single().Quantity));
     }
 }

@@ -136,7 +136,13 @@ public class TradeTicketTests
         for (var i = 0; i < 100 && !knockout.IsKnockoutLevelInitialized; i++) await Task.Delay(100);
 
         var choosing = ((IMvxAsyncCommand)knockout.SelectKnockoutLevelCommand).ExecuteAsync();
-        var levels = await phone.Opened<KnockoutLevelsViewModel>(l => l.KnockoutLevels?.Count > 0); // the market has one level
+        var levels = await phone.Opened<KnockoutLevelsViewModel>(l => l.KnockoutLevels?.Count > 0);
+        // Ten levels below the underlying's price (the knockout market is priced as USD/JPY), the first at least the minimum
+        // distance (0.5) away, each next an increment (0.5) further.
+        var values = levels.KnockoutLevels.Select(l => l.FormattedValue.Value).ToList();
+        Assert.Equal(10, values.Count);
+        Assert.InRange(backend.Store.FindMarket(402).Bid - values[0], 0.5m, 2.5m);
+        Assert.All(values.Skip(1).Zip(values), pair => Assert.Equal(0.5m, pair.Second - pair.First));
         var chosen = levels.KnockoutLevels[0];
         levels.KnockoutLevelClickedCommand.Execute(chosen);
         await levels.DoneCommand.ExecuteAsync();

@@ -26,6 +26,8 @@ using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
+using FenvaRex.Domain.Models.Subscriptions.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -128,8 +130,10 @@ public class TradeTicketV2Tests
             ticket = await OpenCashEquityTicket(app, views, 406);
             ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = ticket.TradeTicketOrderTypesPO.CollectionItems[tab];
             var order = (ITradeTicketCashEquityStopLimitOrderPOBase)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
-            order.Quantity = 5;
-            order.Price = price;
+            (order.Quantity, order.Price) = (0, price);
+            Assert.False(string.IsNullOrEmpty(order.QuantityError));
+            order.Quantity = 5; // a corrected quantity is validated again
+            Assert.True(string.IsNullOrEmpty(order.QuantityError));
             await Place(views, ticket);
         }
         Assert.Equal(new[] { (80m, SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderType.Stop), (60m, SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderType.Limit) },
@@ -142,10 +146,10 @@ public class TradeTicketV2Tests
         var (app, views, backend) = await SignedIn("crypto");
         await using var _ = backend;
 
-        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, null));
+        // Opened with its quantity (as a quick trade opens it), it is validated before the account's funds are known.
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, 0.05m));
         var ticket = views.Next<CryptoTradeTicketViewModel>();
         await Until(() => ticket.EditEnabled);
-        ticket.CurrentSegment.Quantity = 0.05m;
         // The order summary values the quantity at the price (about 2,150 USD).
         await Until(() => ticket.CurrentSegment.OrderSummaryPO.EstimatedValue?.Any(c => c is >= '1' and <= '9') == true);
 
@@ -161,6 +165,47 @@ public class TradeTicketV2Tests
         // The order's confirmation values what was bought at its price.
         static string Digits(string text) => new(text.Where(char.IsDigit).ToArray());
         Assert.Equal(Digits(Math.Round(0.05m * position.Price, 2).ToString("0.00")), Digits(summary.OrderSummaryPO.EstimatedValue));
+    }
+
+    [Fact]
+    public async Task Typed_quantities_are_costed_within_about_a_second_while_prices_stream_and_a_covered_ticket_stops_simulating()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        var tickets = new[] { await OpenCashEquityTicket(app, views, 407), await OpenCashEquityTicket(app, views, 406) };
+        var tabs = tickets.Select(t => t.TradeTicketOrderTypesPO.SelectedCollectionItem).ToArray();
+        (tabs[0].Quantity, tabs[1].Quantity) = (3, 7);
+
+        // Prices tick every 250 ms: they do not put the simulations off.
+        var costing = System.Diagnostics.Stopwatch.StartNew();
+        while (!tabs.All(t => t.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true) && costing.Elapsed.TotalSeconds < 4)
+        {
+            backend.Store.MovePrices();
+            await Task.Delay(250);
+        }
+        Assert.InRange(costing.Elapsed.TotalSeconds, 0, 2.5);
+
+        // Covered (its view disappearing), the first ticket asks for no simulation; shown again, it does.
+        var covered = (SOLRIRO.TradeTicketV2.Application.PresentationObjects.Base.TradeTicketCashEquityOrderTypePOBase)tabs[0];
+        tickets[0].ViewDisappearing();
+        await Task.Delay(1500);
+        var simulated = covered.SimulationTransactionId;
+        for (var i = 0; i < 8; i++, await Task.Delay(250))
+            backend.Store.MovePrices();
+        Assert.Equal(simulated, covered.SimulationTransactionId);
+        tickets[0].ViewAppeared();
+        await Until(() => covered.SimulationTransactionId != simulated);
+
+        // Simulations streamed together (two tickets asking at one price) each reach a ticket's subscription: none overwrites another.
+        var received = new System.Collections.Concurrent.ConcurrentQueue<Guid?>();
+        app.Container.Resolve<IOrdersSimulatedV2SubscriptionFactory>().Create().ValueChanged += (_, change) => received.Enqueue(change.TransactionId);
+        var account = backend.Store.FindAccount(200);
+        Guid Simulate() => backend.Store.PlaceOrderV2(account, new OrderV2RequestDTO { TransactionId = Guid.NewGuid(), Simulation = true,
+            Orders = [new OrderV2RequestItemDTO { MarketId = 407, Quantity = 1 }] }).RequestId.Value;
+        for (var i = 0; i < 50 && received.IsEmpty; i++, await Task.Delay(100))
+            Simulate();
+        var together = new[] { Simulate(), Simulate() };
+        await Until(() => together.All(id => received.Contains(id)));
     }
 
     [Fact]

@@ -198,7 +198,7 @@ public sealed partial class Store
             var order = account.Orders.FirstOrDefault(o => o.OrderId == request.OrderId && o.Status == OrderStatus.Accepted);
             if (order == null)
                 return Refusal("no such active order");
-            order.Quantity = request.Quantity > 0 ? request.Quantity : order.Quantity;
+            order.Quantity = order.OriginalQuantity = request.Quantity > 0 ? request.Quantity : order.Quantity;
             order.TriggerPrice = request.TriggerPrice ?? order.TriggerPrice;
             order.Applicability = request.Applicability ?? order.Applicability;
             order.Expiry = request.ExpiryDateTimeUTC;
@@ -427,7 +427,7 @@ public sealed partial class Store
     }
 
     /// <summary>A stop/limit order's rows (V1 and V2); on the V2 row its execution policy is Balance: it works in the market until it fills,
-    /// and a waiting order reads Live, as in the V2 orders list.</summary>
+    /// a waiting order reads Live, as in the V2 orders list, and a triggered one Filled (it leaves the list).</summary>
     private void PublishOrder(Account account, Order order)
     {
         var market = FindMarket(order.MarketId);
@@ -440,7 +440,8 @@ public sealed partial class Store
             ["order_type_id"] = ((int)(order.Type == OrderType.Stop ? OrderV2Type.Stop : OrderV2Type.Limit)).ToString(), ["quantity"] = Text(order.Quantity),
             ["level"] = Text(order.TriggerPrice), ["order_expiry_id"] = ((int)(order.Expiry == null ? OrderExpiryType.GTC : OrderExpiryType.GTT)).ToString(),
             ["execution_policy_id"] = ((int)ExecutionPolicyType.Balance).ToString(), ["expiry_date_time_utc"] = order.Expiry is { } expiry ? IsoText(expiry) : "",
-            ["order_id"] = order.OrderId.ToString(), ["status_id"] = (order.Status == OrderStatus.Accepted ? (int)global::FenvaRex.Domain.Enums.OrderStatus.Live : (int)order.Status).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),
+            ["order_id"] = order.OrderId.ToString(), ["status_id"] = (order.Status switch { OrderStatus.Accepted => (int)global::FenvaRex.Domain.Enums.OrderStatus.Live,
+                OrderStatus.Triggered => (int)global::FenvaRex.Domain.Enums.OrderStatus.Filled, _ => (int)order.Status }).ToString(), ["currency_id"] = market.Info.MarketCurrencyId.ToString(),
             ["original_quantity"] = Text(order.OriginalQuantity), ["request_id"] = "", ["client_account_id"] = account.ClientAccountId.ToString(), ["tax"] = "0",
             ["commission"] = "0", ["reason_text"] = "", ["order_reason_id"] = "1", ["fx_conversion_charge"] = "0", ["transaction_id"] = order.TransactionId.ToString(), ["fill_level"] = "",
             ["version"] = "1", ["request_type_id"] = ((int)(order.Status == OrderStatus.Cancelled ? ExecutionVenueRequestType.CancelOrder : ExecutionVenueRequestType.PlaceOrder)).ToString(),

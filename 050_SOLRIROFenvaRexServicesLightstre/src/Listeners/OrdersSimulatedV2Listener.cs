@@ -1,4 +1,5 @@
 using System;
+using Humanizer;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Base;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers;
@@ -15,6 +16,9 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners
         public OrdersSimulatedV2Listener(Action<OrderSimulatedV2DTO> updatedReceivedAction, IMapperBase<OrderSimulatedV2DTO> orderSimulatedV2DTO = null, IUpdatesProcessor updatesProcessor = null)
             : base(updatedReceivedAction, orderSimulatedV2DTO ?? new OrderSimulatedV2Mapper(), updatesProcessor)
         {
+            ChannelKeyPositionInUpdateInfo = GetPosition(nameof(OrderSimulatedV2DTO.TransactionId).Underscore());
         }
+
+        protected override int? ChannelKeyPositionInUpdateInfo { get; }
     }
 }

@@ -59,8 +59,8 @@ public class TradeTicketCryptoMarketOrderPO : TradeTicketOrderTypePOBase, ITrade
     private decimal _availableQuantity;
     private decimal _estimatedQuantity;
     private bool _initialPositionWasShown;
-    private Money _estimatedValue;
-    private Money _tradeableValue;
+    private Money _estimatedValue = Money.Empty;
+    private Money _tradeableValue = Money.Empty;
     private MarketPrice _marketPrice = MarketPrice.Uninitialized();
     private MarketOrderQuantityType _currentSegment;
     private decimal? _lastQuantity;

@@ -287,8 +287,8 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 
         /// <summary>
         /// The ticket for the market: its order type tabs, the direction asked for (its buttons enabled in the states a tab trades in)
-        /// and any quantity given on every tab. From then on prices move the direction selector and ask for simulations,
-        /// simulated orders cost the selected tab, and a changed market status applies once it has held for its delay.
+        /// and any quantity given on every tab. Simulated orders cost the selected tab. While the ticket is shown (its events attached),
+        /// prices move the direction selector and ask for simulations, and a changed market status applies once it has held for its delay.
         /// </summary>
         public override void Prepare(ITradeTicketV2ViewModelParams parameter)
         {
@@ -308,12 +308,6 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
             }
 
             UpdateOrderSummaryPOTotalText();
-
-            var prices = _marketPriceObserver.GetMarketPriceObservable(Market.Id);
-            _marketPriceSubscription = new CompositeDisposable(
-                prices.Subscribe(OnMarketPriceChanged),
-                prices.Select(price => price.MarketStatusSummary).DistinctUntilChanged()
-                    .Throttle(_marketStatusUpdateDelayProvider.GetMarketStatusUpdateDelay()).Subscribe(OnMarketStatusChanged));
             _simulatedOrderSubscription.ValueChanged += SimulatedOrderSubscriptionOnValueChanged;
         }
 
@@ -333,12 +327,19 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
             TradeTicketOrderTypesPO.PropertyChanged += TradeTicketOrderTypesPO_PropertyChanged;
             MarketDirectionSelectionPO.DirectionChanged += OnDirectionChanged;
             TradeTicketOrderTypesPO.SelectedItemPropertyChanged += TradeTicketOrderTypesPOOnSelectedItemPropertyChanged;
+
+            var prices = _marketPriceObserver.GetMarketPriceObservable(Market.Id);
+            _marketPriceSubscription = new CompositeDisposable(
+                prices.Subscribe(OnMarketPriceChanged),
+                prices.Select(price => price.MarketStatusSummary).DistinctUntilChanged()
+                    .Throttle(_marketStatusUpdateDelayProvider.GetMarketStatusUpdateDelay()).Subscribe(OnMarketStatusChanged));
         }
 
         public override void OnDetachEvents()
         {
             base.OnDetachEvents();
             _chartDataAdapter.DetachObservers();
+            _marketPriceSubscription?.Dispose();
             if (TradeTicketOrderTypesPO is not null)
             {
                 TradeTicketOrderTypesPO.SelectedItemPropertyChanged -= SelectedTabOnPropertyChanged;

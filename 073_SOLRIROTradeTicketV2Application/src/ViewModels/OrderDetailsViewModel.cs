@@ -9,7 +9,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels;
 
 /// <summary>
 /// A V2 order's details: the order type tabs with the order's own tab filled from the order (quantity, price, expiry);
-/// a stop or limit order is edited on its tab and updated from it.
+/// a stop or limit order is edited on its tab and updated from it while the tab validates.
 /// </summary>
 public class OrderDetailsViewModel : ViewModelBase<IOrder>
 {
@@ -18,7 +18,7 @@ public class OrderDetailsViewModel : ViewModelBase<IOrder>
     public OrderDetailsViewModel(IOrderDetailsOrderTypesPOFactory orderDetailsOrderTypesPOFactory)
     {
         _orderDetailsOrderTypesPOFactory = orderDetailsOrderTypesPOFactory;
-        UpdateOrderCommand = new MvxAsyncCommand(UpdateOrder, () => StopLimitOrderPO is not null);
+        UpdateOrderCommand = new MvxAsyncCommand(UpdateOrder, CanUpdateOrder);
     }
 
     public IOrder Order { get; private set; }
@@ -42,6 +42,7 @@ public class OrderDetailsViewModel : ViewModelBase<IOrder>
             order.Price = parameter.TriggerPrice?.Value;
             order.UpdateOrderExpirationTypeOption(parameter.Applicability, parameter.ExpiryDateTimeUtc);
             order.EditEnabled = true;
+            order.PropertyChanged += (_, _) => UpdateOrderCommand.RaiseCanExecuteChanged();
         }
     }
 
@@ -50,6 +51,10 @@ public class OrderDetailsViewModel : ViewModelBase<IOrder>
         OrderDetailsOrderTypesPO?.Dispose();
         base.ViewDestroy(viewFinishing);
     }
+
+    /// <summary>The order's tab validates: a quantity and a price, neither refused, and an expiry that is not.</summary>
+    private bool CanUpdateOrder() => StopLimitOrderPO is { Quantity: not null, Price: not null } order && string.IsNullOrEmpty(order.QuantityError)
+        && string.IsNullOrEmpty(order.PriceError) && string.IsNullOrEmpty(order.OrderExpirationTypeOptionError);
 
     private async Task UpdateOrder()
     {

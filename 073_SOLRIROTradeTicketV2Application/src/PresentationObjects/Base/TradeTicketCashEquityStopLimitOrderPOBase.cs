@@ -83,7 +83,15 @@ public abstract class TradeTicketCashEquityStopLimitOrderPOBase : TradeTicketCas
 
     public string OrderExpirationTypeOptionError => OrderExpirationTypeOption.Error;
 
-    public override decimal? Quantity => base.Quantity;
+    public override decimal? Quantity
+    {
+        get => base.Quantity;
+        set
+        {
+            base.Quantity = value;
+            Validate();
+        }
+    }
     
     public int PriceDecimalPlaces
     {
