@@ -125,7 +125,7 @@ public static class Program
                         break;
                     case "signin":
                         // Stands in for the sign-in service (not in the first commit): the user name and session id
-                        // it would return start the session. A session already started ends first, as the app's end would end it:
+                        // it would return (a new one when none is typed) start the session. A session already started ends first, as the app's end would end it:
                         // its screens close, its services (the container) are disposed and a new App starts.
                         if (session.User != null)
                         {
@@ -133,7 +133,7 @@ public static class Program
                             app.Container.Dispose();
                             await Start();
                         }
-                        (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : "");
+                        (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : Guid.NewGuid().ToString("N"));
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);
                         output.WriteLine($"signed in: {user.Username}, client account {user.CurrentClientAccountId}");
                         await ShowChartsOnFirstMarket(app, output);
