@@ -197,6 +197,8 @@ public class WatchlistsTests
             Assert.True(await priced.WaitAsync(Wait));
         }
         Assert.NotNull(row.BuyLabelFormattedText);
+        tab.RemovedFromCache(); // the screen left: its rows stop following prices
+        Assert.False(row.Subscribed);
     }
 
     [Fact] // a user left with no watchlist gets one when the tab loads

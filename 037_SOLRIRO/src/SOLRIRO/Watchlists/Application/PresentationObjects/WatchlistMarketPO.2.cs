@@ -10,6 +10,7 @@ using FenvaRex.Mobile.Core.Extensions.MessengerExtensions;
 using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
 using FenvaRex.Mobile.Core.Models.FormattedText;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using SOLRIRO.Markets.Contracts;
@@ -21,7 +22,7 @@ using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.PresentationObjects;
 
-public class WatchlistMarketPO : POBase, IWatchlistMarketPO
+public class WatchlistMarketPO : POBase, IWatchlistMarketPO, ISubscriber
 {
     private readonly IMvxMessenger _messenger;
     private readonly IFormattedTextFactory _formattedTextFactory;
