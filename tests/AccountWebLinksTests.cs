@@ -7,6 +7,8 @@ using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels;
+using FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview;
+using FenvaRex.Mobile.Core.ViewModels.Portfolio;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
@@ -115,6 +117,30 @@ public class AccountWebLinksTests
         Assert.Equal((101, 403, 1), (user.CurrentClientAccountId, user.SelectedTradingAccountId, switched));
         Assert.Equal(101, app.Container.Resolve<IAccountSwitcherPO>().CurrentClientAccountId);
         Assert.Equal("$2,500.00", (await app.Container.Resolve<FenvaRex.Domain.Pools.Interfaces.IMarginPool>().Get()).Cash.FormattedWithCurrencySymbol); // its own figures
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
+    }
+
+    [Fact]
+    public async Task Account_switch_from_the_open_overview_shows_the_chosen_accounts_figures_and_positions()
+    {
+        var (app, backend, account, _) = await PortfolioJobsTests.Start("cfd");
+        await using var _ = backend;
+        app.Container.RegisterInstance<IDialogPresenter>(new ChooseAccount(101));
+        PortfolioJobsTests.Trade(backend, account, 403, 401, 2);
+        var overview = (ClientFinancialOverviewViewModel)app.Container.Resolve<IMvxViewModelLoader>().LoadViewModel(
+            new MvxViewModelRequest(typeof(ClientFinancialOverviewViewModel)), null);
+        overview.ViewAppeared();
+        overview.Subscribe();
+        var positions = app.Container.Resolve<PositionsViewModel>();
+        await positions.Initialize();
+        await PortfolioJobsTests.Until(() => positions.OpenItems.Count == 1 && overview.Margin?.Cash.FormattedWithCurrencySymbol == "£10,000.00");
+
+        await overview.OpenAccountListCommand.ExecuteAsync();
+
+        await PortfolioJobsTests.Until(() => overview.Margin.Cash.FormattedWithCurrencySymbol == "$2,500.00" && overview.AccountCurrencyIso == "USD"
+                                             && overview.AddFundsUrl.EndsWith("account=101") && positions.OpenItems.Count == 0);
+        PortfolioJobsTests.Trade(backend, backend.Store.FindAccount(101), 401, 403, 1); // streamed on the account switched to
+        await PortfolioJobsTests.Until(() => positions.OpenItems.Count == 1);
         app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 }

@@ -4,7 +4,7 @@ using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
 
 namespace FenvaRex.Domain.Pools.Interfaces
 {
-    /// <summary>Observers learn when the first load of the items starts and stops.</summary>
+    /// <summary>Observers learn when a load of all the items (the first, or one after a restart) starts and stops.</summary>
     public interface ITransactionsPool : IObservable<IRestartablePool.Event>
     {
         event EventHandler ItemsUpdated;
@@ -12,6 +12,8 @@ namespace FenvaRex.Domain.Pools.Interfaces
         event EventHandler IncomingDataAvailable;
 
         Task Refresh();
+
+        Task Restart();
 
         Task<bool> EnsureUpToDateAsync();
     }

@@ -17,7 +17,7 @@ namespace FenvaRex.Domain.Adapter.Pools
     /// <summary>
     /// Items per trading account, loaded on first use (with retries) and kept current by the pool's Lightstreamer listener.
     /// Operations run one at a time. The pool is up to date after a successful load while no enqueued update is outstanding.
-    /// The first load is announced to observers as Started, then Stopped.
+    /// Each load of all the items (the first, and the first after a restart) is announced to observers as Started, then Stopped.
     /// </summary>
     public abstract class TransactionsPool<T> : TasksSafeOperator, ITransactionsPool, ITransactionsPoolInteractor<T>, IGet<T>
     {
@@ -44,6 +44,18 @@ namespace FenvaRex.Domain.Adapter.Pools
         protected CancellationToken CancellationToken => _cancellationTokenSource.Token;
 
         public Task Refresh() => base.ExecuteSafe(() => _initialized ? LoadItemsForAllTradingAccounts(true) : EnsureInitialized());
+
+        /// <summary>Drops the items (after an account switch); a pool loaded before loads those of the user's accounts now.</summary>
+        public Task Restart() => base.ExecuteSafe(() =>
+        {
+            Items.Clear();
+            _isUpToDate = false;
+            if (!_initialized)
+                return Task.CompletedTask;
+
+            _initialized = false;
+            return EnsureInitialized();
+        });
 
         public Task<bool> EnsureUpToDateAsync() => ExecuteSafe(async () =>
         {

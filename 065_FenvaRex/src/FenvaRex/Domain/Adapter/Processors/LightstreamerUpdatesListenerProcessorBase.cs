@@ -12,7 +12,8 @@ namespace FenvaRex.Domain.Adapter.Processors
 {
     /// <summary>
     /// Holds one streaming subscription on the current client account while anyone listens (added with the first listener,
-    /// removed with the last; none while no user is loaded) and hands each update to the listeners.
+    /// moved by a listener added after an account switch, removed with the last; none while no user is loaded) and hands
+    /// each update to the listeners.
     /// </summary>
     public abstract class LightstreamerUpdatesListenerProcessorBase<TDto> : ILightstreamerUpdatesListenerProcessor
     {
@@ -21,6 +22,7 @@ namespace FenvaRex.Domain.Adapter.Processors
         private readonly List<ILightstreamerChangeListener> _listeners = new();
         private readonly object _lock = new();
         private ILsTableSubscriptionData _subscriptionData;
+        private int _clientAccountId;
         private int _demand;
 
         protected LightstreamerUpdatesListenerProcessorBase(IStreamingClient streamingClient, IUserRepository userRepository)
@@ -65,8 +67,13 @@ namespace FenvaRex.Domain.Adapter.Processors
             lock (_lock)
             {
                 _demand++;
-                if (_subscriptionData == null && _userRepository.TryGetUser(out var user))
-                    _subscriptionData = _streamingClient.AddSubscription(CreateSubscriptionData(user.CurrentClientAccountId, OnUpdate));
+                if (!_userRepository.TryGetUser(out var user) || (_subscriptionData != null && _clientAccountId == user.CurrentClientAccountId))
+                    return;
+
+                if (_subscriptionData != null)
+                    _streamingClient.RemoveSubscription(_subscriptionData);
+                _clientAccountId = user.CurrentClientAccountId;
+                _subscriptionData = _streamingClient.AddSubscription(CreateSubscriptionData(_clientAccountId, OnUpdate));
             }
         }
 

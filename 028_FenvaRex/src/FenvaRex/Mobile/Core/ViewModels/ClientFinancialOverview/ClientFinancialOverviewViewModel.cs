@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using FenvaRex.Domain.Extensions;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Pools.Interfaces;
@@ -6,16 +9,19 @@ using FenvaRex.Mobile.Core.Actions.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Commands.ClientFinancialOverview.Interfaces;
 using FenvaRex.Mobile.Core.Enums.ClientFinancialOverview;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
+using FenvaRex.Mobile.Core.Messenger.Observers.Base;
+using FenvaRex.Mobile.Core.Messenger.Observers.ViewModels;
 using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview.Interfaces;
 using SOLRIRO.Shared.Abstractions.Actions.Account;
+using SOLRIRO.Shared.Abstractions.Interfaces;
 using SOLRIRO.Shared.Abstractions.PresentationObjects.Account;
 using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
 {
-    public class ClientFinancialOverviewViewModel : ViewModelBase, IClientFinancialOverviewViewModel
+    public class ClientFinancialOverviewViewModel : ViewModelBase, IClientFinancialOverviewViewModel, ISwitchAccountHandler
     {
         private readonly IMarginPool _marginPool;
         private readonly ICurrencyRepository _currencyRepository;
@@ -130,6 +136,23 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
                 _margin.PropertyChanged -= MarginOnPropertyChanged;
             RaisePropertyChanged(nameof(IsDisclaimerVisible));
         }
+
+        /// <summary>The switched-to account's currency and roles, and while shown its margin and funds pages.</summary>
+        public Task OnAccountSwitched()
+        {
+            AccountCurrencyIso = _currencyRepository.FindAccountCurrency()?.ISO;
+            UserRoles = _userRepository.GetUser().Roles;
+            if (Subscribed)
+            {
+                Unsubscribe();
+                Subscribe();
+            }
+
+            return Task.CompletedTask;
+        }
+
+        protected override IEnumerable<IMessageObserver> GetObservers() =>
+            base.GetObservers().Append(new AccountSwitchedMessageObserver(this));
 
         private void MarginOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {

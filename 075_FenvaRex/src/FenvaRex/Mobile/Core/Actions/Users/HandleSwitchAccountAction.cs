@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using FenvaRex.Domain.Pools.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Actions.Base;
 using FenvaRex.Mobile.Core.Common;
@@ -11,20 +12,23 @@ using SOLRIRO.Shared.Abstractions.Actions.Account;
 
 namespace FenvaRex.Mobile.Core.Actions.Users
 {
-    /// <summary>Offers the user's client accounts in an action sheet; the one chosen, if not the current one, is loaded
-    /// and the switch is announced.</summary>
+    /// <summary>Offers the user's client accounts in an action sheet; the one chosen, if not the current one, is loaded,
+    /// the portfolio pools are restarted on it and the switch is announced.</summary>
     public class HandleSwitchAccountAction : GuardedAction, IHandleSwitchAccountAction
     {
         private readonly IDialogService _dialogService;
         private readonly IUserRepository _userRepository;
         private readonly IUserAccountDetailsRefresher _userAccountDetailsRefresher;
+        private readonly ITransactionsPool[] _pools;
 
         public HandleSwitchAccountAction(IDialogService dialogService, IUserRepository userRepository,
-            IUserAccountDetailsRefresher userAccountDetailsRefresher)
+            IUserAccountDetailsRefresher userAccountDetailsRefresher, IOpenPositionsPool openPositionsPool, IActiveOrdersPool activeOrdersPool,
+            ITradesHistoryPool tradesHistoryPool, IOrdersHistoryPool ordersHistoryPool)
         {
             _dialogService = dialogService;
             _userRepository = userRepository;
             _userAccountDetailsRefresher = userAccountDetailsRefresher;
+            _pools = new ITransactionsPool[] { openPositionsPool, activeOrdersPool, tradesHistoryPool, ordersHistoryPool };
         }
 
         protected override async Task Execute(CancellationToken cancellationToken = default)
@@ -39,6 +43,7 @@ namespace FenvaRex.Mobile.Core.Actions.Users
                 return;
 
             await _userAccountDetailsRefresher.Refresh(targetClientAccountId: selected.Id);
+            await Task.WhenAll(_pools.Select(pool => pool.Restart()));
             Messenger.Publish(new AccountSwitchedMessage(this));
         }
     }
