@@ -156,7 +156,7 @@ public class StreamsTests
         var created = Collect<WatchlistsCollectionImmediateChangedMessage>(app);
         var service = app.Container.Resolve<IWatchlistsService>();
 
-        api.Watchlists = $"[{Watchlist(1, "Main", 1)},{Watchlist(90, "Metals", 0, (401, 0))}]";
+        api.Watchlists = $"[{Watchlist(1, "Main", 1)},{Watchlist(90, "Metals", 0)}]";
         var id = await service.CreateWatchlistWithMarket("Metals", 401, CancellationToken.None);
 
         Assert.Equal(90, id);

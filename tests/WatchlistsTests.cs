@@ -158,6 +158,18 @@ public class WatchlistsTests
         Assert.DoesNotContain(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistId == indices.WatchlistId).Items.Select(i => i.MarketId));
     }
 
+    [Fact] // the add-to-watchlist screen's "new watchlist": created with the market, it stays where the backend stored it, last
+    public async Task A_watchlist_created_with_a_market_keeps_its_stored_place()
+    {
+        var (app, _, backend) = await SignedIn();
+        await using var _ = backend;
+        await app.Container.Resolve<SOLRIRO.Watchlists.Application.Services.IWatchlistsService>().CreateWatchlistWithMarket("Metals", 411, CancellationToken.None);
+
+        var stored = backend.Store.FindAccount(100).Watchlists.OrderBy(w => w.DisplayOrder).ToList();
+        Assert.Equal(new[] { "FX", "Indices", "Metals" }, stored.Select(w => w.WatchlistDescription));
+        Assert.Equal(411, stored[2].Items.Single().MarketId);
+    }
+
     private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd")
     {
         var views = new RecordingViews();

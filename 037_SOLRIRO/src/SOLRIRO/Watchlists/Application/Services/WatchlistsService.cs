@@ -73,10 +73,12 @@ namespace SOLRIRO.Watchlists.Application.Services {
       if (watchlist.Id == 0) {
         return 0;
       }
+      // The reply names only the id: the watchlist as stored (its place among the others) is the reloaded one.
+      var watchlists = await GetWatchlistsAsync(true, false, token);
+      watchlist = watchlists.FirstOrDefault(w => w.Id == watchlist.Id) ?? watchlist;
       if (marketId.HasValue && watchlist.TryAddMarket(await _marketsRepository.GetMarketById(new MarketId(marketId.Value), token))) {
         await _watchlistsRepository.SaveWatchlist(watchlist, token);
       }
-      var watchlists = await GetWatchlistsAsync(true, false, token);
       if (notify) {
         var index = watchlists.Select(w => w.Id).ToList().IndexOf(watchlist.Id);
         _mvxMessenger.Publish(new WatchlistsCollectionImmediateChangedMessage(this, watchlists, ImmediateChangeType.CreateWatchlist, index));
