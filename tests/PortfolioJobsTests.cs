@@ -9,6 +9,7 @@ using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages;
 using FenvaRex.Mobile.Core.NavigationParams;
 using FenvaRex.Mobile.Core.PresentationObjects;
+using FenvaRex.Mobile.Core.PresentationObjects.Portfolio.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Portfolio;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
@@ -149,6 +150,23 @@ public class PortfolioJobsTests
         await Until(() => account.Positions.Count == 0 && positions.OpenItems.Count == 0);
     }
 
+    [Fact]
+    public async Task A_cash_equity_history_reads_the_buy_and_both_closes_as_sells()
+    {
+        var (app, backend, account, _) = await Start("equity");
+        await using var _ = backend;
+        Trade(backend, account, 406, 501, 10);
+        Trade(backend, account, 406, 501, 4, Direction.Sell);
+        Trade(backend, account, 406, 501, 6, Direction.Sell);
+        var positions = app.Container.Resolve<PositionsViewModel>();
+        await positions.Initialize();
+
+        // A fill's action reads as its direction (the full close read as direction 3).
+        await Until(() => positions.ClosedItems.OfType<IClosedPositionPO>().Count() == 3);
+        Assert.Equal(new[] { FenvaRex.Domain.Enums.Direction.Buy, FenvaRex.Domain.Enums.Direction.Sell, FenvaRex.Domain.Enums.Direction.Sell },
+            positions.ClosedItems.OfType<IClosedPositionPO>().Select(c => c.Direction).OrderBy(d => d));
+    }
+
     [Theory]
     [InlineData("cfd", 401, 400, 1000)] // a cash-equity order opens the V2 order details (OrderDetailsV2Tests)
     public async Task A_selected_order_opens_the_ticket_on_its_order_segment_in_the_edit_state(string user, int tradingAccountId, int market, int quantity)
@@ -167,6 +185,10 @@ public class PortfolioJobsTests
         var ticket = views.Last<FenvaRex.Mobile.Core.ViewModels.TradeTicketViewModel>();
         Assert.Equal((State.Edit, TransactionGeneralType.Order, row.Order.OrderId, (decimal?)quantity),
             (ticket.NavigationParameter.State, ticket.NavigationParameter.TransactionGeneralType, ticket.NavigationParameter.Order.OrderId, ticket.NavigationParameter.Quantity));
+        // The order's quantity and price are shown to edit (the quantity was cleared as the ticket initialized, the price never set).
+        await Until(() => ticket.AreViewModelsInitialized);
+        var order = (FenvaRex.Mobile.Core.ViewModels.OrderViewModel)ticket.OrderViewModel;
+        Assert.Equal(((decimal?)quantity, (decimal?)1m, false), (order.Quantity, order.OrderPrice, order.IsDirty));
     }
 
     [Fact]
@@ -177,11 +199,12 @@ public class PortfolioJobsTests
         Trade(backend, account, 400, 401, 100000);
         var position = Assert.Single(await app.Container.Resolve<IOpenPositionsPool>().GetOpenPositions());
 
-        var pnls = new List<decimal>();
-        using var subscription = app.Container.Resolve<IPnLObserver>().GetPnLObservable(position).Subscribe(m => { lock (pnls) pnls.Add(m.Value); });
-        await Until(() => { lock (pnls) return pnls.Distinct().Count() > 2; });
+        var pnls = new List<FenvaRex.Domain.Models.Money>();
+        using var subscription = app.Container.Resolve<IPnLObserver>().GetPnLObservable(position).Subscribe(m => { lock (pnls) pnls.Add(m); });
+        // The session start loads the FX rates: the USD market's P&L comes in the account's GBP.
+        await Until(() => { lock (pnls) return pnls.Select(p => p.Value).Distinct().Count() > 2 && pnls[^1].Currency?.ISO == "GBP"; });
 
-        Assert.Contains(pnls, p => p != 0);
+        Assert.Contains(pnls, p => p.Value != 0);
     }
 
     [Theory]

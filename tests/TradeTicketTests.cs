@@ -120,6 +120,9 @@ public class TradeTicketTests
         (edited.Quantity, edited.OrderPrice) = (2m, level - 10m);
         await ((IMvxAsyncCommand)editing.PlaceTransactionCommand).ExecuteAsync();
         Assert.Equal(level - 10m, Assert.Single(account.Orders).TriggerPrice);
+        // The accepted edit is confirmed by its action sheet, not shown as failed.
+        await PortfolioJobsTests.Until(() => phone.Sheets.Count > 0);
+        Assert.Null(editing.TradeError);
     }
 
     // Job 3: a knockout trade: the ticket opened on the knockout market loads its levels, one is chosen from the levels screen
@@ -271,7 +274,12 @@ public class TradeTicketTests
             Dialogs.Add(dialog);
             return Task.FromResult<IDialogResult>(new FirstButton());
         }
-        public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
+        public List<IActionSheet> Sheets { get; } = new();
+        public Task<IActionSheetOption> Present(IActionSheet actionSheet)
+        {
+            lock (Sheets) Sheets.Add(actionSheet);
+            return Task.FromResult<IActionSheetOption>(null);
+        }
         public void TrackEvent(string eventName, IReadOnlyDictionary<string, string> attributes) { }
         public Task OpenAsync(string url) => Task.CompletedTask;
         public void Close(Type viewModelType) { }

@@ -110,6 +110,9 @@ public class TradeTicketV2Tests
         var apple = await OpenCashEquityTicket(app, views, 407);
         Assert.Equal(new[] { TransactionTypeV2.Market, TransactionTypeV2.Stop, TransactionTypeV2.Limit },
             apple.TradeTicketOrderTypesPO.CollectionItems.Select(t => t.TransactionType));
+        // A US share for a GBP account: the simulation values the FX conversion.
+        apple.TradeTicketOrderTypesPO.SelectedCollectionItem.Quantity = 2;
+        await Until(() => apple.TradeTicketOrderTypesPO.SelectedCollectionItem.OrderSummaryPO.FxConversion?.Any(c => c is >= '1' and <= '9') == true);
         await apple.CancelCommand.ExecuteAsync();
         var ticket = await OpenCashEquityTicket(app, views, 406);
         Assert.Equal(TransactionTypeV2.RequestForQuote, ticket.TradeTicketOrderTypesPO.CollectionItems.Last().TransactionType);

@@ -388,12 +388,14 @@ public sealed partial class Store
     {
         var price = level ?? (direction == Direction.Buy ? market.Offer : market.Bid);
         var value = price * quantity;
+        // The value in the account's currency, at the FX rate, when the market trades in another.
+        var fxConversion = market.Info.MarketCurrencyId == account.CurrencyId ? 0 : Math.Round(value * Rate(market.Info.MarketCurrencyId, account.CurrencyId), 2);
         Publish("ORDERS_SIMULATED_V2", $"ID.{account.ClientAccountId}", new Dictionary<string, string>
         {
             ["market_id"] = market.Info.MarketId.ToString(), ["order_direction_id"] = ((int)DirectionV2(direction)).ToString(), ["quantity"] = Text(quantity),
             ["commission"] = "0", ["tax"] = "0", ["request_id"] = requestId.ToString(), ["client_account_id"] = account.ClientAccountId.ToString(),
             ["order_reason_id"] = "1", ["reason_text"] = "", ["status_id"] = ((int)status).ToString(), ["transaction_id"] = requestId.ToString(),
-            ["level"] = Text(price), ["total_value"] = Text(value), ["order_value"] = Text(value), ["fx_conversion"] = "0",
+            ["level"] = Text(price), ["total_value"] = Text(value), ["order_value"] = Text(value), ["fx_conversion"] = Text(fxConversion),
         });
     }
 

@@ -180,6 +180,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
             base.Prepare(parameter);
 
             this.Quantity = parameter.Quantity;
+            this.OrderPrice = parameter.Order?.TriggerPrice?.Value;
 
             this.TransactionResult = NavigationParameter.Order;
         }

@@ -580,7 +580,9 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         {
             if (State != State.New || Market == null)
             {
-                Quantity = null;
+                // An order being edited keeps its own quantity (its prepare gave it); other states have no default.
+                if (State != State.Edit)
+                    Quantity = null;
                 return;
             }
             

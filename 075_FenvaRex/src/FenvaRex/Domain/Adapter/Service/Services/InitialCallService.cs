@@ -6,6 +6,7 @@ using FenvaRex.Domain.Adapter.Repositories;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.TaskExtensions;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.TradeV2.Interfaces;
 using MapsterMapper;
@@ -13,6 +14,7 @@ using SOLRIRO.FenvaRex.Endpoints.ClientStartup;
 using SOLRIRO.FenvaRex.Endpoints.ClientStartup.DTO.Request;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
+using SOLRIRO.Markets.Contracts.Services;
 using SOLRIRO.User.Contracts.Models;
 
 namespace FenvaRex.Domain.Adapter.Service.Services
@@ -20,7 +22,8 @@ namespace FenvaRex.Domain.Adapter.Service.Services
     /// <summary>
     ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies;
     ///     then the streaming client connects with the session's credentials and the V2 order updates are listened to;
-    ///     the NIGO service follows the account's contract and the login NIGO message shows if needed.
+    ///     the NIGO service follows the account's contract and the login NIGO message shows if needed; the FX rates (profit and
+    ///     loss in the account's currency) load in the background.
     /// </summary>
     public class InitialCallService
     {
@@ -34,11 +37,12 @@ namespace FenvaRex.Domain.Adapter.Service.Services
         private readonly IStreamingClientSettings _streamingClientSettings;
         private readonly IGlobalLSUpdatesService _globalLSUpdatesService;
         private readonly INIGOService _nigoService;
+        private readonly IFxCurrencyRatesService _fxCurrencyRatesService;
 
         public InitialCallService(Lazy<IClientStartupEndpoint> clientStartupEndpoint, IUserFactory userFactory, IUserRepository userRepository,
             IMapper mapper, InterestingItemsRepository interestingItemsRepository, CurrencyRepository currencyRepository,
             IStreamingSettings streamingSettings, IStreamingClientSettings streamingClientSettings,
-            IGlobalLSUpdatesService globalLSUpdatesService, INIGOService nigoService)
+            IGlobalLSUpdatesService globalLSUpdatesService, INIGOService nigoService, IFxCurrencyRatesService fxCurrencyRatesService)
         {
             _clientStartupEndpoint = clientStartupEndpoint;
             _userFactory = userFactory;
@@ -50,6 +54,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _streamingClientSettings = streamingClientSettings;
             _globalLSUpdatesService = globalLSUpdatesService;
             _nigoService = nigoService;
+            _fxCurrencyRatesService = fxCurrencyRatesService;
         }
 
         public async Task<IUser> Start(string username, string sessionId, CancellationToken cancellationToken = default)
@@ -66,6 +71,7 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             _streamingClientSettings.ReplaceSettings(new StreamingSettings(_streamingSettings.ServerUrl, username, sessionId, _streamingSettings.Adapter));
             _globalLSUpdatesService.StartListening();
             _nigoService.Subscribe();
+            _fxCurrencyRatesService.InitializeCurrencyRates().FireAndForget();
             await _nigoService.ShowLoginNIGOMessageIfNeeded();
             return user;
         }
