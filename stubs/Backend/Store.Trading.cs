@@ -14,6 +14,9 @@ public sealed partial class Store
 
     private const int LongAndShort = (int)PositionMethod.LongAndShort;
 
+    /// <summary>The FX conversion charge on a simulated order's value when its market trades in another currency than the account's.</summary>
+    private const decimal FxConversionFee = 0.005m;
+
     private static ApiTradeOrderResponseDTO Refusal(string message) =>
         new() { Status = Refused, StatusReason = (int)OrderStatusReasonCode.Normal, ErrorMessage = message, Orders = new(), Actions = new() };
 
@@ -387,15 +390,15 @@ public sealed partial class Store
     private void PublishSimulation(Account account, Market market, Direction direction, decimal quantity, Guid requestId, FenvaRex.Domain.Enums.OrderStatus status, decimal? level = null)
     {
         var price = level ?? (direction == Direction.Buy ? market.Offer : market.Bid);
-        var value = price * quantity;
-        // The value in the account's currency, at the FX rate, when the market trades in another.
-        var fxConversion = market.Info.MarketCurrencyId == account.CurrencyId ? 0 : Math.Round(value * Rate(market.Info.MarketCurrencyId, account.CurrencyId), 2);
+        // Figures in the account's currency (at the FX mids); a market in another currency adds the FX conversion charge.
+        var value = Math.Round(price * quantity * Rate(market.Info.MarketCurrencyId, account.CurrencyId), 2);
+        var fxConversion = market.Info.MarketCurrencyId == account.CurrencyId ? 0 : Math.Round(value * FxConversionFee, 2);
         Publish("ORDERS_SIMULATED_V2", $"ID.{account.ClientAccountId}", new Dictionary<string, string>
         {
             ["market_id"] = market.Info.MarketId.ToString(), ["order_direction_id"] = ((int)DirectionV2(direction)).ToString(), ["quantity"] = Text(quantity),
             ["commission"] = "0", ["tax"] = "0", ["request_id"] = requestId.ToString(), ["client_account_id"] = account.ClientAccountId.ToString(),
             ["order_reason_id"] = "1", ["reason_text"] = "", ["status_id"] = ((int)status).ToString(), ["transaction_id"] = requestId.ToString(),
-            ["level"] = Text(price), ["total_value"] = Text(value), ["order_value"] = Text(value), ["fx_conversion"] = Text(fxConversion),
+            ["level"] = Text(price), ["total_value"] = Text(value + fxConversion), ["order_value"] = Text(value), ["fx_conversion"] = Text(fxConversion),
         });
     }
 
