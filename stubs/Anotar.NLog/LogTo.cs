@@ -14,8 +14,6 @@ public static class LogTo
 
     public static void Error(string format, params object[] args) => CallerLogger().Error(format, args);
 
-    public static void Error(Exception exception, string format, params object[] args) => CallerLogger().Error(exception, format, args);
-
     public static void DebugException(string message, Exception exception) => CallerLogger().Debug(exception, message);
 
     public static void ErrorException(string message, Exception exception) => CallerLogger().Error(exception, message);

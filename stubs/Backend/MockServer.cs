@@ -18,7 +18,6 @@ public sealed partial class Backend
         var updates = new ConcurrentDictionary<LightstreamerAdapter, ConcurrentQueue<string>>();
         string transactionId = null;
 
-        api.MapGet("/ApiActions/Ping", () => Results.Ok());
         api.MapPost("/ApiActions/SetEndpointResponse", async (HttpRequest request) =>
         {
             var told = await Body<SetEndpointResponseRequest>(request);
@@ -27,13 +26,6 @@ public sealed partial class Backend
         });
         api.MapGet("/ApiActions/EndpointResponse/{apiServiceName}/{endpointName}", (string apiServiceName, string endpointName) =>
             responses.TryGetValue((apiServiceName, endpointName), out var told) ? Reply(told) : Results.NotFound());
-        api.MapGet("/ApiActions/ClearResponses", () =>
-        {
-            responses.Clear();
-            updates.Clear();
-            transactionId = null;
-            return Results.Ok();
-        });
         api.MapPost("/ApiActions/SetTransactionId", async (HttpRequest request) =>
         {
             transactionId = (await Body<SetTransactionIdRequest>(request)).TransactionId ?? "";

@@ -67,8 +67,6 @@ namespace DryIoc
         public static void RegisterInitializer<TTarget>(this IRegistrator registrator, Action<TTarget, IResolverContext> initialize) =>
             registrator.RegisterInitializer(typeof(TTarget), (target, context) => initialize((TTarget)target, context));
 
-        public static bool IsRegistered<TService>(this IRegistrator registrator) => registrator.IsRegistered(typeof(TService));
-
         private static bool RegisterMany(IRegistrator registrator, Type implementationType, Func<Type, bool> serviceTypeCondition,
             IReuse reuse, IfAlreadyRegistered? ifAlreadyRegistered)
         {

@@ -12,7 +12,6 @@ using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
-using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
@@ -47,7 +46,7 @@ public static class Program
         Json.Converters.Add(new MarketByIdConverter(() => app.Container.Resolve<SOLRIRO.Markets.Contracts.Repositories.IMarketsRepository>()));
 
         // The app starts as the phone starts it, with the platform's services (the device's: the same for each start).
-        async Task Start()
+        void Start()
         {
             app = new App();
             presenter = new ConsolePresenter(output);
@@ -71,12 +70,10 @@ public static class Program
             session = new SessionHeaders();
             app.Container.Resolve<IRestClientFactory>().AddRequestModifier(session);
             snackbars = new ConsoleSnackbars(app.Container.Resolve<IMvxMessenger>(), output);
-            if (Mvx.IoCProvider.TryResolve(out IMvxAppStart appStart))
-                await appStart.StartAsync();
             navigation = app.Container.Resolve<IMvxNavigationService>();
         }
 
-        await Start();
+        Start();
         output.WriteLine("FenvaRex host. Commands: signin <user> [session], list, open <ViewModel> [json], set <Property> <value>, run <Command> [argument], page [<Page>:]<event> [payload], show [path], back, campaign <id> <title>, snackbar button|tap|expire, quit");
         string line;
         while ((line = Dialogs.ReadCommand()) != null)
@@ -131,7 +128,7 @@ public static class Program
                         {
                             await presenter.CloseAll();
                             app.Container.Dispose();
-                            await Start();
+                            Start();
                         }
                         (session.User, session.Session) = (parts[1], parts.Length > 2 ? parts[2] : Guid.NewGuid().ToString("N"));
                         var user = await app.Container.Resolve<InitialCallService>().Start(session.User, session.Session);

@@ -33,8 +33,5 @@ namespace FenvaRex.Mobile.Core.IoC
                 _container.Register(type, type);
             return _container.Resolve(type);
         }
-
-        public void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class =>
-            _container.RegisterInstance(theObject);
     }
 }

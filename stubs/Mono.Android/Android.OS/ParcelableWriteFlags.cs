@@ -4,6 +4,5 @@ namespace Android.OS
 	[System.Flags]
 	public enum ParcelableWriteFlags
 	{
-		None = 0,
 	}
 }

@@ -9,13 +9,5 @@ namespace Android.Runtime
 	public static class JavaList
 	{
 		public static IntPtr ToLocalJniHandle(System.Collections.IList value) => JniHandles.Add(value);
-
-		public static System.Collections.IList FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
-		{
-			var value = JniHandles.Get(handle) as System.Collections.IList;
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				JniHandles.DeleteLocal(handle);
-			return value;
-		}
 	}
 }

@@ -11,14 +11,12 @@ namespace Java.Interop
 		[FieldOffset(0)] readonly bool z;
 		[FieldOffset(0)] readonly int i;
 		[FieldOffset(0)] readonly long j;
-		[FieldOffset(0)] readonly float f;
 		[FieldOffset(0)] readonly double d;
 		[FieldOffset(0)] readonly IntPtr l;
 
 		public JniArgumentValue(bool value) : this() { z = value; }
 		public JniArgumentValue(int value) : this() { i = value; }
 		public JniArgumentValue(long value) : this() { j = value; }
-		public JniArgumentValue(float value) : this() { f = value; }
 		public JniArgumentValue(double value) : this() { d = value; }
 		public JniArgumentValue(IntPtr value) : this() { l = value; }
 		public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }

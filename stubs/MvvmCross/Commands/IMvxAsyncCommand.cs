@@ -6,5 +6,4 @@ namespace MvvmCross.Commands;
 public interface IMvxAsyncCommand : IMvxCommand
 {
     Task ExecuteAsync(object parameter = null);
-    void Cancel();
 }

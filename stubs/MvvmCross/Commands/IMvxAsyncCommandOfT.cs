@@ -6,5 +6,4 @@ namespace MvvmCross.Commands;
 public interface IMvxAsyncCommand<in T> : IMvxCommand<T>
 {
     Task ExecuteAsync(T parameter);
-    void Cancel();
 }

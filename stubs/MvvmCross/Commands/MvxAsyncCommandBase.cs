@@ -5,15 +5,11 @@ using System.Threading.Tasks;
 
 namespace MvvmCross.Commands;
 
-/// <summary>
-/// Runs the async body; unless concurrent executions are allowed, a second execution while one runs is ignored.
-/// Cancel() cancels the token handed to the running executions.
-/// </summary>
+/// <summary>Runs the async body; unless concurrent executions are allowed, a second execution while one runs is ignored.</summary>
 public abstract class MvxAsyncCommandBase : MvxCommandBase
 {
     private readonly object _syncRoot = new object();
     private readonly bool _allowConcurrentExecutions;
-    private CancellationTokenSource _cancellationTokenSource;
     private int _concurrentExecutions;
 
     protected MvxAsyncCommandBase(bool allowConcurrentExecutions)
@@ -25,12 +21,6 @@ public abstract class MvxAsyncCommandBase : MvxCommandBase
 
     protected abstract bool CanExecuteImpl(object parameter);
     protected abstract Task ExecuteAsyncImpl(object parameter, CancellationToken cancellationToken);
-
-    public void Cancel()
-    {
-        lock (_syncRoot)
-            _cancellationTokenSource?.Cancel();
-    }
 
     public override bool CanExecute(object parameter) => (_allowConcurrentExecutions || !IsRunning) && CanExecuteImpl(parameter);
 
@@ -45,21 +35,17 @@ public abstract class MvxAsyncCommandBase : MvxCommandBase
         if (!CanExecuteImpl(parameter))
             return;
 
-        CancellationToken token;
         lock (_syncRoot)
         {
             if (_concurrentExecutions > 0 && !_allowConcurrentExecutions)
                 return;
-            if (_concurrentExecutions == 0)
-                _cancellationTokenSource = new CancellationTokenSource();
             _concurrentExecutions++;
-            token = _cancellationTokenSource.Token;
         }
         RaiseCanExecuteChanged();
 
         try
         {
-            await ExecuteAsyncImpl(parameter, token);
+            await ExecuteAsyncImpl(parameter, CancellationToken.None);
         }
         catch (OperationCanceledException) when (hideCanceledException)
         {
@@ -67,13 +53,7 @@ public abstract class MvxAsyncCommandBase : MvxCommandBase
         finally
         {
             lock (_syncRoot)
-            {
-                if (--_concurrentExecutions == 0)
-                {
-                    _cancellationTokenSource.Dispose();
-                    _cancellationTokenSource = null;
-                }
-            }
+                _concurrentExecutions--;
             RaiseCanExecuteChanged();
         }
     }

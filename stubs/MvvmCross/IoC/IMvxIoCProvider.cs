@@ -11,5 +11,4 @@ public interface IMvxIoCProvider
     bool TryResolve<T>(out T resolved) where T : class;
     /// <summary>Creates an instance of a type that need not be registered, injecting its constructor arguments.</summary>
     object IoCConstruct(Type type);
-    void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class;
 }

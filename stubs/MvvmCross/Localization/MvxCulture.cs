@@ -1,9 +1,7 @@
-// Stands in for MvvmCross (own code written from its callers).
-using System.Globalization;
-
+// Stands in for MvvmCross (own code written from its callers): first-commit files import MvvmCross.Localization but use
+// none of its types; this type keeps the namespace.
 namespace MvvmCross.Localization;
 
 internal static class MvxCulture
 {
-    internal static CultureInfo OrCurrent(CultureInfo culture) => culture ?? CultureInfo.CurrentUICulture;
 }

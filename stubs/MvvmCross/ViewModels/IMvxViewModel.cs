@@ -12,7 +12,6 @@ public interface IMvxViewModel : IMvxNotifyPropertyChanged
     void ViewDisappeared();
     void ViewDestroy(bool viewFinishing = true);
 
-    void ReloadState(IMvxBundle state);
     void Prepare();
     Task Initialize();
     MvxNotifyTask InitializeTask { get; set; }

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 
 namespace MvvmCross.ViewModels;
 
-/// <summary>Lifecycle hooks: the loader calls ReloadState/Prepare/Initialize, the presenter (the views) the View* ones.</summary>
+/// <summary>Lifecycle hooks: the loader calls Prepare/Initialize, the presenter (the views) the View* ones.</summary>
 public abstract class MvxViewModel : MvxNotifyPropertyChanged, IMvxViewModel
 {
     public virtual void ViewCreated() { }
@@ -13,7 +13,6 @@ public abstract class MvxViewModel : MvxNotifyPropertyChanged, IMvxViewModel
     public virtual void ViewDisappeared() { }
     public virtual void ViewDestroy(bool viewFinishing = true) { }
 
-    public virtual void ReloadState(IMvxBundle state) { }
     public virtual void Prepare() { }
     public virtual Task Initialize() => Task.CompletedTask;
 

@@ -7,8 +7,7 @@ namespace MvvmCross.ViewModels;
 
 /// <summary>
 /// Gets the view model from the IoC provider (registered types are resolved, others constructed) and runs
-/// ReloadState (if a saved state is given), Prepare(), Prepare(param) and Initialize (watched by InitializeTask),
-/// stopping early if the navigation is cancelled.
+/// Prepare(), Prepare(param) and Initialize (watched by InitializeTask), stopping early if the navigation is cancelled.
 /// </summary>
 public class MvxViewModelLoader : IMvxViewModelLoader
 {
@@ -22,7 +21,7 @@ public class MvxViewModelLoader : IMvxViewModelLoader
     public IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState, IMvxNavigateEventArgs navigationArgs = null)
     {
         var viewModel = Create(request);
-        RunLifecycle(viewModel, savedState, navigationArgs, null);
+        RunLifecycle(viewModel, navigationArgs, null);
         return viewModel;
     }
 
@@ -33,7 +32,7 @@ public class MvxViewModelLoader : IMvxViewModelLoader
         if (viewModel is not IMvxViewModel<TParameter> withParameter)
             throw new InvalidOperationException(
                 $"{viewModel.GetType().FullName} does not take a parameter of type {typeof(TParameter).FullName}");
-        RunLifecycle(viewModel, savedState, navigationArgs, () => withParameter.Prepare(param));
+        RunLifecycle(viewModel, navigationArgs, () => withParameter.Prepare(param));
         return viewModel;
     }
 
@@ -45,13 +44,10 @@ public class MvxViewModelLoader : IMvxViewModelLoader
                ?? throw new InvalidOperationException($"{type.FullName} did not give a view model");
     }
 
-    private static void RunLifecycle(IMvxViewModel viewModel, IMvxBundle savedState, IMvxNavigateEventArgs navigationArgs,
-        Action prepareWithParameter)
+    private static void RunLifecycle(IMvxViewModel viewModel, IMvxNavigateEventArgs navigationArgs, Action prepareWithParameter)
     {
         if (navigationArgs?.Cancel == true)
             return;
-        if (savedState != null)
-            viewModel.ReloadState(savedState);
         viewModel.Prepare();
         if (navigationArgs?.Cancel == true)
             return;

@@ -12,11 +12,6 @@ public interface IMvxMessenger
     MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak,
         bool isSticky = false) where TMessage : MvxMessage;
 
-    MvxSubscriptionToken SubscribeOnThreadPoolThread<TMessage>(Action<TMessage> deliveryAction,
-        MvxReference reference = MvxReference.Weak, bool isSticky = false) where TMessage : MvxMessage;
-
-    void Unsubscribe<TMessage>(MvxSubscriptionToken mvxSubscriptionId) where TMessage : MvxMessage;
-
     /// <summary>isSticky: the message is kept and handed to later sticky subscribers of its type.</summary>
     void Publish<TMessage>(TMessage message, bool isSticky = false) where TMessage : MvxMessage;
 

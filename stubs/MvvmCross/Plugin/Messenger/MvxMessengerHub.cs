@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using MvvmCross.Base;
 using MvvmCross.Plugin.Messenger.EventArguments;
 
@@ -27,13 +26,6 @@ public class MvxMessengerHub : IMvxMessenger
     public MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction,
         MvxReference reference = MvxReference.Weak, bool isSticky = false) where TMessage : MvxMessage =>
         AddSubscription(deliveryAction, reference, isSticky, action => _mainThreadDispatcher.ExecuteOnMainThreadAsync(action));
-
-    public MvxSubscriptionToken SubscribeOnThreadPoolThread<TMessage>(Action<TMessage> deliveryAction,
-        MvxReference reference = MvxReference.Weak, bool isSticky = false) where TMessage : MvxMessage =>
-        AddSubscription(deliveryAction, reference, isSticky, action => Task.Run(action));
-
-    public void Unsubscribe<TMessage>(MvxSubscriptionToken mvxSubscriptionId) where TMessage : MvxMessage =>
-        RemoveSubscription(typeof(TMessage), mvxSubscriptionId.Id);
 
     public void Publish<TMessage>(TMessage message, bool isSticky = false) where TMessage : MvxMessage =>
         Publish(message, typeof(TMessage), isSticky);
@@ -78,7 +70,7 @@ public class MvxMessengerHub : IMvxMessenger
         if (sticky != null)
             subscription.Deliver(sticky);
         // The token holds the wrapping action, so a weak subscription lives as long as the token.
-        return new MvxSubscriptionToken(subscription.Id, () => RemoveSubscription(typeof(TMessage), subscription.Id), action);
+        return new MvxSubscriptionToken(() => RemoveSubscription(typeof(TMessage), subscription.Id), action);
     }
 
     private void RemoveSubscription(Type messageType, Guid id)

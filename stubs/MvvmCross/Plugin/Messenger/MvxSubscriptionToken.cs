@@ -11,14 +11,11 @@ public sealed class MvxSubscriptionToken : IDisposable
     // Keeps the delivery action of a weak subscription alive for as long as the token lives.
     private readonly object[] _dependentObjects;
 
-    public MvxSubscriptionToken(Guid id, Action disposeMe, params object[] dependentObjects)
+    public MvxSubscriptionToken(Action disposeMe, params object[] dependentObjects)
     {
-        Id = id;
         _disposeMe = disposeMe;
         _dependentObjects = dependentObjects;
     }
-
-    public Guid Id { get; }
 
     public void Dispose() => Interlocked.Exchange(ref _disposeMe, null)?.Invoke();
 }

@@ -1,7 +1,0 @@
-namespace SOLRIRO.Shared.Abstractions.Services
-{
-    public enum FeatureFlag
-    {
-        TradingDashboardV1
-    }
-}

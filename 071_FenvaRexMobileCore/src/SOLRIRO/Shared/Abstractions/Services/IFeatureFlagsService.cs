@@ -1,7 +1,0 @@
-namespace SOLRIRO.Shared.Abstractions.Services
-{
-    public interface IFeatureFlagsService
-    {
-        bool FeatureIsEnabled(FeatureFlag featureFlag);
-    }
-}
