@@ -1,6 +1,10 @@
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base;
+using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Transactions.Payloads.Interfaces;
+using FenvaRex.Mobile.Core.Commands.Positions.Close;
 using FenvaRex.Mobile.Core.Extensions.NavigationServiceExtensions;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Positions;
@@ -9,8 +13,9 @@ using SOLRIRO.Trading.Contract.Actions;
 
 namespace FenvaRex.Mobile.Core.Actions.Positions;
 
-/// <summary>Opens the close position screen for the positions it is given.</summary>
-public class NavigateToClosePositionAction : GuardedAction<IClosePositionsPrepareParams>, INavigateToClosePositionAction
+/// <summary>Opens the close position screen for the positions it is given. The app has no position details screen of its own:
+/// a selected position's details open its close screen.</summary>
+public class NavigateToClosePositionAction : GuardedAction<IClosePositionsPrepareParams>, INavigateToClosePositionAction, INavigateToPositionDetailsAction
 {
     private readonly IMvxNavigationService _navigationService;
 
@@ -18,6 +23,9 @@ public class NavigateToClosePositionAction : GuardedAction<IClosePositionsPrepar
     {
         _navigationService = navigationService;
     }
+
+    Task IGuardedAction<IPositionDetailsPayload>.ExecuteGuarded(IPositionDetailsPayload parameter, CancellationToken cancellationToken) =>
+        ExecuteGuarded(parameter.PositionsAggregate.ToClosePositionsPrepareParams(), cancellationToken);
 
     protected override Task Execute(IClosePositionsPrepareParams parameter, CancellationToken cancellationToken = default) =>
         _navigationService.Navigate<ClosePositionViewModel, IClosePositionsPrepareParams>(parameter, InvocationOrigin, cancellationToken);

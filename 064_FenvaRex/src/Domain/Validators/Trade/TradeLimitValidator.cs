@@ -6,7 +6,8 @@ using FenvaRex.Domain.Validators.Base;
 
 namespace FenvaRex.Domain.Validators.Trade
 {
-    /// <summary>A trade's limit keeps the market's minimum distance from the price that closes it.</summary>
+    /// <summary>A trade's limit (and, as <see cref="TradeStopValidator{T}"/>, its stop) keeps the market's minimum distance from the
+    /// price that closes it (a guaranteed stop: from the opening price).</summary>
     public class TradeLimitValidator<T> : PriceDistanceValidatorBase<T> where T : IStopLimitProperties
     {
         public TradeLimitValidator(Func<T> propertiesFunc, Func<string> tooLowMessage, Func<string> tooHighMessage, Func<string> zeroMessage)
@@ -18,9 +19,10 @@ namespace FenvaRex.Domain.Validators.Trade
 
         protected override decimal GetBound(T properties, bool below)
         {
+            var guaranteed = IsStop && properties.Guaranteed;
             var closing = properties.Direction.ToOppositeDirection();
-            var price = properties.Market.GetPriceForDirection(closing, properties.KnockoutLevel);
-            var distance = properties.Market.CalculateMinDistanceValue(price);
+            var price = properties.Market.GetPriceForDirection(guaranteed ? properties.Direction : closing, properties.KnockoutLevel);
+            var distance = properties.Market.CalculateMinDistanceValue(price, guaranteed);
             return below ? price - distance : price + distance;
         }
     }

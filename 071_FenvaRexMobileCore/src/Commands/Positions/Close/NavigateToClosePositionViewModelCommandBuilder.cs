@@ -1,12 +1,9 @@
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Commands.Base;
 using FenvaRex.Mobile.Core.Commands.Positions.Close.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
-using FenvaRex.Mobile.Core.Extensions.Models;
-using FenvaRex.Mobile.Core.NavigationParams;
 using SOLRIRO.Portfolio.Contracts.Models.Interfaces;
 using SOLRIRO.Trading.Contract.Actions;
 
@@ -34,16 +31,9 @@ namespace FenvaRex.Mobile.Core.Commands.Positions.Close
             _navigateToClosePositionAction.AttachInvocationOrigin(invocationOrigin);
         }
 
-        protected override Task ExecuteCommandAction(IPositionBase parameter, CancellationToken cancellationToken = default)
-        {
-            var positions = parameter?.GetPositions();
-            if (positions == null || !positions.Any())
-            {
-                return Task.CompletedTask;
-            }
-
-            return _navigateToClosePositionAction.ExecuteGuarded(
-                new ClosePositionsPrepareParams(positions.GetIds().ToList(), positions.First().Market), cancellationToken);
-        }
+        protected override Task ExecuteCommandAction(IPositionBase parameter, CancellationToken cancellationToken = default) =>
+            parameter.ToClosePositionsPrepareParams() is { } prepareParams
+                ? _navigateToClosePositionAction.ExecuteGuarded(prepareParams, cancellationToken)
+                : Task.CompletedTask;
     }
 }

@@ -1,7 +1,4 @@
-using System;
 using FenvaRex.Domain.ChangesNotifications;
-using FenvaRex.Domain.Listeners.Interfaces;
-using FenvaRex.Domain.Models;
 using FenvaRex.Domain.Processors.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using MapsterMapper;
@@ -9,29 +6,16 @@ using SOLRIRO.FenvaRex.Common;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
-using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Processors
 {
-    /// <summary>The V2 positions stream: each update reaches the listeners as the change of one position under its client account.</summary>
     [SingleInstanceIoCRegistration]
-    public class PositionsV2LightstreamerUpdatesListenerProcessor : LightstreamerUpdatesListenerProcessorBase<PositionV2DTO>,
+    public class PositionsV2LightstreamerUpdatesListenerProcessor : V2LightstreamerUpdatesListenerProcessorBase<PositionV2DTO, PositionV2Change>,
         IPositionsV2LightstreamerUpdatesListenerProcessor
     {
-        private readonly IPositionsV2LsTableSubscriptionDataFactory _dataFactory;
-        private readonly IMapper _mapper;
-
         public PositionsV2LightstreamerUpdatesListenerProcessor(IPositionsV2LsTableSubscriptionDataFactory dataFactory, IStreamingClient streamingClient,
-            IUserRepository userRepository, IMapper mapper) : base(streamingClient, userRepository)
+            IUserRepository userRepository, IMapper mapper) : base(dataFactory.Create, dto => dto.ClientAccountId, streamingClient, userRepository, mapper)
         {
-            _dataFactory = dataFactory;
-            _mapper = mapper;
         }
-
-        protected override ILsTableSubscriptionData CreateSubscriptionData(int clientAccountId, Action<PositionV2DTO> onUpdate) =>
-            _dataFactory.Create(clientAccountId, onUpdate);
-
-        protected override ILightstreamerUpdatesDeliveredParams ToDeliveredParams(PositionV2DTO dto) =>
-            new LightstreamerUpdatesDeliveredParamsV2<PositionV2Change>(dto.ClientAccountId, new[] { _mapper.Map<PositionV2Change>(dto) });
     }
 }

@@ -17,11 +17,12 @@ using TimeInForce = SOLRIRO.FenvaRex.Endpoints.DMA.Enums.TimeInForce;
 namespace FenvaRex.Domain.Adapter.Repositories
 {
     /// <summary>
-    /// Places and cancels exchange (DMA) orders on the user's DMA trading account. A new order is a limit order at its
-    /// trigger price under a new client order id, good for the day unless it is good till cancelled.
+    /// Places and cancels exchange (DMA) orders on the user's DMA trading account, each under a new client order id. A new
+    /// order is a limit order at its trigger price, good for the day unless it is good till cancelled; a trade is a market
+    /// order, filled at once or cancelled.
     /// </summary>
     [SingleInstanceIoCRegistration(false)]
-    public class DMAOrderRepository : IDMAOrderRepository
+    public class DMAOrderRepository : IDMAOrderRepository, IDMATradeRepository
     {
         private readonly IDMAEndpoint _dmaEndpoint;
         private readonly IUserRepository _userRepository;
@@ -34,28 +35,25 @@ namespace FenvaRex.Domain.Adapter.Repositories
             _mapper = mapper;
         }
 
-        public async Task<ITradeOrder> PlaceOrder(IOrderRequest orderRequest)
+        public Task<ITradeOrder> PlaceOrder(IOrderRequest orderRequest)
         {
             var order = orderRequest as OrderRequest;
-            var response = await _dmaEndpoint.NewOrder(new DMAOrderRequestDTO
+            return NewOrder(orderRequest, new SOLRIRO.FenvaRex.Endpoints.DMA.DTO.DMAOrder
             {
-                Order = new SOLRIRO.FenvaRex.Endpoints.DMA.DTO.DMAOrder
-                {
-                    TradingAccountId = _userRepository.GetUser().GetTradingAccountId(Models.Enums.AccountType.DMA),
-                    ClientOrderId = Guid.NewGuid().ToString("N"),
-                    MarketId = orderRequest.Market.Id,
-                    Direction = orderRequest.Direction == Direction.Sell ? DmaDirection.Sell : DmaDirection.Buy,
-                    OrderType = DmaOrderType.Limit,
-                    Quantity = orderRequest.Quantity,
-                    Price = orderRequest.TriggerPrice,
-                    TimeInForce = order?.OrderApplicability == OrderApplicability.GoodTillCancelled ? TimeInForce.GoodTillCancelled : TimeInForce.Day,
-                    ExpireDateTime = order?.ExpiryDateTime,
-                    TransactionDateTime = DateTimeProvider.UtcNow,
-                },
+                OrderType = DmaOrderType.Limit,
+                Price = orderRequest.TriggerPrice,
+                TimeInForce = order?.OrderApplicability == OrderApplicability.GoodTillCancelled ? TimeInForce.GoodTillCancelled : TimeInForce.Day,
+                ExpireDateTime = order?.ExpiryDateTime,
             });
-
-            return _mapper.Map<ITradeOrder>(response);
         }
+
+        public Task<ITradeOrder> PlaceTrade(ITradeRequest tradeRequest) =>
+            NewOrder(tradeRequest, new SOLRIRO.FenvaRex.Endpoints.DMA.DTO.DMAOrder
+            {
+                OrderType = DmaOrderType.Market,
+                TimeInForce = TimeInForce.ImmediateOrCancel,
+                PositionMethodId = (tradeRequest as TradeRequest)?.PositionMethod is { } method ? (int)method : null,
+            });
 
         public async Task<ITradeOrder> CancelOrder(string clientOrderId, int tradingAccountId, int marketId, CancellationToken cancellationToken = default)
         {
@@ -66,6 +64,19 @@ namespace FenvaRex.Domain.Adapter.Repositories
                 CancelClientOrderId = Guid.NewGuid().ToString("N"),
                 MarketId = marketId,
             }, cancellationToken);
+
+            return _mapper.Map<ITradeOrder>(response);
+        }
+
+        private async Task<ITradeOrder> NewOrder(ITransactionRequest request, SOLRIRO.FenvaRex.Endpoints.DMA.DTO.DMAOrder order)
+        {
+            order.TradingAccountId = _userRepository.GetUser().GetTradingAccountId(Models.Enums.AccountType.DMA);
+            order.ClientOrderId = Guid.NewGuid().ToString("N");
+            order.MarketId = request.Market.Id;
+            order.Direction = request.Direction == Direction.Sell ? DmaDirection.Sell : DmaDirection.Buy;
+            order.Quantity = request.Quantity;
+            order.TransactionDateTime = DateTimeProvider.UtcNow;
+            var response = await _dmaEndpoint.NewOrder(new DMAOrderRequestDTO { Order = order });
 
             return _mapper.Map<ITradeOrder>(response);
         }

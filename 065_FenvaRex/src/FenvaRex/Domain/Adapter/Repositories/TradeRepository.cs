@@ -41,40 +41,16 @@ namespace FenvaRex.Domain.Adapter.Repositories
 
         public async Task<ITradeOrder> PlaceTrade(ITradeRequest tradeRequest)
         {
-            var trade = tradeRequest as TradeRequest;
-            var response = await _tradesAndOrdersEndpoint.Value.PlaceTrade(new NewTradeOrderRequestDTO
-            {
-                MarketId = tradeRequest.Market.Id,
-                Direction = TransactionRequestDTOFactory.ToApiDirection(tradeRequest.Direction),
-                Quantity = tradeRequest.Quantity,
-                TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, tradeRequest.Market),
-                AutoRollover = trade?.IsAutoRolloverSelected ?? false,
-                PositionMethodId = (int)(trade?.PositionMethod ?? default),
-                Reference = trade?.OrderReference,
-                IfDone = TransactionRequestDTOFactory.GetIfDone(tradeRequest, trade?.LimitRequest),
-            });
-
-            return _mapper.Map<ITradeOrder>(response);
+            var request = TradeRequestDTO(new NewTradeOrderRequestDTO(), tradeRequest, tradeRequest as TradeRequest);
+            return _mapper.Map<ITradeOrder>(await _tradesAndOrdersEndpoint.Value.PlaceTrade(request));
         }
 
         /// <summary>As PlaceTrade, for an open trade: its id goes with the request (the stop and limit it carries replace the trade's).</summary>
         public async Task<ITradeOrder> UpdateTrade(IUpdateTradeRequest tradeRequest)
         {
             var trade = (tradeRequest as UpdateTradeRequest)?.TradeRequest as TradeRequest;
-            var response = await _tradesAndOrdersEndpoint.Value.UpdateTrade(new UpdateTradeOrderRequestDTO
-            {
-                OrderId = tradeRequest.OrderId,
-                MarketId = tradeRequest.Market.Id,
-                Direction = TransactionRequestDTOFactory.ToApiDirection(tradeRequest.Direction),
-                Quantity = tradeRequest.Quantity,
-                TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, tradeRequest.Market),
-                AutoRollover = trade?.IsAutoRolloverSelected ?? false,
-                PositionMethodId = (int)(trade?.PositionMethod ?? default),
-                Reference = trade?.OrderReference,
-                IfDone = TransactionRequestDTOFactory.GetIfDone(tradeRequest, trade?.LimitRequest),
-            });
-
-            return _mapper.Map<ITradeOrder>(response);
+            var request = TradeRequestDTO(new UpdateTradeOrderRequestDTO { OrderId = tradeRequest.OrderId }, tradeRequest, trade);
+            return _mapper.Map<ITradeOrder>(await _tradesAndOrdersEndpoint.Value.UpdateTrade(request));
         }
 
         public async Task<ITradeOrder> ClosePosition(ClosePositionRequest request)
@@ -157,5 +133,18 @@ namespace FenvaRex.Domain.Adapter.Repositories
 
         private Task<IPlaceOrderResponse> PlaceOrderV2(IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken) =>
             PlaceOrderV2(_tradesAndOrdersEndpoint.Value, _userRepository, _mapper, request, item, cancellationToken);
+
+        private T TradeRequestDTO<T>(T dto, ITradeRequest tradeRequest, TradeRequest trade) where T : NewTradeOrderRequestDTO
+        {
+            dto.MarketId = tradeRequest.Market.Id;
+            dto.Direction = TransactionRequestDTOFactory.ToApiDirection(tradeRequest.Direction);
+            dto.Quantity = tradeRequest.Quantity;
+            dto.TradingAccountId = TransactionRequestDTOFactory.GetTradingAccountId(_userRepository, _mapper, tradeRequest.Market);
+            dto.AutoRollover = trade?.IsAutoRolloverSelected ?? false;
+            dto.PositionMethodId = (int)(trade?.PositionMethod ?? default);
+            dto.Reference = trade?.OrderReference;
+            dto.IfDone = TransactionRequestDTOFactory.GetIfDone(tradeRequest, trade?.LimitRequest);
+            return dto;
+        }
     }
 }
