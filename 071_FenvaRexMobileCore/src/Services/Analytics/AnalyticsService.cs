@@ -34,6 +34,10 @@ namespace FenvaRex.Mobile.Core.Services.Analytics
         public void TrackOrderPlaced(Direction direction, string assetClass, string marketName, bool takeProfitSet = false, bool stopLossSet = false, string source = null)
             => TrackTransaction(nameof(TrackOrderPlaced), direction, assetClass, marketName, takeProfitSet, stopLossSet, source);
 
+        public void TrackOrderPlaced(Direction direction, string assetClass, string marketName, bool isSimulatedOrder)
+            => Track(nameof(TrackOrderPlaced), ("Direction", direction.ToString()), ("AssetClass", assetClass), ("MarketName", marketName),
+                ("IsSimulatedOrder", isSimulatedOrder.ToString()));
+
         public void TrackEditOrder(Direction direction, string assetClass, string marketName, bool takeProfitSet = false, bool stopLossSet = false, string source = null)
             => TrackTransaction(nameof(TrackEditOrder), direction, assetClass, marketName, takeProfitSet, stopLossSet, source);
 

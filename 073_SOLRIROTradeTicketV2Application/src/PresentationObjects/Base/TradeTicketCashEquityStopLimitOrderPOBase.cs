@@ -240,8 +240,8 @@ public abstract class TradeTicketCashEquityStopLimitOrderPOBase : TradeTicketCas
         
         if (executionResult == OrderV2ExecutionResult.Success)
         {
-            // Analytics records only successful real placements.
-            _analyticsService.TrackOrderPlaced(response.Direction, market.MarketUnderlyingTypeName, market.Name);
+            // Analytics records only successful real placements, with isSimulatedOrder false.
+            _analyticsService.TrackOrderPlaced(response.Direction, market.MarketUnderlyingTypeName, market.Name, isSimulatedOrder: false);
         }
 
         return new PlaceOrderV2ExecutionResult(response, executionResult);

@@ -15,6 +15,8 @@ namespace FenvaRex.Mobile.Core.Services.Analytics.Interfaces
 
         void TrackOrderPlaced(Direction direction, string assetClass, string marketName, bool takeProfitSet = false, bool stopLossSet = false, string source = null);
 
+        void TrackOrderPlaced(Direction direction, string assetClass, string marketName, bool isSimulatedOrder);
+
         void TrackEditOrder(Direction direction, string assetClass, string marketName, bool takeProfitSet = false, bool stopLossSet = false, string source = null);
 
         void TrackSuccessfulTrade();
