@@ -11,8 +11,6 @@ using SOLRIRO.Markets.Contracts.PresentationObjects;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Charts
 {
-  // Ported to the charts module's API: the chart data adapters (045) now follow the positions and orders pools,
-  // so the container only holds the chart, its market and the screen's prepare and close-trade actions.
   public class ChartContainerPO : POBase, IChartContainerPO
   {
     private readonly IMarketChartService _marketChartService;
