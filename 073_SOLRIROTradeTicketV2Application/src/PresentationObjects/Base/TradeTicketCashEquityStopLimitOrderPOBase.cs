@@ -178,7 +178,8 @@ public abstract class TradeTicketCashEquityStopLimitOrderPOBase : TradeTicketCas
     {
         // Any PropertyChanged the option raises here reaches
         // OrderExpirationTypeOptionOnPropertyChanged, which re-validates the option.
-        OrderExpirationTypeOption.SetInitialValues(expiryType, expiryDateTimeUtc, OrderExpirationTypeOption.IsNewOrder, OrderExpirationTypeOption.IsDMA);
+        OrderExpirationTypeOption.ExpiryType = expiryType;
+        OrderExpirationTypeOption.ExpiryDateTimeUtc = expiryDateTimeUtc;
     }
 
     public void Initialize(int priceDecimalPlaces, int quantityDecimalPlaces)
