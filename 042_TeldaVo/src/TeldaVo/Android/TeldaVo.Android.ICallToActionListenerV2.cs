@@ -6,7 +6,7 @@ namespace TeldaVo.Android;
     /// Call-to-action callback interface with a hook for deeplinking to settings.
     /// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.telladex.androidx']/interface[@name='CallToActionListenerV2']"
-   [Register ("com/telladex/androidx/CallToActionListenerV2", "", "TeldaVo.Android.ICallToActionListenerV2Invoker")]
+   [Register ("com/localytics/androidx/CallToActionListenerV2", "", "TeldaVo.Android.ICallToActionListenerV2Invoker")]
 	public interface ICallToActionListenerV2 : global::TeldaVo.Android.ICallToActionListener, global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
 	{
 		/// <summary>
@@ -18,6 +18,6 @@ namespace TeldaVo.Android;
 		/// <returns>
 		/// true if this callback implementation will handle deeplinking to settings instead of the SDK.
 		/// </returns>
-		[global::Android.Runtime.Register ("telladexShouldDeeplinkToSettings", "(Landroid/content/Intent;Lcom/telladex/androidx/Campaign;)Z", "GetTelladexShouldDeeplinkToSettings_Landroid_content_Intent_Lcom_telladex_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerV2Invoker, TeldaVo.Android")]
+		[global::Android.Runtime.Register ("localyticsShouldDeeplinkToSettings", "(Landroid/content/Intent;Lcom/localytics/androidx/Campaign;)Z", "GetLocalyticsShouldDeeplinkToSettings_Landroid_content_Intent_Lcom_localytics_androidx_Campaign_Handler:TeldaVo.Android.ICallToActionListenerV2Invoker, TeldaVo.Android")]
 		bool LocalyticsShouldDeeplinkToSettings (global::Android.Content.Intent? p0, global::TeldaVo.Android.Campaign? p1);
 	}

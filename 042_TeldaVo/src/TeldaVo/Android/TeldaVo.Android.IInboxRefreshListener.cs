@@ -6,7 +6,7 @@ namespace TeldaVo.Android;
     /// Callback interface for inbox refresh event.
     /// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.telladex.androidx']/interface[@name='InboxRefreshListener']"
-   [Register ("com/telladex/androidx/InboxRefreshListener", "", "TeldaVo.Android.IInboxRefreshListenerInvoker")]
+   [Register ("com/localytics/androidx/InboxRefreshListener", "", "TeldaVo.Android.IInboxRefreshListenerInvoker")]
 	public interface IInboxRefreshListener : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
 	{
 		/// <summary>
@@ -14,6 +14,6 @@ namespace TeldaVo.Android;
 		///
 		/// @param updatedCampaigns The updated inbox campaigns.
 		/// </summary>
-		[global::Android.Runtime.Register ("telladexRefreshedInboxCampaigns", "(Ljava/util/List;)V", "GetTelladexRefreshedInboxCampaigns_Ljava_util_List_Handler:TeldaVo.Android.IInboxRefreshListenerInvoker, TeldaVo.Android")]
+		[global::Android.Runtime.Register ("localyticsRefreshedInboxCampaigns", "(Ljava/util/List;)V", "GetLocalyticsRefreshedInboxCampaigns_Ljava_util_List_Handler:TeldaVo.Android.IInboxRefreshListenerInvoker, TeldaVo.Android")]
 		void LocalyticsRefreshedInboxCampaigns (global::System.Collections.Generic.IList<global::TeldaVo.Android.InboxCampaign>? p0);
 	}
