@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 
 namespace SOLRIRO.FenvaRex.Common.Extensions
 {
-    /// <summary>NotNull for files that import this namespace; it hands on to <see cref="CiExceptionExtensions.NotNullExtensions"/>.</summary>
     public static class NotNullExtensions
     {
         // The name is taken "in": files importing both namespaces then bind to CiExceptionExtensions' by-value overload (the better match).

@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 namespace SOLRIRO.FenvaRex.Services.Lightstreamer
 {
-    /// <summary>Server error codes reported through ClientListener.onServerError, as the streaming client library documents them.</summary>
     public enum LightstreamerSessionErrorCodes
     {
         [Description("User/password check failed")]

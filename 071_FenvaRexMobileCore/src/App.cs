@@ -42,11 +42,6 @@ using SOLRIRO.Watchlists.Infrastructure.Configuration;
 
 namespace FenvaRex.Mobile.Core
 {
-    /// <summary>
-    /// The composition root: builds the container and registers the services of every part.
-    /// The platform (host) registers its own services (the view presenter among them) in <see cref="Container"/> before
-    /// <see cref="Initialize"/>.
-    /// </summary>
     public class App : MvxApplication
     {
         public App()
@@ -77,9 +72,6 @@ namespace FenvaRex.Mobile.Core
             Container.RegisterInstance<System.Reactive.Concurrency.IScheduler>(System.Reactive.Concurrency.TaskPoolScheduler.Default);
         }
 
-        /// <summary>
-        /// The feature modules register what needs more than the convention (shared instances, delegates, initializers).
-        /// </summary>
         private void AddModules()
         {
             Container.AddMocksModule();
@@ -108,12 +100,6 @@ namespace FenvaRex.Mobile.Core
             Container.AddSpotlightModule();
         }
 
-        /// <summary>
-        /// Registers each concrete class under the app's interfaces it implements and under itself, unless a module
-        /// registered that service already or the class is marked [ManualIoCRegistration]. The mocks are left to their own module.
-        /// [SingleInstanceIoCRegistration] and [AppScoped] give one shared instance; every other class a new one per resolve.
-        /// An open generic class is registered under the open generic interfaces that take its type parameters in order.
-        /// </summary>
         private void RegisterByConvention(Assembly assembly)
         {
             var classes = assembly.GetTypes()
@@ -148,9 +134,6 @@ namespace FenvaRex.Mobile.Core
             return interfaces.ToArray();
         }
 
-        /// <summary>
-        /// One mapper over Mapster's global settings, then every map registers its configs.
-        /// </summary>
         private void RegisterMaps()
         {
             Container.RegisterInstance<IMapper>(new Mapper(TypeAdapterConfig.GlobalSettings));

@@ -12,10 +12,6 @@ using SOLRIRO.Mocks.DataProviders.Extensions;
 
 namespace SOLRIRO.Mocks.AppIntegration.Endpoints
 {
-    /// <summary>
-    /// The V2 trades and orders answered by the mock server when the mocks ask for it (simulated orders only when
-    /// simulations are mocked too); otherwise, and for every other call, the real endpoint.
-    /// </summary>
     public partial class TradesAndOrdersEndpointMock : TradesAndOrdersEndpointMockBase
     {
         private readonly IUserRepository _userRepository;

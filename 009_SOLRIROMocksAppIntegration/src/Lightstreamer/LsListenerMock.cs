@@ -13,10 +13,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Interfaces;
 
 namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
 {
-    /// <summary>
-    /// Feeds a mocked stream listener: polls the mock server for the updates it was told for the listener's adapter and
-    /// queues each to the listener, until disposed.
-    /// </summary>
     public partial class LsListenerMock : IDisposable
     {
         private readonly IMockServerEndpoint _mockServerEndpoint;
@@ -95,7 +91,6 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
             });
         }
 
-        /// <summary>The next update the mock server holds for the adapter; null when none (or no mock server).</summary>
         private async Task<ActionDetails> GetActionAsync()
         {
             try

@@ -4,7 +4,6 @@ using com.lightstreamer.client;
 
 namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
 {
-    /// <summary>A mocked streaming update: the values of the schema's fields, in schema order.</summary>
     public partial class UpdateInfoMock : ItemUpdate
     {
         private readonly string[] _updatedState;

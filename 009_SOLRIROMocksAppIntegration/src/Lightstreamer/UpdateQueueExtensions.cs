@@ -10,10 +10,6 @@ namespace SOLRIRO.Mocks.AppIntegration.Lightstreamer
 {
     public static class UpdateQueueExtensions
     {
-        /// <summary>
-        /// Queues the mocked update an action carries (its content: the stream DTO's JSON) as an update of the schema's
-        /// fields (space-separated; a field without a value is empty, as on the stream); nothing when there is no action or no content.
-        /// </summary>
         public static void InvokeIfNotNull(this Action<ItemUpdate> queueUpdate, string mapperSchema, ActionDetails actionDetails)
         {
             if (queueUpdate == null || string.IsNullOrWhiteSpace(actionDetails?.Content))

@@ -25,7 +25,6 @@ namespace FenvaRex.Mobile.Core.NavigationParams
             Quantity = quantity;
         }
 
-        /// <summary>Opens the ticket of a market known by its id only; a missing quantity leaves the ticket's quantity empty (0).</summary>
         public NavigateToTradeTicketParams(MarketId marketId, Direction direction, decimal? quantity)
         {
             MarketId = marketId;

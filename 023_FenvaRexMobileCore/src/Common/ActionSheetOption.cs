@@ -25,7 +25,6 @@ namespace FenvaRex.Mobile.Core.Common
 
         public Func<Task> Action { get; }
 
-        /// <summary>Name of the colour resource the title is shown in.</summary>
         public string TitleColor { get; }
     }
 }

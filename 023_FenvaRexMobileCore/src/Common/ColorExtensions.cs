@@ -4,7 +4,6 @@ namespace FenvaRex.Mobile.Core.Common
 {
     public static class ColorExtensions
     {
-        /// <summary>The colour as six hex digits (rrggbb), with a leading '#' when asked, as web pages take it.</summary>
         public static string ToHexString(this Color color, bool withHash) =>
             (withHash ? "#" : string.Empty) + $"{color.R:x2}{color.G:x2}{color.B:x2}";
     }

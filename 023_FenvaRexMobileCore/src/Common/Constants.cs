@@ -2,9 +2,6 @@ using FenvaRex.Mobile.Core.Schemes.Fonts;
 
 namespace FenvaRex.Mobile.Core.Common
 {
-    /// <summary>
-    /// The fonts and sizes the schemes share: the neutral set's system font (regular and bold) and its sizes.
-    /// </summary>
     public static class Constants
     {
         public static class Font
@@ -39,7 +36,6 @@ namespace FenvaRex.Mobile.Core.Common
 
             public static class Dimensions
             {
-                /// <summary>The size for a phone (the app runs as one) in the given orientation.</summary>
                 public static int FromDeviceOrientation(DeviceOrientation orientation, int tabletPortrait, int phonePortrait, int phoneLandscape) =>
                     orientation == DeviceOrientation.Portrait ? phonePortrait : phoneLandscape;
             }

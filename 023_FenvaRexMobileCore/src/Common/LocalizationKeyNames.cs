@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Common
 {
-    /// <summary>Localization keys of the trade and order result dialogs (looked up through the localization provider).</summary>
     public static class LocalizationKeyNames
     {
         public const string TradeFailedTitle = nameof(TradeFailedTitle);

@@ -13,9 +13,6 @@ namespace FenvaRex.Mobile.Core.Extensions
     {
         private const string SuperscriptStyleSuffix = "Superscript";
 
-        /// <summary>
-        /// The style named as <paramref name="style"/> followed by "Superscript", if the app has one.
-        /// </summary>
         public static LabelStyle? FindSuperscriptStyleIfNeeded(this LabelStyle style)
         {
             var name = style.ToString();
@@ -32,9 +29,6 @@ namespace FenvaRex.Mobile.Core.Extensions
             return new FormattedText(new StringStyledText(text, style, state));
         }
 
-        /// <summary>
-        /// The value as a price text, followed by its superscript digits for a price that has them.
-        /// </summary>
         public static List<IStyledTextBase> GetStyledTextsWithSuperscript(this IFormattedDecimal value, LabelStyle style,
             LabelStyle? superscriptStyle = null, object state = null)
         {
@@ -63,10 +57,6 @@ namespace FenvaRex.Mobile.Core.Extensions
             return new FormattedText(value.GetStyledTextsWithSuperscript(style, superscriptStyle, marketStatusSummary).ToArray());
         }
 
-        /// <summary>
-        /// Price text in the given state; the awaiting-data text while there is no price. When <paramref name="currentStyledTexts"/>
-        /// already hold a price of the same shape, those texts are updated and reused.
-        /// </summary>
         public static FormattedText GetFormattedPrice(this IFormattedDecimal value, int state, LabelStyle style,
             IReadOnlyList<IStyledTextBase> currentStyledTexts, string awaitingDataText)
         {

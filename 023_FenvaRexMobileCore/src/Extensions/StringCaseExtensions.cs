@@ -5,7 +5,6 @@ namespace FenvaRex.Mobile.Core.Extensions
 {
     public static class StringCaseExtensions
     {
-        /// <summary>The text with the first letter of each word in upper case ("close all" becomes "Close All"); other letters unchanged.</summary>
         public static string ToUpperFirstLetters(this string value)
         {
             if (string.IsNullOrEmpty(value))

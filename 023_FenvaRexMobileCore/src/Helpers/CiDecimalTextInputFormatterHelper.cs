@@ -41,7 +41,6 @@ namespace FenvaRex.Mobile.Core.Helpers
         {
         }
 
-        /// <summary>The value as input text: its integer and fractional parts as the input rules keep them.</summary>
         public string GetFormattedDecimal(decimal value)
         {
             GetDecimalAndFractionalParts(value.ToString(_numberFormatInfoRepository.NumberFormatInfo), false,
@@ -52,7 +51,6 @@ namespace FenvaRex.Mobile.Core.Helpers
             return builder.ToString();
         }
 
-        /// <summary>Pads the fractional part with zeros to <paramref name="decimalPlaces"/> digits; false when nothing was added.</summary>
         public bool TryAddTrailingZeros(string value, int decimalPlaces, out string result)
         {
             result = value;

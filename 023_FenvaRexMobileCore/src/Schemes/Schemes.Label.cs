@@ -8,10 +8,6 @@ using FenvaRex.Mobile.Core.Schemes.Labels;
 
 namespace FenvaRex.Mobile.Core.Schemes
 {
-    /// <summary>
-    /// The scheme of each style. Every label style takes the one neutral scheme (the neutral text colour, the app's
-    /// system font at its default size), superscript for a superscript style.
-    /// </summary>
     public static class Schemes
     {
         private const string SuperscriptStyleSuffix = "Superscript";

@@ -14,10 +14,6 @@ using SOLRIRO.FenvaRex.Endpoints.Watchlist;
 
 namespace SOLRIRO.Mocks.DataProviders.Endpoints
 {
-    /// <summary>
-    /// The REST clients in mock mode: the endpoints that have a mock answer from the mock server and the templates;
-    /// every other endpoint (the mock server's own among them) is the real client.
-    /// </summary>
     public class RestClientFactoryMock : IRestClientFactory
     {
         private static IMockServerEndpoint _mockServerEndpoint;

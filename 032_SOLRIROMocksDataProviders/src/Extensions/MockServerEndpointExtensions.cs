@@ -16,10 +16,6 @@ namespace SOLRIRO.Mocks.DataProviders.Extensions;
 
 public static class MockServerEndpointExtensions
 {
-    /// <summary>
-    /// An endpoint's mocked response: what the mock server was told for it (its response, a <see cref="MockedApiResponse{T}"/>,
-    /// or the named template), else the default template; none, or a told error status, fails as the API would.
-    /// </summary>
     public static async Task<T> GetEndpointResponseAsync<T>(this IMockServerEndpoint mockServerEndpoint, string apiServiceName,
         string endpointName, string defaultFileName, CancellationToken ct)
     {

@@ -19,14 +19,12 @@ namespace SOLRIRO.Mocks.DataProviders.Factories
         {
         }
 
-        /// <summary>The mock server's client, at its address from the settings (FENVAREX_MOCKSERVER_URL), logging each call.</summary>
         public IMockServerEndpoint Create(IRestApiSettings settings) =>
             RestService.For<IMockServerEndpoint>(new HttpClient(new HttpLoggingHandler { InnerHandler = new HttpClientHandler() })
             {
                 BaseAddress = settings.GetBaseAddress(ApiRoot.MockServer)
             });
 
-        /// <summary>A streaming update for the mock server to replay: the DTO's JSON for the adapter (dates as the stream writes them).</summary>
         public SetLightstreamerResponseRequest CreateLightstreamerResponseRequest(LightstreamerAdapter adapter, object response) =>
             new()
             {

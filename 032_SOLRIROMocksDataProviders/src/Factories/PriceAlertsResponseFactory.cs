@@ -17,7 +17,6 @@ namespace SOLRIRO.Mocks.DataProviders.Factories
             _readFileFunc = readFileFunc;
         }
 
-        /// <summary>A price alert's streaming update: the alert's new fill rate, state and direction.</summary>
         public PriceAlertDTO CreateUpdate(int alertId, decimal fillRate, AlertState alertState, AlertDirection direction) =>
             new() { AlertId = alertId, FillRate = fillRate, AlertState = alertState, Direction = direction };
     }

@@ -4,7 +4,6 @@ using SOLRIRO.Mocks.DataProviders.Constants;
 
 namespace SOLRIRO.Mocks.DataProviders.Readers
 {
-    /// <summary>Reads the JSON templates that ship inside the app (MockData/Templates).</summary>
     internal class FileReader
     {
         private static Assembly ExecutingAssembly
@@ -23,7 +22,6 @@ namespace SOLRIRO.Mocks.DataProviders.Readers
 
         public string Read(string fileName) => ReadJsonFile(fileName, ResourceConstants.MockTemplateResourcePath, ExecutingAssembly);
 
-        /// <summary>A <see cref="Delegates.ReadJsonFileFunc"/>: the text of the resource <paramref name="resourcePath"/> + <paramref name="fileName"/>.</summary>
         public string ReadJsonFile(string fileName, string resourcePath, Assembly assembly)
         {
             using var stream = assembly.GetManifestResourceStream(resourcePath + fileName)

@@ -6,11 +6,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
 
 namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Configuration
 {
-    /// <summary>
-    /// One streaming client for the whole app (under IStreamingClient and IStreamingClientSettings), logging its connection
-    /// events. Until sign-in replaces them, its settings name only the server: FENVAREX_STREAMING_URL, else http://127.0.0.1:5081.
-    /// The factories, listeners and mappers need no more than the app's registration by convention.
-    /// </summary>
     public static class LightstreamerModuleStartup
     {
         public const string ServerUrlVariable = "FENVAREX_STREAMING_URL";

@@ -1,6 +1,5 @@
 namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
 {
-    /// <summary>A client account's margin figures from the CLIENTACCOUNTMARGIN stream.</summary>
     public class ClientAccountMarginDTO
     {
         public decimal Cash { get; set; }

@@ -3,7 +3,6 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
     using System;
     using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
-    /// <summary>An order update for a client account from the ORDERS stream.</summary>
     public class OrderDTO
     {
         public bool AutoRollover { get; set; }

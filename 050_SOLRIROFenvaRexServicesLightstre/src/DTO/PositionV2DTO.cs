@@ -3,7 +3,6 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
     using System;
     using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
-    /// <summary>A position update for a client account from the POSITIONS_V2 stream.</summary>
     public class PositionV2DTO
     {
         public int MarketId { get; set; }

@@ -4,7 +4,6 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
     using SOLRIRO.FenvaRex.Endpoints.PriceAlert.Enums;
     using SOLRIRO.FenvaRex.Services.Lightstreamer.Enums;
 
-    /// <summary>A price alert's state from the PRICEALERTS stream.</summary>
     public class PriceAlertDTO
     {
         public int AlertId { get; set; }

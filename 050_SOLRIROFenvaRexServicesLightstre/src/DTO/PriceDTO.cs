@@ -3,7 +3,6 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
     using System;
     using SOLRIRO.FenvaRex.Services.Lightstreamer.Enums;
 
-    /// <summary>One market's price update from the PRICES stream.</summary>
     public class PriceDTO
     {
         public int AuditId { get; set; }

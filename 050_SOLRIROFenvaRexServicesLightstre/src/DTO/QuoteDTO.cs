@@ -2,7 +2,6 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
 {
     using System;
 
-    /// <summary>A dealer quote on an order from the QUOTES stream.</summary>
     public class QuoteDTO
     {
         public int QuoteId { get; set; }

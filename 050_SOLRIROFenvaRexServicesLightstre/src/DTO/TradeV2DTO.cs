@@ -3,7 +3,6 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.DTO
     using System;
     using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
-    /// <summary>A fill on a position from the TRADES_V2 stream.</summary>
     public class TradeV2DTO
     {
         public int MarketId { get; set; }

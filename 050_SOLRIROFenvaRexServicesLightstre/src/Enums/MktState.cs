@@ -1,7 +1,5 @@
 namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Enums
 {
-    /// <summary>Market state carried by a price update, with the names and numbers of the market endpoints' MarketState
-    /// (price changes are mapped onto it by name).</summary>
     public enum MktState
     {
         Tradable = 0,

@@ -8,10 +8,6 @@ using SOLRIRO.Markets.Contracts.Commands;
 
 namespace SOLRIRO.Markets.Application.Commands;
 
-/// <summary>
-/// A market's menu (its "more" button in market lists): an action sheet titled with the market's name whose option opens
-/// the market's overview, as choosing the market does.
-/// </summary>
 public class OpenMarketMenuCommandBuilder(IDialogService dialogService, INavigateToMarketDetailsAction navigateToMarketDetailsAction)
     : AsyncGuardedCommandBuilder<IMarket>, IOpenMarketMenuCommandBuilder
 {

@@ -11,7 +11,6 @@ using SOLRIRO.FenvaRex.Endpoints.News.DTO.Response;
 
 namespace SOLRIRO.News.Infrastructure.Repositories;
 
-/// <summary>News headlines (all, or a market's reports) and stories from the news endpoint, in the user's culture.</summary>
 public class NewsRepository(INewsEndpoint newsEndpoint, ICulturesRepository culturesRepository) : INewsRepository
 {
     private const int MaxResults = 25;

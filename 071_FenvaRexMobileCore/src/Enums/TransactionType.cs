@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Enums
 {
-    /// <summary>What the trade ticket's main button does for the current segment, direction and market status.</summary>
     public abstract record TransactionType
     {
         public sealed record Unknown : TransactionType;
@@ -13,7 +12,6 @@ namespace FenvaRex.Mobile.Core.Enums
 
         public sealed record SellOrder : TransactionType;
 
-        /// <summary>The transaction is not allowed; <see cref="ReasonKey"/> is the localization key of the reason.</summary>
         public sealed record Disabled(string ReasonKey) : TransactionType;
     }
 }

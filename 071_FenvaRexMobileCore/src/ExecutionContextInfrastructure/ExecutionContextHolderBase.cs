@@ -9,7 +9,6 @@ using MvvmCross.Plugin.Messenger;
 
 namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 
-/// <summary>Common base of guarded actions and command builders: execution context, attach hooks, services, long-operation notification.</summary>
 public abstract class ExecutionContextHolderBase : IExecutionContextHolder
 {
     private IMvxMessenger _messenger;
@@ -36,7 +35,6 @@ public abstract class ExecutionContextHolderBase : IExecutionContextHolder
 
     protected ILocalizationProvider LocalizationProvider => _localizationProvider ??= Mvx.IoCProvider.Resolve<ILocalizationProvider>();
 
-    /// <summary>Whether a run publishes <see cref="RunningAsyncOperationMessage"/> Started/Finished for the attached busy handler.</summary>
     protected virtual bool ShouldNotifyAboutLongOperation => true;
 
     protected virtual void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)

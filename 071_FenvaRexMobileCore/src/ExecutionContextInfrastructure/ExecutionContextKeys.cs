@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 
-/// <summary>Keys of the values the framework attaches to an execution context.</summary>
 public static class ExecutionContextKeys
 {
     public const string ActionSource = "ActionSource";

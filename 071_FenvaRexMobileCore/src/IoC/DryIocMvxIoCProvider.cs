@@ -3,9 +3,6 @@ using MvvmCross.IoC;
 
 namespace FenvaRex.Mobile.Core.IoC
 {
-    /// <summary>
-    /// MvvmCross's IoC provider over the app's DryIoc container.
-    /// </summary>
     public class DryIocMvxIoCProvider : IMvxIoCProvider
     {
         private readonly IContainer _container;

@@ -8,9 +8,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Localization
 {
-    /// <summary>
-    /// Looks a key up in the app assembly's string resources (current UI culture); a key without a text is returned as it is.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class LocalizationProvider : ILocalizationProvider
     {

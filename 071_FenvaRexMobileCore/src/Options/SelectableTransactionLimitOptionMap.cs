@@ -11,10 +11,6 @@ using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace FenvaRex.Mobile.Core.Options
 {
-    /// <summary>
-    /// A ticket's or confirmation's stop or limit option as the order it would place (for the chart): the option's market,
-    /// direction, order id, quantity and price; a stop-loss option is a stop order, else a limit order.
-    /// </summary>
     public class SelectableTransactionLimitOptionMap : IMap
     {
         private readonly IOrderFactory _orderFactory;

@@ -4,7 +4,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services
 {
-    /// <summary>One list for the app: each initialized main-tab view model is kept once.</summary>
     [SingleInstanceIoCRegistration]
     public class ActiveViewModelsService : IActiveViewModelsService
     {

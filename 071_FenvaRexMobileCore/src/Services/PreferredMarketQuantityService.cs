@@ -7,10 +7,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services
 {
-    /// <summary>
-    /// The quantity last traded per market, kept as one client preference (market id to quantity) and cached once read.
-    /// A market without one has 0.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class PreferredMarketQuantityService : IPreferredMarketQuantityService
     {

@@ -4,7 +4,6 @@ using FluentValidation;
 
 namespace FenvaRex.Mobile.Core.Validators;
 
-/// <summary>A stop/limit order needs a quantity above zero and an order price above zero (its side of the price makes it a stop or a limit).</summary>
 public class OrderValidator : AbstractValidator<IOrderProperties>
 {
     private const string PriceErrorZeroValueId = "PriceZero";

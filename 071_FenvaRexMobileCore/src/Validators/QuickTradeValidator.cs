@@ -5,7 +5,6 @@ using FluentValidation;
 
 namespace FenvaRex.Mobile.Core.Validators;
 
-/// <summary>A quick trade's quantity: above zero and not below the market's minimum size (the prompt's minimum message).</summary>
 public class QuickTradeValidator : AbstractValidator<IQuickTradeProperties>
 {
     public QuickTradeValidator(ILocalizationProvider localizationProvider)

@@ -4,7 +4,6 @@ using FluentValidation;
 
 namespace FenvaRex.Mobile.Core.Validators;
 
-/// <summary>A trade needs a quantity above zero.</summary>
 public class TradeValidator : AbstractValidator<ISimulationTradeValidationProperties>
 {
     public const string QuantityZeroId = "QuantityZero";

@@ -264,11 +264,9 @@ namespace FenvaRex.Mobile.Core.ViewModels
             }
         }
 
-        /// <summary>A trade at market is dealt while the market trades (as closing a position).</summary>
         public IEnumerable<MarketStatusSummary> AcceptedStatesForEnabledTrade { get; } =
             new[] { MarketStatusSummary.Normal, MarketStatusSummary.KnockoutMmol, MarketStatusSummary.KnockoutPts };
 
-        /// <summary>An order waits for its level, so it can also be placed while the market is closed or suspended.</summary>
         public IEnumerable<MarketStatusSummary> AcceptedStatesForEnabledOrder { get; } =
             new[] { MarketStatusSummary.Normal, MarketStatusSummary.KnockoutMmol, MarketStatusSummary.KnockoutPts, MarketStatusSummary.Closed, MarketStatusSummary.Suspended };
 
@@ -669,8 +667,6 @@ namespace FenvaRex.Mobile.Core.ViewModels
             base.OnDetachEvents();
         }
 
-        /// <summary>The ticket takes its market, state and direction (shown in its direction selector) from its parameters; the trade and
-        /// order view models are prepared when it initializes.</summary>
         public override void Prepare(ITransactionPrepareParams parameter)
         {
             base.Prepare(parameter);

@@ -5,8 +5,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.ViewModels
 {
-    /// <summary>The page of a web address opened by the app (the platform shows the address); closing it runs the
-    /// parameter's close function when one is given.</summary>
     public class WebBrowserViewModel : ViewModelBase<WebBrowserPrepareParams>
     {
         private IMvxAsyncCommand _closeWebViewCommand;

@@ -3,9 +3,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.NavigationParams;
 
-/// <summary>
-/// V2 trade ticket view model parameters
-/// </summary>
 public class TradeTicketV2ViewModelParams : ITradeTicketV2ViewModelParams
 {
     public TradeTicketV2ViewModelParams(IMarket market, Direction direction, decimal? quantity)

@@ -6,10 +6,6 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;
 
-/// <summary>
-/// The crypto clearing partner's disclaimers: each text is the localization text whose key is the disclaimer data's field name
-/// (the proceeds disclaimer's key is its own name).
-/// </summary>
 public class CryptoDisclaimerProvider : ICryptoDisclaimerProvider
 {
     private readonly ILocalizationProvider _localizationProvider;

@@ -10,10 +10,6 @@ using SOLRIRO.TradeTicketV2.Application.NavigationParams;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;
 
-/// <summary>
-/// The V2 confirmation texts: their {Direction}, {Quantity}, {Market} and {Price} placeholders take the order's direction,
-/// quantity, market name and the price set on the service, as the V1 confirmation message does.
-/// </summary>
 public class TradeConfirmationV2LocalizedService : LocalizedFormattedTextServiceBase<ITradeOrderV2ConfirmationViewModelParamsBase>, ITradeConfirmationV2LocalizedService
 {
     private const string DirectionKey = "{Direction}";

@@ -6,10 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.TradeTicketV2.Application.Services;
 
-/// <summary>
-/// Keeps the V2 order sessions of cash-equity order updates: each update's transaction id is an <see cref="OrderV2SessionType.UpdateOrderV2"/>
-/// session of the order session service until it ends.
-/// </summary>
 [SingleInstanceIoCRegistration]
 public class UpdateCashEquityOrderSessionManager : IUpdateCashEquityOrderSessionManager
 {

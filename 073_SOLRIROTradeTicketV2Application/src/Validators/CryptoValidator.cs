@@ -7,11 +7,6 @@ using SOLRIRO.TradeTicketV2.Application.Validators.ValidationProperties.Interfac
 
 namespace SOLRIRO.TradeTicketV2.Application.Validators;
 
-/// <summary>
-/// A crypto market order's quantity: above zero; a value in the account currency's decimal places; a buy of units at least the
-/// market's minimum size and a buy within the tradeable funds; a sell within the quantity held. A rule the ticket's hint states
-/// fails with the hint.
-/// </summary>
 public class CryptoValidator : AbstractValidator<ICryptoValidationProperties>
 {
     public CryptoValidator(ILocalizationProvider localizationProvider)

@@ -4,7 +4,6 @@ using FluentValidation;
 
 namespace SOLRIRO.TradeTicketV2.Application.Validators;
 
-/// <summary>A cash-equity stop or limit order: a quantity and a price, once entered, above zero.</summary>
 public class StopLimitCashEquityValidator : AbstractValidator<IStopLimitCashEquityProperties>
 {
     public StopLimitCashEquityValidator(ILocalizationProvider localizationProvider)

@@ -285,11 +285,6 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 
         public override bool IsBusy => !_hasConfirmation && !EditEnabled && CurrentError is null;
 
-        /// <summary>
-        /// The ticket for the market: its order type tabs, the direction asked for (its buttons enabled in the states a tab trades in)
-        /// and any quantity given on every tab. Simulated orders cost the selected tab. While the ticket is shown (its events attached),
-        /// prices move the direction selector and ask for simulations, and a changed market status applies once it has held for its delay.
-        /// </summary>
         public override void Prepare(ITradeTicketV2ViewModelParams parameter)
         {
             base.Prepare(parameter);

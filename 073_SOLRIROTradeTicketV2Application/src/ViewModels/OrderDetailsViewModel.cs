@@ -7,10 +7,6 @@ using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.ViewModels;
 
-/// <summary>
-/// A V2 order's details: the order type tabs with the order's own tab filled from the order (quantity, price, expiry);
-/// a stop or limit order is edited on its tab and updated from it while the tab validates.
-/// </summary>
 public class OrderDetailsViewModel : ViewModelBase<IOrder>
 {
     private readonly IOrderDetailsOrderTypesPOFactory _orderDetailsOrderTypesPOFactory;
@@ -52,7 +48,6 @@ public class OrderDetailsViewModel : ViewModelBase<IOrder>
         base.ViewDestroy(viewFinishing);
     }
 
-    /// <summary>The order's tab validates: a quantity and a price, neither refused, and an expiry that is not.</summary>
     private bool CanUpdateOrder() => StopLimitOrderPO is { Quantity: not null, Price: not null } order && string.IsNullOrEmpty(order.QuantityError)
         && string.IsNullOrEmpty(order.PriceError) && string.IsNullOrEmpty(order.OrderExpirationTypeOptionError);
 

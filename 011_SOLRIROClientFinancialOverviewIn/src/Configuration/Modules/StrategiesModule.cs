@@ -9,10 +9,6 @@ using SOLRIRO.Shared.Infrastructure.IoC;
 
 namespace SOLRIRO.ClientFinancialOverview.Infrastructure.Configuration.Modules
 {
-        /// <summary>
-        /// Each account type's strategy under its own interface only: the strategies derive from the default ones, whose
-        /// interfaces they would otherwise also answer to.
-        /// </summary>
         [ExcludeFromCodeCoverage]
         internal class StrategiesModule : IModule
         {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace FenvaRex.Mobile.Core.Common.Interfaces
 {
-    /// <summary>An observable list with bulk changes that raise one notification.</summary>
     public interface ICiObservableCollection<T> : IList<T>, INotifyCollectionChanged, INotifyPropertyChanged
     {
         void AddRange(IEnumerable<T> items);

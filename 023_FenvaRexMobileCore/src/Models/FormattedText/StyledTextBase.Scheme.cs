@@ -8,10 +8,6 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
     {
         private const string SuperscriptStyleSuffix = "Superscript";
 
-        /// <summary>
-        /// Scheme of this text: the app font at the size and colour set as styled properties; superscript for a
-        /// superscript price part or a superscript style.
-        /// </summary>
         private LabelScheme GetLabelScheme()
         {
             return new LabelScheme

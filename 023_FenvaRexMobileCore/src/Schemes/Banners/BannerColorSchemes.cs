@@ -2,7 +2,6 @@ using FenvaRex.Mobile.Core.Resources.Themes;
 
 namespace FenvaRex.Mobile.Core.Schemes.Banners;
 
-/// <summary>The banners' colours: each takes the one neutral set, the neutral text colour on the background colour.</summary>
 public static class BannerColorSchemes
 {
     public static readonly BannerColorScheme Alert = Neutral();

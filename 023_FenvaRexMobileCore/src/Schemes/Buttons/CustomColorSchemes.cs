@@ -4,10 +4,6 @@ using FenvaRex.Mobile.Core.Resources.Themes;
 
 namespace FenvaRex.Mobile.Core.Schemes.Buttons;
 
-/// <summary>
-/// The buttons' colour schemes. Each takes the one neutral set in every state: the neutral text colour on the
-/// background colour, bordered by the separator colour.
-/// </summary>
 public static class CustomColorSchemes
 {
     public static readonly Dictionary<ButtonState, ButtonColorScheme> CallToActionTextColorScheme = Neutral();

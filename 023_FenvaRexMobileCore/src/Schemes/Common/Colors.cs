@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Schemes.Common
 {
-    /// <summary>The colours the schemes name: one neutral set (white, black for text, grey for the rest).</summary>
     public static class Colors
     {
         public const string DefaultTint = "#808080";

@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Schemes.Common
 {
-    /// <summary>The image and view keys the schemes name: an image key's text is the key; the view keys tell the text fields' states apart.</summary>
     public static class MockGlobalDictionary
     {
         public const string CheckboxImageKey = nameof(CheckboxImageKey);

@@ -12,9 +12,6 @@ namespace FenvaRex.Mobile.Core.Schemes.Fonts
             Roboto.Regular, Roboto.Italic, Roboto.Light, Roboto.LightItalic, Roboto.Thin, Roboto.ThinItalic
         };
 
-        /// <summary>
-        /// Greater than zero when <paramref name="y"/> is bolder than <paramref name="x"/>; unknown fonts count as the lightest.
-        /// </summary>
         public int Compare(string x, string y) => Rank(x).CompareTo(Rank(y));
 
         private static int Rank(string font)

@@ -3,10 +3,6 @@ using FenvaRex.Mobile.Core.Schemes.Fonts;
 
 namespace FenvaRex.Mobile.Core.Schemes.Labels
 {
-    /// <summary>
-    /// The root schemes the styles above share. Each takes the one neutral scheme of <see cref="Schemes.Label"/>
-    /// (the neutral text colour, the app's system font at its default size), superscript for a superscript root.
-    /// </summary>
     public static partial class LabelSchemes
     {
         private static readonly LabelScheme accountTypeGeneralDescription = Neutral(false);

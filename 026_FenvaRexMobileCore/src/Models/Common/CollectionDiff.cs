@@ -3,8 +3,6 @@ using System.Linq;
 
 namespace FenvaRex.Mobile.Core.Models.Common
 {
-    /// <summary>The changes turning an old list into a new one: indices (in the old list) to remove, then items to insert at their
-    /// indices in the new list.</summary>
     public class CollectionDiff<T>
     {
         private readonly List<CollectionItemDiff<T>> _itemsToRemove;

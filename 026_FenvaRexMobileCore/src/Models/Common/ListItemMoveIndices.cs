@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Models.Common
 {
-    /// <summary>A list item moved by the user from one index to another.</summary>
     public class ListItemMoveIndices
     {
         public ListItemMoveIndices(int fromIndex, int toIndex)

@@ -3,7 +3,6 @@ using MvvmCross.ViewModels;
 
 namespace FenvaRex.Mobile.Core.Models.Common
 {
-    /// <summary>A button of a screen's navigation bar; the screen may enable or disable it while shown.</summary>
     public class NavigationActionItem : MvxNotifyPropertyChanged
     {
         private bool _isEnabled = true;

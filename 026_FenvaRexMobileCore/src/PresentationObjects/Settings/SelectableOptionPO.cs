@@ -24,7 +24,6 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Settings
             Title = _option.ToString().ToEnum<T>().GetNumericalWrapperHardcodedEnumValue().ToString();
         }
 
-        /// <summary>One option for each member of <typeparamref name="T"/>, in the enum's order.</summary>
         public static IEnumerable<SelectableOptionPO<T>> CreateOptions() =>
             Enum.GetValues(typeof(T)).Cast<T>().Select(option => new SelectableOptionPO<T>(option)).ToList();
 

@@ -10,10 +10,6 @@ using SOLRIRO.Mocks.DataProviders.Factories;
 
 namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
 {
-    /// <summary>
-    /// The templates of one API service's endpoints (<see cref="ResponseFileMapper"/>: endpoint name, then a parameter,
-    /// to a template file): a UI test tells the mock server which one an endpoint answers with.
-    /// </summary>
     public abstract class MockedDataProvider<TParam, TApiService>
     {
         private static readonly IMockServerEndpoint _mockServerEndpoint;
@@ -33,11 +29,9 @@ namespace SOLRIRO.Mocks.DataProviders.DataProviders.Base
             _shouldUseMocks = shouldUseMocks;
         }
 
-        /// <summary>The endpoint's first template (its default answer); null when it has none.</summary>
         public string GetFileName(string endpointName) =>
             ResponseFileMapper.TryGetValue(endpointName, out var files) ? files.Values.FirstOrDefault() : null;
 
-        /// <summary>Tells the mock server to answer the endpoint with the template mapped to <paramref name="param"/>.</summary>
         public async Task SetResponseAsync(string endpointName, TParam param, CancellationToken ct = default)
         {
             if (!_shouldUseMocks)

@@ -7,10 +7,6 @@ using SOLRIRO.Mocks.DataProviders.Extensions;
 
 namespace SOLRIRO.Mocks.DataProviders.Endpoints.Base
 {
-    /// <summary>
-    /// An endpoint answered by the mock server: each call gets what the mock server was told for it, else the endpoint's
-    /// default template (named by its data provider).
-    /// </summary>
     public abstract class EndpointMockBase
     {
         private readonly IMockServerEndpoint _mockServerEndpoint;

@@ -7,7 +7,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Factories
 {
-    /// <summary>Hands out the markets the market maps build and tells listeners (the charts) that a market has been created.</summary>
     [SingleInstanceIoCRegistration]
     public class MarketFactory : IMarketFactory
     {

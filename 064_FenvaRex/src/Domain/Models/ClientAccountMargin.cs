@@ -4,7 +4,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A client account's margin figures; each update keeps the figures before it as <see cref="LastValue"/> and raises what changed.</summary>
     public class ClientAccountMargin : IMargin
     {
         public event PropertyChangedEventHandler PropertyChanged;
@@ -23,7 +22,6 @@ namespace FenvaRex.Domain.Models
         public IMargin LastValue { get; private set; }
 
 
-        /// <summary>Takes new figures (amounts in <paramref name="currency"/>); the physical holdings' value and profit are the crypto ones.</summary>
         public void Update(ICurrency currency, decimal netEquity, decimal openTradeEquity, decimal cash, decimal margin, decimal marginIndicator,
             decimal tradeableFunds, decimal tradingResource, decimal totalMarginRequirement, decimal physicalConsideration, decimal physicalOpenTradeEquity)
         {

@@ -4,11 +4,9 @@ using FenvaRex.Domain.Values;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>Closes the given positions of one direction on a market, at the prices shown (no quote).</summary>
     public record ClosePositionRequest(MarketId MarketId, Direction Direction, int[] PositionIds, decimal Quantity, decimal Bid, decimal Offer,
         int TradingAccountId, int AuditId, int? PriceTolerance)
     {
-        /// <summary>No request when there is nothing to close.</summary>
         public static ClosePositionRequest? WithoutQuote(MarketId marketId, Direction direction, int[] positionIds, decimal quantity, decimal bid,
             decimal offer, int tradingAccountId, int auditId, int? priceTolerance) =>
             positionIds == null || !positionIds.Any() || quantity <= 0m

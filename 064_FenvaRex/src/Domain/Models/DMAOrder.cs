@@ -9,7 +9,6 @@ using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>An order on a DMA market, known by its client order id; its numeric id is the exchange's order id when that is a number.</summary>
     public class DMAOrder : Order, IDMAOrder
     {
         public DMAOrder(

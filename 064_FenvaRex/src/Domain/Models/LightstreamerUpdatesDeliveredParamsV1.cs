@@ -4,7 +4,6 @@ using FenvaRex.Domain.Listeners.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>Delivered updates of the first stream version: which pages changed on which trading accounts.</summary>
     public class LightstreamerUpdatesDeliveredParamsV1 : ILightstreamerUpdatesDeliveredParams
     {
         public LightstreamerUpdatesDeliveredParamsV1(LightstreamerUpdateAffectedPages affectedPages, IList<int> tradingAccountIds)

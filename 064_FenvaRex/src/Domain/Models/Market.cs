@@ -9,10 +9,6 @@ using MarketUnderlyingType = FenvaRex.Domain.Enums.MarketUnderlyingType;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>
-    /// A market as the app knows it: its static trading settings (set once by the market factory) and its latest
-    /// prices and status, which follow the market price stream and refreshes of the market information.
-    /// </summary>
     public class Market : IMarket, ISpreadMarket
     {
         public MarketId Id { get; set; }
@@ -65,7 +61,6 @@ namespace FenvaRex.Domain.Models
         public IList<ITradingDayTimes> MarketPricingTimes { get; set; } = new List<ITradingDayTimes>();
         public IList<ITradingDayTimes> MarketBreakTimes { get; set; } = new List<ITradingDayTimes>();
 
-        /// <summary>Takes over everything a refreshed copy of this market says.</summary>
         public void Update(IMarket market)
         {
             if (market == null || market.Id != Id)
@@ -137,7 +132,6 @@ namespace FenvaRex.Domain.Models
 
         public void UpdatePriceTolerance(decimal? priceTolerance) => PriceTolerance = priceTolerance;
 
-        /// <summary>The last known price to trade at: the offer for a buy, the bid for a sell.</summary>
         public bool TryGetInitialPrice(Direction direction, out decimal price)
         {
             var initialPrice = direction == Direction.Buy ? OfferPrice : BidPrice;

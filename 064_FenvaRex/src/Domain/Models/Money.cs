@@ -19,13 +19,11 @@ namespace FenvaRex.Domain.Models
 
         public bool IsEmpty => Currency == null;
 
-        /// <summary>The amount in the current culture with the currency's decimal digits, the sign before the symbol (e.g. -£1,234.50).</summary>
         public string FormattedWithCurrencySymbol => IsEmpty
             ? string.Empty
             : (Value < 0 ? "-" : string.Empty) + Currency.Symbol
               + System.Math.Abs(Value).ToString("N" + System.Math.Max(Currency.DecimalDigits, 0), NumberFormatInfo.CurrentInfo);
 
-        /// <summary>As <see cref="FormattedWithCurrencySymbol"/>: a currency has one symbol, its short one.</summary>
         public string FormattedWithShortCurrencySymbol => FormattedWithCurrencySymbol;
     }
 }

@@ -12,7 +12,6 @@ using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A working (stop/limit) order; an associated stop or limit of a position or order is an Order too.</summary>
     public class Order : IOrder
     {
         private readonly IFormattedDecimalFactory _formattedDecimalFactory;
@@ -109,14 +108,12 @@ namespace FenvaRex.Domain.Models
 
         public Guid? TransactionId { get; }
 
-        /// <summary>The price the order would be filled at now: the offer for a buy, the bid for a sell.</summary>
         public IFormattedDecimal GetCurrentPrice(MarketPrice marketPrice)
         {
             var price = Direction == Direction.Buy ? marketPrice?.GetFormattedBuyPrice() : marketPrice?.GetFormattedSellPrice();
             return price ?? _formattedDecimalFactory.CreatePrice(null, Market?.PriceDecimalPlaces, Market?.FractionalPipSuperscriptIndex);
         }
 
-        /// <summary>How far the current price is from the trigger price, in points or pips; empty while either is unknown.</summary>
         public IFormattedDecimal CalculateDistance(MarketPrice marketPrice)
         {
             var currentPrice = GetCurrentPrice(marketPrice);

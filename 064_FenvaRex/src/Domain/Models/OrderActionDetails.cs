@@ -3,7 +3,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>What an instruction did to an existing order (a close realises its profit or loss).</summary>
     public class OrderActionDetails : IOrderActionDetails
     {
         public OrderActionDetails(decimal profitAndLoss, OrderActionType orderActionType = OrderActionType.Unknown)

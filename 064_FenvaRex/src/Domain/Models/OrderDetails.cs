@@ -3,7 +3,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>One order of an instruction's answer, with the server's order status (the API's status numbers).</summary>
     public class OrderDetails : IOrderDetails
     {
         public OrderDetails(int orderId, int status, int statusReason, string statusReasonTranslated, decimal? quantity, decimal? price)

@@ -5,7 +5,6 @@ using FenvaRex.Domain.Values;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A new working order at TriggerPrice with its attached limit and stop requests.</summary>
     public class OrderRequest : IOrderRequest
     {
         public OrderRequest(IMarket market, Direction direction, decimal quantity, decimal triggerPrice, OrderApplicability orderApplicability,
@@ -45,7 +44,6 @@ namespace FenvaRex.Domain.Models
 
         public IStopRequest StopRequest { get; }
 
-        /// <summary>Orders carry no knockout request.</summary>
         public IStopRequest KnockoutRequest => null;
 
         public MarketPrice MarketPrice { get; }

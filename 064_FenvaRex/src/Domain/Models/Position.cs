@@ -9,7 +9,6 @@ using PositionMethod = FenvaRex.Domain.Enums.PositionMethod;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>An open position with its associated stop and limit orders.</summary>
     public class Position : IPosition
     {
         private readonly IFormattedDecimalFactory _formattedDecimalFactory;
@@ -98,7 +97,6 @@ namespace FenvaRex.Domain.Models
             BookCost = bookCost ?? BookCost;
         }
 
-        /// <summary>The price the position would close at now: the bid for a buy, the offer for a sell.</summary>
         public IFormattedDecimal GetCurrentPrice(MarketPrice price)
         {
             var closePrice = Direction == Direction.Buy ? price?.GetFormattedSellPrice() : price?.GetFormattedBuyPrice();

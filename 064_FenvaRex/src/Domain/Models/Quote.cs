@@ -2,7 +2,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>The quote the server answered an instruction with.</summary>
     public class Quote : IQuote
     {
         public Quote(int quoteId, int status, int statusReason)

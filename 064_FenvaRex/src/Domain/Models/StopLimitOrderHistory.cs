@@ -9,7 +9,6 @@ using OrderStatus = FenvaRex.Domain.Enums.OrderStatus;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A stop/limit order as the order history lists it.</summary>
     public class StopLimitOrderHistory : IStopLimitOrderHistory
     {
         public StopLimitOrderHistory(

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A stop or limit order to place with a trade or order, or to change an existing one (OrderId).</summary>
     public abstract class StopLimitRequest : IStopLimitRequest
     {
         protected StopLimitRequest(Direction direction, OrderApplicability orderApplicability, DateTime? expiryDateTime, bool guaranteed,

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A stop loss (trailing when TrailingDistance is set) or a knockout stop (trigger level calculation).</summary>
     public class StopRequest : StopLimitRequest, IStopRequest
     {
         public StopRequest(Direction direction, OrderApplicability orderApplicability, DateTime? expiryDateTime, bool guaranteed,

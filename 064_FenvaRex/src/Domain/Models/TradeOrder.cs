@@ -5,10 +5,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>
-    /// The server's answer to a trade, close or cancel instruction. Accepted: the instruction's status is accepted or filled;
-    /// open: its first order is open; closed or cancelled: it has orders and each of them was closed or cancelled.
-    /// </summary>
     public class TradeOrder : ITradeOrder
     {
         public TradeOrder(int orderId, int status, int statusReason, string errorMessage, string instructionStatusReasonTranslated,

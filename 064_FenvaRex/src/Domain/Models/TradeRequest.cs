@@ -5,7 +5,6 @@ using FenvaRex.Domain.Values;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>A new trade with its attached limit, stop and knockout requests.</summary>
     public class TradeRequest : ITradeRequest
     {
         public TradeRequest(IMarket market, Direction direction, decimal quantity, PositionMethod positionMethod, ILimitRequest limitRequest,

@@ -3,7 +3,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>The order request that replaces working order OrderId.</summary>
     public class UpdateOrderRequest : IUpdateOrderRequest
     {
         public UpdateOrderRequest(int orderId, IOrderRequest orderRequest)

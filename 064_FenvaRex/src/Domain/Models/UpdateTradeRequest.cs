@@ -4,7 +4,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Domain.Models
 {
-    /// <summary>The trade request of an open position (OrderId) whose stop and limit orders change.</summary>
     public class UpdateTradeRequest : IUpdateTradeRequest
     {
         public UpdateTradeRequest(ITradeRequest tradeRequest, int orderId)

@@ -10,10 +10,6 @@ using SOLRIRO.FenvaRex.Endpoints.Margin;
 
 namespace FenvaRex.Domain.Pools
 {
-    /// <summary>
-    /// The current client account's margin: one instance, refreshed from the margin endpoint on each <see cref="Get"/>,
-    /// so whoever holds it sees the changes.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class MarginPool : IMarginPool
     {

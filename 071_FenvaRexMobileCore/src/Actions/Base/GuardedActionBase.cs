@@ -5,9 +5,6 @@ using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 
 namespace FenvaRex.Mobile.Core.Actions.Base;
 
-/// <summary>Runs an action's body through the exception guard: optional background thread, no overlapping runs when
-/// <see cref="AllowConcurrentExecutions"/> is false (a run waits for the one before it, so a refresh asked for meanwhile is not lost),
-/// long-operation messages, and a Finally step that always runs.</summary>
 public abstract class GuardedActionBase : ExecutionContextHolderBase
 {
     private readonly SemaphoreSlim _oneAtATime = new(1, 1);

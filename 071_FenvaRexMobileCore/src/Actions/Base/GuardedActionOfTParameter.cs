@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Base;
 
-/// <summary>A guarded action with a parameter; subclasses override <see cref="Execute"/> or <see cref="ExecuteCoreAsync"/>.</summary>
 public abstract class GuardedAction<TParameter> : GuardedActionBase, IGuardedAction<TParameter>
 {
     public Task ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default) =>

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Base;
 
-/// <summary>A guarded action returning a result; the result is default when the run failed or was skipped.</summary>
 public abstract class GuardedResultAction<TParameter, TResult> : GuardedActionBase, IGuardedResultAction<TParameter, TResult>
 {
     public Task<TResult> ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default) =>

@@ -9,7 +9,6 @@ using SOLRIRO.Shared.Abstractions.Services;
 
 namespace FenvaRex.Mobile.Core.Actions.Base;
 
-/// <summary>Opens a web link: the platform's browser opens its address and the browser page shows it under its title.</summary>
 public abstract class OpenWebLinkActionBase : GuardedAction
 {
     private readonly IMvxNavigationService _navigationService;

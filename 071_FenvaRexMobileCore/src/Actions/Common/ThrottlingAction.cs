@@ -7,9 +7,6 @@ using FenvaRex.Mobile.Core.Actions.Common.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Common
 {
-    /// <summary>
-    /// Runs the last action given for a key once no other came for that key within the interval.
-    /// </summary>
     public class ThrottlingAction : IThrottlingAction
     {
         private static readonly TimeSpan Interval = TimeSpan.FromMilliseconds(300);

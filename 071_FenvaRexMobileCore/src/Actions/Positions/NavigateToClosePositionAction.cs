@@ -13,8 +13,6 @@ using SOLRIRO.Trading.Contract.Actions;
 
 namespace FenvaRex.Mobile.Core.Actions.Positions;
 
-/// <summary>Opens the close position screen for the positions it is given. The app has no position details screen of its own:
-/// a selected position's details open its close screen.</summary>
 public class NavigateToClosePositionAction : GuardedAction<IClosePositionsPrepareParams>, INavigateToClosePositionAction, INavigateToPositionDetailsAction
 {
     private readonly IMvxNavigationService _navigationService;

@@ -12,11 +12,6 @@ using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace FenvaRex.Mobile.Core.Actions.Trade;
 
-/// <summary>
-/// An NFA user's positions in a market are netted: the associated positions object gets whether the market has open positions
-/// (and more than one), their direction, the netted quantity and weighted opening price after the transaction (the calculator's
-/// rules; the transaction's price is the market's for its direction) and the oldest position as the holder of the stop/limit.
-/// </summary>
 public class CheckPositionsForNfaUserContextAction : GuardedDataContextAction<IAssociatedPositionsPO, INfaUserTransactionProperties>,
     ICheckPositionsForNfaUserContextAction
 {

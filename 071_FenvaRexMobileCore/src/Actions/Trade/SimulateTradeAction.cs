@@ -6,7 +6,6 @@ using FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Trade;
 
-/// <summary>A ticket's simulation: a knockout market's through the knockout simulation, any other's from the API.</summary>
 public class SimulateTradeAction : GuardedResultAction<ITradeSimulationParams, ITradeSimulation>, ISimulateTradeAction
 {
     private readonly ISimulateKnockoutTradeAction _simulateKnockoutTradeAction;

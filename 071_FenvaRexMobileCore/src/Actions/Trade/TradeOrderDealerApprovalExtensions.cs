@@ -11,8 +11,6 @@ namespace FenvaRex.Domain.Extensions
 {
     public static class TradeOrderDealerApprovalExtensions
     {
-        /// <summary>Waits for the dealer's answer on each order of a close (from the active orders stream, as
-        /// RunDealerApprovalResultAction does for a trade) and gives the orders' changes.</summary>
         public static async Task<IList<OrdersChange>> HandleDealerApprovalOnClose(this ITradeOrder tradeOrder, CancellationToken cancellationToken)
         {
             if (tradeOrder?.Orders == null)

@@ -11,7 +11,6 @@ using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace FenvaRex.Mobile.Core.Actions.Transactions;
 
-/// <summary>Closes a market's sell and buy positions through the close position action; each direction's trade order comes back apart.</summary>
 public class CloseMultiDirectionPositionsAction :
     GuardedResultAction<ICloseMultiDirectionPositionsAction.Parameter, MultiDirectionClosePositionResponse>,
     ICloseMultiDirectionPositionsAction

@@ -14,7 +14,6 @@ using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace FenvaRex.Mobile.Core.Actions.Transactions;
 
-/// <summary>Closes positions of one direction on a market (all of their quantity when none is given) through the close position action.</summary>
 public class CloseSameDirectionPositionsAction :
     GuardedResultAction<ICloseSameDirectionPositionsAction.Parameter, SameDirectionClosePositionResponse>,
     ICloseSameDirectionPositionsAction

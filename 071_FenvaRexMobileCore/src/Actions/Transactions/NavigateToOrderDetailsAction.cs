@@ -16,8 +16,6 @@ using SOLRIRO.TradeTicketV2.Application.ViewModels;
 
 namespace FenvaRex.Mobile.Core.Actions.Transactions;
 
-/// <summary>A V2 order (on a crypto market or of a cash-equity user, as the tickets are chosen) opens the V2 order details;
-/// any other order opens the screen that shows and edits it, the ticket on its order segment in the edit state.</summary>
 public class NavigateToOrderDetailsAction : GuardedAction<IOrder>, INavigateToOrderDetailsAction
 {
     private readonly IMvxNavigationService _navigationService;

@@ -17,10 +17,6 @@ using SOLRIRO.TradeTicketV2.Application.ViewModels;
 
 namespace FenvaRex.Mobile.Core.Actions.Transactions;
 
-/// <summary>
-/// Opens the ticket for a market: the V2 crypto ticket on a crypto market, the V2 cash-equity ticket for a cash-equity user,
-/// else the V1 trade ticket (which loads its knockout part itself on a knockout market). A quantity of 0 leaves the ticket's quantity to its default.
-/// </summary>
 public class NavigateToTradeTicketAction : GuardedAction<NavigateToTradeTicketParams>, INavigateToTradeTicketAction
 {
     private readonly IMvxNavigationService _navigationService;

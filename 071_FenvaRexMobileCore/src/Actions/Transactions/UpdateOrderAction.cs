@@ -21,7 +21,6 @@ using SOLRIRO.Markets.Contracts.Services;
 
 namespace FenvaRex.Mobile.Core.Actions.Transactions
 {
-    /// <summary>As CreateOrderAction, for an order being edited: the update request goes to the order repository.</summary>
     [HandledBy(typeof(TransactionTradingAccountExceptionHandler))]
     public class UpdateOrderAction : GuardedResultAction<IEditOrderViewModel, ITradeOrder>, IUpdateOrderAction
     {

@@ -6,7 +6,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.Commands.Base;
 
-/// <summary>Builds a command with a parameter; subclasses override <see cref="ExecuteCommandAction"/> or <see cref="ExecuteCoreAsync"/>.</summary>
 public abstract class AsyncGuardedCommandBuilder<TParameter> : AsyncGuardedCommandBuilderBase, IAsyncGuardedCommandBuilder<TParameter>
 {
     public IMvxAsyncCommand<TParameter> BuildCommand() =>

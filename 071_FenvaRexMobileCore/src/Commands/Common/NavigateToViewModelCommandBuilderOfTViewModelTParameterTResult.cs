@@ -9,8 +9,6 @@ using FenvaRex.Mobile.Core.ViewModels.Base;
 
 namespace FenvaRex.Mobile.Core.Commands.Common
 {
-    /// <summary>Navigates to a result view model with the attached payload provider's parameter and hands the result to the
-    /// attached return value receiver.</summary>
     public class NavigateToViewModelCommandBuilder<TViewModel, TParameter, TResult> : AsyncGuardedCommandBuilder
         where TViewModel : IResultViewModelBase<TParameter, TResult>
         where TParameter : IResultParameter<TResult>

@@ -7,7 +7,6 @@ using SOLRIRO.Shared.Abstractions.Services;
 
 namespace FenvaRex.Mobile.Core.Commands.Common
 {
-    /// <summary>Opens the given web address through the platform's browser service.</summary>
     public class OpenBrowserAction : GuardedAction<string>, IOpenBrowserAction
     {
         private readonly ISecureBrowserService _secureBrowserService;

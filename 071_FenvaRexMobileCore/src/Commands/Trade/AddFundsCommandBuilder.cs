@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.Commands.Trade.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade
 {
-    /// <summary>Opens the add-funds web page that the server names (interesting item "AddFundsUrl"), when it names one.</summary>
     public class AddFundsCommandBuilder : AsyncGuardedDataContextCommandBuilder<object>, IAddFundsCommandBuilder
     {
         public const string AddFundsUrlKey = "AddFundsUrl";

@@ -8,7 +8,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade
 {
-    /// <summary>The ticket shows the add-funds button only where there is an add-funds page to open.</summary>
     public class InitializeAddFundsButtonOnTransactionCommandBuilder : AsyncGuardedDataContextCommandBuilder<IAddFundsViewModel>,
         IInitializeAddFundsButtonOnTransactionCommandBuilder
     {

@@ -10,7 +10,6 @@ using SOLRIRO.TradeTicketV1.Application.Storage;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade
 {
-    /// <summary>The ticket's more menu, as the portfolio's: switches between the simple and the advanced ticket and remembers the choice.</summary>
     public class OpenTransactionMoreMenuCommandBuilder : AsyncGuardedDataContextCommandBuilder<ITradeTicketViewModelBase>,
         IOpenTransactionMoreMenuCommandBuilder
     {

@@ -43,8 +43,6 @@ public class TransactionViewModelPrepareCommandBuilder : AsyncGuardedDataContext
         await PrepareTransactionViewModels(market);
     }
 
-    /// <summary>The ticket's trade and order view models take the market and the ticket's parameters (as a change of knockout market
-    /// gives them again) and initialize; the ticket then shows the segment its parameters name.</summary>
     private async Task PrepareTransactionViewModels(IMarket market)
     {
         var isMini = DataContext is IMiniTradeTicketViewModel;

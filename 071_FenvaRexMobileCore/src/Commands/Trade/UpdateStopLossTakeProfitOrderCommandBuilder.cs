@@ -9,10 +9,6 @@ using FenvaRex.Mobile.Core.ViewModels.Trade.Base;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade
 {
-    /// <summary>
-    /// Sends the edited order through the order update action; once accepted, a confirmation is refreshed from the order as the
-    /// reloaded orders pool holds it (the order it was opened with keeps its old stop and limit).
-    /// </summary>
     public class UpdateStopLossTakeProfitOrderCommandBuilder : AsyncGuardedDataContextCommandBuilder<IEditOrderViewModel>,
         IUpdateStopLossTakeProfitOrderCommandBuilder
     {

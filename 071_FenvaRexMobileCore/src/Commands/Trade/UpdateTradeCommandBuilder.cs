@@ -13,11 +13,6 @@ using SOLRIRO.Markets.Contracts.Services;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade
 {
-    /// <summary>
-    /// Sends the open trade's stop and limit as the confirmation holds them (an update of the trade's order), then shows
-    /// the server's refusal (through the command's exception guard) or refreshes the confirmation from the trade as the positions
-    /// pool holds it once reloaded (the trade it was opened with keeps its old stop and limit).
-    /// </summary>
     public class UpdateTradeCommandBuilder : AsyncGuardedDataContextCommandBuilder<ITradeConfirmationViewModel>, IUpdateTradeCommandBuilder
     {
         private readonly ITradeRepository _tradeRepository;

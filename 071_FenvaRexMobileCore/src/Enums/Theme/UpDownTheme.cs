@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Enums.Theme
 {
-    /// <summary>The colours of rising and falling prices.</summary>
     public enum UpDownTheme
     {
         GreenRed,

@@ -2,7 +2,6 @@ using System;
 
 namespace FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
 
-/// <summary>Marks an exception handler for the actions / command builders given (classes or interfaces); lower priority runs first.</summary>
 [AttributeUsage(AttributeTargets.Class, Inherited = false)]
 public class ExceptionHandlerForAttribute : Attribute
 {

@@ -8,6 +8,5 @@ public interface IExceptionHandler
 {
     Type ExceptionType { get; }
 
-    /// <summary>Handles the exception if this handler can; returns true when no further handler should run.</summary>
     Task<bool> TryHandle(Exception exception, ActionSource failedActionSource);
 }

@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.ExceptionHandlers.Base;
 
 namespace FenvaRex.Mobile.Core.ExceptionHandlers.Positions
 {
-    /// <summary>Handles a failed close-positions request; its context names the positions being closed.</summary>
     public interface IClosePositionRequestFailedHandler : IContextExceptionHandler
     {
         public class HandlerContext

@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 
-/// <summary>What started an action or command (attached to its execution context).</summary>
 public enum ActionSource
 {
     User,

@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 
-/// <summary>Where in the app an action or command was invoked from (attached to its execution context).</summary>
 public enum InvocationOrigin
 {
     Unknown,

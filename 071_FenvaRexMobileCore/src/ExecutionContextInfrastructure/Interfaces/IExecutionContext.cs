@@ -2,7 +2,6 @@ using System;
 
 namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
-/// <summary>Keyed values (action source, invocation origin, busy handler type, data context…) attached to an action or command builder.</summary>
 public interface IExecutionContext
 {
     event Action<IExecutionContext, AttachedOnExecutionContextEventArgs> AttachedOnExecutionContext;

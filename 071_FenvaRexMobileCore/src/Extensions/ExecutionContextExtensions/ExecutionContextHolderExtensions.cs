@@ -6,7 +6,6 @@ using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 
-/// <summary>Fluent attaching of values to the execution context of actions and command builders.</summary>
 public static class ExecutionContextHolderExtensions
 {
     public static THolder AttachActionSource<THolder>(this THolder holder, ActionSource actionSource = default)
@@ -21,7 +20,6 @@ public static class ExecutionContextHolderExtensions
         where THolder : IExecutionContextHolder =>
         holder.Attach(ExecutionContextKeys.BusyHandlerType, busyHandlerType);
 
-    /// <summary>Attaches the runtime type of <paramref name="busyHandler"/> as the busy handler type.</summary>
     public static THolder AttachBusyHandlerType<THolder, TBusyHandler>(this THolder holder, TBusyHandler busyHandler)
         where THolder : IExecutionContextHolder =>
         holder.Attach(ExecutionContextKeys.BusyHandlerType, busyHandler?.GetType() ?? typeof(TBusyHandler));
@@ -34,7 +32,6 @@ public static class ExecutionContextHolderExtensions
         where THolder : IExecutionContextHolder =>
         holder.Attach(ExecutionContextKeys.PayloadProvider, payloadProvider);
 
-    /// <summary>Attaches the receiver of a navigation's result (a method group or lambda typed Action of the result).</summary>
     public static THolder AttachReturnValueProvider<THolder>(this THolder holder, Delegate returnValueReceiver)
         where THolder : IExecutionContextHolder =>
         holder.Attach(ExecutionContextKeys.ReturnValueProvider, returnValueReceiver);

@@ -7,9 +7,6 @@ using MvvmCross.ViewModels;
 
 namespace FenvaRex.Mobile.Core.Extensions.NavigationServiceExtensions
 {
-    /// <summary>
-    /// Navigation that tells the presenter where it was started from (the invocation origin travels in the presentation bundle).
-    /// </summary>
     public static class MvxNavigationServiceExtensions
     {
         public const string InvocationOriginKey = "InvocationOrigin";

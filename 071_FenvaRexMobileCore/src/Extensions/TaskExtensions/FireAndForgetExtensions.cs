@@ -8,7 +8,6 @@ namespace FenvaRex.Mobile.Core.Extensions.TaskExtensions
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
-        /// <summary>Lets <paramref name="task"/> run on without awaiting it; a failure is logged instead of lost or thrown.</summary>
         public static async void FireAndForget(this Task task)
         {
             if (task == null)

@@ -6,7 +6,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.Factories.NavigationBarMenus
 {
-    /// <summary>Builds a screen's navigation bar; the screen attaches the commands of the slots first.</summary>
     public abstract class NavigationActionItemsFactory : INavigationActionItemsFactory
     {
         private readonly Dictionary<NavigationActionItemType, IMvxCommand> _commands = new();

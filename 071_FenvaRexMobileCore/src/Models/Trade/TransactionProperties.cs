@@ -4,7 +4,6 @@ using FenvaRex.Domain.Models.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Models.Trade;
 
-/// <summary>The market, size, direction and hedging of a trade being placed.</summary>
 public class TransactionProperties : ITransactionProperties
 {
     public TransactionProperties(IMarket market, decimal? quantity, Direction direction, bool isHedgeSelected)

@@ -8,10 +8,6 @@ using SOLRIRO.Shared.Abstractions.Timers;
 
 namespace FenvaRex.Mobile.Core.Options.Abstractions
 {
-    /// <summary>
-    /// An expiry choice (segments of <typeparamref name="TExpiryType"/>) with an optional expiry date. A repeat timer re-validates
-    /// the chosen date each minute, since a date that was valid becomes one in the past as time goes by.
-    /// </summary>
     public abstract class ExpirationTypeOption<TExpiryType> : TransactionOption, IDisposable
     {
         private static readonly TimeSpan RevalidationInterval = TimeSpan.FromMinutes(1);
@@ -109,7 +105,6 @@ namespace FenvaRex.Mobile.Core.Options.Abstractions
 
         public virtual bool IsFooterNoteVisible => !string.IsNullOrEmpty(FooterNote);
 
-        /// <summary>The last day an expiry may be set to, when the number of days to expiry is limited.</summary>
         public DateTime? MaximumDate => _maximumDaysToExpiry.HasValue ? DateTimeProvider.UtcNow.Date.AddDays(_maximumDaysToExpiry.Value) : null;
 
         protected IValidator Validator { get; set; }
@@ -118,7 +113,6 @@ namespace FenvaRex.Mobile.Core.Options.Abstractions
 
         public abstract bool Validate();
 
-        /// <summary>Adjusts <see cref="ExpiryDateTimeUtc"/> to a newly chosen <see cref="ExpiryType"/>.</summary>
         protected abstract void UpdateExpiryDateTime();
 
         public override void ClearValues()

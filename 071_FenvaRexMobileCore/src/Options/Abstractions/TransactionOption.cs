@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
 namespace FenvaRex.Mobile.Core.Options.Abstractions
 {
-    /// <summary>An option of a trade or order ticket: a localized title and subtitle, a validation switch and a change event.</summary>
     public abstract class TransactionOption : POBase, ITransactionOption
     {
         private readonly string _titleKey;
@@ -30,7 +29,6 @@ namespace FenvaRex.Mobile.Core.Options.Abstractions
             protected set => SetPropertyValue(ref _shouldValidate, value);
         }
 
-        /// <summary>Clears what the user entered; there is then nothing left to validate.</summary>
         public virtual void ClearValues()
         {
             ShouldValidate = false;

@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.PresentationObjects.Abstraction
 {
-    /// <summary>Names of presentation object properties that views bind to (raised with RaisePropertyChanged).</summary>
     public static class AbstractionConstants
     {
         public static class ViewPropertyNames

@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.PresentationObjects.Abstraction
 {
-    /// <summary>A presentation object: a bindable item shown by a view; events are attached while it is shown.</summary>
     public interface IPOBase : IBindableBase
     {
         void AttachEvents();

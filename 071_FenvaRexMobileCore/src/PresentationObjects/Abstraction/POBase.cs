@@ -13,14 +13,12 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Abstraction
         public ILocalizationProvider LocalizationProvider =>
             _localizationProvider ??= Mvx.IoCProvider.Resolve<ILocalizationProvider>();
 
-        /// <summary>Whether the events of this object are attached (between <see cref="AttachEvents"/> and <see cref="DetachEvents"/>).</summary>
         protected bool EventsAttached { get; private set; }
 
         public virtual void AttachEvents() => EventsAttached = true;
 
         public virtual void DetachEvents() => EventsAttached = false;
 
-        /// <summary>Stores <paramref name="value"/> and raises PropertyChanged when it differs; returns whether it changed.</summary>
         protected bool SetPropertyValue<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             if (EqualityComparer<T>.Default.Equals(field, value))

@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.PresentationObjects.Abstraction
 {
-    /// <summary>A presentation object that shows the localized text of <see cref="TranslationId"/>.</summary>
     public abstract class TextPOBase : POBase
     {
         public abstract string TranslationId { get; }

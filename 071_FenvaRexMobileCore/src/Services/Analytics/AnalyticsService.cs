@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services.Analytics
 {
-    /// <summary>
-    /// Turns the app's analytics calls into named events with attributes for the host's <see cref="IAnalyticsTracker"/>.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class AnalyticsService : IAnalyticsService
     {

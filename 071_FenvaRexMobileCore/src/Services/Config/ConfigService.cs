@@ -4,9 +4,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services.Config
 {
-    /// <summary>
-    /// Configuration read from the environment: FENVAREX_PERFORMANCE_METRICS=true turns performance metrics on (off when unset).
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class ConfigService : IConfigService
     {

@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services.Device
 {
-    /// <summary>
-    /// Device facts: culture and app version from the runtime, platform facts from the host's <see cref="IPlatformDeviceInfo"/>.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class DeviceInfoService : IDeviceInfoService
     {

@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Services.Dialogs
 {
-    /// <summary>Dialogs of common shapes, shown through <see cref="IDialogService"/>.</summary>
     public class CommonDialogsService : ICommonDialogsService
     {
         private readonly IDialogService _dialogService;

@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services.Dialogs
 {
-    /// <summary>
-    /// Shows dialogs and action sheets one at a time through the host's <see cref="IDialogPresenter"/>.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class DialogService : IDialogService
     {

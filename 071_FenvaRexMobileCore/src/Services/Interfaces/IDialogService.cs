@@ -7,7 +7,6 @@ namespace FenvaRex.Mobile.Core.Services.Interfaces
     {
         Task<IDialogResult> ShowDialog(IDialog dialog);
 
-        /// <returns>The option chosen, or null when the sheet was cancelled.</returns>
         Task<IActionSheetOption> ShowActionSheet(IActionSheet actionSheet);
 
         T GetResultSynchronously<T>(Task<T> task);

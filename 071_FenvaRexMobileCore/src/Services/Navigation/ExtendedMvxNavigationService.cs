@@ -12,11 +12,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Mobile.Core.Services.Navigation
 {
-    /// <summary>
-    /// MvvmCross navigation (handed on to the app's <see cref="IMvxNavigationService"/>) plus navigation for a result
-    /// delivered through <see cref="IResultParameter{TResult}.OnResult"/>. Registered by hand: only as
-    /// <see cref="IExtendedMvxNavigationService"/>, since it wraps the registered <see cref="IMvxNavigationService"/>.
-    /// </summary>
     [ManualIoCRegistration]
     public class ExtendedMvxNavigationService : IExtendedMvxNavigationService
     {

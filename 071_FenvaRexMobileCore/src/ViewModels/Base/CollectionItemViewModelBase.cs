@@ -2,7 +2,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Base
 {
-    /// <summary>A view model shown as one item (tab) of a collection.</summary>
     public abstract class CollectionItemViewModelBase : ViewModelBase, ICollectionItem
     {
         private bool _selected;

@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.Services.Navigation;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Base
 {
-    /// <summary>A view model that hands its result back through its parameter's OnResult; destroyed without one, it reports default.</summary>
     public abstract class ResultViewModelBase<TParameter, TResult> : ViewModelBase<TParameter>, IResultViewModelBase<TParameter, TResult>
         where TParameter : IResultParameter<TResult>
     {

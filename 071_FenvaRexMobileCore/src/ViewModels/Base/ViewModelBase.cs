@@ -21,12 +21,6 @@ using NLog;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Base
 {
-    /// <summary>
-    /// Base of the app's view models. View events map to: appearing -> <see cref="WillStart"/>; appeared -> <see cref="ViewStart"/>
-    /// (starts the message observers of <see cref="GetObservers"/>) and <see cref="ViewResume"/> (<see cref="OnAttachEvents"/>);
-    /// disappearing -> <see cref="ViewPause"/> (<see cref="OnDetachEvents"/>); disappeared -> <see cref="ViewEnd"/> (stops the observers
-    /// that stop on disappearing); destroy stops the observers that stop on destroy.
-    /// </summary>
     public abstract class ViewModelBase : MvxViewModel, IViewModelBase, IInjector<ILocalizationProvider>
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
@@ -60,7 +54,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
 
         protected IThemeRepository ThemeRepository => _themeRepository ??= Mvx.IoCProvider.Resolve<IThemeRepository>();
 
-        /// <summary>The localized text of the class's <see cref="TitleAttribute"/> unless set.</summary>
         public string Title
         {
             get => _title ??= GetType().GetCustomAttribute<TitleAttribute>() is { } title ? LocalizationProvider[title.TitleKey] : null;
@@ -84,10 +77,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
         public IMvxAsyncCommand CloseToRootCommand =>
             _closeToRootCommand ??= new MvxAsyncCommand(() => NavigationService.ChangePresentation(new MvxPopToRootPresentationHint()));
 
-        /// <summary>Whether <see cref="OnAttachEvents"/> ran without a later <see cref="OnDetachEvents"/>.</summary>
         protected bool EventsAttached { get; private set; }
 
-        /// <summary>False between <see cref="OnConnectionLost"/> and <see cref="OnConnectionRestored"/>.</summary>
         protected bool IsConnected { get; private set; } = true;
 
         public override async Task Initialize()
@@ -143,7 +134,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
             base.ViewDestroy(viewFinishing);
         }
 
-        /// <summary>The view is about to show: the title is refreshed (the language may have changed).</summary>
         public virtual void WillStart() => RaisePropertyChanged(nameof(Title));
 
         public virtual void ViewStart() => StartObservers();
@@ -162,7 +152,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
 
         public virtual void OnConnectionRestored() => IsConnected = true;
 
-        /// <summary>Stops the live updates of the given items (e.g. the shown list's items when the view detaches).</summary>
         protected void UnsubscribeItems(IEnumerable<ISubscriber> items)
         {
             foreach (var item in items.Where(item => item != null).ToList())
@@ -171,7 +160,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
             }
         }
 
-        /// <summary>The message observers of this view model, created once and started while its view is shown.</summary>
         protected virtual IEnumerable<IMessageObserver> GetObservers()
         {
             yield break;

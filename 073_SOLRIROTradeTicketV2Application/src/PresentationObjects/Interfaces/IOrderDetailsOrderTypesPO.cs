@@ -3,9 +3,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 
-/// <summary>
-/// Order type tabs of the order details screen
-/// </summary>
 public interface IOrderDetailsOrderTypesPO : ISelectableCollectionItemsHolder<ICollectionItem>, IDisposable
 {
 }

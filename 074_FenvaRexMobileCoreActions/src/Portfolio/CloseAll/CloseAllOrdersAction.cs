@@ -19,10 +19,6 @@ using SOLRIRO.Shared.Abstractions.Values;
 
 namespace FenvaRex.Mobile.Core.Actions.Portfolio.CloseAll
 {
-    /// <summary>
-    /// After the user confirms, cancels every active order that is not attached to a position (a cash-equity user's through
-    /// the V2 cancel), oldest first, then reloads the active orders and the order history and tells whether all were cancelled.
-    /// </summary>
     public class CloseAllOrdersAction : CloseAllTradesActionBase, ICloseAllOrdersAction
     {
         private readonly ICancelOrderAction _cancelOrderAction;

@@ -48,10 +48,8 @@ public record UserRoles : IUserRoles
   /// <summary>A value indicating whether the client is a <b>Metals</b> user.</summary>
   public bool IsMetalsUser { get; }
 
-  /// <summary>Whether the client may add funds: every client whose roles are known.</summary>
   public bool CanAddFunds => IsValid;
 
-  /// <summary>Whether the client may withdraw funds: every client whose roles are known.</summary>
   public bool CanWithdrawFunds => IsValid;
   /// <summary>
   ///   Creates a valid UserRoles instance.

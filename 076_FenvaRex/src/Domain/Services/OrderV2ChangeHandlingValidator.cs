@@ -9,10 +9,6 @@ using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace FenvaRex.Domain.Services;
 
-/// <summary>
-/// A V2 stream change goes through the V2 flow for cash equity users, and for crypto users when its market is a crypto market
-/// (the same split as the V2 closing of chart trades).
-/// </summary>
 public class OrderV2ChangeHandlingValidator : IOrderV2ChangeHandlingValidator
 {
     private readonly IUserRepository _userRepository;

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Services.Interfaces;
 
 namespace FenvaRex.Domain.Services;
 
-/// <summary>The app's durations, one plain round value per kind.</summary>
 public class TimeSpanProvider : ITimeSpanProvider
 {
     public TimeSpan GetTimeSpanFor(TimeSpanType timeSpanType) => timeSpanType switch

@@ -1,6 +1,5 @@
 namespace FenvaRex.Domain.Enums;
 
-/// <summary>Portfolio pages whose data a delivered Lightstreamer update changed.</summary>
 [System.Flags]
 public enum LightstreamerUpdateAffectedPages
 {

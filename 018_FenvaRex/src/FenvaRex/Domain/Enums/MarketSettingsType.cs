@@ -1,6 +1,5 @@
 namespace FenvaRex.Domain.Enums;
 
-/// <summary>Settings (account) type of a market; the numbers are the API's MarketSettingsTypeId.</summary>
 public enum MarketSettingsType
 {
     Spread = 1,

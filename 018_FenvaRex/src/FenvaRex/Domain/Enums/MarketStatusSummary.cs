@@ -46,6 +46,5 @@ public enum MarketStatusSummary
     MarketClosed,
     Closed_PreCalculated,
 
-    /// <summary>The chart's close actions' name for a market open to trade: the same state as <see cref="Tradable"/>.</summary>
     Open = Tradable,
 }

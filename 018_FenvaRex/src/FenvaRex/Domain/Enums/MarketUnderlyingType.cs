@@ -1,6 +1,5 @@
 namespace FenvaRex.Domain.Enums;
 
-/// <summary>Underlying type of a market; the numbers are the API's MarketUnderlyingTypeId.</summary>
 public enum MarketUnderlyingType
 {
     Undefined = 0,

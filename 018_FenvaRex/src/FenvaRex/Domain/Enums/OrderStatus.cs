@@ -1,9 +1,5 @@
 namespace FenvaRex.Domain.Enums;
 
-/// <summary>
-///     Status of an order. Pending…Triggered carry the API's StatusId numbers; the statuses that only the
-///     V2 (cash equity, crypto, RFQ) flows name follow them.
-/// </summary>
 public enum OrderStatus
 {
     Pending = 1,

@@ -1,6 +1,5 @@
 namespace FenvaRex.Domain.Enums;
 
-/// <summary>Reason codes of an order's status (the StatusReason/ReasonId the server sends), numbered in turn from Normal.</summary>
 public enum OrderStatusReasonCode
 {
     Normal = 1,

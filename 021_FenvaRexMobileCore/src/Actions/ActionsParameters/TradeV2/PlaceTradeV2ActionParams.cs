@@ -33,7 +33,6 @@ namespace FenvaRex.Mobile.Core.Actions.ActionsParameters.TradeV2
             OperationTimeout = operationTimeout;
         }
 
-        /// <summary>Closes a held position: sells its quantity at market (as the chart's V2 close does).</summary>
         public static PlaceTradeV2ActionParams PositionClosing(IMarket market, decimal quantity) =>
             new PlaceTradeV2ActionParams(Guid.NewGuid(), market, Direction.Sell, quantity, TransactionTypeV2.Trade);
 

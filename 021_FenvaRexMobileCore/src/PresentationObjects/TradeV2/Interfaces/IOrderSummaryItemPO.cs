@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.TradeV2.Interfaces
 {
-    /// <summary>A row of an order summary: a caption and its value, each with its label style.</summary>
     public interface IOrderSummaryItemPO : IPOBase
     {
         string Text { get; }

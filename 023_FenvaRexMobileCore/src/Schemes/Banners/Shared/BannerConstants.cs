@@ -2,9 +2,6 @@ using FenvaRex.Mobile.Core.Schemes.Fonts;
 
 namespace FenvaRex.Mobile.Core.Schemes.Banners.Shared;
 
-/// <summary>
-/// The banners' sizes and margins: plain round values, one for a tablet and a phone in either orientation alike.
-/// </summary>
 public static class BannerConstants
 {
     public const int iconWidthTabletPP = 24;
@@ -39,7 +36,6 @@ public static class BannerConstants
         public const int SideNote = FontSize.BannerFontSize;
     }
 
-    /// <summary>The mini trade ticket's banner.</summary>
     public static class MeniBanner
     {
         public const int iconWidth = 16;

@@ -35,10 +35,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.Abstractions
             _selectedCommand = new MvxCommand<ISelectableOptionPO<T>>(OnItemSelected);
         }
 
-        /// <summary>The options the screen lists; one for each member of <typeparamref name="T"/> unless a screen narrows them.</summary>
         protected virtual IEnumerable<SelectableOptionPO<T>> GetOptions() => SelectableOptionPO<T>.CreateOptions();
 
-        /// <summary>Lists the options and marks the one now in the settings as selected.</summary>
         protected override Task InitializeViewModel()
         {
             var selected = GetSelectedOption();

@@ -3,7 +3,6 @@ using SOLRIRO.Shared.Abstractions.Storage;
 
 namespace SOLRIRO.Notifications.Storage
 {
-    /// <summary>The user's notification settings (email, push), kept in local storage.</summary>
     [SingleInstanceIoCRegistration]
     public class NotificationsStorage
     {

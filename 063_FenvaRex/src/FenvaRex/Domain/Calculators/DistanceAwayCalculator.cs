@@ -6,10 +6,6 @@ using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>
-    ///     Turns price differences of one market into its points (pips on forex markets): a market's prices are its points
-    ///     divided by its PointFactorDivisor. Points keep the price places the divisor does not take up.
-    /// </summary>
     public class DistanceAwayCalculator : IDistanceAwayCalculator
     {
         private readonly IFormattedDecimalFactory _formattedDecimalFactory;

@@ -5,12 +5,6 @@ using FenvaRex.Domain.Enums;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>
-    ///     The knockout levels a ticket offers. Distances (minimum distance, increment) are in the market's points, a price
-    ///     being its points divided by its PointFactorDivisor. A bull knockout's levels lie below the sell price, a bear's above
-    ///     the buy price: the first at least the minimum distance away, on a whole multiple of the increment, each next one an
-    ///     increment further away; a bull's levels stay above zero.
-    /// </summary>
     public class KnockoutLevelCalculator : IKnockoutLevelCalculator
     {
         public IEnumerable<decimal> CalculateFirstKnockoutLevels(decimal? buyPrice, decimal? sellPrice, decimal? knockoutMinDistance,

@@ -2,10 +2,6 @@ using FenvaRex.Domain.Enums;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>
-    ///     Picks the underlying price that a knockout trade in a given direction is dealt at:
-    ///     buying a bear knockout goes short the underlying (bid), selling it goes long (offer).
-    /// </summary>
     public class KnockoutPriceCalculator
     {
         public KnockoutPriceCalculator(bool isJapanFXMarket, KnockoutMarketType knockoutMarketType)

@@ -4,7 +4,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>A knockout's stop loss lies below its price.</summary>
     [SingleInstanceIoCRegistration(false)]
     public class KnockoutStopLossCalculator : KnockoutStopLossTakeProfitCalculatorBase, IKnockoutStopLossCalculator
     {

@@ -4,7 +4,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>A knockout's take profit lies above its price.</summary>
     [SingleInstanceIoCRegistration(false)]
     public class KnockoutTakeProfitCalculator : KnockoutStopLossTakeProfitCalculatorBase, IKnockoutTakeProfitCalculator
     {

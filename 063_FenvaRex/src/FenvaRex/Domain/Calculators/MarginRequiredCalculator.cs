@@ -7,7 +7,6 @@ using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>Buying an option needs its whole premium: the size times the buy price, in the market's currency.</summary>
     public class MarginRequiredCalculator : IMarginRequiredCalculator
     {
         private readonly ICurrencyRepository _currencyRepository;

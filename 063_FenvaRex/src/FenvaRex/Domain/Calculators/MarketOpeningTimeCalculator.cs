@@ -7,10 +7,6 @@ using SOLRIRO.FenvaRex.Common.Providers;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>
-    ///     The time from now (UTC) to the next start of a trading day: each day opens on its weekday at its start time of day,
-    ///     a start already passed this week opens again the next week. Zero when no day has a start time.
-    /// </summary>
     public class MarketOpeningTimeCalculator : IMarketOpeningTimeCalculator
     {
         public TimeSpan Calculate(IList<ITradingDayTimes> tradingDayTimes)

@@ -6,7 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>A stop loss lies below a buy's price and above a sell's.</summary>
     [SingleInstanceIoCRegistration(false)]
     public class StopLossCalculator : StopLossTakeProfitCalculatorBase, IStopLossCalculator
     {

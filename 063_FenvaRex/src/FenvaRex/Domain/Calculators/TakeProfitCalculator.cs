@@ -6,7 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>A take profit lies above a buy's price and below a sell's.</summary>
     [SingleInstanceIoCRegistration(false)]
     public class TakeProfitCalculator : StopLossTakeProfitCalculatorBase, ITakeProfitCalculator
     {

@@ -9,13 +9,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>
-    /// A trade's simulation: the server's reply gives whether it would be accepted (status 1), the adjustment to the quote and
-    /// the margin it adds (simulated less actual total margin, in the reply's currency); a refused simulation shows red. A knockout
-    /// trade's margin is what it loses when knocked out: its knockout price in points for the quantity (times the multiplier the
-    /// caller gives). The pip/point value is what one point's move is worth for the quantity; both in the account's currency,
-    /// as position P&amp;L is.
-    /// </summary>
     public class TradeSimulationCalculator : MarketCalculatorBase, ITradeSimulationCalculator
     {
         private const int AcceptedStatus = 1;
@@ -56,7 +49,6 @@ namespace FenvaRex.Domain.Calculators
             return new TradeSimulation(true, false, 0m, marginRequired, ValueOf(1m, quantity.Value, direction, market));
         }
 
-        /// <summary>What a move of the given points is worth for the quantity, as PositionPnLCalculator values a position's points.</summary>
         private Money ValueOf(decimal points, decimal quantity, Direction direction, IMarket market) =>
             _pnlCurrencyConverter.Convert(points * quantity / (market.BetPer * market.QuantityConversionFactor), new CalculationInput
             {

@@ -3,7 +3,6 @@ using FenvaRex.Domain.Enums;
 
 namespace FenvaRex.Domain.Calculators
 {
-    /// <summary>Which way a value moved from its previous value.</summary>
     public class ValueDirectionCalculator : IValueDirectionCalculator
     {
         public ValueMoved GetValueDirection(decimal currentValue, decimal previousValue)

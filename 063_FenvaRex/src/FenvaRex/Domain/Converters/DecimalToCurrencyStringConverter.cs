@@ -4,7 +4,6 @@ using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace FenvaRex.Domain.Converters
 {
-    /// <summary>An amount in the account's currency, formatted with its symbol as <see cref="Money"/> formats it.</summary>
     public class DecimalToCurrencyStringConverter : IDecimalToCurrencyStringConverter
     {
         private readonly ICurrencyRepository _currencyRepository;

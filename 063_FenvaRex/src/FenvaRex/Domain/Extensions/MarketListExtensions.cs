@@ -6,7 +6,6 @@ namespace FenvaRex.Domain.Extensions
 {
     public static class MarketListExtensions
     {
-        /// <summary>Highest weighting first; equal weightings keep the given order.</summary>
         public static IList<IMarket> SortMarkets(this IEnumerable<IMarket> markets) =>
             markets.OrderByDescending(m => m.Weighting).ToList();
     }

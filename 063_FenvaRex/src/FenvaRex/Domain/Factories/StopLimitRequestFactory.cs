@@ -8,7 +8,6 @@ namespace FenvaRex.Domain.Factories
 {
     public class StopLimitRequestFactory : IStopLimitRequestFactory
     {
-        /// <summary>A limit request when T is a limit request type, else a stop request.</summary>
         public T Create<T>(
             Direction direction,
             OrderApplicability orderApplicability,

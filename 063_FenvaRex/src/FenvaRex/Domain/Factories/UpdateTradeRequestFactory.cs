@@ -6,7 +6,6 @@ namespace FenvaRex.Domain.Factories
 {
     public class UpdateTradeRequestFactory : IUpdateTradeRequestFactory
     {
-        /// <summary>Null when there is no trade request (its quantity was not set).</summary>
         public IUpdateTradeRequest Create(ITradeRequest tradeRequest, int orderId)
         {
             return tradeRequest == null ? null : new UpdateTradeRequest(tradeRequest, orderId);

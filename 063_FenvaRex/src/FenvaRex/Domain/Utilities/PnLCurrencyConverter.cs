@@ -5,10 +5,6 @@ using FenvaRex.Domain.Utilities.Interfaces;
 
 namespace FenvaRex.Domain.Utilities
 {
-    /// <summary>
-    /// Converts a position's profit and loss from its market's currency into the account's currency at the FX rate for
-    /// the position's direction; without a rate the profit and loss stays in the market's currency.
-    /// </summary>
     public class PnLCurrencyConverter : IPnLCurrencyConverter
     {
         private readonly ICurrencyRepository _currencyRepository;

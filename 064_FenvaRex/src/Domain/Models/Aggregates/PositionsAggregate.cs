@@ -9,10 +9,6 @@ using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace FenvaRex.Domain.Models.Aggregates
 {
-    /// <summary>
-    /// The open positions of one market taken together: the net quantity and direction, and the quantity-weighted
-    /// open price of the positions on the net side.
-    /// </summary>
     public class PositionsAggregate : IPositionsAggregate
     {
         private readonly IFormattedDecimalFactory _formattedDecimalFactory;
@@ -52,7 +48,6 @@ namespace FenvaRex.Domain.Models.Aggregates
 
         public IList<IPosition> GetSellPositions() => Positions.Where(p => p.Direction == Direction.Sell).ToList();
 
-        /// <summary>The price the aggregate would close at now: the bid when net long, the offer when net short.</summary>
         public IFormattedDecimal GetCurrentPrice(MarketPrice marketPrice)
         {
             var closePrice = OrderDirection == Direction.Buy ? marketPrice?.GetFormattedSellPrice() : marketPrice?.GetFormattedBuyPrice();

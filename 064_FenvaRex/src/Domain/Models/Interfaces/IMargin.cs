@@ -10,10 +10,8 @@ namespace FenvaRex.Domain.Models.Interfaces
 
         Money Cash { get; }
 
-        /// <summary>The total margin of the open positions.</summary>
         Money Margin { get; }
 
-        /// <summary>The margin indicator, a percentage.</summary>
         decimal MarginIndicator { get; }
 
         Money TradeableFunds { get; }

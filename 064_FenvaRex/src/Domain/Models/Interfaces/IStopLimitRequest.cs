@@ -2,7 +2,6 @@ using FenvaRex.Domain.Enums;
 
 namespace FenvaRex.Domain.Models.Interfaces
 {
-    /// <summary>A stop or limit order attached to a trade or order.</summary>
     public interface IStopLimitRequest
     {
         Direction Direction { get; }

@@ -6,10 +6,6 @@ using FluentValidation.Validators;
 
 namespace FenvaRex.Domain.Validators.Base
 {
-    /// <summary>
-    /// A stop or limit price must not be zero and must keep the market's minimum distance from its reference price, on the
-    /// side that closes the position: below it for a buy's stop or a sell's limit, above it otherwise.
-    /// </summary>
     public abstract class PriceDistanceValidatorBase<T> : PropertyValidator<T, decimal?> where T : IStopLimitProperties
     {
         private const string MessageArgument = "DistanceMessage";
@@ -28,10 +24,8 @@ namespace FenvaRex.Domain.Validators.Base
 
         public override string Name => GetType().Name;
 
-        /// <summary>True for a stop, false for a limit.</summary>
         protected abstract bool IsStop { get; }
 
-        /// <summary>The lowest (above) or highest (below) price allowed.</summary>
         protected abstract decimal GetBound(T properties, bool below);
 
         public override bool IsValid(ValidationContext<T> context, decimal? value)

@@ -8,7 +8,6 @@ using SOLRIRO.FenvaRex.Common.Providers;
 
 namespace FenvaRex.Domain.Validators.Order
 {
-    /// <summary>A good-till-date expiry must not lie before today; its time of day is not checked.</summary>
     public class OrderExpirationDateValidator : ValidatorBase<IOrderExpirationProperties>
     {
         public OrderExpirationDateValidator(Dictionary<string, string> errorMessages) : base(errorMessages)

@@ -8,7 +8,6 @@ using SOLRIRO.FenvaRex.Common.Providers;
 
 namespace FenvaRex.Domain.Validators.Order
 {
-    /// <summary>A good-till-date expiry must not lie in the past (date and time).</summary>
     public class OrderExpirationValidator : ValidatorBase<IOrderExpirationProperties>
     {
         public OrderExpirationValidator(Dictionary<string, string> errorMessages) : base(errorMessages)

@@ -5,7 +5,6 @@ using FenvaRex.Domain.Validators.Base;
 
 namespace FenvaRex.Domain.Validators.Order
 {
-    /// <summary>An order's limit keeps the market's minimum distance from the order's price.</summary>
     public class OrderLimitValidator<T> : PriceDistanceValidatorBase<T> where T : IStopLimitProperties
     {
         public OrderLimitValidator(Func<T> propertiesFunc, Func<string> tooLowMessage, Func<string> tooHighMessage, Func<string> zeroMessage)

@@ -5,7 +5,6 @@ using FenvaRex.Domain.Validators.Base;
 
 namespace FenvaRex.Domain.Validators.Order
 {
-    /// <summary>An order's stop keeps the market's minimum distance from the order's price.</summary>
     public class OrderStopValidator<T> : PriceDistanceValidatorBase<T> where T : IStopLimitProperties
     {
         public OrderStopValidator(Func<T> propertiesFunc, Func<string> tooLowMessage, Func<string> tooHighMessage, Func<string> zeroMessage)

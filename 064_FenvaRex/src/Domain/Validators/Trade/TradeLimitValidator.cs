@@ -6,8 +6,6 @@ using FenvaRex.Domain.Validators.Base;
 
 namespace FenvaRex.Domain.Validators.Trade
 {
-    /// <summary>A trade's limit (and, as <see cref="TradeStopValidator{T}"/>, its stop) keeps the market's minimum distance from the
-    /// price that closes it (a guaranteed stop: from the opening price).</summary>
     public class TradeLimitValidator<T> : PriceDistanceValidatorBase<T> where T : IStopLimitProperties
     {
         public TradeLimitValidator(Func<T> propertiesFunc, Func<string> tooLowMessage, Func<string> tooHighMessage, Func<string> zeroMessage)

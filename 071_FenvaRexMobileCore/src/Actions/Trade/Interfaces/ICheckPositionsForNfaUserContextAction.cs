@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Trade.Interfaces;
 
-/// <summary>Checks the NFA user's positions for a transaction; its data context is the associated positions presentation object.</summary>
 public interface ICheckPositionsForNfaUserContextAction : IGuardedDataContextAction<IAssociatedPositionsPO, INfaUserTransactionProperties>
 {
 }

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.Options.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Transactions.Interfaces
 {
-    /// <summary>Sends an edited order (its level, size, expiry and stop/limit) to the server.</summary>
     public interface IUpdateOrderAction : IGuardedResultAction<IEditOrderViewModel, ITradeOrder>
     {
     }

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.ViewModels.Base;
 
 namespace FenvaRex.Mobile.Core.Commands.Common.Interfaces
 {
-    /// <summary>Closes its data context view model with the result of the attached payload provider.</summary>
     public interface ICloseViewModelCommandBuilder<TViewModel, TParameter, TResult> : IAsyncGuardedDataContextCommandBuilder<TViewModel>
         where TViewModel : IResultViewModelBase<TParameter, TResult>
         where TParameter : IResultParameter<TResult>

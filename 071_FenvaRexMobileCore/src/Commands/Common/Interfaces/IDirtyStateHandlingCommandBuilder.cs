@@ -5,7 +5,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.Commands.Common.Interfaces
 {
-    /// <summary>Builds one command that runs the first registered command while the data context is dirty and the second otherwise.</summary>
     public interface IDirtyStateHandlingCommandBuilder<TDataContext> where TDataContext : IDirtyStateOwner
     {
         IDirtyStateHandlingCommandBuilder<TDataContext> RegisterCommands(IAsyncGuardedCommandBuilder dirtyStateCommandBuilder,

@@ -9,7 +9,6 @@ using SOLRIRO.Trading.Contract.Actions;
 
 namespace FenvaRex.Mobile.Core.Commands.Positions.Close
 {
-    /// <summary>Opens the close position screen for a position or for the positions of an aggregate.</summary>
     public class NavigateToClosePositionViewModelCommandBuilder : AsyncGuardedCommandBuilder<IPositionBase>, INavigateToClosePositionViewModelCommandBuilder
     {
         private readonly INavigateToClosePositionAction _navigateToClosePositionAction;

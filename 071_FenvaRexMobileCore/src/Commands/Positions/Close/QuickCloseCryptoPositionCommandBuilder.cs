@@ -11,7 +11,6 @@ using SOLRIRO.Portfolio.Contracts.Models.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.Positions.Close
 {
-    /// <summary>Closes a crypto position (or an aggregate's positions) at once: its whole quantity is sold through the V2 close.</summary>
     public class QuickCloseCryptoPositionCommandBuilder : AsyncGuardedCommandBuilder<IPositionBase>, IQuickCloseCryptoPositionCommandBuilder
     {
         private readonly IClosePositionV2Action _closePositionV2Action;

@@ -14,10 +14,6 @@ using SOLRIRO.Portfolio.Contracts.Models.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.Positions.Close
 {
-    /// <summary>
-    /// Closes a position (or an aggregate's positions) at once, at the prices shown, and tells the screen how the close went:
-    /// positions of one direction as a positions close response, of both directions as a multi-direction one.
-    /// </summary>
     public class QuickClosePositionCommandBuilder : AsyncGuardedCommandBuilder<IPositionBase>, IQuickClosePositionCommandBuilder
     {
         private readonly IClosePositionAction _closePositionAction;

@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.Trade.Interfaces
 {
-    /// <summary>Builds the trade ticket's more-menu command.</summary>
     public interface IOpenTransactionMoreMenuCommandBuilder : IAsyncGuardedDataContextCommandBuilder<ITradeTicketViewModelBase>
     {
     }

@@ -10,10 +10,6 @@ using SOLRIRO.Shared.Abstractions.Factories;
 
 namespace FenvaRex.Domain.Values;
 
-/// <summary>
-///     One market's latest bid/offer with its status; each streamed change gives a new instance
-///     (<see cref="Update" />) whose price states tell whether each side went up or down.
-/// </summary>
 public sealed class MarketPrice : IEquatable<MarketPrice>
 {
     private readonly int? _priceDecimalPlaces;
@@ -74,7 +70,6 @@ public sealed class MarketPrice : IEquatable<MarketPrice>
 
     public bool SellPriceWasNotSet => SellPrice is null;
 
-    /// <summary>Change since the previous close as a fraction of that close (0 when unknown).</summary>
     public decimal DailyPriceChange
     {
         get
@@ -106,7 +101,6 @@ public sealed class MarketPrice : IEquatable<MarketPrice>
     public IPriceFormattedDecimal GetFormattedSellPrice(decimal adjustmentValue = decimal.Zero) =>
         SellPriceWasNotSet ? null : CreatePrice(GetSellPrice(adjustmentValue));
 
-    /// <summary>Spread between the adjusted offer and bid, in the units of the market's spread calculator.</summary>
     public IFormattedDecimal CalculateSpread(decimal buyPriceAdjustmentValue = decimal.Zero, decimal sellPriceAdjustmentValue = decimal.Zero)
     {
         decimal? spread = RawBuyPrice is { } offer && RawSellPrice is { } bid && _spreadCalculator != null

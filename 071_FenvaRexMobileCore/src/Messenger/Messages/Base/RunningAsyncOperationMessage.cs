@@ -3,7 +3,6 @@ using MvvmCross.Plugin.Messenger;
 
 namespace FenvaRex.Mobile.Core.Messenger.Messages.Base;
 
-/// <summary>Tells the busy handler of type <see cref="BusyHandlerType"/> that a long operation started or finished.</summary>
 public class RunningAsyncOperationMessage : MvxMessage
 {
     private RunningAsyncOperationMessage(object sender, bool isRunning, Type busyHandlerType, string message) : base(sender)

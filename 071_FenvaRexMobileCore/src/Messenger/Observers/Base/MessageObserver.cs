@@ -5,9 +5,6 @@ using NLog;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers.Base
 {
-    /// <summary>
-    /// Subscribes to <typeparamref name="TMessage"/> while started and hands each message it should handle to <see cref="OnMessageArrived"/>.
-    /// </summary>
     public abstract class MessageObserver<TMessage> : IMessageObserver
         where TMessage : MvxMessage
     {
@@ -21,7 +18,6 @@ namespace FenvaRex.Mobile.Core.Messenger.Observers.Base
             _subscribeOnMainThread = subscribeOnMainThread;
         }
 
-        /// <summary>The messenger it was last started with.</summary>
         protected IMvxMessenger Messenger { get; private set; }
 
         public bool IsStarted => _subscriptionToken != null;

@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers.Trade
 {
-    /// <summary>A ticket switched between its simple and advanced view: its inner trade or order view model follows.</summary>
     public class TicketLevelOfAdvancementChangeObserver : MessageObserver<TicketLevelOfAdvancementChangeMessage>
     {
         private readonly ITransactionViewModelBase _transactionViewModel;

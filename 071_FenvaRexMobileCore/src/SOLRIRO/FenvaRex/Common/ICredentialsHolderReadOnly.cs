@@ -1,6 +1,5 @@
 namespace SOLRIRO.FenvaRex.Common;
 
-/// <summary>The signed-in session's credentials.</summary>
 public interface ICredentialsHolderReadOnly
 {
     string Username { get; }

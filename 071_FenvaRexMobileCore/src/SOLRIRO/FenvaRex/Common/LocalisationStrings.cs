@@ -1,6 +1,5 @@
 namespace SOLRIRO.FenvaRex.Common;
 
-/// <summary>Localisation keys shared by several screens (looked up through the localization provider).</summary>
 public static class LocalisationStrings
 {
     public const string More = nameof(More);

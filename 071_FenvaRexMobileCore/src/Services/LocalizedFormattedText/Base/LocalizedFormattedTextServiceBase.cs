@@ -9,11 +9,6 @@ using FenvaRex.Mobile.Core.Services.LocalizedFormattedText.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Services.LocalizedFormattedText.Base
 {
-    /// <summary>
-    /// Turns a localized text with {placeholders} into styled texts: a placeholder among <see cref="TextPartsKeys"/> is filled by
-    /// <see cref="TryGetStyledTextFromTextPartKey"/>; one naming a key that starts with one of <see cref="TextConnectorsBaseKeys"/>
-    /// is that key's localized text; the text around them keeps <see cref="DefaultLabelStyle"/>.
-    /// </summary>
     public abstract class LocalizedFormattedTextServiceBase<T> : ILocalizedFormattedTextService<T>
     {
         private static readonly Regex PlaceholderRegex = new(@"(\{[^{}]+\})");

@@ -6,7 +6,6 @@ using FenvaRex.Domain.Collections.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Collections;
 
-/// <summary>Read-only view of an observable collection, optionally filtered; it follows the source's changes (and tells of its Count and items).</summary>
 public class ReadOnlyObservableCollectionView<T> : IReadOnlyObservableCollection<T>
 {
     private readonly ObservableCollection<T> _source;

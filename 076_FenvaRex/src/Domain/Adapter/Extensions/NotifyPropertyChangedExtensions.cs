@@ -5,7 +5,6 @@ namespace FenvaRex.Domain.Adapter.Extensions;
 
 public static class NotifyPropertyChangedExtensions
 {
-    /// <summary>The source's PropertyChanged events as an observable sequence of their arguments.</summary>
     public static IObservable<PropertyChangedEventArgs> FromPropertyChangedEvent(this INotifyPropertyChanged source)
     {
         return Observable.FromEventPattern<PropertyChangedEventHandler, PropertyChangedEventArgs>(

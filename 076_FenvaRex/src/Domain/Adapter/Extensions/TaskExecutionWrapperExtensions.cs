@@ -8,7 +8,6 @@ namespace FenvaRex.Domain.Adapter.Extensions;
 
 public static class TaskExecutionWrapperExtensions
 {
-    /// <summary>Awaits every wrapper; failed ones keep a null result. Only when all of them failed the first failure is rethrown.</summary>
     public static async Task ExecuteAllAndThrowIfAllFailed<TKey, TResult>(this IList<TaskExecutionWrapper<TKey, TResult>> wrappers)
     {
         await Task.WhenAll(wrappers.Select(wrapper => wrapper.Execute()));
@@ -19,7 +18,6 @@ public static class TaskExecutionWrapperExtensions
         }
     }
 
-    /// <summary>The results of the wrappers that succeeded, by key (a key given twice keeps its last result).</summary>
     public static IDictionary<TKey, TResult> ToResultsDictionary<TKey, TResult>(this IEnumerable<TaskExecutionWrapper<TKey, TResult>> wrappers)
     {
         var results = new Dictionary<TKey, TResult>();

@@ -8,7 +8,6 @@ public enum MarketOrderQuantityType
     Shares = NumberOfShares,
     Asset = NumberOfShares,
     Crypto = NumberOfShares,
-    /// <summary>An order by quantity, whose summary estimates its cash value (as the crypto order summary reads it).</summary>
     Cash = NumberOfShares,
     OrderValue = NotionalValue,
     Value = NotionalValue,

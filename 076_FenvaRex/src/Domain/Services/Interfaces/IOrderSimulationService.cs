@@ -6,8 +6,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 
 namespace FenvaRex.Domain.Services.Interfaces;
 
-/// <summary>Asks the server to simulate a trade or an order: a V1 trade's costs come in the reply; a V2 simulation's arrive later as a
-/// simulated order change.</summary>
 public interface IOrderSimulationService
 {
     Task<ApiSimulateTradeOrderResponseDTO> SimulateTrade(ITradeRequest request, CancellationToken cancellationToken = default);

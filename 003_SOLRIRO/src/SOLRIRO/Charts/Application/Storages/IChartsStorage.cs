@@ -3,7 +3,6 @@ using SOLRIRO.Charts.Application.Enums;
 
 namespace SOLRIRO.Charts.Application.Storages
 {
-    /// <summary>Chart settings kept between runs.</summary>
     public interface IChartsStorage
     {
         bool FullScreenChartShowPositions { get; set; }

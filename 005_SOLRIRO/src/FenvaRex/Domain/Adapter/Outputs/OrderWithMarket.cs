@@ -3,7 +3,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 
 namespace FenvaRex.Domain.Adapter.Outputs
 {
-    /// <summary>An order (DTO or change) paired with its market and, for an if-done order, the knockout stop that carries its level.</summary>
     public class OrderWithMarket<T>
     {
         public OrderWithMarket(T order, IMarket market, ApiStopLimitOrderDTO knockout = null)

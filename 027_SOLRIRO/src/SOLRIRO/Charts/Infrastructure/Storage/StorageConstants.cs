@@ -1,6 +1,5 @@
 namespace SOLRIRO.Charts.Infrastructure.Storage
 {
-    /// <summary>Keys of the chart settings in <see cref="SOLRIRO.Shared.Abstractions.Storage.IStorage"/>.</summary>
     public static class StorageConstants
     {
         public const string ShowPositionsFullScreenChart = nameof(ShowPositionsFullScreenChart);

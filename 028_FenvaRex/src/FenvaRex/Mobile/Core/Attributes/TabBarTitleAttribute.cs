@@ -2,7 +2,6 @@ using System;
 
 namespace FenvaRex.Mobile.Core.Attributes
 {
-    /// <summary>Localization key of the tab bar title of a view model shown as a tab.</summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class TabBarTitleAttribute : Attribute
     {

@@ -2,7 +2,6 @@ using System;
 
 namespace FenvaRex.Mobile.Core.Attributes
 {
-    /// <summary>Localization key of a view model's title.</summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class TitleAttribute : Attribute
     {

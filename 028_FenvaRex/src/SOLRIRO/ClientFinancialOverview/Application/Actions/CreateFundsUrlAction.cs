@@ -12,7 +12,6 @@ using SOLRIRO.ClientFinancialOverview.Application.Actions.Params;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Actions
 {
-    /// <summary>The funds page address of an action type: add, withdraw or transfer.</summary>
     public class CreateFundsUrlAction : GuardedResultAction<FundsActionType, string>, ICreateFundsUrlAction
     {
         private readonly ICreateAddFundsUrlAction _createAddFundsUrlAction;

@@ -13,9 +13,6 @@ using SOLRIRO.ClientFinancialOverview.Application.Actions.Params;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Actions
 {
-    /// <summary>A funds page's address: the interesting item of the page (quotes trimmed; a relative address is on the
-    /// mobile pages' host), its placeholders filled with the user name, session and client account, and the return address
-    /// added. An account type of the black list has no funds page.</summary>
     public abstract class CreateFundsUrlActionBase : GuardedResultAction<FundingUrlParams, string>
     {
         private const string Http = "http";

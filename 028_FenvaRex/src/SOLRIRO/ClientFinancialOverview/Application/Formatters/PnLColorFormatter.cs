@@ -6,9 +6,6 @@ using SOLRIRO.ClientFinancialOverview.Application.Formatters.Interfaces;
 
 namespace SOLRIRO.ClientFinancialOverview.Application.Formatters
 {
-    /// <summary>
-    /// Wraps a profit or loss text in a colour tag: grey for a profit, black (white in the dark theme) for a loss; zero stays plain.
-    /// </summary>
     public class PnLColorFormatter : IPnLColorFormatter
     {
         private const string ProfitColor = "#808080";

@@ -11,7 +11,6 @@ using SOLRIRO.Watchlists.Application.ViewModels.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.Actions;
 
-/// <summary>Loads the user's watchlists in display order into the screen that holds them and selects one.</summary>
 public class RefreshWatchlistsAction : GuardedDataContextAction<IWatchlistsHoldingViewModel, IRefreshWatchlistsAction.Parameter>, IRefreshWatchlistsAction
 {
     private const string QuickTradingEnabledPreference = "QUICK_TRADING_ENABLED";

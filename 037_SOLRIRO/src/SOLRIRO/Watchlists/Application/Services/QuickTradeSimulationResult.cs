@@ -1,6 +1,5 @@
 namespace SOLRIRO.Watchlists.Application.Services;
 
-/// <summary>The outcome of a quick trade's simulation: whether the server accepted it and its price adjustment.</summary>
 public class QuickTradeSimulationResult
 {
     public QuickTradeSimulationResult(bool isSuccessful, decimal adjustValue)

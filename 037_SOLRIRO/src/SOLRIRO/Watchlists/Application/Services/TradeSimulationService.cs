@@ -10,10 +10,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 
 namespace SOLRIRO.Watchlists.Application.Services;
 
-/// <summary>
-/// Sends the quick trade as it would be placed (market, direction, quantity, hedging as the position method) to the
-/// simulate-trade endpoint; a simulation the server accepts (status 1) gives the adjustment to the quote.
-/// </summary>
 public class TradeSimulationService : ITradeSimulationService
 {
     private const int AcceptedStatus = 1;

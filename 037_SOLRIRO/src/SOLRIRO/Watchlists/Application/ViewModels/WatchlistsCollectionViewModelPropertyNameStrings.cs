@@ -1,6 +1,5 @@
 namespace SOLRIRO.Watchlists.Application.ViewModels;
 
-/// <summary>The names of <see cref="WatchlistsCollectionViewModel"/>'s properties it raises changes for.</summary>
 internal static class WatchlistsCollectionViewModelPropertyNameStrings
 {
     public const string CreateWatchlistCommand = nameof(CreateWatchlistCommand);

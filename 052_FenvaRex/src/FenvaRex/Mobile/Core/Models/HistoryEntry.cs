@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 
 namespace FenvaRex.Mobile.Core.Models;
 
-/// <summary>A visited screen as route steps compare it: its view model type, inner view model type and invocation origin.</summary>
 public class HistoryEntry
 {
     public HistoryEntry(Type viewModelType, Type innerViewModelType = null, InvocationOrigin? invocationOrigin = null)

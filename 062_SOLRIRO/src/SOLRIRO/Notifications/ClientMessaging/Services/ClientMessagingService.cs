@@ -7,11 +7,6 @@ using SOLRIRO.Notifications.ClientMessaging.Repositories;
 
 namespace SOLRIRO.Notifications.ClientMessaging.Services
 {
-    /// <summary>
-    /// Shows the client's waiting messages one after another (mandatory first, then by priority) and sends each answer:
-    /// a message without response type is acknowledged with Ok, a radio message answers with the option chosen.
-    /// A text answer needs a text input the dialogs do not offer, so such a message stays waiting on the server.
-    /// </summary>
     public class ClientMessagingService : IClientMessagingService
     {
         private readonly IClientMessagingRepository _clientMessagingRepository;

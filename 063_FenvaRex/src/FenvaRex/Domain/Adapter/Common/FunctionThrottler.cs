@@ -5,10 +5,6 @@ using FenvaRex.Domain.Factories.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Common
 {
-    /// <summary>
-    /// Runs its function at most once per interval: a call waits out the rest of the interval since the last run,
-    /// calls made while a run is pending share that run; <see cref="Cancel"/> drops the pending run.
-    /// </summary>
     public class FunctionThrottler
     {
         private readonly ITaskFactory _taskFactory;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 
 namespace FenvaRex.Domain.Adapter.Helpers;
 
-/// <summary>Keeps a key (e.g. a trading account id) beside a started task; Execute awaits it and keeps its result or its failure.</summary>
 public class TaskExecutionWrapper<TKey, TResult>
 {
     private readonly Task<TResult> _task;

@@ -14,11 +14,6 @@ using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Pools
 {
-    /// <summary>
-    /// Items per trading account, loaded on first use (with retries) and kept current by the pool's Lightstreamer listener.
-    /// Operations run one at a time. The pool is up to date after a successful load while no enqueued update is outstanding.
-    /// Each load of all the items (the first, and the first after a restart) is announced to observers as Started, then Stopped.
-    /// </summary>
     public abstract class TransactionsPool<T> : TasksSafeOperator, ITransactionsPool, ITransactionsPoolInteractor<T>, IGet<T>
     {
         private readonly ITransactionPoolLSUpdatesListener<T> _lightstreamerUpdatesListener;
@@ -45,7 +40,6 @@ namespace FenvaRex.Domain.Adapter.Pools
 
         public Task Refresh() => base.ExecuteSafe(() => _initialized ? LoadItemsForAllTradingAccounts(true) : EnsureInitialized());
 
-        /// <summary>Drops the items (after an account switch); a pool loaded before loads those of the user's accounts now.</summary>
         public Task Restart() => base.ExecuteSafe(() =>
         {
             Items.Clear();
@@ -65,7 +59,6 @@ namespace FenvaRex.Domain.Adapter.Pools
             return _isUpToDate;
         });
 
-        /// <summary>The first item the pool holds.</summary>
         public Task<T> Get() => ExecuteSafe(() => Items.Values.SelectMany(x => x).FirstOrDefault());
 
         public void AddItem(int tradingAccountId, T item)
@@ -95,10 +88,8 @@ namespace FenvaRex.Domain.Adapter.Pools
 
         protected abstract Task<IDictionary<int, IList<T>>> GetItems(IList<int> tradingAccountIds);
 
-        /// <summary>Stores the loaded items; false when there was nothing to store.</summary>
         protected abstract bool ReplaceItems(IDictionary<int, IList<T>> newItems);
 
-        /// <summary>Runs <paramref name="operation"/> alone, after the items have been loaded once.</summary>
         protected new Task<TResult> ExecuteSafe<TResult>(Func<Task<TResult>> operation) => ExecuteInitialized(operation);
 
         protected Task<TResult> ExecuteSafe<TResult>(Func<TResult> operation) => ExecuteInitialized(() => Task.FromResult(operation()));
@@ -111,7 +102,6 @@ namespace FenvaRex.Domain.Adapter.Pools
 
         protected Task LoadItemsForAllTradingAccounts(bool isForcingUpdate) => UpdateItems(null, isForcingUpdate);
 
-        /// <summary>Loads the items of the given trading accounts (all when null); without forcing, only while the pool is not up to date.</summary>
         protected async Task UpdateItems(IList<int> tradingAccountIds, bool isForcingUpdate)
         {
             if (!isForcingUpdate && _isUpToDate)

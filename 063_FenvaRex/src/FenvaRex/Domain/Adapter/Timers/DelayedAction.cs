@@ -4,9 +4,6 @@ using System.Reactive.Linq;
 
 namespace FenvaRex.Domain.Adapter.Timers
 {
-    /// <summary>
-    /// Runs its action once, the given delay after <see cref="Run"/>; a new <see cref="Run"/> restarts the wait, <see cref="Cancel"/> drops it.
-    /// </summary>
     public class DelayedAction : IDelayedAction
     {
         private readonly TimeSpan _delay;

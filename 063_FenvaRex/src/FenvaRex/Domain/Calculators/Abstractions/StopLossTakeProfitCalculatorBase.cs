@@ -7,11 +7,6 @@ using FenvaRex.Domain.Utilities.Interfaces;
 
 namespace FenvaRex.Domain.Calculators.Abstractions
 {
-    /// <summary>
-    /// A stop or limit of a trade in the market's points: its distance from the trade price (a price being its points divided
-    /// by the PointFactorDivisor), counted on the side where the order lies for the trade's direction (<see cref="Side"/>),
-    /// and its profit or loss valued as PositionPnLCalculator values a position (in the account's currency).
-    /// </summary>
     public abstract class StopLossTakeProfitCalculatorBase : MarketCalculatorBase, IStopLossTakeProfitCalculator
     {
         private readonly IPnLCurrencyConverter _pnlCurrencyConverter;
@@ -21,7 +16,6 @@ namespace FenvaRex.Domain.Calculators.Abstractions
             _pnlCurrencyConverter = pnlCurrencyConverter;
         }
 
-        /// <summary>+1 where the order lies above the trade price for the direction, -1 where it lies below.</summary>
         protected abstract int Side(Direction direction);
 
         public decimal CalculatePointsFromPrice(Direction direction, decimal orderPrice, decimal tradePrice, int pointFactorDivisor,

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Models.Interfaces.Aggregates;
 
 namespace SOLRIRO.Portfolio.Application.Factories;
 
-/// <summary>One aggregate per market (an aggregate holds the positions of one market), the market with the newest position first.</summary>
 public class PositionsAggregatesFactory : IPositionsAggregatesFactory
 {
     private readonly IPositionsAggregateFactory _positionsAggregateFactory;

@@ -7,7 +7,6 @@ using SOLRIRO.Portfolio.Application.Observers.Interfaces;
 
 namespace SOLRIRO.Portfolio.Application.Observers;
 
-/// <summary>Margin of positions from the trade margin stream: the requirement converted to the account currency, summed over the positions.</summary>
 [SingleInstanceIoCRegistration]
 public class MarginObserver : IMarginObserver
 {

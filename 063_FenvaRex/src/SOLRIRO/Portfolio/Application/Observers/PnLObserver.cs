@@ -10,10 +10,6 @@ using SOLRIRO.Shared.Abstractions.Values;
 
 namespace SOLRIRO.Portfolio.Application.Observers;
 
-/// <summary>
-/// Profit and loss of positions at their market's current price (moved by the given adjustment), recalculated on every price update;
-/// for several positions the sum, in the currency of the first.
-/// </summary>
 [SingleInstanceIoCRegistration]
 public class PnLObserver : IPnLObserver
 {

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Interfaces.SubscriptionsManagers.Base;
 
 namespace FenvaRex.Domain.Models.Subscriptions.Base
 {
-    /// <summary>Subscribes its entity with the manager while ValueChanged has handlers; (un)subscribing waits for the delay, so removing and re-adding a handler keeps the subscription.</summary>
     public abstract class Subscription<TEntity, TChange>
     {
         private readonly ISubscriptionManager<TEntity> _subscriptionManager;

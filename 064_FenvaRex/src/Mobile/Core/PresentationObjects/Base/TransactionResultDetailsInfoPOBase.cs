@@ -3,7 +3,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Interfaces;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.Base
 {
-    /// <summary>A titled confirmation item showing a transaction result; subscribing it subscribes the result's presentation object.</summary>
     public abstract class TransactionResultDetailsInfoPOBase<TResultPO> : POBase, ITransactionResultDetailsInfoPOBase
         where TResultPO : ISubscriber
     {

@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
 namespace SOLRIRO.Portfolio.Contracts.Cache;
 
-/// <summary>What the trade confirmation shows of a trade that fully or partly closed a position.</summary>
 public class FullyOrPartialClosedTradeInfoPO : POBase
 {
     public FullyOrPartialClosedTradeInfoPO(Money pnl, string name, IFormattedDecimal executionPrice, IFormattedDecimal originalQuantity,

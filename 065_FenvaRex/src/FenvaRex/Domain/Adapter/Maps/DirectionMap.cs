@@ -7,10 +7,6 @@ using Direction = FenvaRex.Domain.Enums.Direction;
 
 namespace FenvaRex.Domain.Adapter.Maps
 {
-    /// <summary>
-    /// The API's directions (Buy = 0, Sell = 1; DMA: '1', '2') read as the app's (Buy = 1, Sell = 2): by name, not by number.
-    /// A fill's action (cash equity, crypto: positions are only bought) reads as a buy when it opens, else as a sell.
-    /// </summary>
     public class DirectionMap : IMap
     {
         public void Register()

@@ -10,11 +10,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 
 namespace FenvaRex.Domain.Adapter.Maps
 {
-    /// <summary>
-    /// The servers' answers to trade, close and cancel instructions as trade orders (fields of equal names; the reasons'
-    /// translations are not part of the answers). A new DMA order is accepted and open when the exchange took it, else rejected. A DMA cancel answers with the cancelled order's execution report: a
-    /// successful one reads as a cancelled order, a rejected one as a rejected order with the exchange's reason.
-    /// </summary>
     public class TradeOrderMap : IMap
     {
         public void Register()

@@ -8,7 +8,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces
 
 namespace FenvaRex.Domain.Adapter.Observers
 {
-    /// <summary>One streaming subscription per entity id, shared by all handlers of that id; updates arrive as DTOs and are mapped to changes.</summary>
     public abstract class LsMessagesObserverBase<TDto, TChange> : IChangesObserver<TChange>
     {
         private readonly IStreamingClient _streamingClient;

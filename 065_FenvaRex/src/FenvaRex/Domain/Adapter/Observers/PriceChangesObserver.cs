@@ -8,7 +8,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces
 
 namespace FenvaRex.Domain.Adapter.Observers
 {
-    /// <summary>A market's prices from the PRICES stream, one subscription per market.</summary>
     [SingleInstanceIoCRegistration]
     public class PriceChangesObserver : LsMessagesObserverBase<PriceDTO, PriceChange>
     {

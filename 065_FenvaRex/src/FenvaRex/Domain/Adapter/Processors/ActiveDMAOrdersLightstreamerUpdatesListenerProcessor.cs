@@ -13,8 +13,6 @@ using DmaOrderStatus = SOLRIRO.FenvaRex.Endpoints.DMA.Enums.OrderStatus;
 
 namespace FenvaRex.Domain.Adapter.Processors
 {
-    /// <summary>The DMA orders stream: an update touches the orders and order history pages of its trading account, and a
-    /// (partly) filled order the positions and trade history too.</summary>
     [SingleInstanceIoCRegistration]
     public class ActiveDMAOrdersLightstreamerUpdatesListenerProcessor : LightstreamerUpdatesListenerProcessorBase<DMAOrderDTO>,
         IActiveDMAOrdersLightstreamerUpdatesListenerProcessor

@@ -15,12 +15,6 @@ using OrderType = SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderType;
 
 namespace FenvaRex.Domain.Adapter.Processors
 {
-    /// <summary>
-    /// The first-version orders stream: each update tells the listeners which pages of its trading account changed (a trade
-    /// touches the positions and the trade history, a stop or limit order the orders and the order history) and reaches
-    /// <see cref="ChangesArrived"/> as the order's change. While <see cref="ShouldReactOnUpdates"/> is off only
-    /// <see cref="ChangesArrived"/> is raised.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class ActiveOrdersLightstreamerUpdatesListenerProcessor : LightstreamerUpdatesListenerProcessorBase<OrderDTO>,
         IActiveOrdersLightstreamerUpdatesListenerProcessor

@@ -10,11 +10,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces
 
 namespace FenvaRex.Domain.Adapter.Processors
 {
-    /// <summary>
-    /// Holds one streaming subscription on the current client account while anyone listens (added with the first listener,
-    /// moved by a listener added after an account switch, removed with the last; none while no user is loaded) and hands
-    /// each update to the listeners.
-    /// </summary>
     public abstract class LightstreamerUpdatesListenerProcessorBase<TDto> : ILightstreamerUpdatesListenerProcessor
     {
         private readonly IStreamingClient _streamingClient;
@@ -57,7 +52,6 @@ namespace FenvaRex.Domain.Adapter.Processors
 
         protected abstract ILsTableSubscriptionData CreateSubscriptionData(int clientAccountId, Action<TDto> onUpdate);
 
-        /// <summary>What the listeners are told of one update; null tells them nothing.</summary>
         protected abstract ILightstreamerUpdatesDeliveredParams ToDeliveredParams(TDto dto);
 
         protected virtual bool ShouldDeliver(TDto dto) => true;

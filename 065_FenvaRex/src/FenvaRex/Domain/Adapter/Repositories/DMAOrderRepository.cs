@@ -16,11 +16,6 @@ using TimeInForce = SOLRIRO.FenvaRex.Endpoints.DMA.Enums.TimeInForce;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>
-    /// Places and cancels exchange (DMA) orders on the user's DMA trading account, each under a new client order id. A new
-    /// order is a limit order at its trigger price, good for the day unless it is good till cancelled; a trade is a market
-    /// order, filled at once or cancelled.
-    /// </summary>
     [SingleInstanceIoCRegistration(false)]
     public class DMAOrderRepository : IDMAOrderRepository, IDMATradeRepository
     {

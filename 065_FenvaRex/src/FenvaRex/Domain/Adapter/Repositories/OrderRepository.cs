@@ -12,10 +12,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>
-    /// Places and cancels stop and limit orders: V1 on the trading account of the market's account type; V2 as one-order
-    /// requests (a new order, an update naming the order, a cancel naming the order with no quantity left).
-    /// </summary>
     [SingleInstanceIoCRegistration(false)]
     public class OrderRepository : IOrderRepository
     {
@@ -48,7 +44,6 @@ namespace FenvaRex.Domain.Adapter.Repositories
             return _mapper.Map<ITradeOrder>(response);
         }
 
-        /// <summary>As PlaceOrder, for an existing order (its id goes with the request).</summary>
         public async Task<ITradeOrder> UpdateOrder(IUpdateOrderRequest orderRequest)
         {
             var order = (orderRequest as UpdateOrderRequest)?.OrderRequest as OrderRequest;
@@ -100,7 +95,6 @@ namespace FenvaRex.Domain.Adapter.Repositories
             return TradeRepository.PlaceOrderV2(_tradesAndOrdersEndpoint.Value, _userRepository, _mapper, request, item, cancellationToken);
         }
 
-        /// <summary>The order that places a new V2 stop/limit order.</summary>
         internal static OrderV2RequestItemDTO CreateItem(StopLimitOrderCreateRequestV2 create) => new()
         {
             OrderDirectionId = TradeRepository.ToOrderDirection(create.Direction),

@@ -8,9 +8,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Response;
 
 namespace FenvaRex.Domain.Adapter.Repositories;
 
-/// <summary>
-/// Closed trades from the API: per trading account, or (V2) per client account in one page.
-/// </summary>
 public class TradeHistoryRepository(ITradesAndOrdersEndpoint tradesAndOrdersEndpoint) : ITradeHistoryRepository
 {
     private readonly ITradesAndOrdersEndpoint _tradesAndOrdersEndpoint = tradesAndOrdersEndpoint;

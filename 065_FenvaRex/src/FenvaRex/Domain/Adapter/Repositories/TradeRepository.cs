@@ -17,11 +17,6 @@ using Direction = FenvaRex.Domain.Enums.Direction;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>
-    /// Places trades (V1 on the trading account of the market's account type; V2 as one-order requests: a trade at market,
-    /// an RFQ order, a trade against a quote naming the quote as its order) and closes positions (the DMA route's close
-    /// request names the positions, with the prices shown and their audit id).
-    /// </summary>
     [SingleInstanceIoCRegistration(false)]
     public class TradeRepository : ITradeRepository, IPositionRepository
     {
@@ -45,7 +40,6 @@ namespace FenvaRex.Domain.Adapter.Repositories
             return _mapper.Map<ITradeOrder>(await _tradesAndOrdersEndpoint.Value.PlaceTrade(request));
         }
 
-        /// <summary>As PlaceTrade, for an open trade: its id goes with the request (the stop and limit it carries replace the trade's).</summary>
         public async Task<ITradeOrder> UpdateTrade(IUpdateTradeRequest tradeRequest)
         {
             var trade = (tradeRequest as UpdateTradeRequest)?.TradeRequest as TradeRequest;
@@ -73,7 +67,6 @@ namespace FenvaRex.Domain.Adapter.Repositories
         public Task<IPlaceOrderResponse> PlaceTradeV2(ITradeRequestV2 request, CancellationToken cancellationToken = default) =>
             PlaceOrderV2(request, MarketTradeItem(request), cancellationToken);
 
-        /// <summary>The order that trades a V2 request at market.</summary>
         internal static OrderV2RequestItemDTO MarketTradeItem(ITradeRequestV2 request)
         {
             var trade = (TradeRequestV2)request;
@@ -113,8 +106,6 @@ namespace FenvaRex.Domain.Adapter.Repositories
         internal static OrderDirectionType ToOrderDirection(Direction direction) =>
             direction == Direction.Sell ? OrderDirectionType.Sell : OrderDirectionType.Buy;
 
-        /// <summary>Sends one order for the request's market on its trading account, under the request's transaction id
-        /// (a simulation only streams what it would cost).</summary>
         internal static async Task<IPlaceOrderResponse> PlaceOrderV2(ITradesAndOrdersEndpoint endpoint, IUserRepository userRepository, IMapper mapper,
             IOrderRequestV2 request, OrderV2RequestItemDTO item, CancellationToken cancellationToken, bool simulation = false)
         {

@@ -11,8 +11,6 @@ using Direction = FenvaRex.Domain.Enums.Direction;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>What the trade and order requests share: the user's trading account for the market's account type, the
-    /// API's direction and the attached stop and limit orders.</summary>
     public static class TransactionRequestDTOFactory
     {
         public static int GetTradingAccountId(IUserRepository userRepository, IMapper mapper, IMarket market) =>

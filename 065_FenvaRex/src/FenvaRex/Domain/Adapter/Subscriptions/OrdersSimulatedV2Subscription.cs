@@ -11,7 +11,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces
 
 namespace FenvaRex.Domain.Adapter.Subscriptions
 {
-    /// <summary>Simulated order results of the current client account; no subscription is made while no user is loaded.</summary>
     public class OrdersSimulatedV2Subscription : LsValueSubscriptionBase<OrderSimulatedV2DTO, OrderSimulatedV2Change>, IOrdersSimulatedV2Subscription
     {
         private readonly IOrdersSimulatedV2LsTableSubscriptionDataFactory _dataFactory;

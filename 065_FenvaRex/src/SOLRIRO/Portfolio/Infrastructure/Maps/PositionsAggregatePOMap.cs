@@ -10,7 +10,6 @@ using SOLRIRO.Portfolio.Contracts.Observers;
 
 namespace SOLRIRO.Portfolio.Infrastructure.Maps;
 
-/// <summary>A market's positions become the portfolio's aggregate row (its positions, live price and profit and loss).</summary>
 public class PositionsAggregatePOMap : IMap
 {
     // Taken when a row is made: the maps are registered at start, before the session's services can be built.

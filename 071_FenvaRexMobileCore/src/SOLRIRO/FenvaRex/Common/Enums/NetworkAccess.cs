@@ -1,6 +1,5 @@
 namespace SOLRIRO.FenvaRex.Common.Enums;
 
-/// <summary>How far the device can reach over the network.</summary>
 public enum NetworkAccess
 {
     Unknown = 0,

@@ -2,7 +2,6 @@ using SOLRIRO.FenvaRex.Common.Enums;
 
 namespace SOLRIRO.FenvaRex.Common.Events;
 
-/// <summary>The network access after a change of the device's connectivity.</summary>
 public class ConnectivityStatusChangedEventArgs : EventArgs
 {
     public ConnectivityStatusChangedEventArgs(NetworkAccess networkAccess) => NetworkAccess = networkAccess;

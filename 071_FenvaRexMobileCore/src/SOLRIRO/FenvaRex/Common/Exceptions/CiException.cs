@@ -2,9 +2,6 @@ using System;
 
 namespace SOLRIRO.FenvaRex.Common.Exceptions;
 
-/// <summary>
-/// An error raised by the app's own code.
-/// </summary>
 public class CiException : Exception
 {
     public CiException(string message) : base(message)

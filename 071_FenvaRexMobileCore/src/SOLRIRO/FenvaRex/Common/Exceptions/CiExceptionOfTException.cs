@@ -2,9 +2,6 @@ using System;
 
 namespace SOLRIRO.FenvaRex.Common.Exceptions;
 
-/// <summary>
-/// An app error of the kind <typeparamref name="TException"/> (kept as <see cref="Exception.InnerException"/>), catchable by that kind.
-/// </summary>
 public class CiException<TException> : CiException
     where TException : Exception
 {
@@ -19,7 +16,6 @@ public class CiException<TException> : CiException
     public static CiException<TException> WithMessage(string message) =>
         new((TException)Activator.CreateInstance(typeof(TException), message));
 
-    /// <summary>For argument exceptions: names the offending parameter.</summary>
     public static CiException<TException> WithParameterName(string parameterName)
     {
         Exception exception = typeof(TException) switch

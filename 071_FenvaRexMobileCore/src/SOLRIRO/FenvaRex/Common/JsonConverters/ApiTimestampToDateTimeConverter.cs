@@ -5,10 +5,6 @@ using Newtonsoft.Json.Linq;
 
 namespace SOLRIRO.FenvaRex.Common.JsonConverters;
 
-/// <summary>
-/// Reads the API's timestamps ({ "Seconds": …, "Nanos": … } since the Unix epoch, or a date string) as UTC DateTime
-/// and writes a DateTime back as such a timestamp.
-/// </summary>
 public class ApiTimestampToDateTimeConverter : JsonConverter
 {
     private const long TicksPerNano = 100;

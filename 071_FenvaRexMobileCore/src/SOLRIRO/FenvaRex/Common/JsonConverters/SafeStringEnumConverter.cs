@@ -4,9 +4,6 @@ using Newtonsoft.Json.Converters;
 
 namespace SOLRIRO.FenvaRex.Common.JsonConverters;
 
-/// <summary>
-/// A string enum converter that reads an unknown or unreadable value as the given default member instead of failing.
-/// </summary>
 public class SafeStringEnumConverter : StringEnumConverter
 {
     public SafeStringEnumConverter(object defaultValue)

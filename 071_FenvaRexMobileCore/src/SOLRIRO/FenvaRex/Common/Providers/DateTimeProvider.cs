@@ -2,9 +2,6 @@ using System;
 
 namespace SOLRIRO.FenvaRex.Common.Providers;
 
-/// <summary>
-/// The current date and time, read in one place.
-/// </summary>
 public static class DateTimeProvider
 {
     public static DateTime Now => DateTime.Now;

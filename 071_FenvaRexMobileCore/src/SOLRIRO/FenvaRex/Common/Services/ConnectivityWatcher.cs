@@ -4,7 +4,6 @@ using SOLRIRO.FenvaRex.Common.Events;
 
 namespace SOLRIRO.FenvaRex.Common.Services;
 
-/// <summary>Network reachability as the operating system reports it: an available network counts as internet access.</summary>
 [SingleInstanceIoCRegistration]
 public class ConnectivityWatcher : IConnectivityWatcher
 {

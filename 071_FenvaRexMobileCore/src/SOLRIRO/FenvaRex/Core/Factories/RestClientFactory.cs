@@ -16,11 +16,6 @@ using TimeoutAttribute = SOLRIRO.FenvaRex.Common.Attributes.TimeoutAttribute;
 
 namespace SOLRIRO.FenvaRex.Core.Factories;
 
-/// <summary>
-/// Builds each endpoint with Refit over an HttpClient addressed at the endpoint's API root (from <see cref="IRestApiSettings"/>),
-/// with the endpoint's [Timeout] as the client timeout; all clients share one connection pool and the request modifiers.
-/// JSON goes through Newtonsoft.Json, whose attributes the DTOs carry.
-/// </summary>
 [SingleInstanceIoCRegistration]
 public class RestClientFactory : IRestClientFactory
 {

@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces;
 
 namespace SOLRIRO.FenvaRex.Core.RequestModifiers;
 
-/// <summary>
-/// HTTP pipeline step that hands each outgoing request to the request modifiers, in the order they were added.
-/// </summary>
 public class RequestModifiersHandler : DelegatingHandler
 {
     private ImmutableList<IHttpRequestModifier> _modifiers = ImmutableList<IHttpRequestModifier>.Empty;

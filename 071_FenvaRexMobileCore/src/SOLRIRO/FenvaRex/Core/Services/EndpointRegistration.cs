@@ -8,10 +8,6 @@ using SOLRIRO.FenvaRex.Core.Services.Interfaces;
 
 namespace SOLRIRO.FenvaRex.Core.Services;
 
-/// <summary>
-/// Registers every REST endpoint interface (an interface with Refit [Get]/[Post]… methods) so that resolving it
-/// returns the shared client of <see cref="IFenvaRexService"/>. Endpoints already registered (e.g. mocks) are kept.
-/// </summary>
 public static class EndpointRegistration
 {
     public static IEnumerable<Type> FindEndpointTypes(Assembly assembly) =>

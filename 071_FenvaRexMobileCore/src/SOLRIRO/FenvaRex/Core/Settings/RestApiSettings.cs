@@ -3,11 +3,6 @@ using System.Collections.Generic;
 
 namespace SOLRIRO.FenvaRex.Core.Settings;
 
-/// <summary>
-/// Base addresses of the REST servers, read from environment variables: FENVAREX_API_URL names the trading API server
-/// and is the default of every other root, which has its own override (FENVAREX_ONBOARDING_URL, FENVAREX_RECIPIENT_URL,
-/// FENVAREX_STATIC_URL, FENVAREX_MOCKSERVER_URL). Unset, everything points at http://127.0.0.1:5080.
-/// </summary>
 public class RestApiSettings : IRestApiSettings
 {
     public const string DefaultBaseAddress = "http://127.0.0.1:5080";

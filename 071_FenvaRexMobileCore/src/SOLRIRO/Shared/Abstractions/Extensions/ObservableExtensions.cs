@@ -6,7 +6,6 @@ namespace SOLRIRO.Shared.Abstractions.Extensions
 {
     public static class ObservableExtensions
     {
-        /// <summary>Awaits <paramref name="action"/> for each element, one at a time, then passes the element on.</summary>
         public static IObservable<T> DoAsync<T>(this IObservable<T> source, Func<T, Task> action) =>
             source.Select(item => Observable.FromAsync(() => action(item)).Select(_ => item)).Concat();
     }

@@ -6,7 +6,6 @@ namespace SOLRIRO.Shared.Abstractions.Extensions
 {
     public static class UrlExtensions
     {
-        /// <summary>Appends the pairs to the url's query (after '?', or after '&amp;' when it has a query), escaped.</summary>
         public static string AddQueryValues(this string url, IEnumerable<KeyValuePair<string, string>> values)
         {
             var query = string.Join("&", values.Select(v => $"{Uri.EscapeDataString(v.Key)}={Uri.EscapeDataString(v.Value)}"));

@@ -5,10 +5,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Shared.Abstractions.Factories
 {
-    /// <summary>
-    /// Formats decimals in the current culture: a given number of decimal places (trailing zeroes dropped when allowed);
-    /// prices keep all their places and split the last ones off as superscript from the market's fractional pip index.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class FormattedDecimalFactory : IFormattedDecimalFactory
     {

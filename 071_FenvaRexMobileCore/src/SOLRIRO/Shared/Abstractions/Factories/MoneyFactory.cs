@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Shared.Abstractions.Factories
 {
-    /// <summary>
-    /// Money in a given currency; a currency id is looked up in <see cref="ICurrencyRepository"/>, without one the account currency is used.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class MoneyFactory : IMoneyFactory
     {

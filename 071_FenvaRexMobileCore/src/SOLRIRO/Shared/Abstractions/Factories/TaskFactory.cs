@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Shared.Abstractions.Factories
 {
-    /// <summary>
-    /// <see cref="ITaskFactory"/> over the thread pool (<see cref="Task.Run(Func{Task})"/>) and <see cref="Task.Delay(int)"/>.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class TaskFactory : ITaskFactory
     {

@@ -12,7 +12,6 @@ using SOLRIRO.FenvaRex.Endpoints.Messages.DTO.Request;
 
 namespace SOLRIRO.Shared.Abstractions.Services
 {
-    /// <summary>Asks the server once per session for the account's message popup and shows it as a dialog.</summary>
     [SingleInstanceIoCRegistration]
     public class RegulatoryMessagesService : IRegulatoryMessagesService
     {

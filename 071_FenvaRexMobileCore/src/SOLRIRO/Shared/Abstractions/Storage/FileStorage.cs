@@ -6,9 +6,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace SOLRIRO.Shared.Abstractions.Storage
 {
-    /// <summary>
-    /// <see cref="IStorage"/> kept as one JSON file under the user's local application data folder.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class FileStorage : IStorage
     {

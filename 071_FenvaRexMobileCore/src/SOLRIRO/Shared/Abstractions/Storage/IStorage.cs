@@ -1,8 +1,5 @@
 namespace SOLRIRO.Shared.Abstractions.Storage
 {
-    /// <summary>
-    /// Key-value settings kept between runs.
-    /// </summary>
     public interface IStorage
     {
         T GetValueOrDefault<T>(string key, T defaultValue = default);

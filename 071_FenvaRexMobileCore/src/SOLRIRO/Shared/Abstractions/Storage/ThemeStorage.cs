@@ -2,7 +2,6 @@ using FenvaRex.Mobile.Core.Enums.Theme;
 
 namespace SOLRIRO.Shared.Abstractions.Storage
 {
-    /// <summary>The user's theme choices, kept in <see cref="IStorage"/>.</summary>
     public class ThemeStorage : IThemeStorage
     {
         private const string UpDownThemeKey = "UpDownTheme";

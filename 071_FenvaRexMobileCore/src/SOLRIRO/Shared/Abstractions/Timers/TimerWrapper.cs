@@ -3,9 +3,6 @@ using Timer = System.Timers.Timer;
 
 namespace SOLRIRO.Shared.Abstractions.Timers
 {
-    /// <summary>
-    /// <see cref="ITimerWrapper"/> over <see cref="System.Timers.Timer"/>.
-    /// </summary>
     public class TimerWrapper : ITimerWrapper
     {
         private readonly System.Timers.Timer _timer;

@@ -5,7 +5,6 @@ using FenvaRex.Domain.Adapter.Factories.Interfaces;
 
 namespace SOLRIRO.Shared.Abstractions.Timers
 {
-    /// <summary>One per class that takes it (not one for the app): a sample's key is that instance's own, so two orders screens each refresh their list.</summary>
     public class TimerWrapperFactory : ITimerWrapperFactory
     {
         private readonly Dictionary<string, Task> _samples = new Dictionary<string, Task>();

@@ -4,7 +4,6 @@ using FenvaRex.Mobile.Core.Localization.Interfaces;
 
 namespace SOLRIRO.TradeTicketV1.Application.Converters;
 
-/// <summary>The lot word for a quantity: plural above one, as the trade confirmation message's quantity text.</summary>
 public class QuantityToLotsStringConverter : IQuantityToLotsStringConverter
 {
     private readonly ILocalizationProvider _localizationProvider;

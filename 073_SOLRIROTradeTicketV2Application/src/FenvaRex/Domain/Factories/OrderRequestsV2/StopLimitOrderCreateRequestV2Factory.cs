@@ -8,7 +8,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
 namespace FenvaRex.Domain.Factories.OrderRequestsV2;
 
-/// <summary>Builds stop/limit order requests; a good-till-time order carries its expiry date, the others none.</summary>
 public class StopLimitOrderCreateRequestV2Factory : IStopLimitOrderCreateRequestV2Factory
 {
     public IStopLimitOrderCreateRequestV2 Create(IMarket market, decimal triggerPrice, Direction direction, OrderV2Type orderType,

@@ -7,7 +7,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
 namespace FenvaRex.Domain.Factories.OrderRequestsV2;
 
-/// <summary>Builds stop/limit order amendments; a good-till-time order carries its expiry date, the others none.</summary>
 public class StopLimitOrderUpdateRequestV2Factory : IStopLimitOrderUpdateRequestV2Factory
 {
     public IStopLimitOrderUpdateRequestV2 Create(long orderId, IMarket market, decimal triggerPrice, decimal quantity,

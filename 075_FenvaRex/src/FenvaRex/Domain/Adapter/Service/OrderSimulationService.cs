@@ -16,11 +16,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
 namespace FenvaRex.Domain.Adapter.Service
 {
-    /// <summary>
-    /// Simulations: a V1 trade goes to the simulate endpoint as it would be placed (the costs come back in the reply);
-    /// a V2 trade or stop/limit order goes as the one-order request that would place it, marked as a simulation (the costs
-    /// stream later as a simulated order change).
-    /// </summary>
     public class OrderSimulationService : IOrderSimulationService
     {
         private readonly ISimulateTradesAndOrdersEndpoint _simulateEndpoint;

@@ -9,7 +9,6 @@ using SOLRIRO.Shared.Abstractions.PresentationObjects.Account;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects
 {
-    /// <summary>The signed-in user's client accounts (linked ones first) and the current one; follows account switches.</summary>
     public class AccountSwitcherPO : POBase, IAccountSwitcherPO
     {
         private readonly IUserRepository _userRepository;
@@ -39,7 +38,6 @@ namespace FenvaRex.Mobile.Core.PresentationObjects
             _accountSwitchedToken = null;
         }
 
-        /// <summary>The accounts a user can switch between: those of the linked client accounts and the user's own.</summary>
         public static IEnumerable<IClientAccount> ClientAccounts(IUser user) =>
             user.LoggedInAccountInformation.LinkedClientAccounts.SelectMany(linked => linked.ClientAccounts)
                 .Concat(user.LoggedInAccountInformation.ClientAccounts);

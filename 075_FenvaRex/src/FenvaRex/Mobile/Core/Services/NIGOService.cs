@@ -62,7 +62,6 @@ namespace FenvaRex.Mobile.Core.Services
 
         public ValueTask ShowNIGOMessageIfNeeded() => ShowMessageIfNeeded("NIGOMessageTitle", "NIGOMessage");
 
-        /// <summary>Follows the current client account's contract, and after an account switch the new account's.</summary>
         public void Subscribe()
         {
             _accountSwitchedToken ??= _messenger.Subscribe<AccountSwitchedMessage>(_ => OnAccountSwitched(), MvxReference.Strong);

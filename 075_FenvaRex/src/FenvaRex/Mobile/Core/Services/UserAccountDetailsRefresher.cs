@@ -27,7 +27,6 @@ namespace FenvaRex.Mobile.Core.Services
             _mapper = mapper;
         }
 
-        /// <summary>The account operator has no place in the user model; only the client account is switched to.</summary>
         public async Task Refresh(AccountInformationResponseDTO? accountInformationResponseDTO = null, int? targetClientAccountId = null, int? accountOperatorId = null)
         {
             accountInformationResponseDTO ??= await _fenvaRexService.GetEndpoint<IAccountInformationEndpoint>().GetClientAndTradingAccount();

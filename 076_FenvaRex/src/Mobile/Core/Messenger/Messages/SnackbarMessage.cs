@@ -5,9 +5,6 @@ using MvvmCross.Plugin.Messenger;
 
 namespace FenvaRex.Mobile.Core.Messenger.Messages;
 
-/// <summary>
-/// Asks whoever shows snackbars to show one, or to hide those with the given keys or id.
-/// </summary>
 public class SnackbarMessage : MvxMessage
 {
     private SnackbarMessage(object sender, bool show, ISnackbarPayload payload, IReadOnlyCollection<string> keys, Guid? id)
@@ -19,7 +16,6 @@ public class SnackbarMessage : MvxMessage
         Id = id;
     }
 
-    /// <summary>True: show <see cref="Payload"/>; false: hide the snackbars with <see cref="Keys"/> or <see cref="Id"/>.</summary>
     public bool Show { get; }
 
     public ISnackbarPayload Payload { get; }

@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.Messenger.Observers.Base;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers;
 
-/// <summary>Hands application state changes to its owner; it keeps running while the view is hidden unless told otherwise.</summary>
 public class ApplicationStateChangedMessageObserver : MessageObserver<ApplicationStateChangedMessage>, IMessageObserver
 {
     private readonly IApplicationStateChanged _receiver;

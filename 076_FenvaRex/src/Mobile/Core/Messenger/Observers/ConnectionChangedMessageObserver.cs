@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.PresentationObjects.Base;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers;
 
-/// <summary>Tells its owner that the connection was lost or restored.</summary>
 public class ConnectionChangedMessageObserver : MessageObserver<ConnectionChangedMessage>
 {
     private readonly IConnectionChangedReceiver _receiver;

@@ -3,7 +3,6 @@ using SOLRIRO.FenvaRex.Common;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>The credentials of the signed-in user's session.</summary>
     public class CredentialsHolder : ICredentialsHolderReadOnly
     {
         private readonly IUserRepository _userRepository;

@@ -10,10 +10,6 @@ using SOLRIRO.FenvaRex.Endpoints.Messages.DTO;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>
-    ///     The currencies of the server's currency lookup (loaded by the session's initial call: id and ISO code); each one's symbol
-    ///     and decimal digits come from the platform's culture data for that ISO code.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class CurrencyRepository : ICurrencyRepository
     {

@@ -13,15 +13,9 @@ using SOLRIRO.FenvaRex.Endpoints.Messages.DTO;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>
-    ///     The server's interesting items (client settings) that the session's initial call loads, by key.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class InterestingItemsRepository : IInterestingItemsRepository, IInterestingItemsPlugin
     {
-        /// <summary>
-        ///     The keys the app reads, asked for in the initial call.
-        /// </summary>
         public static readonly IReadOnlyList<string> Keys = new[]
         {
             "Allow_Trailing_Stop", "CalcPnL_NonIFX", "ChartsDataCutOffPeriod", "CostOfTrade_Commissions", "CostOfTrade_SpreadCost",
@@ -69,7 +63,6 @@ namespace FenvaRex.Domain.Adapter.Repositories
 
         public bool GetItemAsBool(string key) => bool.TryParse(GetItem(key), out var value) && value;
 
-        /// <summary>An item that is missing or not a number reads as <see cref="int.MinValue"/>, which callers take for "not set".</summary>
         public int GetItemAsInt(string key) => int.TryParse(GetItem(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : int.MinValue;
 
         public IEnumerable<IInterestingItem> GetCollection() => _items.Values.ToList();

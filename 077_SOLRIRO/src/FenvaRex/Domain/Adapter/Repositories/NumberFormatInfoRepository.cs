@@ -4,7 +4,6 @@ using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>The number format of the current culture and the bounds of a number typed in.</summary>
     public class NumberFormatInfoRepository : INumberFormatInfoRepository
     {
         public NumberFormatInfo NumberFormatInfo => CultureInfo.CurrentCulture.NumberFormat;

@@ -9,10 +9,6 @@ using SOLRIRO.FenvaRex.Endpoints.Messages.DTO.Request;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>
-    ///     The server's system lookups (reasons by id), each read once, when first asked for, in the user's culture: the lookup
-    ///     entity is named as the lookup type. A value's text is its translation, else its description; an unknown id has none.
-    /// </summary>
     [SingleInstanceIoCRegistration]
     public class SystemValuesRepository : ISystemValuesRepository
     {

@@ -4,7 +4,6 @@ using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Repositories
 {
-    /// <summary>The app's web pages, on the mobile pages' host that the interesting items name.</summary>
     public class WebLinkRepository : IWebLinkRepository
     {
         private const string HostKey = "mobileHostName";

@@ -19,7 +19,6 @@ namespace FenvaRex.Mobile.Core.Enums.Chart
         Unsuccessful,
         WentToStub,
 
-        /// <summary>The position closing action's name for a close that went through: the same state as <see cref="Closed"/>.</summary>
         Success = Closed
     }
 }

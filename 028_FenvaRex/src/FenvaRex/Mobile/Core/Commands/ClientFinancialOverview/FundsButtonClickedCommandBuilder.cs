@@ -9,7 +9,6 @@ using FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.ClientFinancialOverview
 {
-    /// <summary>Opens the add, withdraw or transfer funds page of the overview in the platform's browser.</summary>
     public class FundsButtonClickedCommandBuilder : AsyncGuardedDataContextCommandBuilder<IClientFinancialOverviewViewModel, FundsActionType>, IFundsButtonClickedCommandBuilder
     {
         private readonly ISecureBrowserService _secureBrowserService;

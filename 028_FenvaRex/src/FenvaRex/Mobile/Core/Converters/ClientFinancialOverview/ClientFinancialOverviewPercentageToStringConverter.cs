@@ -4,7 +4,6 @@ using MvvmCross.Converters;
 
 namespace FenvaRex.Mobile.Core.Converters.ClientFinancialOverview
 {
-    /// <summary>A percentage with at most two decimals and a percent sign, e.g. 45.5%.</summary>
     public class ClientFinancialOverviewPercentageToStringConverter : MvxValueConverter<decimal, string>
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,6 @@ using MvvmCross.Converters;
 
 namespace FenvaRex.Mobile.Core.Converters.ClientFinancialOverview
 {
-    /// <summary>A profit or loss amount of the overview takes the overview's profit and loss style; any other its value style.</summary>
     public class MoneyToClientFinancialOverviewLabelStyleConverter : MvxValueConverter<Money, LabelStyle>
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,10 +12,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.ClientFinancialOverview
 {
-    /// <summary>
-    /// The overview's header: up to three options, each with its label and its value read from the margin by the account
-    /// type's strategy; a value is raised again when the margin property behind it changes while subscribed.
-    /// </summary>
     public sealed class ClientFinancialOverviewHeaderPO : POBase, IClientFinancialOverviewHeaderPO
     {
         private readonly IClientFinancialOverviewHeaderStrategyContext _clientFinancialOverviewHeaderContext;

@@ -20,10 +20,6 @@ using SOLRIRO.ClientFinancialOverview.Application.Storage;
 
 namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
 {
-    /// <summary>
-    /// Reorders the overview's options: a moved row takes its new place, the rows between the separators (at most three)
-    /// are the ones the header shows, and the order is saved for the user's account type.
-    /// </summary>
     [Title("AccountOverviewSettings")]
     public class ClientFinancialOverviewCustomisationViewModel : ViewModelBase, IClientFinancialOverviewCustomisationViewModel
     {
@@ -71,14 +67,12 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
 
         public IMvxCommand UpdateOptionsOrder => _updateOptionsOrder;
 
-        /// <summary>The header preview shows the account's margin.</summary>
         protected override async System.Threading.Tasks.Task InitializeViewModel()
         {
             await base.InitializeViewModel();
             ClientFinancialOverviewHeaderPO.Margin = await _marginPool.Get();
         }
 
-        /// <summary>The option list of the overview type that fits the user's account (crypto, cash equity or the default).</summary>
         public static ClientFinancialOverviewType OverviewTypeOf(IUserRoles roles) =>
             roles?.IsCryptoUser == true ? ClientFinancialOverviewType.Crypto
             : roles?.IsCashEquityUser == true ? ClientFinancialOverviewType.CashEquity

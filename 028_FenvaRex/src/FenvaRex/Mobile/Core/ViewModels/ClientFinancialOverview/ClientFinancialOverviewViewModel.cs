@@ -112,7 +112,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
 
         public string ProceedsDisclaimer => LocalizationProvider[nameof(ProceedsDisclaimer)];
 
-        /// <summary>Shows the account's margin and follows its changes.</summary>
         public async void Subscribe()
         {
             if (Subscribed)
@@ -137,7 +136,6 @@ namespace FenvaRex.Mobile.Core.ViewModels.ClientFinancialOverview
             RaisePropertyChanged(nameof(IsDisclaimerVisible));
         }
 
-        /// <summary>The switched-to account's currency and roles, and while shown its margin and funds pages.</summary>
         public Task OnAccountSwitched()
         {
             AccountCurrencyIso = _currencyRepository.FindAccountCurrency()?.ISO;

@@ -5,7 +5,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Dialogs
 {
-    /// <summary>A prompt asking the user for a value, closed by <see cref="SubmitCommand"/> or <see cref="CancelCommand"/>.</summary>
     public abstract class InputPromptViewModel<TParameter, TResult> : ResultViewModelBase<TParameter, TResult>
         where TParameter : IResultParameter<TResult>
     {

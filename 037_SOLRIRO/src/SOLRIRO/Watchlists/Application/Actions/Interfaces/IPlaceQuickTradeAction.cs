@@ -17,7 +17,6 @@ namespace SOLRIRO.Watchlists.Application.Actions.Interfaces
 {
     public interface IPlaceQuickTradeAction : IGuardedAction<ITradeParameters>
     {
-        /// <summary>A quick trade as the trade actions take it; it keeps what the trade answered (filled price or error).</summary>
         public class PlaceQuickTradeParameter : ITradeParameters, ITransactionProperties, ITransactionFailureProperties, ISuccessfulTransactionProperties
         {
             public PlaceQuickTradeParameter(IMarket market, MarketPrice marketPrice, Direction direction, decimal quantity, decimal adjustPriceValue, IQuoteProperties quoteProperties)

@@ -7,8 +7,6 @@ using SOLRIRO.Watchlists.Application.PresentationObjects;
 
 namespace SOLRIRO.Watchlists.Application.Converters.QuickTrading;
 
-/// <summary>The state of the quick trade quantity text: disabled on a market the quick trade refuses (phone only,
-/// suspended, closed: the request action's rule), enabled with a quantity, normal (the placeholder) without one.</summary>
 public class MarketStateToTextStateConverter : MvxValueConverter<QuantityDisplayOptions, int>
 {
     public MarketStateToTextStateConverter()

@@ -8,7 +8,6 @@ using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.InboxCampaign;
 
-/// <summary>Deletes one removed campaign from the platform's inbox once its undo snackbar is gone, unless it was restored.</summary>
 public class DeletePendingInboxCampaignAction : GuardedDataContextAction<IInboxCampaignsHolder, IInboxCampaignActionParameter>, IDeletePendingInboxCampaignAction
 {
     private readonly ILocalyticsInboxService _localyticsInboxService;

@@ -8,7 +8,6 @@ using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.InboxCampaign;
 
-/// <summary>Deletes from the platform's inbox every campaign removed from the list and not restored since.</summary>
 public class DeletePendingInboxCampaignsAction : GuardedDataContextAction<IInboxCampaignsHolder>, IDeletePendingInboxCampaignsAction
 {
     private readonly ILocalyticsInboxService _localyticsInboxService;

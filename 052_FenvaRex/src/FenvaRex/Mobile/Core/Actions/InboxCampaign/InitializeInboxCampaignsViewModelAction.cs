@@ -9,7 +9,6 @@ using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.InboxCampaign;
 
-/// <summary>Fills the inbox with the campaigns of the platform's message inbox, in their sort order.</summary>
 public class InitializeInboxCampaignsViewModelAction : GuardedDataContextAction<IInboxCampaignsViewModel>, IInitializeInboxCampaignsViewModelAction
 {
     private readonly ILocalyticsInboxService _localyticsInboxService;

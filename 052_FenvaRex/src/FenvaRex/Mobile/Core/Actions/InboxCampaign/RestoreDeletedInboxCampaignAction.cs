@@ -8,7 +8,6 @@ using FenvaRex.Mobile.Core.ViewModels.Menu.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.InboxCampaign;
 
-/// <summary>Undo of a removal: a campaign not yet deleted goes back into the list at its place in the sort order.</summary>
 public class RestoreDeletedInboxCampaignAction : GuardedDataContextAction<IInboxCampaignsHolder, IInboxCampaignActionParameter>, IRestoreDeletedInboxCampaignAction
 {
     protected override async Task Execute(IInboxCampaignActionParameter parameter, CancellationToken cancellationToken = default)

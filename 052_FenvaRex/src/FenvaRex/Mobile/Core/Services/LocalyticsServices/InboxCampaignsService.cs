@@ -12,8 +12,6 @@ using FenvaRex.Mobile.Core.ViewModels.Menu;
 
 namespace FenvaRex.Mobile.Core.Services.LocalyticsServices;
 
-/// <summary>Hands the unread campaigns of the platform's message inbox to the screen that shows them (the holder set last),
-/// while not paused.</summary>
 public class InboxCampaignsService : IInboxCampaignsService
 {
     private readonly ILocalyticsInboxService _localyticsInboxService;

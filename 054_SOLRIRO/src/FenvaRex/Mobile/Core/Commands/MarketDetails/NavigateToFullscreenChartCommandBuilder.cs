@@ -7,9 +7,6 @@ using FenvaRex.Mobile.Core.Services.Charts.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.MarketDetails;
 
-/// <summary>
-/// The overview's chart going full screen (true) or back (false): the chart of that size loads the overview's market.
-/// </summary>
 public class NavigateToFullscreenChartCommandBuilder(IMarketChartService marketChartService)
     : AsyncGuardedDataContextCommandBuilder<IMarketDetailsPO, bool>, INavigateToFullscreenChartCommandBuilder
 {

@@ -4,7 +4,6 @@ using MvvmCross.Commands;
 
 namespace FenvaRex.Mobile.Core.PresentationObjects.News;
 
-/// <summary>The article shown over the headlines: its headline and story, whether it is shown and still loading.</summary>
 public class ArticlePO : POBase, IArticlePO
 {
     private IHeadlinePO _headlinePO;

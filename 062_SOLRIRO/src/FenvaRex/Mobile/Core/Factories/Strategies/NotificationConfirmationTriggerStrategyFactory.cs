@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.Strategies.PushNotification.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Factories.Strategies
 {
-    /// <summary>Every source (trades, orders, price alerts, settings) asks the same way: while the device's push notifications are off.</summary>
     public class NotificationConfirmationTriggerStrategyFactory : INotificationConfirmationTriggerStrategyFactory
     {
         private readonly IDialogService _dialogService;

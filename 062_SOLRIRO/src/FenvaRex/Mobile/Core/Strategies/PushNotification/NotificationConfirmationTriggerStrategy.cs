@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.Strategies.PushNotification.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Strategies.PushNotification
 {
-    /// <summary>Asks the user to turn notifications on while the device's push notifications are off.</summary>
     public class NotificationConfirmationTriggerStrategy : INotificationConfirmationTriggerStrategy
     {
         private readonly IDialogService _dialogService;

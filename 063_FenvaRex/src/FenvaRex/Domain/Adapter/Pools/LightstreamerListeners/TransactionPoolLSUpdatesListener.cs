@@ -18,10 +18,6 @@ using SOLRIRO.Markets.Contracts.Repositories;
 
 namespace FenvaRex.Domain.Adapter.Pools.LightstreamerListeners
 {
-    /// <summary>
-    /// Listens to the update processors that fit the logged-in user and applies their changes to a pool:
-    /// first-version deliveries name the affected pages, V2 deliveries carry the changes of one trading account.
-    /// </summary>
     public abstract class TransactionPoolLSUpdatesListener<TItem, TChange> : ITransactionPoolLSUpdatesListener<TItem>, ILightstreamerChangeListener
     {
         private ILightstreamerUpdatesListenerProcessor[] _processors = new ILightstreamerUpdatesListenerProcessor[0];
@@ -54,7 +50,6 @@ namespace FenvaRex.Domain.Adapter.Pools.LightstreamerListeners
 
         protected abstract ILightstreamerUpdatesListenerProcessor[] CryptoUserProcessors { get; }
 
-        /// <summary>Other users get the active orders stream, DMA users the DMA orders stream too.</summary>
         protected virtual ILightstreamerUpdatesListenerProcessor[] DefaultUserProcessors(bool isDMAUser) => isDMAUser
             ? new ILightstreamerUpdatesListenerProcessor[] { ActiveOrdersLightstreamerUpdatesListenerProcessor, ActiveDMAOrdersLightstreamerUpdatesListenerProcessor }
             : new ILightstreamerUpdatesListenerProcessor[] { ActiveOrdersLightstreamerUpdatesListenerProcessor };
@@ -96,7 +91,6 @@ namespace FenvaRex.Domain.Adapter.Pools.LightstreamerListeners
 
         public void LightstreamerUpdateEnqueued(string id) => PoolInteractor?.LightstreamerUpdateEnqueued(id);
 
-        /// <summary>An update did not arrive in time: the pool loads all its items again.</summary>
         public void OnUndeliveredUpdateTimeout(ILightstreamerUpdatesUndeliveredParameter lightstreamerUpdatesUndeliveredParameter) =>
             PoolInteractor?.ForceUpdateItems(null).FireAndForget();
 
@@ -108,16 +102,13 @@ namespace FenvaRex.Domain.Adapter.Pools.LightstreamerListeners
 
         protected abstract Task<bool> ChangeShouldBeProcessedByV2(TChange changeType);
 
-        /// <summary>A change that only answers a rejected request; it changes no item.</summary>
         protected virtual bool IsV2UpdateRequestRejected(TChange change) => false;
 
-        /// <summary>Orders leave the pool once closed, cancelled, rejected or filled.</summary>
         protected virtual bool ShouldItemBeRemoved(TChange change) => change is OrderV2Change order && order.StatusId is
             OrderStatus.Closed or OrderStatus.Cancelled or OrderStatus.Canceled or OrderStatus.Rejected or OrderStatus.FinalRejected or OrderStatus.Filled;
 
         protected virtual bool CanItemBeAdded(TChange change) => !ShouldItemBeRemoved(change);
 
-        /// <summary>Markets that new items need; none means items are made from the change alone.</summary>
         protected virtual MarketId[] GetMarketIdsOfLsChanges(IList<TChange> changes) => new MarketId[0];
 
         protected virtual void OnAddNewItem(TChange change, int tradingAccountId) =>
@@ -132,7 +123,6 @@ namespace FenvaRex.Domain.Adapter.Pools.LightstreamerListeners
         protected virtual void OnRemoveItem(TChange change, TItem existingItem, int tradingAccountId) =>
             PoolInteractor.RemoveItem(tradingAccountId, existingItem);
 
-        /// <summary>Updates or removes the items the changes name and adds the new ones.</summary>
         protected virtual async Task DoProcessV2Changes(int tradingAccountId, List<TChange> list)
         {
             var changes = list.Where(c => !IsV2UpdateRequestRejected(c)).ToList();

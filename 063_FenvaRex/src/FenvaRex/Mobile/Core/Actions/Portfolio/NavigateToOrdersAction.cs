@@ -8,7 +8,6 @@ using SOLRIRO.Portfolio.Contracts.Actions;
 
 namespace FenvaRex.Mobile.Core.Actions.Portfolio;
 
-/// <summary>Opens the portfolio tab on its orders.</summary>
 public class NavigateToOrdersAction : NavigateToPortfolioScreenActionBase, INavigateToOrdersAction
 {
     public NavigateToOrdersAction(INavigateToPortfolioAction navigateToPortfolioAction)

@@ -12,7 +12,6 @@ using SOLRIRO.Portfolio.Contracts.Actions;
 
 namespace FenvaRex.Mobile.Core.Actions.Portfolio;
 
-/// <summary>Opens the portfolio tab on the given screen; the tab keeps where it was opened from.</summary>
 public class NavigateToPortfolioAction : GuardedAction<PortfolioScreen>, INavigateToPortfolioAction
 {
     private readonly IMvxNavigationService _navigationService;

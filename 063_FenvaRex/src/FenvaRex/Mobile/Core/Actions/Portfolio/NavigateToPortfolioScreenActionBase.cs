@@ -8,7 +8,6 @@ using SOLRIRO.Portfolio.Contracts.Actions;
 
 namespace FenvaRex.Mobile.Core.Actions.Portfolio;
 
-/// <summary>Opens the portfolio tab on one of its screens.</summary>
 public abstract class NavigateToPortfolioScreenActionBase : GuardedAction
 {
     private readonly INavigateToPortfolioAction _navigateToPortfolioAction;

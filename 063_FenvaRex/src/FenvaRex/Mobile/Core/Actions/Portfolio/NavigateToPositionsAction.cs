@@ -8,7 +8,6 @@ using SOLRIRO.Portfolio.Contracts.Actions;
 
 namespace FenvaRex.Mobile.Core.Actions.Portfolio;
 
-/// <summary>Opens the portfolio tab on its positions.</summary>
 public class NavigateToPositionsAction : NavigateToPortfolioScreenActionBase, INavigateToPositionsAction
 {
     public NavigateToPositionsAction(INavigateToPortfolioAction navigateToPortfolioAction)

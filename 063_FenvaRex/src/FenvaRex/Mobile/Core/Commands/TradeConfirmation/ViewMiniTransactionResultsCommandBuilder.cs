@@ -7,7 +7,6 @@ using FenvaRex.Mobile.Core.ViewModels.TradeV2.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Commands.TradeConfirmation
 {
-    /// <summary>The mini confirmation's results open the portfolio screen as the full confirmation's do.</summary>
     public class ViewMiniTransactionResultsCommandBuilder : AsyncGuardedDataContextCommandBuilder<IPortfolioResultsScreen>,
         IViewMiniTransactionResultsCommandBuilder
     {

@@ -12,7 +12,6 @@ using SOLRIRO.Shared.Abstractions.Values;
 
 namespace FenvaRex.Mobile.Core.Commands.TradeV2;
 
-/// <summary>Cancels a V2 stop or limit order (a cash-equity user's) under a new transaction.</summary>
 public class CancelStopLimitOrderV2CommandBuilder : AsyncGuardedCommandBuilder<IOrder>, ICancelStopLimitOrderV2CommandBuilder
 {
     private readonly ICancelStopLimitOrderV2Action _cancelStopLimitOrderV2Action;

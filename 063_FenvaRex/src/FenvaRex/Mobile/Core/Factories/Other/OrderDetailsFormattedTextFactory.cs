@@ -9,7 +9,6 @@ using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums;
 
 namespace FenvaRex.Mobile.Core.Factories.Other
 {
-    /// <summary>An order's one-line description: its direction, its type, its quantity and its trigger price, apart by spaces.</summary>
     public class OrderDetailsFormattedTextFactory : IOrderDetailsFormattedTextFactory
     {
         private readonly ILocalizationProvider _localizationProvider;

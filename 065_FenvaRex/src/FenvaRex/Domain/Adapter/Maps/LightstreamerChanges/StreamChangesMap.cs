@@ -10,11 +10,6 @@ using OrderDirectionType = SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.Orde
 
 namespace FenvaRex.Domain.Adapter.Maps.LightstreamerChanges
 {
-    /// <summary>
-    /// The order and position streams' updates as the app's changes: fields of equal names; statuses by equal names; quote
-    /// execution policies (request for quote, trade against quote) as RFQ, the ones that fill at once (market order,
-    /// tolerance, fill or kill) as instant, the others (confirmation, balance) as auction.
-    /// </summary>
     public class StreamChangesMap : IMap
     {
         public void Register()

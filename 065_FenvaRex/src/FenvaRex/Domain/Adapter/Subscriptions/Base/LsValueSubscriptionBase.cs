@@ -5,10 +5,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.LsTableSubscriptionData.Interfaces
 
 namespace FenvaRex.Domain.Adapter.Subscriptions.Base
 {
-    /// <summary>
-    /// Holds one streaming subscription while ValueChanged has handlers (added with the first handler, removed with the last);
-    /// each update arrives as a DTO and reaches the handlers mapped to a change.
-    /// </summary>
     public abstract class LsValueSubscriptionBase<TDto, TChange>
     {
         private readonly IStreamingClient _streamingClient;
@@ -50,7 +46,6 @@ namespace FenvaRex.Domain.Adapter.Subscriptions.Base
             }
         }
 
-        /// <summary>The table subscription that passes each update to <paramref name="onUpdate"/>; null when it cannot be made yet.</summary>
         protected abstract ILsTableSubscriptionData CreateSubscriptionData(Action<TDto> onUpdate);
 
         private void ValueUpdated(TDto dto)

@@ -4,7 +4,6 @@ using FenvaRex.Domain.ChangesNotifications.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Subscriptions.Base
 {
-    /// <summary>The latest change of each entity id, as a stream's snapshot for subscribers that join later.</summary>
     public class SnapshotContainer<TChange> where TChange : ISnapshot
     {
         private readonly Dictionary<int, TChange> _values = new();
@@ -22,7 +21,6 @@ namespace FenvaRex.Domain.Adapter.Subscriptions.Base
             lock (_values) _values[id] = change;
         }
 
-        /// <summary>Forgets the given ids, but those whose last change asks to be kept alive.</summary>
         public void Remove(IEnumerable<int> ids)
         {
             lock (_values)

@@ -17,12 +17,6 @@ using SOLRIRO.Mocks.AppIntegration.Services.Interfaces;
 
 namespace FenvaRex.Domain.Adapter.Subscriptions.Base
 {
-    /// <summary>
-    /// One streaming subscription shared by the subscribed entities that are equivalent; each update is mapped to a change,
-    /// kept as the snapshot of its id and assigned to the entities. An entity that joins later gets the snapshot first.
-    /// The stream is left (after a short delay) when the last entity unsubscribes. With mocked data only (UI tests), the
-    /// subscription goes to the mock listener instead of the stream.
-    /// </summary>
     public abstract class SubscriptionManagerWithSnapshotsBase<TEntity, TDto, TChange> : ISubscriptionManager<TEntity>
         where TEntity : class, ISubscriptionEquivalentComparer<TEntity>
         where TChange : ISnapshot
@@ -54,7 +48,6 @@ namespace FenvaRex.Domain.Adapter.Subscriptions.Base
             _userRepository = userRepository;
         }
 
-        /// <summary>The last change of each id received so far.</summary>
         protected IReadOnlyDictionary<int, TChange> LastValues => _snapshots.Values;
 
         public void Subscribe(TEntity entity)
@@ -117,18 +110,14 @@ namespace FenvaRex.Domain.Adapter.Subscriptions.Base
             });
         }
 
-        /// <summary>Gives an entity that joined a running stream the changes received so far.</summary>
         protected abstract void SetInitialValueFromSnapshot(TEntity entity);
 
         protected abstract void AssignValue(TEntity entity, TChange valueChange);
 
-        /// <summary>The ids whose snapshots are dropped when the entity leaves last.</summary>
         protected abstract int[] GetUnsubscribingIds(TEntity entity);
 
-        /// <summary>The table subscription for the entity; null when it cannot be made yet.</summary>
         protected abstract ILsTableSubscriptionData? CreateLsTableSubscriptionData(TEntity subscription);
 
-        /// <summary>The id a change is kept under in the snapshot.</summary>
         protected abstract int GetSnapshotId(TChange change);
 
         protected void ValueUpdated(TEntity subscription, TDto dto)

@@ -18,11 +18,6 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Actions.Trade;
 
-/// <summary>
-/// Waits for the dealer's answer to the quote a trade was answered with (the account's quote stream): an accepted quote is kept
-/// on the ticket, with its adjustments and expiry, for the trade to be sent again against it; a cancelled one is a trade error.
-/// Cancel ends the wait (or drops the accepted quote) with that error, CancelSilently without one.
-/// </summary>
 public class RunQuoteDataContextResultAction : GuardedDataContextResultAction<IQuoteProperties, IQuote, ITradeErrorPO>, IRunQuoteDataContextResultAction
 {
     private readonly IStreamingClient _streamingClient;

@@ -2,9 +2,6 @@ using System.Runtime.Serialization;
 
 namespace SOLRIRO.FenvaRex.Core.DTO.Response;
 
-/// <summary>
-/// The error part of an API reply: a code and its message (empty when the call succeeded).
-/// </summary>
 [DataContract]
 public class ApiErrorResponseDTO
 {

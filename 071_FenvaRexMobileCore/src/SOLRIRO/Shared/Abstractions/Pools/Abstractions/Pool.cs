@@ -5,9 +5,6 @@ using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
 
 namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
 {
-    /// <summary>
-    /// Pool of one value; initialize, refresh, get and clear run one at a time. Clearing cancels <see cref="CancellationToken"/>.
-    /// </summary>
     public abstract class Pool<T> : TasksSafeOperator, IPool, IGet<T>
     {
         private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();

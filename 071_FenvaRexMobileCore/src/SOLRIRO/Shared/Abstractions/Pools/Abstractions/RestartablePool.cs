@@ -7,10 +7,6 @@ using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
 
 namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
 {
-    /// <summary>
-    /// Base of the restartable pools: operations run one at a time; the data is loaded on first use; clearing and
-    /// restarting cancel <see cref="CancellationToken"/>; every load is announced as Started, then Stopped.
-    /// </summary>
     public abstract class RestartablePool<T> : TasksSafeOperator, IRestartablePool<T>
     {
         private readonly Subject<IRestartablePool.Event> _events = new Subject<IRestartablePool.Event>();
@@ -77,7 +73,6 @@ namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
 
         protected abstract Task RestartSafe();
 
-        /// <summary>Drops what the pool holds; the base holds nothing but the state kept by <see cref="Clear"/>.</summary>
         protected virtual Task ClearSafe() => Task.CompletedTask;
 
         protected abstract Task<IReadOnlyObservableCollection<T>> GetAllSafe();

@@ -5,9 +5,6 @@ using SOLRIRO.Shared.Abstractions.Pools.Interfaces;
 
 namespace SOLRIRO.Shared.Abstractions.Pools.Abstractions
 {
-    /// <summary>
-    /// Runs the given operations one at a time.
-    /// </summary>
     public abstract class TasksSafeOperator : ITasksSafeOperator
     {
         private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1, 1);

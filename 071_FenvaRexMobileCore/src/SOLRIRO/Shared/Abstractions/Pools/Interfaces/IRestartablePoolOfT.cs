@@ -4,9 +4,6 @@ using FenvaRex.Domain.Collections.Interfaces;
 
 namespace SOLRIRO.Shared.Abstractions.Pools.Interfaces
 {
-    /// <summary>
-    /// Restartable pool of items with an integer id; the collections handed out follow the pool's changes.
-    /// </summary>
     public interface IRestartablePool<T> : IRestartablePool
     {
         Task<IReadOnlyObservableCollection<T>> GetAll();

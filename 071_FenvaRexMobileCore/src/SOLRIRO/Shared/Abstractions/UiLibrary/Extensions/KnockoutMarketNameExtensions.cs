@@ -4,9 +4,6 @@ namespace SOLRIRO.Shared.Abstractions.UiLibrary.Extensions
     {
         private static readonly string[] DirectionNames = [" UP ", " DOWN "];
 
-        /// <summary>
-        /// The direction word in a knockout market's name, with its spaces (" UP " or " DOWN "), or null when the name has none.
-        /// </summary>
         public static string GetKnockoutDirectionName(this string marketName) =>
             marketName == null ? null : System.Array.Find(DirectionNames, marketName.Contains);
     }

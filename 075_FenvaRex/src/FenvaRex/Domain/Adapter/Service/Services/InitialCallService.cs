@@ -19,12 +19,6 @@ using SOLRIRO.User.Contracts.Models;
 
 namespace FenvaRex.Domain.Adapter.Service.Services
 {
-    /// <summary>
-    ///     Starts a signed-in session: the initial call loads the user's accounts, the interesting items and the currencies;
-    ///     then the streaming client connects with the session's credentials and the V2 order updates are listened to;
-    ///     the NIGO service follows the account's contract and the login NIGO message shows if needed; the FX rates (profit and
-    ///     loss in the account's currency) load in the background.
-    /// </summary>
     public class InitialCallService
     {
         private readonly Lazy<IClientStartupEndpoint> _clientStartupEndpoint;

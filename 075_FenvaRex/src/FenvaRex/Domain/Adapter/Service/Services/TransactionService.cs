@@ -45,10 +45,8 @@ namespace FenvaRex.Domain.Adapter.Service.Services
             return _formattedDecimalFactory.CreatePrice(price, market?.GetPricePrecision(), market?.FractionalPipSuperscriptIndex);
         }
 
-        /// <summary>The order's trigger price on the underlying market, as the server sends it for every market type.</summary>
         public decimal? GetPrice(decimal? price, IMarket market, string orderId) => price;
 
-        /// <summary>The knockout's price for an underlying price and a knockout level, as <see cref="GetFormattedPrice"/> shows it.</summary>
         public decimal GetKnockoutPrice(decimal price, decimal knockoutLevel, IMarket market) => market.GetKnockoutPrice(price, knockoutLevel).Value;
     }
 }

@@ -12,8 +12,6 @@ using SOLRIRO.Shared.Abstractions.Actions.Account;
 
 namespace FenvaRex.Mobile.Core.Actions.Users
 {
-    /// <summary>Offers the user's client accounts in an action sheet; the one chosen, if not the current one, is loaded,
-    /// the portfolio pools are restarted on it and the switch is announced.</summary>
     public class HandleSwitchAccountAction : GuardedAction, IHandleSwitchAccountAction
     {
         private readonly IDialogService _dialogService;

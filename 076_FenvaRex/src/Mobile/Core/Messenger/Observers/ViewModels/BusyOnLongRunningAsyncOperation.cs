@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers.ViewModels;
 
-/// <summary>Shows <see cref="IBusyHandler"/> busy while long operations attached to its type run (several may overlap).</summary>
 public class BusyOnLongRunningAsyncOperation : MessageObserver<RunningAsyncOperationMessage>, IMessageObserver
 {
     private readonly IBusyHandler _busyHandler;

@@ -5,7 +5,6 @@ using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers.ViewModels;
 
-/// <summary>Marks the view model to return to its default state when its view starts next; it listens while the view is hidden too.</summary>
 public class SetViewModelToDefaultMessageObserver : MessageObserver<SetViewModelToDefaultMessage>
 {
     private readonly ISetToDefaultViewModel _viewModel;

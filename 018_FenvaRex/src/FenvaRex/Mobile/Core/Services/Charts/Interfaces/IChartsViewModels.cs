@@ -3,7 +3,6 @@ namespace FenvaRex.Mobile.Core.Services.Charts.Interfaces
     using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
     using SOLRIRO.Charts.Contracts.ViewModels.Charts;
 
-    /// <summary>The app's chart view models, one per chart size.</summary>
     public interface IChartsViewModels
     {
         IMarketSimpleChartViewModel Simple { get; }

@@ -12,7 +12,6 @@ using SOLRIRO.ClientFinancialOverview.Application.Storage;
 
 namespace FenvaRex.Mobile.Core.Factories.PresentationObjects.ClientFinancialOverview
 {
-    /// <summary>A header showing the options the account type's customisation list shows (its saved order, else its first options).</summary>
     public class ClientFinancialOverviewHeaderPOFactory : IClientFinancialOverviewHeaderPOFactory
     {
         private readonly IClientFinancialOverviewHeaderStrategyContext _clientFinancialOverviewHeaderContext;

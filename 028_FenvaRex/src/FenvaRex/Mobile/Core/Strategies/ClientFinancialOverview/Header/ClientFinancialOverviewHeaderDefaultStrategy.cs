@@ -9,11 +9,6 @@ using FenvaRex.Domain.Repositories.Interfaces;
 
 namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header
 {
-    /// <summary>
-    /// The header's value text, margin property and label of each option for CFD and spread betting accounts:
-    /// net equity, profit and loss (the open trade equity, coloured), funds available to trade, cash, total margin and the
-    /// margin indicator (a percentage). Labels are the option's name after "ClientFinancialOverviewOptionType".
-    /// </summary>
     [SingleInstanceIoCRegistration(false)]
     public class ClientFinancialOverviewHeaderDefaultStrategy : IClientFinancialOverviewHeaderDefaultStrategy
     {
@@ -85,7 +80,6 @@ namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header
                 ? GetTotalMarginText()
                 : LocalizationProvider[$"ClientFinancialOverviewOptionType{optionType}"];
 
-        /// <summary>The total margin's label.</summary>
         protected string GetTotalMarginText() => LocalizationProvider[$"ClientFinancialOverviewOptionType{ClientFinancialOverviewOptionType.TotalMargin}"];
     }
 }

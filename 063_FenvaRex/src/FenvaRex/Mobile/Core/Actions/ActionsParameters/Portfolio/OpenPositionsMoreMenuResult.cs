@@ -1,6 +1,5 @@
 namespace FenvaRex.Mobile.Core.Actions.ActionsParameters.Portfolio;
 
-/// <summary>The options of the open positions' more menu, by the ids OpenPositionsMoreMenuAction gives them.</summary>
 public static class OpenPositionsMoreMenuResult
 {
     public static class Id

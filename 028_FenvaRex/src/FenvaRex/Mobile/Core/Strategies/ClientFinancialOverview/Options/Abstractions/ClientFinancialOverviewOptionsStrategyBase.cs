@@ -14,11 +14,6 @@ using SOLRIRO.ClientFinancialOverview.Application.Storage;
 
 namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Options.Abstractions
 {
-    /// <summary>
-    /// The customisation list of an account type: the visible separator, the empty row, the options shown in the header
-    /// (at most three), the not-visible separator, then the other options. The order saved for the account type is kept;
-    /// without one, the first options of the type (in the enum's order) are shown.
-    /// </summary>
     public abstract class ClientFinancialOverviewOptionsStrategyBase : IClientFinancialOverviewOptionsStrategy
     {
         protected const string EmptyTextToKeepLabelHeight = "  ";

@@ -12,12 +12,10 @@ namespace FenvaRex.Mobile.Shared.Infrastructure.IoC.Container.Extensions
             where TImplementation : TService =>
             container.Register<TService, TImplementation>(Reuse.Singleton);
 
-        /// <summary>Registers <typeparamref name="TImplementation"/> as a singleton unless <typeparamref name="TService"/> already has a registration.</summary>
         public static void RegisterUnlessRegistered<TService, TImplementation>(this IContainer container)
             where TImplementation : TService =>
             container.Register<TService, TImplementation>(Reuse.Singleton, IfAlreadyRegistered.Keep);
 
-        /// <summary>Registers every concrete <see cref="IMap"/> class of <paramref name="assemblies"/> as an <see cref="IMap"/> (once each).</summary>
         public static void RegisterMappers(this IContainer container, IEnumerable<Assembly> assemblies)
         {
             var mapTypes = assemblies
