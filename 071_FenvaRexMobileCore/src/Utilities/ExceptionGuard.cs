@@ -4,18 +4,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Anotar.NLog;
 using FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
 using FenvaRex.Mobile.Core.ExceptionHandlers.Base;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 using MvvmCross;
-using NLog;
 
 namespace FenvaRex.Mobile.Core.Utilities;
 
 public class ExceptionGuard : IExceptionGuard
 {
-    private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
-
     private static readonly Lazy<(Type HandlerType, ExceptionHandlerForAttribute Attribute)[]> DeclaredHandlers = new(FindDeclaredHandlers);
 
     private static readonly ConcurrentDictionary<Type, (Type HandlerType, int Priority)[]> HandlerTypesBySource = new();
@@ -69,7 +67,7 @@ public class ExceptionGuard : IExceptionGuard
             }
             catch (Exception handlerException)
             {
-                Logger.Error(handlerException, $"Exception handler {handlerType.Name} failed");
+                LogTo.ErrorException($"Exception handler {handlerType.Name} failed", handlerException);
             }
         }
 
@@ -80,11 +78,11 @@ public class ExceptionGuard : IExceptionGuard
 
         if (exception is OperationCanceledException)
         {
-            Logger.Debug($"{source?.GetType().Name} was cancelled");
+            LogTo.Debug($"{source?.GetType().Name} was cancelled");
         }
         else
         {
-            Logger.Error(exception, $"Unhandled exception in {source?.GetType().Name}");
+            LogTo.ErrorException($"Unhandled exception in {source?.GetType().Name}", exception);
         }
     }
 

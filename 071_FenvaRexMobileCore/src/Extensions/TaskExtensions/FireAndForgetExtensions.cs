@@ -1,13 +1,11 @@
 using System;
 using System.Threading.Tasks;
-using NLog;
+using Anotar.NLog;
 
 namespace FenvaRex.Mobile.Core.Extensions.TaskExtensions
 {
     public static class FireAndForgetExtensions
     {
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
-
         public static async void FireAndForget(this Task task)
         {
             if (task == null)
@@ -24,7 +22,7 @@ namespace FenvaRex.Mobile.Core.Extensions.TaskExtensions
             }
             catch (Exception exception)
             {
-                Log.Error(exception, "A fire-and-forget task failed");
+                LogTo.ErrorException("A fire-and-forget task failed", exception);
             }
         }
     }

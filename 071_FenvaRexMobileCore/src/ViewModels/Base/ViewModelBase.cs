@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Anotar.NLog;
 using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Mobile.Core.Attributes;
@@ -17,14 +18,11 @@ using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
-using NLog;
 
 namespace FenvaRex.Mobile.Core.ViewModels.Base
 {
     public abstract class ViewModelBase : MvxViewModel, IViewModelBase, IInjector<ILocalizationProvider>
     {
-        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
-
         private readonly List<IMessageObserver> _observers = new();
         private ILocalizationProvider _localizationProvider;
         private IMvxMessenger _messenger;
@@ -94,7 +92,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Base
                 }
                 catch (Exception exception)
                 {
-                    Logger.Error(exception, $"Background initialization of {GetType().Name} failed");
+                    LogTo.ErrorException($"Background initialization of {GetType().Name} failed", exception);
                 }
             });
         }

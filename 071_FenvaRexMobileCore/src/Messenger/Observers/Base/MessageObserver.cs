@@ -1,15 +1,13 @@
 using System;
 using System.Threading.Tasks;
+using Anotar.NLog;
 using MvvmCross.Plugin.Messenger;
-using NLog;
 
 namespace FenvaRex.Mobile.Core.Messenger.Observers.Base
 {
     public abstract class MessageObserver<TMessage> : IMessageObserver
         where TMessage : MvxMessage
     {
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
-
         private readonly bool _subscribeOnMainThread;
         private MvxSubscriptionToken _subscriptionToken;
 
@@ -60,7 +58,7 @@ namespace FenvaRex.Mobile.Core.Messenger.Observers.Base
             }
             catch (Exception exception)
             {
-                Log.Error(exception, "{0} failed to handle {1}", GetType().Name, typeof(TMessage).Name);
+                LogTo.ErrorException($"{GetType().Name} failed to handle {typeof(TMessage).Name}", exception);
             }
         }
     }
