@@ -12,37 +12,38 @@ using SOLRIRO.Mocks.DataProviders.DataProviders.Base;
 using SOLRIRO.Mocks.DataProviders.Exceptions;
 using SOLRIRO.Mocks.DataProviders.Readers;
 
-namespace SOLRIRO.Mocks.DataProviders.Extensions;
-
-public static class MockServerEndpointExtensions
+namespace SOLRIRO.Mocks.DataProviders.Extensions
 {
-    public static async Task<T> GetEndpointResponseAsync<T>(this IMockServerEndpoint mockServerEndpoint, string apiServiceName,
-        string endpointName, string defaultFileName, CancellationToken ct)
+    public static class MockServerEndpointExtensions
     {
-        SetEndpointResponseRequest told = null;
-        try
+        public static async Task<T> GetEndpointResponseAsync<T>(this IMockServerEndpoint mockServerEndpoint, string apiServiceName,
+            string endpointName, string defaultFileName, CancellationToken ct)
         {
-            told = JsonConvert.DeserializeObject<SetEndpointResponseRequest>(await mockServerEndpoint.GetApiEndpointResponse(apiServiceName, endpointName, ct));
-        }
-        catch (ApiException e) when (e.StatusCode == HttpStatusCode.NotFound)
-        {
-            // nothing told for this endpoint
-        }
-        catch (Exception e) when (e is HttpRequestException or ApiRequestException)
-        {
-            // no mock server running: the templates answer
-        }
+            SetEndpointResponseRequest told = null;
+            try
+            {
+                told = JsonConvert.DeserializeObject<SetEndpointResponseRequest>(await mockServerEndpoint.GetApiEndpointResponse(apiServiceName, endpointName, ct));
+            }
+            catch (ApiException e) when (e.StatusCode == HttpStatusCode.NotFound)
+            {
+                // nothing told for this endpoint
+            }
+            catch (Exception e) when (e is HttpRequestException or ApiRequestException)
+            {
+                // no mock server running: the templates answer
+            }
 
-        var response = !string.IsNullOrEmpty(told?.Response)
-            ? JsonConvert.DeserializeObject<ResponseWithStatus>(told.Response)
-            : (told?.FileName ?? defaultFileName) is { } fileName
-                ? new ResponseWithStatus { StatusCode = (int)HttpStatusCode.OK, Content = JToken.Parse(new FileReader().Read(fileName)) }
-                : throw new MockedApiException(HttpStatusCode.NotFound);
-        if (response.StatusCode >= 400)
-        {
-            throw new MockedApiException((HttpStatusCode)response.StatusCode);
-        }
+            var response = !string.IsNullOrEmpty(told?.Response)
+                ? JsonConvert.DeserializeObject<ResponseWithStatus>(told.Response)
+                : (told?.FileName ?? defaultFileName) is { } fileName
+                    ? new ResponseWithStatus { StatusCode = (int)HttpStatusCode.OK, Content = JToken.Parse(new FileReader().Read(fileName)) }
+                    : throw new MockedApiException(HttpStatusCode.NotFound);
+            if (response.StatusCode >= 400)
+            {
+                throw new MockedApiException((HttpStatusCode)response.StatusCode);
+            }
 
-        return response.Content is JToken content ? content.ToObject<T>() : JToken.FromObject(response.Content).ToObject<T>();
+            return response.Content is JToken content ? content.ToObject<T>() : JToken.FromObject(response.Content).ToObject<T>();
+        }
     }
 }

@@ -1,16 +1,17 @@
 using System;
 
-namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
-
-public class AttachedOnExecutionContextEventArgs : EventArgs
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure
 {
-    public AttachedOnExecutionContextEventArgs(string key, object value)
+    public class AttachedOnExecutionContextEventArgs : EventArgs
     {
-        Key = key;
-        Value = value;
+        public AttachedOnExecutionContextEventArgs(string key, object value)
+        {
+            Key = key;
+            Value = value;
+        }
+
+        public string Key { get; }
+
+        public object Value { get; }
     }
-
-    public string Key { get; }
-
-    public object Value { get; }
 }

@@ -1,12 +1,13 @@
-namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
-
-public static class ExecutionContextKeys
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure
 {
-    public const string ActionSource = "ActionSource";
-    public const string InvocationOrigin = "InvocationOrigin";
-    public const string BusyHandlerType = "BusyHandlerType";
-    public const string DataContext = "DataContext";
-    public const string PayloadProvider = "PayloadProvider";
-    public const string ReturnValueProvider = "ReturnValueProvider";
-    public const string CanExecute = "CanExecute";
+    public static class ExecutionContextKeys
+    {
+        public const string ActionSource = "ActionSource";
+        public const string InvocationOrigin = "InvocationOrigin";
+        public const string BusyHandlerType = "BusyHandlerType";
+        public const string DataContext = "DataContext";
+        public const string PayloadProvider = "PayloadProvider";
+        public const string ReturnValueProvider = "ReturnValueProvider";
+        public const string CanExecute = "CanExecute";
+    }
 }

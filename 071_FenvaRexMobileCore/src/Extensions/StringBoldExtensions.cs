@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Core.Extensions;
-
-public static class StringBoldExtensions
+namespace FenvaRex.Mobile.Core.Extensions
 {
-    public static string WrapInBoldAttributes(this string value) => $"<b>{value}</b>";
+    public static class StringBoldExtensions
+    {
+        public static string WrapInBoldAttributes(this string value) => $"<b>{value}</b>";
+    }
 }

@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Core.Utilities;
-
-public static class ArrayUtils
+namespace FenvaRex.Mobile.Core.Utilities
 {
-    public static T[] Enclose<T>(params T[] items) => items;
+    public static class ArrayUtils
+    {
+        public static T[] Enclose<T>(params T[] items) => items;
+    }
 }

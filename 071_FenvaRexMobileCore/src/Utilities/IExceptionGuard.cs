@@ -2,15 +2,16 @@ using System;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
 
-namespace FenvaRex.Mobile.Core.Utilities;
-
-public interface IExceptionGuard
+namespace FenvaRex.Mobile.Core.Utilities
 {
-    void SetContextFor<THandler>(object context);
+    public interface IExceptionGuard
+    {
+        void SetContextFor<THandler>(object context);
 
-    void SetContext(object context);
+        void SetContext(object context);
 
-    Task Guard(object source, Func<Task> action, Func<Task> onFinally, ActionSource? failedActionSource);
+        Task Guard(object source, Func<Task> action, Func<Task> onFinally, ActionSource? failedActionSource);
 
-    Task HandleException(object source, Exception exception, ActionSource failedActionSource);
+        Task HandleException(object source, Exception exception, ActionSource failedActionSource);
+    }
 }

@@ -1,10 +1,11 @@
-namespace FenvaRex.Mobile.Utilities;
-
-public static class NullableExtensions
+namespace FenvaRex.Mobile.Utilities
 {
-    public static bool TryGetValue<T>(this T? nullable, out T value) where T : struct
+    public static class NullableExtensions
     {
-        value = nullable.GetValueOrDefault();
-        return nullable.HasValue;
+        public static bool TryGetValue<T>(this T? nullable, out T value) where T : struct
+        {
+            value = nullable.GetValueOrDefault();
+            return nullable.HasValue;
+        }
     }
 }

@@ -1,7 +1,6 @@
-namespace SOLRIRO.TradeTicketV2.Application.Resources
+namespace SOLRIRO.TradeTicketV2.Application.Resources;
+
+public static class Labels
 {
-    public static class Labels
-    {
-        public const string TradeTicketMarketOrderPO_EstimatedValue = nameof(TradeTicketMarketOrderPO_EstimatedValue);
-    }
+    public const string TradeTicketMarketOrderPO_EstimatedValue = nameof(TradeTicketMarketOrderPO_EstimatedValue);
 }

@@ -1,9 +1,8 @@
 using FenvaRex.Domain.Interfaces.SubscriptionsManagers.Base;
 using SOLRIRO.PriceAlerts.Application.Models.Interfaces;
 
-namespace SOLRIRO.PriceAlerts.Application.Models.Subscriptions
+namespace SOLRIRO.PriceAlerts.Application.Models.Subscriptions;
+
+public interface IPriceAlertSubscriptionManager : ISubscriptionManager<IPriceAlertsAggregate>
 {
-    public interface IPriceAlertSubscriptionManager : ISubscriptionManager<IPriceAlertsAggregate>
-    {
-    }
 }

@@ -1,11 +1,10 @@
 using System;
 
-namespace SOLRIRO.PriceAlerts.Application.Models.Subscriptions
-{
-    public interface IPriceAlertsAggregatePriceAlertSubscription
-    {
-        event EventHandler<AlertStateChange> ValueChanged;
+namespace SOLRIRO.PriceAlerts.Application.Models.Subscriptions;
 
-        void InvokeValueChange(AlertStateChange valueChange);
-    }
+public interface IPriceAlertsAggregatePriceAlertSubscription
+{
+    event EventHandler<AlertStateChange> ValueChanged;
+
+    void InvokeValueChange(AlertStateChange valueChange);
 }

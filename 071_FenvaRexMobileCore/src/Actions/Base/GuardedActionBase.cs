@@ -3,40 +3,41 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 
-namespace FenvaRex.Mobile.Core.Actions.Base;
-
-public abstract class GuardedActionBase : ExecutionContextHolderBase
+namespace FenvaRex.Mobile.Core.Actions.Base
 {
-    private readonly SemaphoreSlim _oneAtATime = new(1, 1);
-
-    protected virtual bool ShouldRunOnBackgroundThread => false;
-
-    protected virtual bool AllowConcurrentExecutions => true;
-
-    protected async Task<TResult> RunGuarded<TResult>(Func<CancellationToken, Task<TResult>> execute, Func<Task> @finally,
-        CancellationToken cancellationToken)
+    public abstract class GuardedActionBase : ExecutionContextHolderBase
     {
-        var alone = !AllowConcurrentExecutions;
-        if (alone)
-            await _oneAtATime.WaitAsync();
+        private readonly SemaphoreSlim _oneAtATime = new(1, 1);
 
-        TResult result = default;
-        try
+        protected virtual bool ShouldRunOnBackgroundThread => false;
+
+        protected virtual bool AllowConcurrentExecutions => true;
+
+        protected async Task<TResult> RunGuarded<TResult>(Func<CancellationToken, Task<TResult>> execute, Func<Task> @finally,
+            CancellationToken cancellationToken)
         {
-            StartLongOperationIfNeeded();
-            await ExceptionGuard.Guard(this, async () =>
-            {
-                result = ShouldRunOnBackgroundThread
-                    ? await Task.Run(() => execute(cancellationToken), cancellationToken)
-                    : await execute(cancellationToken);
-            }, @finally, RetrieveActionSource());
-        }
-        finally
-        {
+            var alone = !AllowConcurrentExecutions;
             if (alone)
-                _oneAtATime.Release();
-        }
+                await _oneAtATime.WaitAsync();
 
-        return result;
+            TResult result = default;
+            try
+            {
+                StartLongOperationIfNeeded();
+                await ExceptionGuard.Guard(this, async () =>
+                {
+                    result = ShouldRunOnBackgroundThread
+                        ? await Task.Run(() => execute(cancellationToken), cancellationToken)
+                        : await execute(cancellationToken);
+                }, @finally, RetrieveActionSource());
+            }
+            finally
+            {
+                if (alone)
+                    _oneAtATime.Release();
+            }
+
+            return result;
+        }
     }
 }

@@ -2,22 +2,23 @@ using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Base;
-
-public abstract class GuardedDataContextResultAction<TDataContext, TResult> : GuardedResultAction<TResult>,
-    IGuardedDataContextResultAction<TDataContext, TResult>
+namespace FenvaRex.Mobile.Core.Actions.Base
 {
-    public TDataContext DataContext { get; private set; }
-
-    protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
+    public abstract class GuardedDataContextResultAction<TDataContext, TResult> : GuardedResultAction<TResult>,
+        IGuardedDataContextResultAction<TDataContext, TResult>
     {
-        base.OnAttachedOnExecutionContext(sender, e);
+        public TDataContext DataContext { get; private set; }
 
-        if (e.Key == ExecutionContextKeys.DataContext && e.Value is TDataContext dataContext)
+        protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
         {
-            OnDataContextAttached(dataContext);
-        }
-    }
+            base.OnAttachedOnExecutionContext(sender, e);
 
-    protected virtual void OnDataContextAttached(TDataContext dataContext) => DataContext = dataContext;
+            if (e.Key == ExecutionContextKeys.DataContext && e.Value is TDataContext dataContext)
+            {
+                OnDataContextAttached(dataContext);
+            }
+        }
+
+        protected virtual void OnDataContextAttached(TDataContext dataContext) => DataContext = dataContext;
+    }
 }

@@ -2,18 +2,19 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Base;
-
-public abstract class GuardedResultAction<TParameter, TResult> : GuardedActionBase, IGuardedResultAction<TParameter, TResult>
+namespace FenvaRex.Mobile.Core.Actions.Base
 {
-    public Task<TResult> ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default) =>
-        RunGuarded(token => Execute(parameter, token), () => Finally(parameter), cancellationToken);
-
-    protected abstract Task<TResult> Execute(TParameter parameter, CancellationToken cancellationToken = default);
-
-    protected virtual Task Finally(TParameter parameter)
+    public abstract class GuardedResultAction<TParameter, TResult> : GuardedActionBase, IGuardedResultAction<TParameter, TResult>
     {
-        FinishLongOperationIfStarted();
-        return Task.CompletedTask;
+        public Task<TResult> ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default) =>
+            RunGuarded(token => Execute(parameter, token), () => Finally(parameter), cancellationToken);
+
+        protected abstract Task<TResult> Execute(TParameter parameter, CancellationToken cancellationToken = default);
+
+        protected virtual Task Finally(TParameter parameter)
+        {
+            FinishLongOperationIfStarted();
+            return Task.CompletedTask;
+        }
     }
 }

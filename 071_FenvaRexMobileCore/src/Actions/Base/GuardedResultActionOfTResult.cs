@@ -2,18 +2,19 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Base;
-
-public abstract class GuardedResultAction<TResult> : GuardedActionBase, IGuardedResultAction<TResult>
+namespace FenvaRex.Mobile.Core.Actions.Base
 {
-    public Task<TResult> ExecuteGuarded(CancellationToken cancellationToken = default) =>
-        RunGuarded(Execute, Finally, cancellationToken);
-
-    protected abstract Task<TResult> Execute(CancellationToken cancellationToken = default);
-
-    protected virtual Task Finally()
+    public abstract class GuardedResultAction<TResult> : GuardedActionBase, IGuardedResultAction<TResult>
     {
-        FinishLongOperationIfStarted();
-        return Task.CompletedTask;
+        public Task<TResult> ExecuteGuarded(CancellationToken cancellationToken = default) =>
+            RunGuarded(Execute, Finally, cancellationToken);
+
+        protected abstract Task<TResult> Execute(CancellationToken cancellationToken = default);
+
+        protected virtual Task Finally()
+        {
+            FinishLongOperationIfStarted();
+            return Task.CompletedTask;
+        }
     }
 }

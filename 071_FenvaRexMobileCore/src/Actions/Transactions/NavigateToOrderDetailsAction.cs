@@ -14,23 +14,24 @@ using FenvaRex.Mobile.Core.ViewModels;
 using MvvmCross.Navigation;
 using SOLRIRO.TradeTicketV2.Application.ViewModels;
 
-namespace FenvaRex.Mobile.Core.Actions.Transactions;
-
-public class NavigateToOrderDetailsAction : GuardedAction<IOrder>, INavigateToOrderDetailsAction
+namespace FenvaRex.Mobile.Core.Actions.Transactions
 {
-    private readonly IMvxNavigationService _navigationService;
-    private readonly IUserRepository _userRepository;
-
-    public NavigateToOrderDetailsAction(IMvxNavigationService navigationService, IUserRepository userRepository)
+    public class NavigateToOrderDetailsAction : GuardedAction<IOrder>, INavigateToOrderDetailsAction
     {
-        _navigationService = navigationService;
-        _userRepository = userRepository;
-    }
+        private readonly IMvxNavigationService _navigationService;
+        private readonly IUserRepository _userRepository;
 
-    protected override Task Execute(IOrder parameter, CancellationToken cancellationToken = default) =>
-        parameter.Market.IsCryptoMarket() || _userRepository.IsCashEquityUserLoggedIn()
-            ? _navigationService.Navigate<OrderDetailsViewModel, IOrder>(parameter, InvocationOrigin, cancellationToken)
-            : _navigationService.Navigate<TradeTicketViewModel, ITransactionPrepareParams>(
-            new TransactionPrepareParams(parameter.Market, parameter.Direction, parameter.Quantity?.Value, State.Edit,
-                TransactionGeneralType.Order, parameter), InvocationOrigin, cancellationToken);
+        public NavigateToOrderDetailsAction(IMvxNavigationService navigationService, IUserRepository userRepository)
+        {
+            _navigationService = navigationService;
+            _userRepository = userRepository;
+        }
+
+        protected override Task Execute(IOrder parameter, CancellationToken cancellationToken = default) =>
+            parameter.Market.IsCryptoMarket() || _userRepository.IsCashEquityUserLoggedIn()
+                ? _navigationService.Navigate<OrderDetailsViewModel, IOrder>(parameter, InvocationOrigin, cancellationToken)
+                : _navigationService.Navigate<TradeTicketViewModel, ITransactionPrepareParams>(
+                new TransactionPrepareParams(parameter.Market, parameter.Direction, parameter.Quantity?.Value, State.Edit,
+                    TransactionGeneralType.Order, parameter), InvocationOrigin, cancellationToken);
+    }
 }

@@ -3,39 +3,40 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 
-namespace FenvaRex.Mobile.Core.Commands.Base;
-
-public abstract class AsyncGuardedCommandBuilderBase : ExecutionContextHolderBase
+namespace FenvaRex.Mobile.Core.Commands.Base
 {
-    protected virtual object ExceptionHandlersContext => null;
-
-    protected virtual void AssignContextToExceptionHandlers(object context) => ExceptionGuard.SetContext(context);
-
-    protected Queue<Action> InvokeAfterCommandExecutedTaskQueue { get; } = new();
-
-    protected virtual void Finally() => FinishLongOperationIfStarted();
-
-    protected bool CanExecuteAttached() =>
-        !ExecutionContext.TryRetrieve<Func<bool>>(ExecutionContextKeys.CanExecute, out var canExecute) || canExecute();
-
-    protected Task RunGuarded(Func<CancellationToken, Task> execute, CancellationToken cancellationToken)
+    public abstract class AsyncGuardedCommandBuilderBase : ExecutionContextHolderBase
     {
-        if (ExceptionHandlersContext is { } context)
-        {
-            AssignContextToExceptionHandlers(context);
-        }
+        protected virtual object ExceptionHandlersContext => null;
 
-        StartLongOperationIfNeeded();
+        protected virtual void AssignContextToExceptionHandlers(object context) => ExceptionGuard.SetContext(context);
 
-        return ExceptionGuard.Guard(this, () => execute(cancellationToken), () =>
+        protected Queue<Action> InvokeAfterCommandExecutedTaskQueue { get; } = new();
+
+        protected virtual void Finally() => FinishLongOperationIfStarted();
+
+        protected bool CanExecuteAttached() =>
+            !ExecutionContext.TryRetrieve<Func<bool>>(ExecutionContextKeys.CanExecute, out var canExecute) || canExecute();
+
+        protected Task RunGuarded(Func<CancellationToken, Task> execute, CancellationToken cancellationToken)
         {
-            Finally();
-            while (InvokeAfterCommandExecutedTaskQueue.TryDequeue(out var action))
+            if (ExceptionHandlersContext is { } context)
             {
-                action();
+                AssignContextToExceptionHandlers(context);
             }
 
-            return Task.CompletedTask;
-        }, RetrieveActionSource());
+            StartLongOperationIfNeeded();
+
+            return ExceptionGuard.Guard(this, () => execute(cancellationToken), () =>
+            {
+                Finally();
+                while (InvokeAfterCommandExecutedTaskQueue.TryDequeue(out var action))
+                {
+                    action();
+                }
+
+                return Task.CompletedTask;
+            }, RetrieveActionSource());
+        }
     }
 }

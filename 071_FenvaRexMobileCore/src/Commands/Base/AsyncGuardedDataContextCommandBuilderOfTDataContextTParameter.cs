@@ -2,24 +2,25 @@ using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Commands.Base;
-
-public abstract class AsyncGuardedDataContextCommandBuilder<TDataContext, TParameter> : AsyncGuardedCommandBuilder<TParameter>,
-    IAsyncGuardedDataContextCommandBuilder<TDataContext, TParameter>
+namespace FenvaRex.Mobile.Core.Commands.Base
 {
-    protected TDataContext DataContext { get; private set; }
-
-    protected override object ExceptionHandlersContext => DataContext;
-
-    protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
+    public abstract class AsyncGuardedDataContextCommandBuilder<TDataContext, TParameter> : AsyncGuardedCommandBuilder<TParameter>,
+        IAsyncGuardedDataContextCommandBuilder<TDataContext, TParameter>
     {
-        base.OnAttachedOnExecutionContext(sender, e);
+        protected TDataContext DataContext { get; private set; }
 
-        if (e.Key == ExecutionContextKeys.DataContext && e.Value is TDataContext dataContext)
+        protected override object ExceptionHandlersContext => DataContext;
+
+        protected override void OnAttachedOnExecutionContext(IExecutionContext sender, AttachedOnExecutionContextEventArgs e)
         {
-            OnDataContextAttached(dataContext);
-        }
-    }
+            base.OnAttachedOnExecutionContext(sender, e);
 
-    protected virtual void OnDataContextAttached(TDataContext dataContext) => DataContext = dataContext;
+            if (e.Key == ExecutionContextKeys.DataContext && e.Value is TDataContext dataContext)
+            {
+                OnDataContextAttached(dataContext);
+            }
+        }
+
+        protected virtual void OnDataContextAttached(TDataContext dataContext) => DataContext = dataContext;
+    }
 }

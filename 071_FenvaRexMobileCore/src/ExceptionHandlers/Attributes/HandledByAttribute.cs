@@ -1,14 +1,15 @@
 using System;
 
-namespace FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
-
-[AttributeUsage(AttributeTargets.Class, Inherited = true)]
-public class HandledByAttribute : Attribute
+namespace FenvaRex.Mobile.Core.ExceptionHandlers.Attributes
 {
-    public HandledByAttribute(params Type[] handlerTypes)
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public class HandledByAttribute : Attribute
     {
-        HandlerTypes = handlerTypes ?? Array.Empty<Type>();
-    }
+        public HandledByAttribute(params Type[] handlerTypes)
+        {
+            HandlerTypes = handlerTypes ?? Array.Empty<Type>();
+        }
 
-    public Type[] HandlerTypes { get; }
+        public Type[] HandlerTypes { get; }
+    }
 }

@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Core.ExceptionHandlers.Base;
-
-public interface IContextExceptionHandler : IExceptionHandler
+namespace FenvaRex.Mobile.Core.ExceptionHandlers.Base
 {
-    void SetContext(object context);
+    public interface IContextExceptionHandler : IExceptionHandler
+    {
+        void SetContext(object context);
+    }
 }

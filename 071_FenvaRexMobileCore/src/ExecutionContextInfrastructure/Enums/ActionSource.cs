@@ -1,23 +1,24 @@
-namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums;
-
-public enum ActionSource
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Enums
 {
-    User,
-    UserAction,
-    UserActionSource,
-    UserInteraction,
-    USERGESTURE,
-    UI,
-    Button,
-    Primary,
-    Confirm,
-    Quote,
-    Hud,
-    Dashboard,
-    Portfolio,
-    ViewModel,
-    ViewModelAction,
-    TradeV2Presenter,
-    Automatic,
-    SYSTEM
+    public enum ActionSource
+    {
+        User,
+        UserAction,
+        UserActionSource,
+        UserInteraction,
+        USERGESTURE,
+        UI,
+        Button,
+        Primary,
+        Confirm,
+        Quote,
+        Hud,
+        Dashboard,
+        Portfolio,
+        ViewModel,
+        ViewModelAction,
+        TradeV2Presenter,
+        Automatic,
+        SYSTEM
+    }
 }

@@ -1,12 +1,13 @@
 using System;
 
-namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-
-public interface IExecutionContext
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces
 {
-    event Action<IExecutionContext, AttachedOnExecutionContextEventArgs> AttachedOnExecutionContext;
+    public interface IExecutionContext
+    {
+        event Action<IExecutionContext, AttachedOnExecutionContextEventArgs> AttachedOnExecutionContext;
 
-    void Attach(string key, object value);
+        void Attach(string key, object value);
 
-    bool TryRetrieve<T>(string key, out T value);
+        bool TryRetrieve<T>(string key, out T value);
+    }
 }

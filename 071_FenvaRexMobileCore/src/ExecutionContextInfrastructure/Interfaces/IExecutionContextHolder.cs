@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
-
-public interface IExecutionContextHolder
+namespace FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces
 {
-    IExecutionContext ExecutionContext { get; }
+    public interface IExecutionContextHolder
+    {
+        IExecutionContext ExecutionContext { get; }
+    }
 }

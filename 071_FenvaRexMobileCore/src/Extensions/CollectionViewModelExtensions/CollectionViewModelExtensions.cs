@@ -1,18 +1,19 @@
 using FenvaRex.Mobile.Core.Models.Common.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Extensions.CollectionViewModelExtensions;
-
-public static class CollectionViewModelExtensions
+namespace FenvaRex.Mobile.Core.Extensions.CollectionViewModelExtensions
 {
-    public static void SelectItem<T>(this ISelectableCollectionItemsHolder<T> holder, T selectedItem, bool shouldOverrideSelectionChange)
-        where T : ICollectionItem
+    public static class CollectionViewModelExtensions
     {
-        foreach (var item in holder.CollectionItems)
+        public static void SelectItem<T>(this ISelectableCollectionItemsHolder<T> holder, T selectedItem, bool shouldOverrideSelectionChange)
+            where T : ICollectionItem
         {
-            var selected = Equals(item, selectedItem);
-            if (shouldOverrideSelectionChange || item.Selected != selected)
-                item.Selected = selected;
+            foreach (var item in holder.CollectionItems)
+            {
+                var selected = Equals(item, selectedItem);
+                if (shouldOverrideSelectionChange || item.Selected != selected)
+                    item.Selected = selected;
+            }
         }
     }
 }

@@ -1,7 +1,8 @@
-namespace FenvaRex.Mobile.Core.Extensions.StringExtensions;
-
-public static class StringFallbackExtensions
+namespace FenvaRex.Mobile.Core.Extensions.StringExtensions
 {
-    public static string WhenNullOrEmptyUse(this string value, string fallback) =>
-        string.IsNullOrEmpty(value) ? fallback : value;
+    public static class StringFallbackExtensions
+    {
+        public static string WhenNullOrEmptyUse(this string value, string fallback) =>
+            string.IsNullOrEmpty(value) ? fallback : value;
+    }
 }

@@ -1,6 +1,5 @@
-namespace FenvaRex.Domain.ChangesNotifications
+namespace FenvaRex.Domain.ChangesNotifications;
+
+public class DistanceChange : PriceChange
 {
-    public class DistanceChange : PriceChange
-    {
-    }
 }

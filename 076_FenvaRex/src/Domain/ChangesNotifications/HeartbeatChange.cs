@@ -1,9 +1,8 @@
 using System;
 
-namespace FenvaRex.Domain.ChangesNotifications
+namespace FenvaRex.Domain.ChangesNotifications;
+
+public class HeartbeatChange
 {
-    public class HeartbeatChange
-    {
-        public DateTime? CurrentDate { get; set; }
-    }
+    public DateTime? CurrentDate { get; set; }
 }

@@ -1,8 +1,7 @@
-namespace FenvaRex.Domain.ChangesNotifications
+namespace FenvaRex.Domain.ChangesNotifications;
+
+public class OrdersChange
 {
-    public class OrdersChange
-    {
-        public int OrderId { get; set; }
-        public int ReasonId { get; set; }
-    }
+    public int OrderId { get; set; }
+    public int ReasonId { get; set; }
 }

@@ -1,11 +1,10 @@
 using FenvaRex.Domain.Enums;
 
-namespace FenvaRex.Domain.ChangesNotifications
+namespace FenvaRex.Domain.ChangesNotifications;
+
+public class QuoteChange
 {
-    public class QuoteChange
-    {
-        public decimal BidAdjust { get; set; }
-        public decimal OfferAdjust { get; set; }
-        public QuoteStatus StatusId { get; set; }
-    }
+    public decimal BidAdjust { get; set; }
+    public decimal OfferAdjust { get; set; }
+    public QuoteStatus StatusId { get; set; }
 }

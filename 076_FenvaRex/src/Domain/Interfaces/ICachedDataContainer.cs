@@ -1,7 +1,6 @@
-namespace FenvaRex.Domain.Interfaces
+namespace FenvaRex.Domain.Interfaces;
+
+public interface ICachedDataContainer
 {
-    public interface ICachedDataContainer
-    {
-        void InvalidateCache();
-    }
+    void InvalidateCache();
 }

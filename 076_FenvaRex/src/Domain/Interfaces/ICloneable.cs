@@ -1,7 +1,6 @@
-namespace FenvaRex.Domain.Interfaces
+namespace FenvaRex.Domain.Interfaces;
+
+public interface ICloneable<out T>
 {
-    public interface ICloneable<out T>
-    {
-        T Clone();
-    }
+    T Clone();
 }

@@ -1,7 +1,6 @@
-namespace FenvaRex.Domain.Interfaces
+namespace FenvaRex.Domain.Interfaces;
+
+public interface ISubscriptionEquivalentComparer<in T>
 {
-    public interface ISubscriptionEquivalentComparer<in T>
-    {
-        bool IsSubscriptionEquivalent(T entity);
-    }
+    bool IsSubscriptionEquivalent(T entity);
 }

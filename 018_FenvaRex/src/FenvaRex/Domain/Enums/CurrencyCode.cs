@@ -1,6 +1,7 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum CurrencyCode
+namespace FenvaRex.Domain.Enums
 {
-    JYE = 11,
+    public enum CurrencyCode
+    {
+        JYE = 11,
+    }
 }

@@ -1,15 +1,16 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum DMAOrderStatus
+namespace FenvaRex.Domain.Enums
 {
-    NotApplicable = -1,
-    New = '0',
-    PartiallyFilled = '1',
-    Filled = '2',
-    Canceled = '4',
-    PendingCancel = '6',
-    Rejected = '8',
-    PendingNew = 'A',
-    Expired = 'C',
-    PendingReplace = 'E',
+    public enum DMAOrderStatus
+    {
+        NotApplicable = -1,
+        New = '0',
+        PartiallyFilled = '1',
+        Filled = '2',
+        Canceled = '4',
+        PendingCancel = '6',
+        Rejected = '8',
+        PendingNew = 'A',
+        Expired = 'C',
+        PendingReplace = 'E',
+    }
 }

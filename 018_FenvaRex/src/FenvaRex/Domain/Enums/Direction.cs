@@ -1,9 +1,10 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum Direction
+namespace FenvaRex.Domain.Enums
 {
-    Buy = 1,
-    Sell = 2,
-    Long = Buy,
-    Short = Sell,
+    public enum Direction
+    {
+        Buy = 1,
+        Sell = 2,
+        Long = Buy,
+        Short = Sell,
+    }
 }

@@ -1,7 +1,8 @@
-namespace FenvaRex.Domain.Enums;
-
-public static class DirectionExtensions
+namespace FenvaRex.Domain.Enums
 {
-    public static Direction ToOppositeDirection(this Direction direction) =>
-        direction == Direction.Buy ? Direction.Sell : Direction.Buy;
+    public static class DirectionExtensions
+    {
+        public static Direction ToOppositeDirection(this Direction direction) =>
+            direction == Direction.Buy ? Direction.Sell : Direction.Buy;
+    }
 }

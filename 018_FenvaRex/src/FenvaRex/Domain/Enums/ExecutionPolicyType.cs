@@ -1,8 +1,9 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum ExecutionPolicyType
+namespace FenvaRex.Domain.Enums
 {
-    Instant,
-    Rfq,
-    Auction,
+    public enum ExecutionPolicyType
+    {
+        Instant,
+        Rfq,
+        Auction,
+    }
 }

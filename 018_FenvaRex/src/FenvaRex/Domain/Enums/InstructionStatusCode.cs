@@ -1,9 +1,10 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum InstructionStatusCode
+namespace FenvaRex.Domain.Enums
 {
-    Accepted = 1,
-    Cancelled = 4,
-    Closed = Accepted,
-    Filled = 10,
+    public enum InstructionStatusCode
+    {
+        Accepted = 1,
+        Cancelled = 4,
+        Closed = Accepted,
+        Filled = 10,
+    }
 }

@@ -1,7 +1,8 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum KnockoutDistanceUnits
+namespace FenvaRex.Domain.Enums
 {
-    Undefined = 0,
-    Points = 1,
+    public enum KnockoutDistanceUnits
+    {
+        Undefined = 0,
+        Points = 1,
+    }
 }

@@ -1,8 +1,9 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum KnockoutMarketType
+namespace FenvaRex.Domain.Enums
 {
-    None,
-    Bull,
-    Bear
+    public enum KnockoutMarketType
+    {
+        None,
+        Bull,
+        Bear
+    }
 }

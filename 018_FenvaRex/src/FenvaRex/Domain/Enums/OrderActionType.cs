@@ -1,11 +1,12 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum OrderActionType
+namespace FenvaRex.Domain.Enums
 {
-    Unknown = 0,
-    Open = 1,
-    PartialClose = 2,
-    FullClose = 3,
-    PositionClose = 4,
-    OrderModification = 5
+    public enum OrderActionType
+    {
+        Unknown = 0,
+        Open = 1,
+        PartialClose = 2,
+        FullClose = 3,
+        PositionClose = 4,
+        OrderModification = 5
+    }
 }

@@ -1,14 +1,15 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum OrderStatusReasonCode
+namespace FenvaRex.Domain.Enums
 {
-    Normal = 1,
-    DealerApprovalNeeded = 2,
-    DealerToReview = 3,
-    DealersDiscretion = 4,
-    DealApproved = 5,
-    ExecutionApproved = 6,
-    Requoted = 7,
-    QuoteIntervened = 8,
-    QuoteOutsideMarketSpread = 9,
+    public enum OrderStatusReasonCode
+    {
+        Normal = 1,
+        DealerApprovalNeeded = 2,
+        DealerToReview = 3,
+        DealersDiscretion = 4,
+        DealApproved = 5,
+        ExecutionApproved = 6,
+        Requoted = 7,
+        QuoteIntervened = 8,
+        QuoteOutsideMarketSpread = 9,
+    }
 }

@@ -1,9 +1,10 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum OrderType
+namespace FenvaRex.Domain.Enums
 {
-    Trade = 1,
-    Stop = 2,
-    Limit = 3,
-    TradeRequest,
+    public enum OrderType
+    {
+        Trade = 1,
+        Stop = 2,
+        Limit = 3,
+        TradeRequest,
+    }
 }

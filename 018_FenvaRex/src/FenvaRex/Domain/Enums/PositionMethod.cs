@@ -1,11 +1,12 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum PositionMethod
+namespace FenvaRex.Domain.Enums
 {
-    OneWay = 1,
-    OneWayHedgedPosition = 2,
-    InOut = OneWay,
-    FIFO = OneWay,
-    Hedge = OneWayHedgedPosition,
-    PerMarket = OneWayHedgedPosition,
+    public enum PositionMethod
+    {
+        OneWay = 1,
+        OneWayHedgedPosition = 2,
+        InOut = OneWay,
+        FIFO = OneWay,
+        Hedge = OneWayHedgedPosition,
+        PerMarket = OneWayHedgedPosition,
+    }
 }

@@ -1,7 +1,8 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum QuoteStatus
+namespace FenvaRex.Domain.Enums
 {
-    Accepted = 2,
-    Cancelled = 4,
+    public enum QuoteStatus
+    {
+        Accepted = 2,
+        Cancelled = 4,
+    }
 }

@@ -1,11 +1,12 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum SearchFilters
+namespace FenvaRex.Domain.Enums
 {
-    CFDS = 0,
-    Spread = 1,
-    Options = 2,
-    Cfds = CFDS,
-    Spreads = Spread,
-    OptionsMarket = Options,
+    public enum SearchFilters
+    {
+        CFDS = 0,
+        Spread = 1,
+        Options = 2,
+        Cfds = CFDS,
+        Spreads = Spread,
+        OptionsMarket = Options,
+    }
 }

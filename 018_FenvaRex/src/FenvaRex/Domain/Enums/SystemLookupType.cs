@@ -1,9 +1,10 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum SystemLookupType
+namespace FenvaRex.Domain.Enums
 {
-    ExecutionApprovalResponseReason,
-    OrderDeclineReason,
-    OrderRejectionReasons,
-    TransactionStatusReason,
+    public enum SystemLookupType
+    {
+        ExecutionApprovalResponseReason,
+        OrderDeclineReason,
+        OrderRejectionReasons,
+        TransactionStatusReason,
+    }
 }

@@ -1,10 +1,11 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum TimeSpanType
+namespace FenvaRex.Domain.Enums
 {
-    Half,
-    FXRateRefreshFrequency,
-    MarketDetailsRefreshInterval,
-    PlaceOrderAcceptanceCritical,
-    TradeTicketV2OrderBarierSimulationRequest,
+    public enum TimeSpanType
+    {
+        Half,
+        FXRateRefreshFrequency,
+        MarketDetailsRefreshInterval,
+        PlaceOrderAcceptanceCritical,
+        TradeTicketV2OrderBarierSimulationRequest,
+    }
 }

@@ -1,7 +1,8 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum ToggleState
+namespace FenvaRex.Domain.Enums
 {
-    Off,
-    On,
+    public enum ToggleState
+    {
+        Off,
+        On,
+    }
 }

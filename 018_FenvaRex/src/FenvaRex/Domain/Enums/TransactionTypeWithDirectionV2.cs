@@ -1,19 +1,20 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum TransactionTypeWithDirectionV2
+namespace FenvaRex.Domain.Enums
 {
-    Unknown = 0,
-    None,
-    Undefined,
-    Buy,
-    Sell,
-    RequestForQuote,
-    Hybrid,
-    BuyCrypto,
-    SellCrypto,
-    BuyCreditDiscontinued,
-    CashEquityMarketBuy,
-    CashEquityMarketSell,
-    StopLimitBuy,
-    StopLimitSell,
+    public enum TransactionTypeWithDirectionV2
+    {
+        Unknown = 0,
+        None,
+        Undefined,
+        Buy,
+        Sell,
+        RequestForQuote,
+        Hybrid,
+        BuyCrypto,
+        SellCrypto,
+        BuyCreditDiscontinued,
+        CashEquityMarketBuy,
+        CashEquityMarketSell,
+        StopLimitBuy,
+        StopLimitSell,
+    }
 }

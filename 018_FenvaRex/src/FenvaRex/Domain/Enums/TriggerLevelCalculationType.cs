@@ -1,6 +1,7 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum TriggerLevelCalculationType
+namespace FenvaRex.Domain.Enums
 {
-    KnockoutLevel,
+    public enum TriggerLevelCalculationType
+    {
+        KnockoutLevel,
+    }
 }

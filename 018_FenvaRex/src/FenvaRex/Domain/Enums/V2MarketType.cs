@@ -1,7 +1,8 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum V2MarketType
+namespace FenvaRex.Domain.Enums
 {
-    ThreeSixty,
-    TGC
+    public enum V2MarketType
+    {
+        ThreeSixty,
+        TGC
+    }
 }

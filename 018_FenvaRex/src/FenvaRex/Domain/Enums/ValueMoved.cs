@@ -1,8 +1,9 @@
-namespace FenvaRex.Domain.Enums;
-
-public enum ValueMoved
+namespace FenvaRex.Domain.Enums
 {
-    None,
-    Up,
-    Down
+    public enum ValueMoved
+    {
+        None,
+        Up,
+        Down
+    }
 }

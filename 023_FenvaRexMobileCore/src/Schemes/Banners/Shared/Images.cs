@@ -1,14 +1,15 @@
-namespace FenvaRex.Mobile.Core.Schemes.Banners.Shared;
-
-public static class Images
+namespace FenvaRex.Mobile.Core.Schemes.Banners.Shared
 {
-    public static class CommonIcons
+    public static class Images
     {
-        public static class TradeBanners
+        public static class CommonIcons
         {
-            public const string Alert = nameof(Alert);
+            public static class TradeBanners
+            {
+                public const string Alert = nameof(Alert);
 
-            public const string Error = nameof(Error);
+                public const string Error = nameof(Error);
+            }
         }
     }
 }

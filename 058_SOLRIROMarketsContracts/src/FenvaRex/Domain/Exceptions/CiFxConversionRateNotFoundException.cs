@@ -1,12 +1,11 @@
 using System;
 
-namespace FenvaRex.Domain.Exceptions
+namespace FenvaRex.Domain.Exceptions;
+
+public class CiFxConversionRateNotFoundException : Exception
 {
-    public class CiFxConversionRateNotFoundException : Exception
+    public CiFxConversionRateNotFoundException(string message)
+        : base(message)
     {
-        public CiFxConversionRateNotFoundException(string message)
-            : base(message)
-        {
-        }
     }
 }

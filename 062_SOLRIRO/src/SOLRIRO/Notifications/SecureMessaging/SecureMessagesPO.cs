@@ -1,7 +1,8 @@
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
-namespace SOLRIRO.Notifications.SecureMessaging;
-
-public class SecureMessagesPO : POBase
+namespace SOLRIRO.Notifications.SecureMessaging
 {
+    public class SecureMessagesPO : POBase
+    {
+    }
 }

@@ -1,5 +1,6 @@
-namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-public interface IAction
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces
 {
+    public interface IAction
+    {
+    }
 }

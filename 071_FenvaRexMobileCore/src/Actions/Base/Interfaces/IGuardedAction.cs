@@ -2,9 +2,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-public interface IGuardedAction : IExecutionContextHolder
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces
 {
-    Task ExecuteGuarded(CancellationToken cancellationToken = default);
+    public interface IGuardedAction : IExecutionContextHolder
+    {
+        Task ExecuteGuarded(CancellationToken cancellationToken = default);
+    }
 }

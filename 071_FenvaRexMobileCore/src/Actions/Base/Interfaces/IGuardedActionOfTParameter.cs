@@ -2,9 +2,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-public interface IGuardedAction<in TParameter> : IExecutionContextHolder
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces
 {
-    Task ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default);
+    public interface IGuardedAction<in TParameter> : IExecutionContextHolder
+    {
+        Task ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default);
+    }
 }

@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-public interface IGuardedDataContextAction<TDataContext> : IGuardedAction
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces
 {
-    TDataContext DataContext { get; }
+    public interface IGuardedDataContextAction<TDataContext> : IGuardedAction
+    {
+        TDataContext DataContext { get; }
+    }
 }

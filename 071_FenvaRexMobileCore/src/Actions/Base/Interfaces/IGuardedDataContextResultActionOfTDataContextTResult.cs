@@ -1,5 +1,6 @@
-namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-public interface IGuardedDataContextResultAction<TDataContext, TResult> : IGuardedResultAction<TResult>
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces
 {
+    public interface IGuardedDataContextResultAction<TDataContext, TResult> : IGuardedResultAction<TResult>
+    {
+    }
 }

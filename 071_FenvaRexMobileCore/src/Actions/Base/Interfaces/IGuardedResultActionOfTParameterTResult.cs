@@ -2,9 +2,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces;
-
-public interface IGuardedResultAction<in TParameter, TResult> : IExecutionContextHolder
+namespace FenvaRex.Mobile.Core.Actions.Base.Interfaces
 {
-    Task<TResult> ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default);
+    public interface IGuardedResultAction<in TParameter, TResult> : IExecutionContextHolder
+    {
+        Task<TResult> ExecuteGuarded(TParameter parameter, CancellationToken cancellationToken = default);
+    }
 }

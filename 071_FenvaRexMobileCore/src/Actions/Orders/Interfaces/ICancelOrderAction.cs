@@ -3,9 +3,10 @@ using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using SOLRIRO.Shared.Abstractions.Values;
 
-namespace FenvaRex.Mobile.Core.Actions.Orders.Interfaces;
-
-public interface ICancelOrderAction : IGuardedResultAction<ICancelOrderAction.Parameter, ITradeOrder>
+namespace FenvaRex.Mobile.Core.Actions.Orders.Interfaces
 {
-    public record Parameter(OrderId OrderId, MarketId MarketId);
+    public interface ICancelOrderAction : IGuardedResultAction<ICancelOrderAction.Parameter, ITradeOrder>
+    {
+        public record Parameter(OrderId OrderId, MarketId MarketId);
+    }
 }

@@ -1,9 +1,10 @@
 using FenvaRex.Mobile.Core.ExecutionContextInfrastructure.Interfaces;
 using MvvmCross.Commands;
 
-namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces;
-
-public interface IAsyncGuardedCommandBuilder : IExecutionContextHolder
+namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces
 {
-    IMvxAsyncCommand BuildCommand();
+    public interface IAsyncGuardedCommandBuilder : IExecutionContextHolder
+    {
+        IMvxAsyncCommand BuildCommand();
+    }
 }

@@ -1,5 +1,6 @@
-namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces;
-
-public interface IAsyncGuardedDataContextCommandBuilder<TDataContext> : IAsyncGuardedCommandBuilder
+namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces
 {
+    public interface IAsyncGuardedDataContextCommandBuilder<TDataContext> : IAsyncGuardedCommandBuilder
+    {
+    }
 }

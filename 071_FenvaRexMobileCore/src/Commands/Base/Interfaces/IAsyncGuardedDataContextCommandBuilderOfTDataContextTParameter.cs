@@ -1,5 +1,6 @@
-namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces;
-
-public interface IAsyncGuardedDataContextCommandBuilder<TDataContext, TParameter> : IAsyncGuardedCommandBuilder<TParameter>
+namespace FenvaRex.Mobile.Core.Commands.Base.Interfaces
 {
+    public interface IAsyncGuardedDataContextCommandBuilder<TDataContext, TParameter> : IAsyncGuardedCommandBuilder<TParameter>
+    {
+    }
 }

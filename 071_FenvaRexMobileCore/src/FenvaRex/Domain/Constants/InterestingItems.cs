@@ -1,6 +1,7 @@
-namespace FenvaRex.Domain.Constants;
-
-public static class InterestingItems
+namespace FenvaRex.Domain.Constants
 {
-    public const string KOMarginSimulation = nameof(KOMarginSimulation);
+    public static class InterestingItems
+    {
+        public const string KOMarginSimulation = nameof(KOMarginSimulation);
+    }
 }

@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Core.Messenger.Messages.Base;
-
-public static class SnackBarContentKeys
+namespace FenvaRex.Mobile.Core.Messenger.Messages.Base
 {
-    public const string AlertHasBeenUpdated = "AlertHasBeenUpdated";
+    public static class SnackBarContentKeys
+    {
+        public const string AlertHasBeenUpdated = "AlertHasBeenUpdated";
+    }
 }

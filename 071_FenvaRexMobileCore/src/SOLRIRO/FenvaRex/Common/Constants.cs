@@ -1,11 +1,12 @@
-namespace SOLRIRO.FenvaRex.Common;
-
-public static class Constants
+namespace SOLRIRO.FenvaRex.Common
 {
-    public static class Cfo
+    public static class Constants
     {
-        public const string FundingDefaultPage = nameof(FundingDefaultPage);
-        public const string WithdrawDefaultPage = nameof(WithdrawDefaultPage);
-        public const string TransferDefaultPage = nameof(TransferDefaultPage);
+        public static class Cfo
+        {
+            public const string FundingDefaultPage = nameof(FundingDefaultPage);
+            public const string WithdrawDefaultPage = nameof(WithdrawDefaultPage);
+            public const string TransferDefaultPage = nameof(TransferDefaultPage);
+        }
     }
 }

@@ -1,11 +1,12 @@
 using SOLRIRO.FenvaRex.Common.Enums;
 using SOLRIRO.FenvaRex.Common.Events;
 
-namespace SOLRIRO.FenvaRex.Common;
-
-public interface IConnectivityWatcher
+namespace SOLRIRO.FenvaRex.Common
 {
-    NetworkAccess CurrentNetworkAccess { get; }
+    public interface IConnectivityWatcher
+    {
+        NetworkAccess CurrentNetworkAccess { get; }
 
-    event EventHandler<ConnectivityStatusChangedEventArgs> ConnectivityChanged;
+        event EventHandler<ConnectivityStatusChangedEventArgs> ConnectivityChanged;
+    }
 }

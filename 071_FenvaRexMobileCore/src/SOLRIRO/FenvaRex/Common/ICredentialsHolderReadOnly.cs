@@ -1,7 +1,8 @@
-namespace SOLRIRO.FenvaRex.Common;
-
-public interface ICredentialsHolderReadOnly
+namespace SOLRIRO.FenvaRex.Common
 {
-    string Username { get; }
-    string SessionId { get; }
+    public interface ICredentialsHolderReadOnly
+    {
+        string Username { get; }
+        string SessionId { get; }
+    }
 }

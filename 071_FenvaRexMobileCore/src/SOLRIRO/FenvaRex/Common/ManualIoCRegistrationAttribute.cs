@@ -1,8 +1,9 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Common;
-
-[AttributeUsage(AttributeTargets.Class, Inherited = false)]
-public sealed class ManualIoCRegistrationAttribute : Attribute
+namespace SOLRIRO.FenvaRex.Common
 {
+    [AttributeUsage(AttributeTargets.Class, Inherited = false)]
+    public sealed class ManualIoCRegistrationAttribute : Attribute
+    {
+    }
 }

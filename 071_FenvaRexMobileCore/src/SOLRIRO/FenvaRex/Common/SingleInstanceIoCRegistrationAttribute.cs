@@ -1,14 +1,15 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Common;
-
-[AttributeUsage(AttributeTargets.Class, Inherited = false)]
-public sealed class SingleInstanceIoCRegistrationAttribute : Attribute
+namespace SOLRIRO.FenvaRex.Common
 {
-    public SingleInstanceIoCRegistrationAttribute(bool withInheritedInterfaces = true)
+    [AttributeUsage(AttributeTargets.Class, Inherited = false)]
+    public sealed class SingleInstanceIoCRegistrationAttribute : Attribute
     {
-        WithInheritedInterfaces = withInheritedInterfaces;
-    }
+        public SingleInstanceIoCRegistrationAttribute(bool withInheritedInterfaces = true)
+        {
+            WithInheritedInterfaces = withInheritedInterfaces;
+        }
 
-    public bool WithInheritedInterfaces { get; }
+        public bool WithInheritedInterfaces { get; }
+    }
 }

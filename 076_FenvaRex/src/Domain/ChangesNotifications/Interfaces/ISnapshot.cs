@@ -1,7 +1,6 @@
-namespace FenvaRex.Domain.ChangesNotifications.Interfaces
+namespace FenvaRex.Domain.ChangesNotifications.Interfaces;
+
+public interface ISnapshot
 {
-    public interface ISnapshot
-    {
-        bool ShouldKeepSnapshotAlive { get; }
-    }
+    bool ShouldKeepSnapshotAlive { get; }
 }

@@ -3,14 +3,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using FenvaRex.Domain.Models.Interfaces;
 
-namespace FenvaRex.Domain.Repositories.Interfaces
+namespace FenvaRex.Domain.Repositories.Interfaces;
+
+public interface INewsRepository
 {
-    public interface INewsRepository
-    {
-        Task<IEnumerable<IHeadline>> GetHeadlines(CancellationToken ct);
+    Task<IEnumerable<IHeadline>> GetHeadlines(CancellationToken ct);
 
-        Task<IEnumerable<IHeadline>> GetHeadlines(IMarket market, CancellationToken ct);
+    Task<IEnumerable<IHeadline>> GetHeadlines(IMarket market, CancellationToken ct);
 
-        Task<IStory> GetStory(string storyId, CancellationToken ct);
-    }
+    Task<IStory> GetStory(string storyId, CancellationToken ct);
 }

@@ -1,12 +1,11 @@
 using System.Drawing;
 using FenvaRex.Mobile.Core.Enums.Theme;
 
-namespace FenvaRex.Domain.Repositories.Interfaces
-{
-    public interface IThemeRepository
-    {
-        Theme CurrentTheme { get; }
+namespace FenvaRex.Domain.Repositories.Interfaces;
 
-        Color this[string colorKey] { get; }
-    }
+public interface IThemeRepository
+{
+    Theme CurrentTheme { get; }
+
+    Color this[string colorKey] { get; }
 }

@@ -3,9 +3,10 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Domain.Values;
 
-namespace SOLRIRO.Watchlists.Application.Services;
-
-public interface ITradeSimulationService
+namespace SOLRIRO.Watchlists.Application.Services
 {
-    Task<QuickTradeSimulationResult> ExecuteSimulation(IMarket market, MarketPrice marketPrice, decimal quantity, Direction direction, bool hedgeIsEnabled);
+    public interface ITradeSimulationService
+    {
+        Task<QuickTradeSimulationResult> ExecuteSimulation(IMarket market, MarketPrice marketPrice, decimal quantity, Direction direction, bool hedgeIsEnabled);
+    }
 }

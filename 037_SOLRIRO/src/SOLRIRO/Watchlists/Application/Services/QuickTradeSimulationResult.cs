@@ -1,14 +1,15 @@
-namespace SOLRIRO.Watchlists.Application.Services;
-
-public class QuickTradeSimulationResult
+namespace SOLRIRO.Watchlists.Application.Services
 {
-    public QuickTradeSimulationResult(bool isSuccessful, decimal adjustValue)
+    public class QuickTradeSimulationResult
     {
-        IsSuccessful = isSuccessful;
-        AdjustValue = adjustValue;
+        public QuickTradeSimulationResult(bool isSuccessful, decimal adjustValue)
+        {
+            IsSuccessful = isSuccessful;
+            AdjustValue = adjustValue;
+        }
+
+        public bool IsSuccessful { get; }
+
+        public decimal AdjustValue { get; }
     }
-
-    public bool IsSuccessful { get; }
-
-    public decimal AdjustValue { get; }
 }

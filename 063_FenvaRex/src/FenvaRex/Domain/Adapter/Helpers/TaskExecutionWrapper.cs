@@ -1,35 +1,36 @@
 using System;
 using System.Threading.Tasks;
 
-namespace FenvaRex.Domain.Adapter.Helpers;
-
-public class TaskExecutionWrapper<TKey, TResult>
+namespace FenvaRex.Domain.Adapter.Helpers
 {
-    private readonly Task<TResult> _task;
-
-    public TaskExecutionWrapper(TKey key, Task<TResult> task)
+    public class TaskExecutionWrapper<TKey, TResult>
     {
-        Key = key;
-        _task = task;
-    }
+        private readonly Task<TResult> _task;
 
-    public TKey Key { get; }
-
-    public TResult Result { get; private set; }
-
-    public Exception Exception { get; private set; }
-
-    public bool IsFailed => Exception != null;
-
-    public async Task Execute()
-    {
-        try
+        public TaskExecutionWrapper(TKey key, Task<TResult> task)
         {
-            Result = await _task;
+            Key = key;
+            _task = task;
         }
-        catch (Exception exception)
+
+        public TKey Key { get; }
+
+        public TResult Result { get; private set; }
+
+        public Exception Exception { get; private set; }
+
+        public bool IsFailed => Exception != null;
+
+        public async Task Execute()
         {
-            Exception = exception;
+            try
+            {
+                Result = await _task;
+            }
+            catch (Exception exception)
+            {
+                Exception = exception;
+            }
         }
     }
 }

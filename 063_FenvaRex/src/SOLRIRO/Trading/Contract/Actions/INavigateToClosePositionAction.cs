@@ -1,8 +1,9 @@
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 
-namespace SOLRIRO.Trading.Contract.Actions;
-
-public interface INavigateToClosePositionAction : IGuardedAction<IClosePositionsPrepareParams>
+namespace SOLRIRO.Trading.Contract.Actions
 {
+    public interface INavigateToClosePositionAction : IGuardedAction<IClosePositionsPrepareParams>
+    {
+    }
 }

@@ -1,7 +1,8 @@
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
-namespace SOLRIRO.Portfolio.Contracts.Actions;
-
-public interface INavigateToOrdersAction : IGuardedAction
+namespace SOLRIRO.Portfolio.Contracts.Actions
 {
+    public interface INavigateToOrdersAction : IGuardedAction
+    {
+    }
 }

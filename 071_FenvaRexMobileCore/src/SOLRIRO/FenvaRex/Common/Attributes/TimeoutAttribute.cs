@@ -1,16 +1,17 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Common.Attributes;
-
-[AttributeUsage(AttributeTargets.Interface | AttributeTargets.Method, Inherited = false)]
-public sealed class TimeoutAttribute : Attribute
+namespace SOLRIRO.FenvaRex.Common.Attributes
 {
-    public TimeoutAttribute(int milliseconds)
+    [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Method, Inherited = false)]
+    public sealed class TimeoutAttribute : Attribute
     {
-        Milliseconds = milliseconds;
+        public TimeoutAttribute(int milliseconds)
+        {
+            Milliseconds = milliseconds;
+        }
+
+        public int Milliseconds { get; }
+
+        public TimeSpan Timeout => TimeSpan.FromMilliseconds(Milliseconds);
     }
-
-    public int Milliseconds { get; }
-
-    public TimeSpan Timeout => TimeSpan.FromMilliseconds(Milliseconds);
 }

@@ -1,10 +1,11 @@
-namespace SOLRIRO.FenvaRex.Common.Enums;
-
-public enum NetworkAccess
+namespace SOLRIRO.FenvaRex.Common.Enums
 {
-    Unknown = 0,
-    None = 1,
-    Local = 2,
-    ConstrainedInternet = 3,
-    Internet = 4
+    public enum NetworkAccess
+    {
+        Unknown = 0,
+        None = 1,
+        Local = 2,
+        ConstrainedInternet = 3,
+        Internet = 4
+    }
 }

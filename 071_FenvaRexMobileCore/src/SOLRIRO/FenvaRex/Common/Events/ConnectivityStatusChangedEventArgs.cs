@@ -1,10 +1,11 @@
 using SOLRIRO.FenvaRex.Common.Enums;
 
-namespace SOLRIRO.FenvaRex.Common.Events;
-
-public class ConnectivityStatusChangedEventArgs : EventArgs
+namespace SOLRIRO.FenvaRex.Common.Events
 {
-    public ConnectivityStatusChangedEventArgs(NetworkAccess networkAccess) => NetworkAccess = networkAccess;
+    public class ConnectivityStatusChangedEventArgs : EventArgs
+    {
+        public ConnectivityStatusChangedEventArgs(NetworkAccess networkAccess) => NetworkAccess = networkAccess;
 
-    public NetworkAccess NetworkAccess { get; }
+        public NetworkAccess NetworkAccess { get; }
+    }
 }

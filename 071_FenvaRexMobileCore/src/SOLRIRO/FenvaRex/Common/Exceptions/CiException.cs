@@ -1,14 +1,15 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Common.Exceptions;
-
-public class CiException : Exception
+namespace SOLRIRO.FenvaRex.Common.Exceptions
 {
-    public CiException(string message) : base(message)
+    public class CiException : Exception
     {
-    }
+        public CiException(string message) : base(message)
+        {
+        }
 
-    public CiException(string message, Exception innerException) : base(message, innerException)
-    {
+        public CiException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
     }
 }

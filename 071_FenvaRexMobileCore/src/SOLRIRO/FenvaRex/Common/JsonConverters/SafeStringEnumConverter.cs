@@ -2,26 +2,27 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
-namespace SOLRIRO.FenvaRex.Common.JsonConverters;
-
-public class SafeStringEnumConverter : StringEnumConverter
+namespace SOLRIRO.FenvaRex.Common.JsonConverters
 {
-    public SafeStringEnumConverter(object defaultValue)
+    public class SafeStringEnumConverter : StringEnumConverter
     {
-        DefaultValue = defaultValue;
-    }
-
-    public object DefaultValue { get; }
-
-    public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
-    {
-        try
+        public SafeStringEnumConverter(object defaultValue)
         {
-            return base.ReadJson(reader, objectType, existingValue, serializer);
+            DefaultValue = defaultValue;
         }
-        catch (JsonSerializationException)
+
+        public object DefaultValue { get; }
+
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            return DefaultValue;
+            try
+            {
+                return base.ReadJson(reader, objectType, existingValue, serializer);
+            }
+            catch (JsonSerializationException)
+            {
+                return DefaultValue;
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
-namespace SOLRIRO.FenvaRex.Core.Extensions;
-
-public static class DateTimeExtensions
+namespace SOLRIRO.FenvaRex.Core.Extensions
 {
-    public static long ToUnixTimeSeconds(this DateTime dateTime) => new DateTimeOffset(dateTime).ToUnixTimeSeconds();
+    public static class DateTimeExtensions
+    {
+        public static long ToUnixTimeSeconds(this DateTime dateTime) => new DateTimeOffset(dateTime).ToUnixTimeSeconds();
+    }
 }

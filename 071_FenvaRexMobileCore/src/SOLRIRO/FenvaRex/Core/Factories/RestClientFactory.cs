@@ -14,40 +14,41 @@ using SOLRIRO.FenvaRex.Endpoints.Mocks;
 using SOLRIRO.FenvaRex.Endpoints.Onboarding;
 using TimeoutAttribute = SOLRIRO.FenvaRex.Common.Attributes.TimeoutAttribute;
 
-namespace SOLRIRO.FenvaRex.Core.Factories;
-
-[SingleInstanceIoCRegistration]
-public class RestClientFactory : IRestClientFactory
+namespace SOLRIRO.FenvaRex.Core.Factories
 {
-    private readonly IRestApiSettings _settings;
-    private readonly RequestModifiersHandler _handler = new(new SocketsHttpHandler());
-    private readonly RefitSettings _refitSettings = new(new NewtonsoftJsonContentSerializer(new JsonSerializerSettings()));
-
-    public RestClientFactory(IRestApiSettings settings)
+    [SingleInstanceIoCRegistration]
+    public class RestClientFactory : IRestClientFactory
     {
-        _settings = settings;
-    }
+        private readonly IRestApiSettings _settings;
+        private readonly RequestModifiersHandler _handler = new(new SocketsHttpHandler());
+        private readonly RefitSettings _refitSettings = new(new NewtonsoftJsonContentSerializer(new JsonSerializerSettings()));
 
-    public object Create(Type endpointType)
-    {
-        var client = new HttpClient(_handler, disposeHandler: false) { BaseAddress = _settings.GetBaseAddress(GetApiRoot(endpointType)) };
-        var timeout = endpointType.GetCustomAttribute<TimeoutAttribute>();
-        if (timeout != null)
+        public RestClientFactory(IRestApiSettings settings)
         {
-            client.Timeout = timeout.Timeout;
+            _settings = settings;
         }
 
-        return RestService.For(endpointType, client, _refitSettings);
+        public object Create(Type endpointType)
+        {
+            var client = new HttpClient(_handler, disposeHandler: false) { BaseAddress = _settings.GetBaseAddress(GetApiRoot(endpointType)) };
+            var timeout = endpointType.GetCustomAttribute<TimeoutAttribute>();
+            if (timeout != null)
+            {
+                client.Timeout = timeout.Timeout;
+            }
+
+            return RestService.For(endpointType, client, _refitSettings);
+        }
+
+        public void AddRequestModifier(IHttpRequestModifier modifier) => _handler.Add(modifier);
+
+        public static ApiRoot GetApiRoot(Type endpointType) => endpointType switch
+        {
+            _ when endpointType == typeof(IOnboardingEndpoint) => ApiRoot.Onboarding,
+            _ when endpointType == typeof(ICmcRegistrationEndpoint) => ApiRoot.RecipientRegistration,
+            _ when endpointType == typeof(IEsmaEndpoint) => ApiRoot.StaticFiles,
+            _ when endpointType == typeof(IMockServerEndpoint) => ApiRoot.MockServer,
+            _ => ApiRoot.TradingApi,
+        };
     }
-
-    public void AddRequestModifier(IHttpRequestModifier modifier) => _handler.Add(modifier);
-
-    public static ApiRoot GetApiRoot(Type endpointType) => endpointType switch
-    {
-        _ when endpointType == typeof(IOnboardingEndpoint) => ApiRoot.Onboarding,
-        _ when endpointType == typeof(ICmcRegistrationEndpoint) => ApiRoot.RecipientRegistration,
-        _ when endpointType == typeof(IEsmaEndpoint) => ApiRoot.StaticFiles,
-        _ when endpointType == typeof(IMockServerEndpoint) => ApiRoot.MockServer,
-        _ => ApiRoot.TradingApi,
-    };
 }

@@ -1,10 +1,11 @@
-namespace SOLRIRO.FenvaRex.Core.Settings;
-
-public enum ApiRoot
+namespace SOLRIRO.FenvaRex.Core.Settings
 {
-    TradingApi,
-    Onboarding,
-    RecipientRegistration,
-    StaticFiles,
-    MockServer
+    public enum ApiRoot
+    {
+        TradingApi,
+        Onboarding,
+        RecipientRegistration,
+        StaticFiles,
+        MockServer
+    }
 }

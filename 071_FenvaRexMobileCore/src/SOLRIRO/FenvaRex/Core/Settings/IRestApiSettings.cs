@@ -1,8 +1,9 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Core.Settings;
-
-public interface IRestApiSettings
+namespace SOLRIRO.FenvaRex.Core.Settings
 {
-    Uri GetBaseAddress(ApiRoot root);
+    public interface IRestApiSettings
+    {
+        Uri GetBaseAddress(ApiRoot root);
+    }
 }

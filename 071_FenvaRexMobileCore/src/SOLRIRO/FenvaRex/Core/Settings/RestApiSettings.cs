@@ -1,31 +1,32 @@
 using System;
 using System.Collections.Generic;
 
-namespace SOLRIRO.FenvaRex.Core.Settings;
-
-public class RestApiSettings : IRestApiSettings
+namespace SOLRIRO.FenvaRex.Core.Settings
 {
-    public const string DefaultBaseAddress = "http://127.0.0.1:5080";
-    public const string ApiUrlVariable = "FENVAREX_API_URL";
-
-    private static readonly IReadOnlyDictionary<ApiRoot, string> Variables = new Dictionary<ApiRoot, string>
+    public class RestApiSettings : IRestApiSettings
     {
-        [ApiRoot.TradingApi] = ApiUrlVariable,
-        [ApiRoot.Onboarding] = "FENVAREX_ONBOARDING_URL",
-        [ApiRoot.RecipientRegistration] = "FENVAREX_RECIPIENT_URL",
-        [ApiRoot.StaticFiles] = "FENVAREX_STATIC_URL",
-        [ApiRoot.MockServer] = "FENVAREX_MOCKSERVER_URL",
-    };
+        public const string DefaultBaseAddress = "http://127.0.0.1:5080";
+        public const string ApiUrlVariable = "FENVAREX_API_URL";
 
-    public Uri GetBaseAddress(ApiRoot root)
-    {
-        var address = Read(Variables[root]) ?? Read(ApiUrlVariable) ?? DefaultBaseAddress;
-        return new Uri(address, UriKind.Absolute);
-    }
+        private static readonly IReadOnlyDictionary<ApiRoot, string> Variables = new Dictionary<ApiRoot, string>
+        {
+            [ApiRoot.TradingApi] = ApiUrlVariable,
+            [ApiRoot.Onboarding] = "FENVAREX_ONBOARDING_URL",
+            [ApiRoot.RecipientRegistration] = "FENVAREX_RECIPIENT_URL",
+            [ApiRoot.StaticFiles] = "FENVAREX_STATIC_URL",
+            [ApiRoot.MockServer] = "FENVAREX_MOCKSERVER_URL",
+        };
 
-    private static string Read(string variable)
-    {
-        var value = Environment.GetEnvironmentVariable(variable);
-        return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
+        public Uri GetBaseAddress(ApiRoot root)
+        {
+            var address = Read(Variables[root]) ?? Read(ApiUrlVariable) ?? DefaultBaseAddress;
+            return new Uri(address, UriKind.Absolute);
+        }
+
+        private static string Read(string variable)
+        {
+            var value = Environment.GetEnvironmentVariable(variable);
+            return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
+        }
     }
 }

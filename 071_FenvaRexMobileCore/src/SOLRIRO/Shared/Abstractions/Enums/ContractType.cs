@@ -1,6 +1,7 @@
-namespace SOLRIRO.Shared.Abstractions.Enums;
-
-public enum ContractType
+namespace SOLRIRO.Shared.Abstractions.Enums
 {
-    Unknown
+    public enum ContractType
+    {
+        Unknown
+    }
 }

@@ -1,11 +1,12 @@
 using System;
 
-namespace FenvaRex.Mobile.Libs.Miscellaneous.Attributes;
-
-[AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-public sealed class ModularMonolithMigrationWorkaroundAttribute : Attribute
+namespace FenvaRex.Mobile.Libs.Miscellaneous.Attributes
 {
-    public ModularMonolithMigrationWorkaroundAttribute(string reason) => Reason = reason;
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+    public sealed class ModularMonolithMigrationWorkaroundAttribute : Attribute
+    {
+        public ModularMonolithMigrationWorkaroundAttribute(string reason) => Reason = reason;
 
-    public string Reason { get; }
+        public string Reason { get; }
+    }
 }

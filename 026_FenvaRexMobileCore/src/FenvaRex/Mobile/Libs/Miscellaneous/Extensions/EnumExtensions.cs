@@ -1,8 +1,9 @@
 using System;
 
-namespace FenvaRex.Mobile.Libs.Miscellaneous.Extensions;
-
-public static class EnumExtensions
+namespace FenvaRex.Mobile.Libs.Miscellaneous.Extensions
 {
-    public static string GetNumericalWrapperHardcodedEnumValue(this Enum value) => Translate.String(value.ToString());
+    public static class EnumExtensions
+    {
+        public static string GetNumericalWrapperHardcodedEnumValue(this Enum value) => Translate.String(value.ToString());
+    }
 }

@@ -1,12 +1,13 @@
-namespace FenvaRex.Mobile.Libs.Miscellaneous.Extensions;
-
-public static class EnumerableExtensions
+namespace FenvaRex.Mobile.Libs.Miscellaneous.Extensions
 {
-    public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+    public static class EnumerableExtensions
     {
-        foreach (var item in source)
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
         {
-            action(item);
+            foreach (var item in source)
+            {
+                action(item);
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
-namespace FenvaRex.Mobile.Libs.Miscellaneous.Extensions;
-
-public static class StringExtensions
+namespace FenvaRex.Mobile.Libs.Miscellaneous.Extensions
 {
-    public static T ToEnum<T>(this string value) => (T)Enum.Parse(typeof(T), value, true);
+    public static class StringExtensions
+    {
+        public static T ToEnum<T>(this string value) => (T)Enum.Parse(typeof(T), value, true);
+    }
 }

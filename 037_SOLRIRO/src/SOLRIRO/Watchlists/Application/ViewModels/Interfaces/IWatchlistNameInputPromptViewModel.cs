@@ -1,8 +1,9 @@
 using FenvaRex.Mobile.Core.ViewModels.Base;
 using SOLRIRO.Watchlists.Application.Models;
 
-namespace SOLRIRO.Watchlists.Application.ViewModels.Interfaces;
-
-public interface IWatchlistNameInputPromptViewModel : IResultViewModelBase<IWatchlistNameInputPromptParameter, IWatchlistNameInputPromptResult>
+namespace SOLRIRO.Watchlists.Application.ViewModels.Interfaces
 {
+    public interface IWatchlistNameInputPromptViewModel : IResultViewModelBase<IWatchlistNameInputPromptParameter, IWatchlistNameInputPromptResult>
+    {
+    }
 }

@@ -1,5 +1,6 @@
-namespace SOLRIRO.Portfolio.Contracts.Models.Interfaces;
-
-public interface IPositionBase
+namespace SOLRIRO.Portfolio.Contracts.Models.Interfaces
 {
+    public interface IPositionBase
+    {
+    }
 }

@@ -16,79 +16,80 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.DTO;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Factories.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Trade;
-
-public class RunQuoteDataContextResultAction : GuardedDataContextResultAction<IQuoteProperties, IQuote, ITradeErrorPO>, IRunQuoteDataContextResultAction
+namespace FenvaRex.Mobile.Core.Actions.Trade
 {
-    private readonly IStreamingClient _streamingClient;
-    private readonly IQuoteLsTableSubscriptionDataFactory _quoteSubscriptionFactory;
-    private readonly IUserRepository _userRepository;
-    private readonly ILocalizationProvider _localizationProvider;
-    private TaskCompletionSource<QuoteDTO> _answer;
-    private bool _silently;
-
-    public RunQuoteDataContextResultAction(IStreamingClient streamingClient, IQuoteLsTableSubscriptionDataFactory quoteSubscriptionFactory,
-        IUserRepository userRepository, ILocalizationProvider localizationProvider)
+    public class RunQuoteDataContextResultAction : GuardedDataContextResultAction<IQuoteProperties, IQuote, ITradeErrorPO>, IRunQuoteDataContextResultAction
     {
-        _streamingClient = streamingClient;
-        _quoteSubscriptionFactory = quoteSubscriptionFactory;
-        _userRepository = userRepository;
-        _localizationProvider = localizationProvider;
-    }
+        private readonly IStreamingClient _streamingClient;
+        private readonly IQuoteLsTableSubscriptionDataFactory _quoteSubscriptionFactory;
+        private readonly IUserRepository _userRepository;
+        private readonly ILocalizationProvider _localizationProvider;
+        private TaskCompletionSource<QuoteDTO> _answer;
+        private bool _silently;
 
-    protected override async Task<ITradeErrorPO> Execute(IQuote parameter, CancellationToken cancellationToken = default)
-    {
-        if (parameter is not Quote quote || DataContext == null)
-            return null;
+        public RunQuoteDataContextResultAction(IStreamingClient streamingClient, IQuoteLsTableSubscriptionDataFactory quoteSubscriptionFactory,
+            IUserRepository userRepository, ILocalizationProvider localizationProvider)
+        {
+            _streamingClient = streamingClient;
+            _quoteSubscriptionFactory = quoteSubscriptionFactory;
+            _userRepository = userRepository;
+            _localizationProvider = localizationProvider;
+        }
 
-        var answer = _answer = new TaskCompletionSource<QuoteDTO>(TaskCreationOptions.RunContinuationsAsynchronously);
-        _silently = false;
-        var subscription = _streamingClient.AddSubscription(_quoteSubscriptionFactory.Create(_userRepository.GetUser().CurrentClientAccountId, dto =>
+        protected override async Task<ITradeErrorPO> Execute(IQuote parameter, CancellationToken cancellationToken = default)
         {
-            if (dto.QuoteId == quote.QuoteId && (QuoteStatus)dto.StatusId is QuoteStatus.Accepted or QuoteStatus.Cancelled)
-                answer.TrySetResult(dto);
-        }));
-        DataContext.IsQuotingInProgress = true;
-        try
-        {
-            await using var registration = cancellationToken.Register(() => answer.TrySetResult(null));
-            var dto = await answer.Task;
-            if (dto == null || (QuoteStatus)dto.StatusId != QuoteStatus.Accepted)
+            if (parameter is not Quote quote || DataContext == null)
+                return null;
+
+            var answer = _answer = new TaskCompletionSource<QuoteDTO>(TaskCreationOptions.RunContinuationsAsynchronously);
+            _silently = false;
+            var subscription = _streamingClient.AddSubscription(_quoteSubscriptionFactory.Create(_userRepository.GetUser().CurrentClientAccountId, dto =>
             {
-                ClearQuote();
-                return _silently ? null : new TradeErrorPO(_localizationProvider["TradeFailedTitle"], _localizationProvider["QuoteCancelled"]);
+                if (dto.QuoteId == quote.QuoteId && (QuoteStatus)dto.StatusId is QuoteStatus.Accepted or QuoteStatus.Cancelled)
+                    answer.TrySetResult(dto);
+            }));
+            DataContext.IsQuotingInProgress = true;
+            try
+            {
+                await using var registration = cancellationToken.Register(() => answer.TrySetResult(null));
+                var dto = await answer.Task;
+                if (dto == null || (QuoteStatus)dto.StatusId != QuoteStatus.Accepted)
+                {
+                    ClearQuote();
+                    return _silently ? null : new TradeErrorPO(_localizationProvider["TradeFailedTitle"], _localizationProvider["QuoteCancelled"]);
+                }
+
+                DataContext.Quote = new QuoteChange { BidAdjust = dto.BidAdjust, OfferAdjust = dto.OfferAdjust, StatusId = QuoteStatus.Accepted };
+                DataContext.QuoteCurrentStatus = QuoteStatus.Accepted;
+                DataContext.QuoteExpirationTime = dto.ApprovalDateTimeUTC.AddSeconds(dto.BreathTimeSecs).ToLocalTime().ToString("T");
+                return null;
             }
-
-            DataContext.Quote = new QuoteChange { BidAdjust = dto.BidAdjust, OfferAdjust = dto.OfferAdjust, StatusId = QuoteStatus.Accepted };
-            DataContext.QuoteCurrentStatus = QuoteStatus.Accepted;
-            DataContext.QuoteExpirationTime = dto.ApprovalDateTimeUTC.AddSeconds(dto.BreathTimeSecs).ToLocalTime().ToString("T");
-            return null;
+            finally
+            {
+                DataContext.IsQuotingInProgress = false;
+                _streamingClient.RemoveSubscription(subscription);
+            }
         }
-        finally
+
+        public void Cancel() => Stop(false);
+
+        public void CancelSilently() => Stop(true);
+
+        private void Stop(bool silently)
         {
-            DataContext.IsQuotingInProgress = false;
-            _streamingClient.RemoveSubscription(subscription);
+            _silently = silently;
+            _answer?.TrySetResult(null);
+            ClearQuote();
         }
-    }
 
-    public void Cancel() => Stop(false);
+        private void ClearQuote()
+        {
+            if (DataContext == null)
+                return;
 
-    public void CancelSilently() => Stop(true);
-
-    private void Stop(bool silently)
-    {
-        _silently = silently;
-        _answer?.TrySetResult(null);
-        ClearQuote();
-    }
-
-    private void ClearQuote()
-    {
-        if (DataContext == null)
-            return;
-
-        DataContext.Quote = null;
-        DataContext.QuoteCurrentStatus = QuoteStatus.Cancelled;
-        DataContext.IsRequestSent = false;
+            DataContext.Quote = null;
+            DataContext.QuoteCurrentStatus = QuoteStatus.Cancelled;
+            DataContext.IsRequestSent = false;
+        }
     }
 }

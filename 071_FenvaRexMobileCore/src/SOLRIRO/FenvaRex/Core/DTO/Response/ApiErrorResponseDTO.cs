@@ -1,13 +1,14 @@
 using System.Runtime.Serialization;
 
-namespace SOLRIRO.FenvaRex.Core.DTO.Response;
-
-[DataContract]
-public class ApiErrorResponseDTO
+namespace SOLRIRO.FenvaRex.Core.DTO.Response
 {
-    [DataMember]
-    public int ErrorCode { get; set; }
+    [DataContract]
+    public class ApiErrorResponseDTO
+    {
+        [DataMember]
+        public int ErrorCode { get; set; }
 
-    [DataMember]
-    public string ErrorMessage { get; set; }
+        [DataMember]
+        public string ErrorMessage { get; set; }
+    }
 }

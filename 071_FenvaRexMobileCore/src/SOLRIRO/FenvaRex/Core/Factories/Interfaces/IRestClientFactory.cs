@@ -1,11 +1,12 @@
 using System;
 using SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces;
 
-namespace SOLRIRO.FenvaRex.Core.Factories.Interfaces;
-
-public interface IRestClientFactory
+namespace SOLRIRO.FenvaRex.Core.Factories.Interfaces
 {
-    object Create(Type endpointType);
+    public interface IRestClientFactory
+    {
+        object Create(Type endpointType);
 
-    void AddRequestModifier(IHttpRequestModifier modifier);
+        void AddRequestModifier(IHttpRequestModifier modifier);
+    }
 }

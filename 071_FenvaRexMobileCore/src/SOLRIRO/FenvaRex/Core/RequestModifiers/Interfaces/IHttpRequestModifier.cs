@@ -1,8 +1,9 @@
 using System.Net.Http;
 
-namespace SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces;
-
-public interface IHttpRequestModifier
+namespace SOLRIRO.FenvaRex.Core.RequestModifiers.Interfaces
 {
-    void Modify(HttpRequestMessage request);
+    public interface IHttpRequestModifier
+    {
+        void Modify(HttpRequestMessage request);
+    }
 }

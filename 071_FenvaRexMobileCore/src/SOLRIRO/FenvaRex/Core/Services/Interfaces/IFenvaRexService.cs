@@ -1,10 +1,11 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Core.Services.Interfaces;
-
-public interface IFenvaRexService
+namespace SOLRIRO.FenvaRex.Core.Services.Interfaces
 {
-    T GetEndpoint<T>() where T : class;
+    public interface IFenvaRexService
+    {
+        T GetEndpoint<T>() where T : class;
 
-    object GetEndpoint(Type endpointType);
+        object GetEndpoint(Type endpointType);
+    }
 }

@@ -1,7 +1,8 @@
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
-namespace SOLRIRO.Shared.Abstractions.Actions.Account;
-
-public interface IHandleSwitchAccountAction : IGuardedAction
+namespace SOLRIRO.Shared.Abstractions.Actions.Account
 {
+    public interface IHandleSwitchAccountAction : IGuardedAction
+    {
+    }
 }

@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
-namespace SOLRIRO.Shared.Abstractions.PresentationObjects.Account;
-
-public interface IAccountSwitcherPO : IPOBase
+namespace SOLRIRO.Shared.Abstractions.PresentationObjects.Account
 {
-    IReadOnlyList<int> ClientAccountIds { get; }
+    public interface IAccountSwitcherPO : IPOBase
+    {
+        IReadOnlyList<int> ClientAccountIds { get; }
 
-    int CurrentClientAccountId { get; }
+        int CurrentClientAccountId { get; }
+    }
 }

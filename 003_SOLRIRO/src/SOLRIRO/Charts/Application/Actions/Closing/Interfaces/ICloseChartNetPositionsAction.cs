@@ -3,8 +3,9 @@ using FenvaRex.Mobile.Core.Enums.Chart;
 using FenvaRex.Mobile.Core.ViewModels.Charts.Interfaces;
 using SOLRIRO.Charts.Application.ActionsParams.Interfaces;
 
-namespace SOLRIRO.Charts.Application.Actions.Closing.Interfaces;
-
-public interface ICloseChartNetPositionsAction : IGuardedDataContextResultAction<IMarketChartViewModelBase, ICloseChartNetPositionsParam, OrderOnChartClosingState>
+namespace SOLRIRO.Charts.Application.Actions.Closing.Interfaces
 {
+    public interface ICloseChartNetPositionsAction : IGuardedDataContextResultAction<IMarketChartViewModelBase, ICloseChartNetPositionsParam, OrderOnChartClosingState>
+    {
+    }
 }

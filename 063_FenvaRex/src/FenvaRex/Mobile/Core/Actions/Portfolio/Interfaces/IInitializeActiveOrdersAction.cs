@@ -1,8 +1,9 @@
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Portfolio.Interfaces;
-
-public interface IInitializeActiveOrdersAction : IGuardedDataContextAction<IOrdersViewModel>
+namespace FenvaRex.Mobile.Core.Actions.Portfolio.Interfaces
 {
+    public interface IInitializeActiveOrdersAction : IGuardedDataContextAction<IOrdersViewModel>
+    {
+    }
 }

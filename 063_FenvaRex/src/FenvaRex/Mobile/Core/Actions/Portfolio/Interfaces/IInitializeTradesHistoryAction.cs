@@ -1,8 +1,9 @@
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Portfolio.Interfaces;
-
-public interface IInitializeTradesHistoryAction : IGuardedDataContextAction<IPositionsViewModel>
+namespace FenvaRex.Mobile.Core.Actions.Portfolio.Interfaces
 {
+    public interface IInitializeTradesHistoryAction : IGuardedDataContextAction<IPositionsViewModel>
+    {
+    }
 }

@@ -2,8 +2,9 @@ using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using FenvaRex.Mobile.Core.PresentationObjects.Positions.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.Portfolio.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Actions.Positions.Interfaces;
-
-public interface IReplacePositionsWithNewSourceAction : IGuardedDataContextAction<IPositionsViewModel, IList<IPositionsAggregatePO>>
+namespace FenvaRex.Mobile.Core.Actions.Positions.Interfaces
 {
+    public interface IReplacePositionsWithNewSourceAction : IGuardedDataContextAction<IPositionsViewModel, IList<IPositionsAggregatePO>>
+    {
+    }
 }

@@ -1,8 +1,9 @@
 using FenvaRex.Mobile.Core.Commands.Base.Interfaces;
 using SOLRIRO.Portfolio.Contracts.Models.Interfaces;
 
-namespace FenvaRex.Mobile.Core.Commands.Positions.Close.Interfaces;
-
-public interface IQuickCloseCryptoPositionCommandBuilder : IAsyncGuardedCommandBuilder<IPositionBase>
+namespace FenvaRex.Mobile.Core.Commands.Positions.Close.Interfaces
 {
+    public interface IQuickCloseCryptoPositionCommandBuilder : IAsyncGuardedCommandBuilder<IPositionBase>
+    {
+    }
 }

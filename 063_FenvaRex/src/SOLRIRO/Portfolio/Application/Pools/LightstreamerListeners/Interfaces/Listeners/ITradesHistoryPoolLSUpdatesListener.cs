@@ -1,8 +1,9 @@
 using FenvaRex.Domain.Adapter.Pools.LightstreamerListeners.Interfaces.Listeners;
 using FenvaRex.Domain.Models.Interfaces;
 
-namespace SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners;
-
-public interface ITradesHistoryPoolLSUpdatesListener : ITransactionPoolLSUpdatesListener<ITradeHistory>
+namespace SOLRIRO.Portfolio.Application.Pools.LightstreamerListeners.Interfaces.Listeners
 {
+    public interface ITradesHistoryPoolLSUpdatesListener : ITransactionPoolLSUpdatesListener<ITradeHistory>
+    {
+    }
 }
