@@ -1,8 +1,6 @@
-namespace SOLRIRO.TradeTicketV2.Application.Resources
+namespace SOLRIRO.TradeTicketV2.Application.Resources;
+
+public static class Labels
 {
-    /// <summary>The localization keys the code names through this class; a key's text is the key itself.</summary>
-    public static class Labels
-    {
-        public const string TradeTicketMarketOrderPO_EstimatedValue = nameof(TradeTicketMarketOrderPO_EstimatedValue);
-    }
+    public const string TradeTicketMarketOrderPO_EstimatedValue = nameof(TradeTicketMarketOrderPO_EstimatedValue);
 }

@@ -14,25 +14,24 @@ using FenvaRex.Mobile.Core.ViewModels;
 using MvvmCross.Navigation;
 using SOLRIRO.TradeTicketV2.Application.ViewModels;
 
-namespace FenvaRex.Mobile.Core.Actions.Transactions;
-
-/// <summary>A V2 order (on a crypto market or of a cash-equity user, as the tickets are chosen) opens the V2 order details;
-/// any other order opens the screen that shows and edits it, the ticket on its order segment in the edit state.</summary>
-public class NavigateToOrderDetailsAction : GuardedAction<IOrder>, INavigateToOrderDetailsAction
+namespace FenvaRex.Mobile.Core.Actions.Transactions
 {
-    private readonly IMvxNavigationService _navigationService;
-    private readonly IUserRepository _userRepository;
-
-    public NavigateToOrderDetailsAction(IMvxNavigationService navigationService, IUserRepository userRepository)
+    public class NavigateToOrderDetailsAction : GuardedAction<IOrder>, INavigateToOrderDetailsAction
     {
-        _navigationService = navigationService;
-        _userRepository = userRepository;
-    }
+        private readonly IMvxNavigationService _navigationService;
+        private readonly IUserRepository _userRepository;
 
-    protected override Task Execute(IOrder parameter, CancellationToken cancellationToken = default) =>
-        parameter.Market.IsCryptoMarket() || _userRepository.IsCashEquityUserLoggedIn()
-            ? _navigationService.Navigate<OrderDetailsViewModel, IOrder>(parameter, InvocationOrigin, cancellationToken)
-            : _navigationService.Navigate<TradeTicketViewModel, ITransactionPrepareParams>(
-            new TransactionPrepareParams(parameter.Market, parameter.Direction, parameter.Quantity?.Value, State.Edit,
-                TransactionGeneralType.Order, parameter), InvocationOrigin, cancellationToken);
+        public NavigateToOrderDetailsAction(IMvxNavigationService navigationService, IUserRepository userRepository)
+        {
+            _navigationService = navigationService;
+            _userRepository = userRepository;
+        }
+
+        protected override Task Execute(IOrder parameter, CancellationToken cancellationToken = default) =>
+            parameter.Market.IsCryptoMarket() || _userRepository.IsCashEquityUserLoggedIn()
+                ? _navigationService.Navigate<OrderDetailsViewModel, IOrder>(parameter, InvocationOrigin, cancellationToken)
+                : _navigationService.Navigate<TradeTicketViewModel, ITransactionPrepareParams>(
+                new TransactionPrepareParams(parameter.Market, parameter.Direction, parameter.Quantity?.Value, State.Edit,
+                    TransactionGeneralType.Order, parameter), InvocationOrigin, cancellationToken);
+    }
 }

@@ -1,15 +1,15 @@
 using System;
 
-namespace FenvaRex.Mobile.Core.ExceptionHandlers.Attributes;
-
-/// <summary>Names, on an action or command builder, exception handlers that handle its exceptions.</summary>
-[AttributeUsage(AttributeTargets.Class, Inherited = true)]
-public class HandledByAttribute : Attribute
+namespace FenvaRex.Mobile.Core.ExceptionHandlers.Attributes
 {
-    public HandledByAttribute(params Type[] handlerTypes)
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public class HandledByAttribute : Attribute
     {
-        HandlerTypes = handlerTypes ?? Array.Empty<Type>();
-    }
+        public HandledByAttribute(params Type[] handlerTypes)
+        {
+            HandlerTypes = handlerTypes ?? Array.Empty<Type>();
+        }
 
-    public Type[] HandlerTypes { get; }
+        public Type[] HandlerTypes { get; }
+    }
 }

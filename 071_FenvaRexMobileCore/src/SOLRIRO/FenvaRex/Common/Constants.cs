@@ -1,13 +1,12 @@
-namespace SOLRIRO.FenvaRex.Common;
-
-/// <summary>Keys shared by several parts.</summary>
-public static class Constants
+namespace SOLRIRO.FenvaRex.Common
 {
-    /// <summary>The client financial overview's interesting items: the funds pages' addresses.</summary>
-    public static class Cfo
+    public static class Constants
     {
-        public const string FundingDefaultPage = nameof(FundingDefaultPage);
-        public const string WithdrawDefaultPage = nameof(WithdrawDefaultPage);
-        public const string TransferDefaultPage = nameof(TransferDefaultPage);
+        public static class Cfo
+        {
+            public const string FundingDefaultPage = nameof(FundingDefaultPage);
+            public const string WithdrawDefaultPage = nameof(WithdrawDefaultPage);
+            public const string TransferDefaultPage = nameof(TransferDefaultPage);
+        }
     }
 }

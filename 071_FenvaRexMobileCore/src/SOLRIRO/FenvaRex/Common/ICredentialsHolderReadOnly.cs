@@ -1,8 +1,8 @@
-namespace SOLRIRO.FenvaRex.Common;
-
-/// <summary>The signed-in session's credentials.</summary>
-public interface ICredentialsHolderReadOnly
+namespace SOLRIRO.FenvaRex.Common
 {
-    string Username { get; }
-    string SessionId { get; }
+    public interface ICredentialsHolderReadOnly
+    {
+        string Username { get; }
+        string SessionId { get; }
+    }
 }

@@ -1,8 +1,6 @@
-namespace FenvaRex.Domain.ChangesNotifications.Interfaces
+namespace FenvaRex.Domain.ChangesNotifications.Interfaces;
+
+public interface ISnapshot
 {
-    /// <summary>A change that a snapshot container keeps as the latest state of its entity.</summary>
-    public interface ISnapshot
-    {
-        bool ShouldKeepSnapshotAlive { get; }
-    }
+    bool ShouldKeepSnapshotAlive { get; }
 }

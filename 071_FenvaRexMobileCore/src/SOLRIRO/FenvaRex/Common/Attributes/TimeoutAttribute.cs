@@ -1,20 +1,17 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Common.Attributes;
-
-/// <summary>
-/// Request timeout of a REST endpoint (on the interface) or of one of its calls (on the method), in milliseconds.
-/// The REST client factory applies it to every request the endpoint sends.
-/// </summary>
-[AttributeUsage(AttributeTargets.Interface | AttributeTargets.Method, Inherited = false)]
-public sealed class TimeoutAttribute : Attribute
+namespace SOLRIRO.FenvaRex.Common.Attributes
 {
-    public TimeoutAttribute(int milliseconds)
+    [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Method, Inherited = false)]
+    public sealed class TimeoutAttribute : Attribute
     {
-        Milliseconds = milliseconds;
+        public TimeoutAttribute(int milliseconds)
+        {
+            Milliseconds = milliseconds;
+        }
+
+        public int Milliseconds { get; }
+
+        public TimeSpan Timeout => TimeSpan.FromMilliseconds(Milliseconds);
     }
-
-    public int Milliseconds { get; }
-
-    public TimeSpan Timeout => TimeSpan.FromMilliseconds(Milliseconds);
 }

@@ -2,29 +2,27 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
-namespace SOLRIRO.FenvaRex.Common.JsonConverters;
-
-/// <summary>
-/// A string enum converter that reads an unknown or unreadable value as the given default member instead of failing.
-/// </summary>
-public class SafeStringEnumConverter : StringEnumConverter
+namespace SOLRIRO.FenvaRex.Common.JsonConverters
 {
-    public SafeStringEnumConverter(object defaultValue)
+    public class SafeStringEnumConverter : StringEnumConverter
     {
-        DefaultValue = defaultValue;
-    }
-
-    public object DefaultValue { get; }
-
-    public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
-    {
-        try
+        public SafeStringEnumConverter(object defaultValue)
         {
-            return base.ReadJson(reader, objectType, existingValue, serializer);
+            DefaultValue = defaultValue;
         }
-        catch (JsonSerializationException)
+
+        public object DefaultValue { get; }
+
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            return DefaultValue;
+            try
+            {
+                return base.ReadJson(reader, objectType, existingValue, serializer);
+            }
+            catch (JsonSerializationException)
+            {
+                return DefaultValue;
+            }
         }
     }
 }

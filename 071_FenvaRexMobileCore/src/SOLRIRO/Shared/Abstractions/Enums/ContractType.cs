@@ -1,7 +1,7 @@
-namespace SOLRIRO.Shared.Abstractions.Enums;
-
-/// <summary>A contract's type; a number the app does not know reads as <see cref="Unknown"/>.</summary>
-public enum ContractType
+namespace SOLRIRO.Shared.Abstractions.Enums
 {
-    Unknown
+    public enum ContractType
+    {
+        Unknown
+    }
 }

@@ -1,13 +1,11 @@
 using System;
 
-namespace SOLRIRO.FenvaRex.Core.Services.Interfaces;
-
-/// <summary>
-/// Hands out the REST endpoint clients, one shared client per endpoint interface.
-/// </summary>
-public interface IFenvaRexService
+namespace SOLRIRO.FenvaRex.Core.Services.Interfaces
 {
-    T GetEndpoint<T>() where T : class;
+    public interface IFenvaRexService
+    {
+        T GetEndpoint<T>() where T : class;
 
-    object GetEndpoint(Type endpointType);
+        object GetEndpoint(Type endpointType);
+    }
 }

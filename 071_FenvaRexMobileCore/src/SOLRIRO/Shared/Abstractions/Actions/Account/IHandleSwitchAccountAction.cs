@@ -1,8 +1,8 @@
 using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 
-namespace SOLRIRO.Shared.Abstractions.Actions.Account;
-
-/// <summary>Opens the user's account list and switches to the account chosen.</summary>
-public interface IHandleSwitchAccountAction : IGuardedAction
+namespace SOLRIRO.Shared.Abstractions.Actions.Account
 {
+    public interface IHandleSwitchAccountAction : IGuardedAction
+    {
+    }
 }

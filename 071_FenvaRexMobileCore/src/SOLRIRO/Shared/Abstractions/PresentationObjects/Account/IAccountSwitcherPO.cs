@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
 
-namespace SOLRIRO.Shared.Abstractions.PresentationObjects.Account;
-
-/// <summary>The account switcher a screen shows (the user's accounts, the current one marked).</summary>
-public interface IAccountSwitcherPO : IPOBase
+namespace SOLRIRO.Shared.Abstractions.PresentationObjects.Account
 {
-    IReadOnlyList<int> ClientAccountIds { get; }
+    public interface IAccountSwitcherPO : IPOBase
+    {
+        IReadOnlyList<int> ClientAccountIds { get; }
 
-    int CurrentClientAccountId { get; }
+        int CurrentClientAccountId { get; }
+    }
 }
