@@ -1,7 +1,6 @@
+using System.Reflection;
 using DryIoc;
 using FenvaRex.Mobile.Core;
-using MvvmCross.Navigation;
-using MvvmCross.Plugin.Messenger;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
@@ -12,7 +11,8 @@ using Xunit;
 
 namespace FenvaRex.Tests;
 
-public class AppTests
+// What every test starts from: the app, the platform's stand-ins and a wait.
+public static class AppTests
 {
     private class NoViews : IMvxViewPresenter
     {
@@ -35,12 +35,36 @@ public class AppTests
         return app;
     }
 
-    [Fact]
-    public void AppStartsAndResolvesItsServicesThroughTheContainer()
+    internal static async Task Until(Func<bool> condition)
     {
-        var app = StartApp();
+        var deadline = DateTime.UtcNow.AddSeconds(15);
+        while (!condition() && DateTime.UtcNow < deadline)
+            await Task.Delay(50);
+        Assert.True(condition());
+    }
 
-        Assert.IsType<MvxNavigationService>(app.Container.Resolve<IMvxNavigationService>());
-        Assert.Same(app.Container.Resolve<IMvxMessenger>(), app.Container.Resolve<IMvxMessenger>());
+    // Stands in for a platform service, a screen or an item the code is given: properties keep what is set, other calls are counted.
+    public class Fake : DispatchProxy
+    {
+        public Dictionary<string, object> Values { get; } = new();
+        public List<string> Calls { get; } = new();
+
+        public static T Of<T>(params (string Name, object Value)[] values) where T : class
+        {
+            var proxy = Create<T, Fake>();
+            foreach (var (name, value) in values) Get(proxy).Values[name] = value;
+            return proxy;
+        }
+
+        public static Fake Get(object proxy) => (Fake)proxy;
+
+        protected override object Invoke(MethodInfo method, object[] args)
+        {
+            if (method.Name.StartsWith("set_")) { Values[method.Name[4..]] = args[0]; return null; }
+            if (method.Name.StartsWith("get_") && Values.TryGetValue(method.Name[4..], out var value)) return value;
+            if (!method.Name.StartsWith("get_")) Calls.Add(method.Name);
+            if (method.ReturnType == typeof(Task)) return Task.CompletedTask;
+            return method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
+        }
     }
 }

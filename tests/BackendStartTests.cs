@@ -13,6 +13,9 @@ using SOLRIRO.FenvaRex.Services.Lightstreamer.Settings;
 using SOLRIRO.Markets.Application.Services.Interfaces;
 using SOLRIRO.Markets.Contracts.Repositories;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.Services.Interfaces;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO;
+using SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums;
 using Xunit;
 using BackendServer = FenvaRex.Backend.Backend;
 
@@ -30,11 +33,41 @@ public class BackendStartTests
         }
     }
 
+    internal sealed class LoopbackApi(Uri address) : IRestApiSettings
+    {
+        public Uri GetBaseAddress(ApiRoot root) => address;
+    }
+
+    // The requests the app sends ("METHOD path?query body"), as a proxy between the app and the server sees them.
+    internal sealed class Sent : IHttpRequestModifier
+    {
+        public System.Collections.Concurrent.ConcurrentQueue<string> Requests { get; } = new();
+        public void Modify(HttpRequestMessage request) => Requests.Enqueue(Text(request));
+        internal static string Text(HttpRequestMessage request) => $"{request.Method} {request.RequestUri!.PathAndQuery} {request.Content?.ReadAsStringAsync().Result}";
+
+        internal static Sent By(App app)
+        {
+            var sent = new Sent();
+            app.Container.Resolve<IRestClientFactory>().AddRequestModifier(sent);
+            return sent;
+        }
+    }
+
+    // Sends the requests that match to a route the backend does not serve: an API error, which the backend itself never gives.
+    internal sealed class Failing(Func<string, bool> matches) : IHttpRequestModifier
+    {
+        public void Modify(HttpRequestMessage request)
+        {
+            if (matches(Sent.Text(request)))
+                request.RequestUri = new Uri(request.RequestUri!, "/none" + request.RequestUri!.PathAndQuery);
+        }
+    }
+
     /// <summary>Starts the backend stand-in on free loopback ports and points the app's REST and streaming clients at it.</summary>
     internal static async Task<BackendServer> StartBackend(App app)
     {
         var backend = await BackendServer.Start();
-        app.Container.RegisterInstance<IRestApiSettings>(new UserTests.LoopbackApi(backend.ApiAddress));
+        app.Container.RegisterInstance<IRestApiSettings>(new LoopbackApi(backend.ApiAddress));
         app.Container.RegisterInstance<IStreamingSettings>(new StreamingSettings(backend.StreamingAddress, null, null, null));
         return backend;
     }
@@ -47,15 +80,20 @@ public class BackendStartTests
     }
 
     [Fact]
-    public async Task Each_user_of_the_backend_signs_in_and_a_price_the_backend_moves_reaches_the_app()
+    public async Task Each_user_of_the_backend_signs_in_to_the_open_trading_accounts_of_its_client_account_and_a_price_the_backend_moves_reaches_the_app()
     {
-        var signedIn = new List<(string, int, bool, bool)>();
+        var signedIn = new List<(string, int, bool, bool, string, DateTime)>();
         foreach (var name in new[] { "cfd", "equity", "crypto" })
         {
             var app = AppTests.StartApp();
             await using var backend = await StartBackend(app);
+            // A closed trading account is not traded on; a creation date may come in milliseconds.
+            var seed = backend.Store.FindUser(name).Account;
+            seed.TradingAccounts.Add(new TradingAccountDTO { ClientAccountId = seed.ClientAccounts[0].ClientAccountId, TradingAccountId = 999, TradingAccountStatus = TradingAccountStatus.Closed, TradingAccountType = "CFD" });
+            if (name == "equity") seed.ClientAccounts[0].ClientAccountCreationDate.Seconds *= 1000;
             var user = await SignIn(app, name);
-            signedIn.Add((user.Username, user.CurrentClientAccountId, user.Roles.IsCashEquityUser, user.Roles.IsCryptoUser));
+            signedIn.Add((user.Username, user.CurrentClientAccountId, user.Roles.IsCashEquityUser, user.Roles.IsCryptoUser,
+                string.Join(",", app.Container.Resolve<IUserAccountIdsProvider>().GetTradingAccountIds()), user.AccountInformation.Regulatory.ClientAccountCreationDate));
             Assert.True(app.Container.Resolve<IInterestingItemsRepository>().AreInterestingItemsLoaded);
             if (name != "cfd")
             {
@@ -86,6 +124,7 @@ public class BackendStartTests
             Assert.Equal(moved.Offer - moved.Bid, market.Seed.Spread, 4);
         }
 
-        Assert.Equal(new[] { ("cfd", 100, false, false), ("equity", 200, true, false), ("crypto", 300, false, true) }, signedIn);
+        var created = new DateTime(2023, 11, 14, 22, 13, 20);
+        Assert.Equal(new[] { ("cfd", 100, false, false, "401,402", created), ("equity", 200, true, false, "501", created), ("crypto", 300, false, true, "601", created) }, signedIn);
     }
 }

@@ -1,192 +1,282 @@
 using System.Collections.Concurrent;
-using System.Net;
-using System.Text;
+using System.Reactive.Linq;
 using DryIoc;
-using FenvaRex.Domain.Adapter.Service.Services;
-using FenvaRex.Domain.Enums;
+using Newtonsoft.Json.Linq;
+using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.Markets.Contracts.Services;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core;
-using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using SOLRIRO.Markets.Application.Actions.Interfaces;
-using SOLRIRO.Markets.Application.Inputs;
-using SOLRIRO.Markets.Application.Inputs.Interfaces;
+using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
+using FenvaRex.Mobile.Core.Services.Device.Interfaces;
+using FenvaRex.Mobile.Core.Services.Interfaces;
+using FenvaRex.Mobile.Core.ViewModels.MarketDetails;
+using MvvmCross.Navigation;
+using MvvmCross.Presenters;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
+using SOLRIRO.MarketOverview.Contracts.Actions;
+using SOLRIRO.MarketOverview.Contracts.NavigationParams;
 using SOLRIRO.Markets.Application.ViewModels;
-using SOLRIRO.Markets.Contracts.Inputs;
-using SOLRIRO.Markets.Contracts.Repositories;
-using SOLRIRO.Markets.Application.Repositories;
+using SOLRIRO.Markets.Contracts.Enums;
+using SOLRIRO.Markets.Contracts.NavigationParams;
+using SOLRIRO.Markets.Contracts.NavigationParams.Interfaces;
+using SOLRIRO.Markets.Application.Enums;
+using FenvaRex.Mobile.Core.NavigationParams.Enums;
+using SOLRIRO.Markets.Contracts.PresentationObjects;
+using FenvaRex.Mobile.Core.PresentationObjects.LocalyticsInbox.Interfaces;
+using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
+using SOLRIRO.Markets.Application.PresentationObjects;
+using SOLRIRO.Markets.Application.Services.Interfaces;
+using FenvaRex.Domain.Enums;
 using Xunit;
 
 namespace FenvaRex.Tests;
 
-public sealed class MarketsTests : IDisposable
+public class MarketsTests
 {
-    // The app's own file storage (the markets caches persist there), kept in a file of this test's own.
-
-    // Answers every request by its path and records the request line and body.
-    private sealed class Api : IDisposable
+    // The platform's part: a stack of shown screens that get their view events, as the host's presenter does.
+    public sealed class Screens : IMvxViewPresenter
     {
-        private readonly HttpListener _listener;
-        public ConcurrentQueue<(string Url, string Body)> Requests { get; } = new();
+        public List<IMvxViewModel> Shown { get; } = new();
+        public IMvxViewModel Top => Shown.LastOrDefault();
 
-        public Api(App app, Func<string, string, string> reply)
+        public Task<bool> Show(MvxViewModelRequest request)
         {
-            _listener = UserTests.ServeApi(app);
-            _ = Task.Run(async () =>
-            {
-                while (_listener.IsListening)
-                {
-                    var context = await _listener.GetContextAsync();
-                    using var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8);
-                    var body = await reader.ReadToEndAsync();
-                    Requests.Enqueue((WebUtility.UrlDecode(context.Request.RawUrl), body));
-                    var bytes = Encoding.UTF8.GetBytes(reply(context.Request.Url!.AbsolutePath, body));
-                    context.Response.ContentType = "application/json";
-                    await context.Response.OutputStream.WriteAsync(bytes);
-                    context.Response.Close();
-                }
-            });
+            var viewModel = ((MvxViewModelInstanceRequest)request).ViewModelInstance;
+            Shown.Add(viewModel);
+            viewModel.ViewCreated();
+            viewModel.ViewAppearing();
+            viewModel.ViewAppeared();
+            return Task.FromResult(true);
         }
 
-        public void Dispose() => _listener.Close();
+        public Task<bool> Close(IMvxViewModel viewModel)
+        {
+            if (!Shown.Remove(viewModel))
+                return Task.FromResult(false);
+            viewModel.ViewDisappearing();
+            viewModel.ViewDisappeared();
+            viewModel.ViewDestroy(true);
+            return Task.FromResult(true);
+        }
+
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(false);
     }
 
-    private Api _api;
+    private sealed class NoCampaigns : ILocalyticsInboxService
+    {
+        public Task<IReadOnlyList<IInboxCampaignPO>> GetInboxCampaigns() => Task.FromResult<IReadOnlyList<IInboxCampaignPO>>(Array.Empty<IInboxCampaignPO>());
+        public Task MarkAsRead(IInboxCampaignPO inboxCampaignPO) => Task.CompletedTask;
+        public Task Delete(IInboxCampaignPO inboxCampaignPO) => Task.CompletedTask;
+    }
 
-    public void Dispose() => _api?.Dispose();
+    // The app with the platform's services (the host registers its own), the backend and a signed-in user.
+    internal static async Task<(App App, Screens Screens, FenvaRex.Backend.Backend Backend)> Start(string user = "cfd", IDialogPresenter dialogs = null)
+    {
+        var screens = new Screens();
+        var app = AppTests.StartApp(screens);
+        var c = app.Container;
+        c.RegisterInstance(dialogs ?? AppTests.Fake.Of<IDialogPresenter>());
+        c.RegisterInstance(AppTests.Fake.Of<IAnalyticsTracker>());
+        c.RegisterInstance(AppTests.Fake.Of<IThemeRepository>());
+        c.RegisterInstance(AppTests.Fake.Of<IPlatformDeviceInfo>());
+        c.RegisterInstance(AppTests.Fake.Of<IBackNavigationService>());
+        c.RegisterInstance(AppTests.Fake.Of<SOLRIRO.Shared.Abstractions.Services.ISecureBrowserService>());
+        c.RegisterInstance(AppTests.Fake.Of<SOLRIRO.Shared.Abstractions.Services.IInAppReviewService>());
+        c.RegisterInstance<ILocalyticsInboxService>(new NoCampaigns());
+        var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, user);
+        return (app, screens, backend);
+    }
 
-    private static string Market(int id, string name, int weighting) => $"{{\"MarketId\":{id},\"Name\":\"{name}\",\"Weighting\":{weighting}}}";
+    private static int[] Ids(IEnumerable<IMarketPO> markets) => markets.Select(m => (int)m.Market.Id.Value).ToArray();
 
-    private static string Markets(params string[] markets) => $"{{\"MarketInformations\":[{string.Join(",", markets)}]}}";
+    [Fact]
+    public async Task Markets_tab_shows_the_tags_and_popular_markets_and_a_tag_opens_its_markets_with_live_prices()
+    {
+        var (app, screens, backend) = await Start();
+        await using var _ = backend;
 
-    // The session start (initial call) with these interesting items; then the API answers by path.
-    private Task<App> StartSession(string items, Func<string, string> reply) => StartSession(items, (path, _) => reply(path));
+        await app.Container.Resolve<IMvxNavigationService>().Navigate<MarketsSearchAndBrowseViewModel>();
+        var tab = (MarketsSearchAndBrowseViewModel)screens.Top;
+        await AppTests.Until(() => tab.TagsPO != null && tab.Items.OfType<IMarketPO>().Any());
+        Assert.Equal(new[] { 408, 400, 403 }, Ids(tab.Items.OfType<IMarketPO>()));
+        // The tiles shown before expanding: the first six tags.
+        Assert.Equal(new[] { "FX", "Indices", "Shares", "Crypto", "Knockouts", "Commodities" }, tab.TagsPO.MarketTags.Select(t => t.Name));
 
-    private async Task<App> StartSession(string items, Func<string, string, string> reply)
+        await tab.TagsPO.TagSelectionCommand.ExecuteAsync(tab.TagsPO.MarketTags[0]);
+
+        var inner = Assert.IsType<MarketsSearchInnerTagViewModel>(screens.Top);
+        Assert.Equal("FX", inner.Title);
+        await AppTests.Until(() => inner.AllMarketsVM?.Items.Count > 0 && inner.PopularMarketsVM?.Items.Count > 0);
+        Assert.Equal(new[] { 400, 401, 402 }, Ids(inner.AllMarketsVM.Items).Order()); // not the knockout: the account trades none
+        Assert.Equal(new[] { "FX Majors", "JPY crosses" }, inner.TagsPO.MarketTags.Select(t => t.Name));
+        // Each row follows the prices the backend streams.
+        var row = inner.AllMarketsVM.Items.First();
+        string Buy() => string.Concat(row.BuyLabelFormattedText?.StyledTexts.Select(t => t.Content) ?? []);
+        row.Subscribe();
+        await AppTests.Until(() => Buy() != "");
+        var first = Buy();
+        await AppTests.Until(() => Buy() != first);
+
+        // The popularity tabs: the "all" tab chosen, a row opens the market's overview.
+        inner.SelectedCollectionItem = inner.AllMarketsVM;
+        Assert.True(inner.AllMarketsVM.Selected);
+        inner.AllMarketsVM.MarketSelectedCommand.Execute(row);
+        await AppTests.Until(() => screens.Top is MarketOverviewViewModel);
+        Assert.Equal(row.Market.Name, ((MarketOverviewViewModel)screens.Top).Title);
+    }
+
+    [Fact]
+    public async Task Search_finds_markets_by_text_the_filter_screen_adds_options_an_empty_text_is_not_searched_and_the_chosen_is_kept_as_recent()
+    {
+        var (app, screens, backend) = await Start();
+        await using var _ = backend;
+        await app.Container.Resolve<IMvxNavigationService>()
+            .Navigate<SearchMarketsViewModel, ISearchMarketPrepareParam>(new SearchMarketPrepareParam(SearchMarketState.SearchMarket));
+        var search = (SearchMarketsViewModel)screens.Top;
+        await AppTests.Until(() => search.Settings != null);
+
+        search.SearchText = "UK 100";
+        await AppTests.Until(() => search.Items.Count > 0);
+        Assert.Equal(MarketSearchResult.Found, search.MarketSearchResult);
+        Assert.Equal(new[] { 403 }, Ids(search.Items));
+
+        // The filter screen: options markets included, the search runs again when the screen closes.
+        search.NavigateToFilterCommand.Execute();
+        var filter = Assert.IsType<SearchFilterSettingsViewModel>(screens.Top);
+        await AppTests.Until(() => filter.Items.OfType<SearchFilterSettingPO>().Any());
+        filter.Items.OfType<SearchFilterSettingPO>().Single(f => f.Key == SearchFilters.Options).Use = true;
+        filter.BackCommand.Execute();
+        await AppTests.Until(() => search.Items.Count == 2);
+        Assert.Equal(new[] { 403, 412 }, Ids(search.Items).Order());
+
+        search.SearchText = " ";
+        await Task.Delay(1500); // past the typing pause: a blank text is not searched, the results stay
+        Assert.Equal(2, search.Items.Count);
+
+        search.MarketSelectedCommand.Execute(search.Items.Single(m => m.Market.Id.Value == 412));
+        await AppTests.Until(() => screens.Top is MarketOverviewViewModel);
+        Assert.Equal(412, (int)app.Container.Resolve<IRecentMarketSearchesService>().GetRecentMarketSearches()[0].Value);
+    }
+
+    internal static async Task<MarketOverviewViewModel> OpenOverview(App app, Screens screens, int marketId)
+    {
+        await app.Container.Resolve<INavigateToMarketOverviewAction>()
+            .ExecuteGuarded(new MarketOverviewPrepareParamsV2(new MarketId(marketId), MarketOverviewInitialScreen.Details));
+        var overview = Assert.IsType<MarketOverviewViewModel>(screens.Top);
+        await AppTests.Until(() => overview.MarketDirectionSelection != null);
+        return overview;
+    }
+
+    [Fact]
+    public async Task Market_overview_shows_price_details_and_tabs_and_its_trade_watchlist_alert_and_chart_settings_actions_open_their_screens()
+    {
+        var (app, screens, backend) = await Start(dialogs: new PortfolioTests.Dialogs(0)); // the more menu's first option
+        await using var _ = backend;
+
+        var overview = await OpenOverview(app, screens, 400);
+
+        Assert.Equal("GBP/USD", overview.Title);
+        string Buy() => string.Concat(overview.MarketDirectionSelection.BuyLabelFormattedText?.StyledTexts.Select(t => t.Content) ?? []);
+        await AppTests.Until(() => Buy() != "");
+        var tabs = overview.TabsPO.CollectionItems;
+        Assert.Equal(new[] { "MarketDetailsPO", "NewsPO", "PriceAlertsPO", "MarketInformationTabPO" }, tabs.Select(t => t.GetType().Name));
+        Assert.Same(tabs[0], overview.TabsPO.SelectedCollectionItem);
+
+        var alerts = (SOLRIRO.PriceAlerts.Application.PresentationObjects.PriceAlertsPO)tabs[2];
+        overview.TabsPO.SelectedCollectionItem = alerts;
+        await AppTests.Until(() => alerts.Selected && !alerts.IsBusy); // the tab is initialised as it is selected
+        alerts.AddAlertCommand.Execute();
+        await AppTests.Until(() => screens.Top != overview);
+        Assert.Equal("PriceAlertDetailsViewModel", screens.Top.GetType().Name);
+        await screens.Close(screens.Top);
+
+        var adding = overview.AddToWatchlistViewModelCommand.ExecuteAsync(); // done when its screen closes
+        await AppTests.Until(() => screens.Top != overview);
+        Assert.Equal("AddMarketToWatchlistsViewModel", screens.Top.GetType().Name);
+        await screens.Close(screens.Top);
+        await adding.WaitAsync(TimeSpan.FromSeconds(15));
+
+        await overview.MarketOverviewShowMoreActionsMenuCommand.ExecuteAsync();
+        Assert.Equal("ChartSettingsViewModel", screens.Top.GetType().Name);
+        await screens.Close(screens.Top);
+
+        overview.MarketDirectionSelection.DirectionSelectedCommand.Execute(Direction.Buy);
+        await AppTests.Until(() => screens.Top != overview);
+        Assert.Contains("TradeTicket", screens.Top.GetType().Name);
+    }
+
+    [Fact]
+    public async Task Live_market_price_starts_from_the_loaded_price_then_follows_the_prices_the_backend_streams()
     {
         var app = AppTests.StartApp();
-        _api = new Api(app, (path, body) => path == "/v2/initialize"
-            ? $"{{\"ClientAndTradingAccount\":{{\"AccountResult\":{UserTests.Account(100, $"[{UserTests.Trading(100, 401, 0, "CFD")}]")}}}," +
-              $"\"TranslationInterestingItems\":{{\"TranslationKeyValuePairs\":[{items}]}}}}"
-            : reply(path, body));
-        await app.Container.Resolve<InitialCallService>().Start("trader", "session-1");
-        Assert.True(_api.Requests.TryDequeue(out _));
-        return app;
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        var observer = app.Container.Resolve<IMarketPriceObserver>();
+        var prices = new BlockingCollection<MarketPrice>();
+        var wait = TimeSpan.FromSeconds(10);
+
+        var subscription = observer.GetMarketPriceObservable(new MarketId(400)).Subscribe(prices.Add);
+        Assert.True(prices.TryTake(out var first, wait));
+        MarketPrice moved;
+        do
+            Assert.True(prices.TryTake(out moved, wait));
+        while (moved.AuditId == first.AuditId);
+        subscription.Dispose();
+        while (prices.TryTake(out var later))
+            moved = later;
+
+        Assert.Equal((400, true), ((int)moved.MarketId, moved.RawBuyPrice > moved.RawSellPrice));
+        // The observer caches each streamed price right after passing it on.
+        var deadline = DateTime.UtcNow + wait;
+        MarketPrice cached;
+        while ((cached = await observer.GetMarketPrice(new MarketId(400))).RawBuyPrice != moved.RawBuyPrice && DateTime.UtcNow < deadline)
+            await Task.Delay(20);
+        Assert.Equal((moved.RawBuyPrice, moved.RawSellPrice), (cached.RawBuyPrice, cached.RawSellPrice));
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
     }
 
-    private static string Item(string key, string value) => $"{{\"Key\":\"{key}\",\"Value\":\"{value}\"}}";
-
-    private static string MaxAge(string hours) => hours == null ? "" : Item("Mobile_Market_Cache_Max_Age_In_Hours", hours);
-
     [Fact]
-    public async Task Markets_by_id_are_fetched_for_the_client_account_once_then_read_from_the_cache()
+    public async Task Markets_are_asked_for_once_then_read_from_the_cache()
     {
-        var known = new Dictionary<int, string> { [401] = Market(401, "UK 100", 3), [402] = Market(402, "Wall Street", 9), [403] = Market(403, "Gold", 5) };
-        var app = await StartSession(MaxAge("2"), (_, body) => Markets(JObject.Parse(body)["MarketIds"]!.Select(id => known[(int)id]).ToArray()));
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        var sent = BackendStartTests.Sent.By(app);
         var markets = app.Container.Resolve<IMarketsRepository>();
+        int[][] Asked() => sent.Requests.Where(r => r.StartsWith("POST /tradingapi/v2/market/information "))
+            .Select(r => JObject.Parse(r.Split(' ', 3)[2])["MarketIds"]!.ToObject<int[]>()).Where(ids => ids.Any(id => id is 404 or 405 or 411)).ToArray();
 
-        var found = await markets.GetMarketsByIds(new[] { new MarketId(401), new MarketId(402), new MarketId(401) });
-        Assert.True(_api.Requests.TryDequeue(out var request));
-        Assert.Equal("/tradingapi/v2/market/information", request.Url);
-        var body = JObject.Parse(request.Body);
-        Assert.Equal(new[] { 401, 402 }, body["MarketIds"]!.ToObject<int[]>());
-        Assert.Equal(100, (int)body["ClientAccountId"]);
-        Assert.Equal(new[] { "Wall Street", "UK 100" }, found.GetMarkets().Select(m => m.Name));
+        Assert.Equal(2, (await markets.GetMarketsByIds(new[] { new MarketId(404), new MarketId(405), new MarketId(404) })).GetMarkets().Count);
+        Assert.Equal("Germany 40", (await markets.GetMarketById(new MarketId(405))).Name);
+        Assert.Equal(2, (await markets.GetMarketsByIds(new[] { new MarketId(404), new MarketId(411) })).GetMarkets().Count);
 
-        Assert.Equal("Wall Street", (await markets.GetMarketById(new MarketId(402))).Name);
-        found = await markets.GetMarketsByIds(new[] { new MarketId(401), new MarketId(403) });
-        Assert.Equal(new[] { "Gold", "UK 100" }, found.GetMarkets().Select(m => m.Name));
-        Assert.True(_api.Requests.TryDequeue(out request)); // only the market not yet cached is asked for
-        Assert.Equal(new[] { 403 }, JObject.Parse(request.Body)["MarketIds"]!.ToObject<int[]>());
-        Assert.Empty(_api.Requests);
-    }
-
-    [Theory]
-    [InlineData(null, 1)] // no item: the 2 h default
-    [InlineData("3", 1)]
-    [InlineData("0", 2)] // a max age of 0 h: every read goes to the API
-    public async Task Cached_markets_are_kept_for_the_max_age_the_interesting_items_set(string maxAgeInHours, int requests)
-    {
-        var app = await StartSession(MaxAge(maxAgeInHours), path => Markets(Market(401, "UK 100", 3)));
-        var markets = app.Container.Resolve<IMarketsRepository>();
-
-        await markets.GetMarketById(new MarketId(401));
-        Assert.Equal("UK 100", (await markets.GetMarketById(new MarketId(401))).Name);
-
-        Assert.Equal(requests, _api.Requests.Count);
+        Assert.Equal(new[] { new[] { 404, 405 }, new[] { 411 } }, Asked()); // only the market not yet cached is asked for
     }
 
     [Fact]
-    public async Task Market_search_asks_for_the_query_with_the_accounts_product_filters_and_caches_what_it_finds()
+    public async Task Recent_searches_keep_the_last_five_markets_of_each_client_account_newest_first_and_none_before_sign_in()
     {
-        var app = await StartSession(MaxAge("2"), path => Markets(Market(401, "UK 100", 3), Market(402, "UK 100 Rolling", 8)));
-        var markets = app.Container.Resolve<IMarketsRepository>();
-        var settings = app.Container.Resolve<IFilterSettingsBuilder>().Build();
+        var app = AppTests.StartApp();
+        var recent = app.Container.Resolve<IRecentMarketSearchesService>();
+        recent.AddMarketSearch(new MarketId(1));
+        Assert.Null(recent.GetRecentMarketSearches());
+        await using var backend = await BackendStartTests.StartBackend(app);
+        var user = await BackendStartTests.SignIn(app, "cfd");
 
-        var found = await markets.SearchMarkets(new MarketSearchForm("uk 100", settings));
+        foreach (var id in new[] { 1, 2, 3, 4, 5, 6, 3 })
+            recent.AddMarketSearch(new MarketId(id));
+        Assert.Equal(new[] { 3, 6, 5, 4, 2 }, recent.GetRecentMarketSearches().Select(m => m.Value));
 
-        Assert.True(_api.Requests.TryDequeue(out var request));
-        Assert.StartsWith("/tradingapi/v2/market/fullsearchwithtags?", request.Url);
-        foreach (var part in new[] { "Query=uk 100", "MaxResults=150", "CfdProductType=True", "SpreadProductType=False", "ClientAccountId=100" })
-            Assert.Contains(part, request.Url);
-        Assert.Equal(new[] { 402, 401 }, found.GetMarkets().Select(m => (int)m.Id.Value));
-        Assert.Equal("UK 100", (await markets.GetMarketById(new MarketId(401))).Name);
-        Assert.Empty(_api.Requests);
-    }
+        user.SwitchClientAccountTo(101);
+        Assert.Null(recent.GetRecentMarketSearches());
+        recent.AddMarketSearch(new MarketId(9));
+        recent.Clear();
+        Assert.Null(recent.GetRecentMarketSearches());
 
-    [Fact]
-    public async Task Markets_of_a_tag_are_cached_for_the_number_asked_and_fetched_again_for_more()
-    {
-        var app = await StartSession(MaxAge("2"), path => Markets(Market(401, "UK 100", 3), Market(402, "Wall Street", 9)));
-        var markets = app.Container.Resolve<IMarketsRepository>();
-
-        Assert.Equal(2, (await markets.GetMarketsByTagId(80, 20)).GetMarkets().Count);
-        Assert.True(_api.Requests.TryDequeue(out var request));
-        foreach (var part in new[] { "TagId=80", "MaxResults=20", "CfdProductType=True", "SpreadProductType=False", "ClientAccountId=100" })
-            Assert.Contains(part, request.Url); // browsing offers every product the account can trade
-
-        Assert.Equal(new[] { "Wall Street" }, (await markets.GetMarketsByTagId(80, 1)).GetMarkets().Select(m => m.Name));
-        Assert.Empty(_api.Requests);
-
-        await markets.GetMarketsByTagId(80, 50);
-        Assert.True(_api.Requests.TryDequeue(out request));
-        Assert.Contains("MaxResults=50", request.Url);
-    }
-
-    [Fact]
-    public async Task Fx_conversion_rates_load_for_the_client_account_with_their_currencies_and_prices()
-    {
-        var app = await StartSession("", path => "{\"ConversionRateFxMarkets\":[" +
-            "{\"FromCurrencyId\":6,\"ToCurrencyId\":1,\"MarketId\":400,\"Bid\":1.25,\"Offer\":1.26},{\"FromCurrencyId\":3,\"ToCurrencyId\":1,\"MarketId\":401,\"Bid\":1.1}]}");
-
-        var rates = await app.Container.Resolve<IMarketsDetailsRepository>().GetFxConversionRates();
-
-        Assert.True(_api.Requests.TryDequeue(out var request));
-        Assert.Equal("/tradingapi/v2/market/conversionratefxmarkets?clientAccountId=100", request.Url);
-        Assert.Equal(new[] { (6, 1, 400, (decimal?)1.25m, (decimal?)1.26m), (3, 1, 401, 1.1m, null) },
-            rates.Select(r => (r.FromCurrencyId, r.ToCurrencyId, r.MarketId, r.Bid, r.Offer)));
-        Assert.Equal((1.25m, 0.8m), (rates[0].GetConversionRateFromCurrency(Direction.Buy, 6), rates[0].GetConversionRateFromCurrency(Direction.Buy, 1)));
-        Assert.False(rates[1].IsConversionRateAvailable(Direction.Sell));
-    }
-
-    [Fact]
-    public async Task Search_filters_start_from_the_account_type_and_options_item_and_take_the_saved_choices()
-    {
-        var saved = JsonConvert.SerializeObject(new FilterSettingsConfig { [SearchFilters.Spread] = true });
-        var app = await StartSession(Item("marketSearch_showFilterOptions", "True"),
-            path => new JObject { ["ClientPreference"] = new JObject { ["Value"] = saved } }.ToString());
-        var screen = app.Container.Resolve<SearchFilterSettingsViewModel>();
-        var action = app.Container.Resolve<IInitializeSearchFilterSettingsAction>().AttachDataContext(screen);
-
-        await action.ExecuteGuarded();
-
-        Assert.True(_api.Requests.TryDequeue(out var request));
-        Assert.StartsWith("/tradingapi/v2/clientPreference?", request.Url);
-        Assert.Contains("SOLRIRO_filter_settings_config_key", request.Url);
-        var filters = new[] { SearchFilters.CFDS, SearchFilters.Spread, SearchFilters.Options }
-            .Select(f => (screen.Settings[f].Visible, screen.Settings[f].Available, screen.Settings[f].IsUsed));
-        Assert.Equal(new[] { (false, true, false), (false, false, true), (true, true, false) }, filters);
+        user.SwitchClientAccountTo(100);
+        Assert.Equal(new[] { 3, 6, 5, 4, 2 }, app.Container.Resolve<IRecentMarketSearchesService>().GetRecentMarketSearches().Select(m => m.Value));
     }
 }

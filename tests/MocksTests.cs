@@ -69,8 +69,8 @@ public class MocksTests
     public async Task With_mocks_on_sign_in_chart_layouts_markets_watchlists_and_alerts_come_from_the_templates_without_a_server()
     {
         var app = StartMocked();
-        app.Container.RegisterInstance<IRestApiSettings>(new UserTests.LoopbackApi(NoServer()));
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<FenvaRex.Domain.Repositories.Interfaces.IThemeRepository>());
+        app.Container.RegisterInstance<IRestApiSettings>(new BackendStartTests.LoopbackApi(NoServer()));
+        app.Container.RegisterInstance(AppTests.Fake.Of<FenvaRex.Domain.Repositories.Interfaces.IThemeRepository>());
 
         var user = await app.Container.Resolve<InitialCallService>().Start("cfd", "s1");
 

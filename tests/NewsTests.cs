@@ -62,4 +62,23 @@ public class NewsTests
         Assert.Equal(new[] { ("s1", true), ("s2", false), ("s3", false) }, headlines.Select(h => (h.StoryId, h.IsReadByUser)));
         Assert.Equal("Gold rises<br>again", headlines[0].Title);
     }
+
+    [Fact]
+    public async Task News_tab_lists_the_markets_headlines_and_opening_one_shows_its_story()
+    {
+        var (app, screens, backend) = await MarketsTests.Start();
+        await using var _ = backend;
+        var overview = await MarketsTests.OpenOverview(app, screens, 400);
+        var news = (INewsPO)overview.TabsPO.CollectionItems[1];
+
+        overview.TabsPO.SelectedCollectionItem = news;
+        await AppTests.Until(() => news.Items.Count > 0);
+        Assert.Equal(new[] { "GBP/USD steady ahead of rates decision" }, news.Items.Select(h => h.Title));
+        await news.ItemSelectedCommand.ExecuteAsync(news.Items[0]);
+
+        Assert.True(news.ArticlePO.IsVisible);
+        Assert.Equal("Sterling holds its range against the dollar.", news.ArticlePO.StoryPO.Content);
+        Assert.True(news.Items[0].IsReadByUser);
+        Assert.Contains(("1", news.Items[0].PublishDate), app.Container.Resolve<SOLRIRO.News.Application.Storage.INewsStorage>().ReadNews["cfd"]);
+    }
 }

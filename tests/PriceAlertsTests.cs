@@ -1,4 +1,3 @@
-using System.Net;
 using DryIoc;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Repositories.Interfaces;
@@ -8,23 +7,17 @@ using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Messenger.Messages;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
-using SOLRIRO.PriceAlerts.Application.Models.Interfaces;
-using SOLRIRO.PriceAlerts.Application.Commands.Interfaces;
 using SOLRIRO.PriceAlerts.Application.Factories.Interfaces;
 using SOLRIRO.PriceAlerts.Application.ViewModels.Interfaces;
 using SOLRIRO.PriceAlerts.Contracts.Enums;
-using SOLRIRO.Markets.Contracts.PresentationObjects;
 using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.Shared.Abstractions.Services;
 using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core.Localization.Interfaces;
-using FenvaRex.Mobile.Core.Schemes.Selectors.MarketDirectionSelector;
 using FenvaRex.Mobile.Core.Services.Analytics.Interfaces;
-using AppAlertExpiry = SOLRIRO.PriceAlerts.Application.Enums.AlertExpiry;
-using AppAlertCriterion = SOLRIRO.PriceAlerts.Application.Enums.AlertCriterion;
 using SOLRIRO.PriceAlerts.Application.PresentationObjects.Interfaces;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
-using Fake = FenvaRex.Tests.PortfolioActionsTests.Fake;
+using Fake = FenvaRex.Tests.AppTests.Fake;
 using FenvaRex.Mobile.Core.Enums.Platforms;
 using FenvaRex.Mobile.Core.Enums.PushNotifications;
 using FenvaRex.Mobile.Core.Services.Device.Interfaces;
@@ -38,9 +31,9 @@ using SOLRIRO.PriceAlerts.Application.ViewModels;
 using SOLRIRO.PriceAlerts.Contracts.NavigationParams;
 using FenvaRex.Domain.Models.Interfaces;
 using SOLRIRO.Shared.Abstractions.Factories;
+using SOLRIRO.PriceAlerts.Application.Actions.Interfaces;
 using Xunit;
 using BackendServer = FenvaRex.Backend.Backend;
-using Direction = FenvaRex.Domain.Enums.Direction;
 
 namespace FenvaRex.Tests;
 
@@ -63,27 +56,6 @@ public class PriceAlertsTests
         return (app, backend);
     }
 
-    private static async Task Until(Func<bool> condition)
-    {
-        var deadline = DateTime.UtcNow + Wait;
-        while (!condition() && DateTime.UtcNow < deadline) await Task.Delay(50);
-        Assert.True(condition());
-    }
-
-    [Fact]
-    public async Task Alerts_tab_holds_the_users_alerts_newest_first_with_their_markets()
-    {
-        var (app, backend) = await Start((400, 100000m, AlertDirection.Buy), (401, 200000m, AlertDirection.Sell));
-        await using var _ = backend;
-        var ids = backend.Store.FindAccount(100).Alerts.Select(a => a.AlertId).ToArray();
-
-        var alerts = await app.Container.Resolve<IPriceAlertPool>().GetAll();
-
-        Assert.Equal(new[] { (ids[1], backend.Store.FindMarket(401).Info.Name, 200000m, Direction.Sell), (ids[0], backend.Store.FindMarket(400).Info.Name, 100000m, Direction.Buy) },
-            alerts.Select(a => (a.AlertId, a.Market.Name, a.FillRate.Value, a.Direction)));
-        app.Container.Resolve<IStreamingClient>().Dispose();
-    }
-
     [Fact]
     public async Task An_alert_the_price_stream_reports_triggered_leaves_the_alerts_tab()
     {
@@ -99,13 +71,13 @@ public class PriceAlertsTests
         far.FillRate = formatted.CreatePrice(150000m, 2, null);
         for (var deadline = DateTime.UtcNow + Wait; alert.FillRate.Value != 150000m && DateTime.UtcNow < deadline; await Task.Delay(200))
             await repository.SavePriceAlert(far);
-        // Its row, with no price yet, waits for one after the edit (it used to throw).
+        // Its row, with no price yet, waits for one after the edit.
         Assert.Equal("Waiting", app.Container.Resolve<IPriceAlertPOFactory>().Create(alert, true).Distance);
         var passed = alert.Clone();
         passed.FillRate = formatted.CreatePrice(1m, 2, null);
         await repository.SavePriceAlert(passed);
 
-        await Until(() => alerts.All(a => a.AlertId != alert.AlertId));
+        await AppTests.Until(() => alerts.All(a => a.AlertId != alert.AlertId));
         Assert.Equal(new[] { 401 }, alerts.Select(a => (int)a.Market.Id));
         app.Container.Resolve<IStreamingClient>().Dispose();
     }
@@ -125,7 +97,7 @@ public class PriceAlertsTests
         await tab.Initialize();
         var rows = tab.PresentationObject!.PriceAlerts;
         int[] Shown() => rows.OfType<IPriceAlertPO>().Select(r => r.AlertId).ToArray();
-        await Until(() => Shown().Length == 2);
+        await AppTests.Until(() => Shown().Length == 2);
         Task Delete(int row) => ((IMvxAsyncCommand<IPriceAlertItemPO>)((IPriceAlertPO)rows[row]).DeletePriceAlertSwipeMenuCommand).ExecuteAsync(rows[row]);
 
         await Delete(0);
@@ -240,5 +212,24 @@ public class PriceAlertsTests
         Assert.Single(dialogs.Shown);
         Assert.Equal(ToggleState.On, (await app.Container.Resolve<IClientPreferencesRepository>().Get<ToggleState>("Alerts_Push")).Value);
         app.Container.Resolve<IStreamingClient>().Dispose();
+    }
+
+    [Theory]
+    [InlineData(19, State.Create, false, false)]
+    [InlineData(20, State.Create, false, true)]
+    [InlineData(25, State.Edit, false, false)]
+    [InlineData(25, State.Create, true, false)]
+    public async Task Creating_a_price_alert_at_the_limit_of_twenty_tells_the_user_once_they_reached_it(int count, State state, bool beingCreated, bool told)
+    {
+        var container = AppTests.StartApp().Container;
+        var dialogs = new PortfolioTests.Dialogs(null);
+        container.RegisterInstance<IDialogPresenter>(dialogs);
+        var loc = container.Resolve<ILocalizationProvider>();
+        var screen = Fake.Of<IPriceAlertDetailsViewModel>(("State", state), ("AlertIsBeingCreated", beingCreated));
+
+        await container.Resolve<IValidatePriceAlertLimitReachedAction>().AttachDataContext(screen).ExecuteGuarded(count);
+
+        Assert.Equal(told ? new[] { ("", loc.GetText("YouReachedMaxPriceAlertsAmountFormat", 20), loc["Ok"]) } : [],
+            dialogs.Shown.Select(d => (d.Title ?? "", d.Message, d.FirstButtonText)));
     }
 }

@@ -32,6 +32,11 @@ using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 using MvvmCross.Navigation;
+using FenvaRex.Domain.Calculators.Interfaces;
+using FenvaRex.Mobile.Core.Messenger.Messages;
+using FenvaRex.Mobile.Core.ViewModels.Interfaces;
+using MvvmCross.Plugin.Messenger;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -121,7 +126,7 @@ public class TradeTicketTests
         await ((IMvxAsyncCommand)editing.PlaceTransactionCommand).ExecuteAsync();
         Assert.Equal(level - 10m, Assert.Single(account.Orders).TriggerPrice);
         // The accepted edit is confirmed by its action sheet, not shown as failed.
-        await PortfolioJobsTests.Until(() => phone.Sheets.Count > 0);
+        await AppTests.Until(() => phone.Sheets.Count > 0);
         Assert.Null(editing.TradeError);
     }
 
@@ -179,8 +184,7 @@ public class TradeTicketTests
         Assert.Equal((true, level), (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue)); // the refreshed confirmation shows it
     }
 
-    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update
-    // (the confirmation used to rebuild its items from the order it was opened with).
+    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update.
     [Fact]
     public async Task Orders_limit_edited_from_its_confirmation_is_shown()
     {
@@ -244,13 +248,62 @@ public class TradeTicketTests
             null, app.Container.Resolve<IFormattedDecimalFactory>(), new FenvaRex.Domain.Calculators.KnockoutPriceCalculator(false, KnockoutMarketType.None)));
         var stop = new StopLoss { Market = market, Direction = Direction.Buy, Quantity = 1, PriceValue = 98m, IsDirty = true };
 
-        // The tickets create their stop/limit options in Edit mode: the validator factory used to refuse that mode outright.
+        // The tickets create their stop/limit options in Edit mode.
         var validator = app.Container.Resolve<IStopLossValidatorFactory>().Create(TransactionMode.Edit, () => stop);
         var result = validator.Validate(new ValidationContext<IStopLossProperties>(stop));
         Assert.Equal("PriceErrorTooHigh", Assert.Single(result.Errors).ErrorMessage); // above 99 - 2
 
         stop.PriceValue = 97m;
         Assert.True(validator.Validate(new ValidationContext<IStopLossProperties>(stop)).IsValid);
+    }
+
+    // The trade ticket's stop/limit options: size and average open price of the market's positions once the trade is done.
+    // Held: order 1, 10 @ 100 and order 2, 10 @ 130 (buys). A sell closes the oldest order first.
+    [Theory]
+    [InlineData(Direction.Buy, 20.0, 120.0, 40.0, false, 117.5)]
+    [InlineData(Direction.Sell, 5.0, 95.0, 15.0, false, 120.0)]
+    [InlineData(Direction.Sell, 15.0, 95.0, 5.0, false, 130.0)]
+    [InlineData(Direction.Sell, 20.0, 95.0, 0.0, false, 95.0)]
+    [InlineData(Direction.Sell, 30.0, 95.0, 10.0, true, 95.0)]
+    [InlineData(Direction.Sell, null, 95.0, 20.0, false, 115.0)]
+    public void Associated_positions_give_the_size_and_weighted_open_price_after_the_trade(Direction trade, double? quantity, double price,
+        double expectedQuantity, bool expectedReversing, double expectedPrice)
+    {
+        var app = AppTests.StartApp();
+        var calculator = app.Container.Resolve<IAssociatedPositionsCalculator>();
+        var positions = new List<IPosition> { PortfolioTests.OpenPosition(app, null, 2, 10, 130, 2), PortfolioTests.OpenPosition(app, null, 1, 10, 100, 1) };
+        var tradeQuantity = (decimal?)quantity;
+
+        var size = calculator.CalculateAssociatedQuantity(positions, tradeQuantity, trade == Direction.Buy, out var reversing);
+        var average = calculator.CalculateWeightedPrice(positions, tradeQuantity, (decimal)price, trade, Direction.Buy, size, reversing);
+
+        Assert.Equal(((decimal)expectedQuantity, expectedReversing, (decimal)expectedPrice), (size, reversing, average));
+    }
+
+    // A V1 quote (the ticket's, the close screen's) that expires while quoting is reset and told of by a snackbar, which its tap hides.
+    [Fact]
+    public async Task Expired_quote_is_reset_and_a_snackbar_says_so_only_while_quoting()
+    {
+        var app = AppTests.StartApp();
+        var ticket = AppTests.Fake.Of<IQuoteHandler>();
+        var snackbars = new List<SnackbarMessage>();
+        using var _ = app.Container.Resolve<IMvxMessenger>().Subscribe<SnackbarMessage>(snackbars.Add, MvxReference.Strong);
+        var action = app.Container.Resolve<ICancelQuoteWithSnackbarAction>().AttachDataContext(ticket);
+
+        await action.ExecuteGuarded();
+        Assert.Empty(snackbars);
+        Assert.DoesNotContain("ResetValues", AppTests.Fake.Get(ticket).Calls);
+
+        ticket.IsQuotingInProgress = true;
+        await action.ExecuteGuarded();
+
+        Assert.Contains("ResetValues", AppTests.Fake.Get(ticket).Calls);
+        var shown = Assert.Single(snackbars);
+        Assert.True(shown.Show);
+        Assert.Equal("QuoteTimeExpired", shown.Payload.Key);
+        shown.Payload.SnackbarTappedCommand.Execute(null);
+        Assert.Equal(new[] { "QuoteTimeExpired" }, snackbars.Last().Keys);
+        Assert.False(snackbars.Last().Show);
     }
 
     // The phone platform: device, theme, dialogs (answered with their first button), analytics, browser and page stack.

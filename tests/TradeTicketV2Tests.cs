@@ -2,22 +2,14 @@ using DryIoc;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Values;
-using FenvaRex.Mobile.Core.Actions.Base.Interfaces;
 using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters;
-using FenvaRex.Domain.Models.Interfaces;
 using FenvaRex.Mobile.Core;
 using FenvaRex.Mobile.Core.Enums;
-using FenvaRex.Mobile.Core.Enums.TradeV2;
-using MvvmCross.Navigation;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
-using SOLRIRO.Shared.Abstractions.Factories;
-using SOLRIRO.TradeTicketV2.Application.Factories.PresentationObjects;
-using SOLRIRO.TradeTicketV2.Application.NavigationParams;
-using SOLRIRO.TradeTicketV2.Application.NavigationResults;
 using SOLRIRO.TradeTicketV2.Application.ViewModels;
 using FenvaRex.Mobile.Core.Actions.Transactions.Interfaces;
 using FenvaRex.Mobile.Core.NavigationParams;
@@ -28,6 +20,12 @@ using FenvaRex.Mobile.Core.Services.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects.Interfaces;
 using FenvaRex.Domain.Models.Subscriptions.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
+using FenvaRex.Mobile.Core.PresentationObjects;
+using FenvaRex.Mobile.Core.PresentationObjects.Abstraction;
+using FenvaRex.Mobile.Core.ViewModels.Portfolio;
+using MvvmCross.Commands;
+using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
+using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -65,39 +63,32 @@ public class TradeTicketV2Tests
     {
         var views = new Views();
         var app = AppTests.StartApp(views);
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IDialogPresenter>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IBackNavigationService>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<INavigationInformationService>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IAnalyticsTracker>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IThemeRepository>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IPlatformDeviceInfo>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IDialogPresenter>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IBackNavigationService>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<INavigationInformationService>());
         var backend = await BackendStartTests.StartBackend(app);
         await BackendStartTests.SignIn(app, user);
         return (app, views, backend);
-    }
-
-    internal static async Task Until(Func<bool> condition)
-    {
-        for (var i = 0; i < 100 && !condition(); i++)
-            await Task.Delay(100);
-        Assert.True(condition());
     }
 
     internal static async Task<CashEquityTradeTicketViewModel> OpenCashEquityTicket(App app, Views views, int marketId)
     {
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(marketId), Direction.Buy, null));
         var ticket = views.Next<CashEquityTradeTicketViewModel>();
-        await Until(() => ticket.EditEnabled);
+        await AppTests.Until(() => ticket.EditEnabled);
         return ticket;
     }
 
     // Places the order of the ticket's selected tab through its confirmation screen.
     private static async Task Place(Views views, CashEquityTradeTicketViewModel ticket)
     {
-        await Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        await AppTests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
         var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
-        await Until(() => confirmation.SubmitCommand.CanExecute(null));
+        await AppTests.Until(() => confirmation.SubmitCommand.CanExecute(null));
         confirmation.SubmitCommand.Execute(null);
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
     }
@@ -114,7 +105,7 @@ public class TradeTicketV2Tests
             apple.TradeTicketOrderTypesPO.CollectionItems.Select(t => t.TransactionType));
         // A US share for a GBP account: the simulation values the FX conversion.
         apple.TradeTicketOrderTypesPO.SelectedCollectionItem.Quantity = 2;
-        await Until(() => apple.TradeTicketOrderTypesPO.SelectedCollectionItem.OrderSummaryPO.FxConversion?.Any(c => c is >= '1' and <= '9') == true);
+        await AppTests.Until(() => apple.TradeTicketOrderTypesPO.SelectedCollectionItem.OrderSummaryPO.FxConversion?.Any(c => c is >= '1' and <= '9') == true);
         await apple.CancelCommand.ExecuteAsync();
         var ticket = await OpenCashEquityTicket(app, views, 406);
         Assert.Equal(TransactionTypeV2.RequestForQuote, ticket.TradeTicketOrderTypesPO.CollectionItems.Last().TransactionType);
@@ -122,7 +113,7 @@ public class TradeTicketV2Tests
         // At market: the simulation costs the order, the trade opens a position.
         var atMarket = ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
         atMarket.Quantity = 10;
-        await Until(() => atMarket.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true);
+        await AppTests.Until(() => atMarket.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true);
         await Place(views, ticket);
         Assert.Equal(10m, backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406).Quantity));
 
@@ -152,13 +143,13 @@ public class TradeTicketV2Tests
         // Opened with its quantity (as a quick trade opens it), it is validated before the account's funds are known.
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, 0.05m));
         var ticket = views.Next<CryptoTradeTicketViewModel>();
-        await Until(() => ticket.EditEnabled);
+        await AppTests.Until(() => ticket.EditEnabled);
         // The order summary values the quantity at the price (about 2,150 USD).
-        await Until(() => ticket.CurrentSegment.OrderSummaryPO.EstimatedValue?.Any(c => c is >= '1' and <= '9') == true);
+        await AppTests.Until(() => ticket.CurrentSegment.OrderSummaryPO.EstimatedValue?.Any(c => c is >= '1' and <= '9') == true);
 
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
         var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
-        await Until(() => confirmation.SubmitCommand.CanExecute(null));
+        await AppTests.Until(() => confirmation.SubmitCommand.CanExecute(null));
         confirmation.SubmitCommand.Execute(null);
         var summary = views.Next<CryptoOrderConfirmationViewModel>();
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
@@ -197,7 +188,7 @@ public class TradeTicketV2Tests
             backend.Store.MovePrices();
         Assert.Equal(simulated, covered.SimulationTransactionId);
         tickets[0].ViewAppeared();
-        await Until(() => covered.SimulationTransactionId != simulated);
+        await AppTests.Until(() => covered.SimulationTransactionId != simulated);
 
         // Simulations streamed together (two tickets asking at one price) each reach a ticket's subscription: none overwrites another.
         var received = new System.Collections.Concurrent.ConcurrentQueue<Guid?>();
@@ -208,7 +199,7 @@ public class TradeTicketV2Tests
         for (var i = 0; i < 50 && received.IsEmpty; i++, await Task.Delay(100))
             Simulate();
         var together = new[] { Simulate(), Simulate() };
-        await Until(() => together.All(id => received.Contains(id)));
+        await AppTests.Until(() => together.All(id => received.Contains(id)));
     }
 
     [Fact]
@@ -228,18 +219,14 @@ public class TradeTicketV2Tests
         Assert.Equal(1000 / market.OfferPrice.Value, byValue.EstimatedQuantity);
         Assert.Equal(1001, byValue.TotalValue.Value);
     }
-}
-
-public class RfqConfirmationTests
-{
     // The London share's quote tab asks for a quote for 10 shares from the ticket.
-    private static async Task<(CashEquityTradeTicketViewModel Ticket, RfqOrderV2ConfirmationViewModel Screen, Task Placing)> RequestQuote(App app, TradeTicketV2Tests.Views views)
+    private static async Task<(CashEquityTradeTicketViewModel Ticket, RfqOrderV2ConfirmationViewModel Screen, Task Placing)> RequestQuote(App app, Views views)
     {
-        var ticket = await TradeTicketV2Tests.OpenCashEquityTicket(app, views, 406);
+        var ticket = await OpenCashEquityTicket(app, views, 406);
         var quoteTab = ticket.TradeTicketOrderTypesPO.CollectionItems.Last();
         ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = quoteTab;
         quoteTab.Quantity = 10;
-        await TradeTicketV2Tests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        await AppTests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
         return (ticket, views.Next<RfqOrderV2ConfirmationViewModel>(), placing);
     }
@@ -247,11 +234,11 @@ public class RfqConfirmationTests
     [Fact]
     public async Task A_quote_is_accepted_into_a_position_and_a_quote_left_to_expire_leaves_the_ticket_to_try_again()
     {
-        var (app, views, backend) = await TradeTicketV2Tests.SignedIn("equity");
+        var (app, views, backend) = await SignedIn("equity");
         await using var _ = backend;
 
         var (ticket, screen, placing) = await RequestQuote(app, views);
-        await TradeTicketV2Tests.Until(() => !screen.IsWaitingForQuote);
+        await AppTests.Until(() => !screen.IsWaitingForQuote);
         Assert.InRange(screen.QuoteExpirationTime.TotalSeconds, 1, FenvaRex.Backend.Store.QuoteSeconds);
         screen.SubmitCommand.Execute(null);
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
@@ -264,5 +251,51 @@ public class RfqConfirmationTests
         var (expiredTicket, _, expiring) = await RequestQuote(app, views);
         await expiring.WaitAsync(TimeSpan.FromSeconds(20));
         Assert.True(expiredTicket.CanRetry);
+    }
+
+    [Fact]
+    public async Task A_cash_equity_orders_details_show_its_own_tab_filled_from_it_which_updates_it_when_valid_until_it_fills()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        var account = backend.Store.FindAccount(200);
+        backend.Store.PlaceOrder(account, new NewStopLimitOrderRequestDTO { MarketId = 406, Direction = SOLRIRO.FenvaRex.Endpoints.AccountInformation.Enums.Direction.Buy, Quantity = 5, TradingAccountId = 501, TriggerPrice = 60m }, SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.Enums.OrderType.Limit);
+        var orders = app.Container.Resolve<OrdersViewModel>();
+        await orders.Initialize();
+        await AppTests.Until(() => orders.OpenItems.Count == 1);
+        var row = Assert.IsAssignableFrom<IOrderPO>(orders.OpenItems.Single());
+
+        await AppTests.Until(() => row.EditOrderCommand.CanExecute(row)); // once the market's status has come
+        await ((IMvxAsyncCommand<IPOBase>)row.EditOrderCommand).ExecuteAsync(row);
+
+        // Market, stop, limit and (a London share) quote tabs: only the order's own limit tab is filled.
+        var details = views.Next<OrderDetailsViewModel>();
+        var tabs = details.OrderDetailsOrderTypesPO.CollectionItems;
+        Assert.Equal(new[] { true, true, false, true }, tabs.Select(t => t is EmptyTradeTicketOrderPO));
+        var limit = Assert.IsAssignableFrom<ITradeTicketCashEquityLimitOrderPO>(details.OrderDetailsOrderTypesPO.SelectedCollectionItem);
+        Assert.Equal((5m, 60m), (limit.Quantity, limit.Price));
+
+        limit.Price = 0; // refused on the tab: nothing is sent
+        Assert.False(details.UpdateOrderCommand.CanExecute(null));
+        (limit.Price, limit.Quantity) = (65m, 7m);
+        await details.UpdateOrderCommand.ExecuteAsync();
+        var order = backend.Store.Locked(() => account.Orders.Single());
+        Assert.Equal(65m, order.TriggerPrice);
+        await AppTests.Until(() => orders.OpenItems.OfType<IOrderPO>().SingleOrDefault()?.Quantity?.Value == 7m); // the list shows the edited quantity
+
+        // Moved above the offer, the buy limit fills: it leaves the list.
+        backend.Store.UpdateOrder(account, new NewStopLimitOrderRequestDTO { OrderId = order.OrderId, Quantity = 7, TriggerPrice = 100m });
+        await AppTests.Until(() => orders.OpenItems.Count == 0);
+        Assert.Equal(7m, backend.Store.Locked(() => account.Positions.Single().Quantity));
+    }
+
+    [Fact]
+    public async Task Submitting_a_confirmed_v2_order_hands_back_the_servers_reply_and_none_when_the_request_fails()
+    {
+        var submit = AppTests.StartApp().Container.Resolve<ITradeOrderV2ConfirmationSubmitAction>();
+        var reply = AppTests.Fake.Of<IPlaceOrderV2Response>();
+
+        Assert.Same(reply, await submit.ExecuteGuarded(() => Task.FromResult(reply)));
+        Assert.Null(await submit.ExecuteGuarded(() => throw new HttpRequestException("offline")));
     }
 }

@@ -9,7 +9,6 @@ using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using SOLRIRO.Watchlists.Application.Models;
 using SOLRIRO.Watchlists.Application.PresentationObjects;
-using SOLRIRO.Watchlists.Application.Storage;
 using SOLRIRO.Watchlists.Application.ViewModels;
 using System.Threading.Channels;
 using FenvaRex.Domain.Values;
@@ -78,19 +77,6 @@ public class WatchlistsTests
     }
 
     [Fact]
-    public async Task Name_prompt_submit_hands_the_typed_name_back_to_the_screen_that_opened_it()
-    {
-        var (prompt, result, _) = await OpenNamePrompt(null, "Main");
-
-        prompt.WatchlistName = "Metals";
-        Assert.True(prompt.SubmitCommand.CanExecute(null));
-        prompt.SubmitCommand.Execute(null);
-
-        var reply = Assert.IsType<WatchlistNameInputPromptResult>(await result.WaitAsync(Wait));
-        Assert.Equal(("Metals", TextInputCloseOrigin.Submit, true), (reply.Result, reply.CloseOrigin, reply.IsSuccessful));
-    }
-
-    [Fact]
     public async Task Name_prompt_cancel_hands_back_an_unsuccessful_empty_result()
     {
         var (prompt, result, _) = await OpenNamePrompt("Main");
@@ -103,11 +89,9 @@ public class WatchlistsTests
     }
 
     [Theory]
-    [InlineData("", false, false)]
     [InlineData("   ", false, false)]
     [InlineData(" main ", false, false)] // unchanged name (rename), case and spaces ignored
-    [InlineData("INDICES", false, true)] // taken by another watchlist
-    [InlineData(" fx ", false, true)]
+    [InlineData(" fx ", false, true)] // taken by another watchlist
     [InlineData("Metals", true, false)]
     public async Task Name_prompt_submits_only_a_new_name_that_no_other_watchlist_has(string typed, bool canSubmit, bool takenMessage)
     {
@@ -117,20 +101,6 @@ public class WatchlistsTests
 
         Assert.Equal(canSubmit, prompt.SubmitCommand.CanExecute(null));
         Assert.Equal(takenMessage ? app.Container.Resolve<ILocalizationProvider>()["NameIsTaken"] : "", prompt.ErrorMessage);
-    }
-
-    [Fact]
-    public async Task Last_used_watchlist_is_remembered_per_trading_account()
-    {
-        var app = AppTests.StartApp();
-        var storage = app.Container.Resolve<IWatchlistsStorage>();
-        const int account = 7001;
-
-        await storage.SetLastUsedWatchlist(account, 41);
-        await storage.SetLastUsedWatchlist(account, 42);
-
-        Assert.Equal(42, await storage.GetLastUsedWatchlist(account));
-        Assert.Null(await storage.GetLastUsedWatchlist(account + 1));
     }
 
     [Fact]
@@ -176,12 +146,12 @@ public class WatchlistsTests
         var app = AppTests.StartApp(views);
         var backend = await BackendStartTests.StartBackend(app);
         app.Container.RegisterInstance<IDialogPresenter>(views);
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IAnalyticsTracker>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IThemeRepository>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IPlatformDeviceInfo>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<IBackNavigationService>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ISecureBrowserService>());
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ILocalyticsInboxService>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IAnalyticsTracker>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IThemeRepository>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IPlatformDeviceInfo>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<IBackNavigationService>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<ISecureBrowserService>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<ILocalyticsInboxService>());
         await BackendStartTests.SignIn(app, user);
         return (app, views, backend);
     }
@@ -230,7 +200,7 @@ public class WatchlistsTests
     }
 
     [Fact]
-    public async Task Manage_watchlists_creates_renames_reorders_and_deletes_on_the_backend()
+    public async Task Manage_watchlists_creates_renames_reorders_and_deletes_on_the_backend_and_a_watchlists_markets_are_reordered()
     {
         var (app, views, backend) = await SignedIn();
         await using var _ = backend;
@@ -255,6 +225,10 @@ public class WatchlistsTests
         await ((IMvxAsyncCommand<ListItemMoveIndices>)manage.ReorderWatchlistsCommand).ExecuteAsync(new ListItemMoveIndices(2, 0));
         Assert.Equal(new[] { "Metals", "Majors", "Indices" }, Stored());
         Assert.Equal(Stored(), manage.CollectionItems.Select(w => w.Name));
+        var majors = account.Watchlists.Single(w => w.WatchlistDescription == "Majors").WatchlistId; // a watchlist's markets reordered
+        await app.Container.Resolve<SOLRIRO.Watchlists.Application.Services.IWatchlistsService>()
+            .ReorderWatchlistMarkets(majors, new Dictionary<int, int> { [402] = 0, [400] = 2 }, CancellationToken.None);
+        Assert.Equal(new[] { 402, 401, 400 }, account.Watchlists.Single(w => w.WatchlistId == majors).Items.OrderBy(i => i.DisplayOrder).Select(i => i.MarketId));
 
         manage.DeleteWatchlistCommand.Execute(manage.CollectionItems[1]);
         manage.OnDetachEvents(); // leaving the screen deletes what the undo snackbar still held

@@ -28,6 +28,15 @@ using SOLRIRO.Charts.DataAdapter.Adapters.Interfaces;
 using SOLRIRO.FenvaRex.Endpoints.TradesAndOrders.DTO.Request;
 using SOLRIRO.Markets.Contracts.Repositories;
 using SOLRIRO.Shared.Abstractions.Services;
+using FenvaRex.Domain.Models;
+using SOLRIRO.Charts.Application.Factories;
+using SOLRIRO.Charts.Contracts.Models;
+using SOLRIRO.Charts.Contracts.Models.Interfaces;
+using FenvaRex.Mobile.Core.Actions.ChartSettings.Interfaces;
+using FenvaRex.Mobile.Core.Helpers;
+using SOLRIRO.Charts.Application.Commands.Interfaces;
+using FenvaRex.Mobile.Core.Actions.Charts.Adding.Interfaces;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using Xunit;
 using BackendServer = FenvaRex.Backend.Backend;
 
@@ -35,7 +44,7 @@ namespace FenvaRex.Tests;
 
 // The chart jobs as the charts module joins them, signed in to the backend stand-in: the platform's part (the web view
 // that loads the page and hands back what the page sends) is played by the test.
-public class ChartBackendTests
+public class ChartsTests
 {
     // The device: an Android phone in the dark theme, every colour black; dialogs are answered with OK.
     private class Device : IThemeRepository, IPlatformDeviceInfo, IDialogPresenter
@@ -45,7 +54,7 @@ public class ChartBackendTests
         public Platform Platform => Platform.Android;
         public bool PushNotificationsEnabled => false;
         public string OsVersion => "14";
-        public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult(PortfolioActionsTests.Fake.Of<IDialogResult>(("Option", DialogOption.Ok)));
+        public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult(AppTests.Fake.Of<IDialogResult>(("Option", DialogOption.Ok)));
         public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
     }
 
@@ -56,7 +65,7 @@ public class ChartBackendTests
         app.Container.RegisterInstance<IThemeRepository>(device);
         app.Container.RegisterInstance<IPlatformDeviceInfo>(device);
         app.Container.RegisterInstance<IDialogPresenter>(device);
-        app.Container.RegisterInstance(PortfolioActionsTests.Fake.Of<ISecureBrowserService>());
+        app.Container.RegisterInstance(AppTests.Fake.Of<ISecureBrowserService>());
         var backend = await BackendStartTests.StartBackend(app);
         await BackendStartTests.SignIn(app, "cfd");
         return (app, backend, await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400)));
@@ -140,7 +149,7 @@ public class ChartBackendTests
     [Fact]
     public async Task The_market_overviews_full_screen_chart_draws_the_markets_positions_and_closes_the_one_the_page_asks_to_close()
     {
-        var (app, screens, backend) = await MarketsJobsTests.Start(dialogs: new Device());
+        var (app, screens, backend) = await MarketsTests.Start(dialogs: new Device());
         await using var _ = backend;
         var account = backend.Store.FindAccount(100);
         backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 100000, TradingAccountId = 401 });
@@ -149,12 +158,12 @@ public class ChartBackendTests
         var scripts = new List<string>();
         chart.EvaluateJavaScriptInteraction.Requested += (_, script) => { lock (scripts) scripts.Add(script); };
 
-        await MarketsJobsTests.OpenOverview(app, screens, 400);
+        await MarketsTests.OpenOverview(app, screens, 400);
 
         var position = account.Positions.Single().OrderId;
         Assert.Equal(position, Drawn(scripts, "updatePositions"));
         ((MarketChartViewModelBase)(object)chart).JavaScriptEventHandlers["closeTrade"](position.ToString());
-        await MarketsJobsTests.Until(() => account.Positions.Count == 0);
+        await AppTests.Until(() => account.Positions.Count == 0);
     }
 
     [Fact]
@@ -171,7 +180,7 @@ public class ChartBackendTests
             screen.ChartSettingsSections[0].MenuItems.Cast<MenuItemPO>().Select(i => (i.Text, i.CurrentValue)));
         var simple = screen.ChartSettingsSections[2].MenuItems;
         ((MenuSwitchItemPO)simple[0]).SwitchOnChangedCommand.Execute(true);
-        await PortfolioJobsTests.Until(() => simple.Count == 3);
+        await AppTests.Until(() => simple.Count == 3);
         Assert.True(app.Container.Resolve<IChartsStorage>().SimpleChartShowPositions);
 
         var chart = await Show<IMarketExtendedChartViewModel>(app, market);
@@ -195,6 +204,83 @@ public class ChartBackendTests
         var chartLayout = JObject.Parse((string)restored["chartLayout"]);
         Assert.Equal("#000000", (string)chartLayout["charts"][0]["chartProperties"]["paneProperties"]["background"]);
         Assert.Null(chartLayout["charts"][0]["timezone"]);
+    }
+
+    [Fact]
+    public async Task Positions_on_a_simple_chart_showing_net_positions_are_drawn_as_one_net_position_and_no_orders_clear_the_drawn_ones()
+    {
+        var (app, backend, _) = await SignedIn();
+        await using var _b = backend;
+        var storage = app.Container.Resolve<IChartsStorage>();
+        (storage.SimpleChartShowPositions, storage.SimpleChartShowNetPositions, storage.SimpleChartShowOrders) = (true, true, true);
+        var scripts = new List<string>();
+        var page = new CiInteraction<string>();
+        page.Requested += (_, s) => scripts.Add(s);
+        var ftse = new Market { Id = new MarketId(7001), Name = "UK 100", PriceDecimalPlaces = 2 };
+        var chart = AppTests.Fake.Of<IMarketSimpleChartViewModel>(("Market", ftse), ("EvaluateJavaScriptInteraction", page), ("ChartData", new ChartData(new List<IChartPosition>
+        {
+            new ChartPosition(11, null, null, ftse.Id, "UK 100", 3, Domain.Enums.Direction.Buy, 5, 100, DateTime.UtcNow),
+            new ChartPosition(12, null, null, ftse.Id, "UK 100", 1, Domain.Enums.Direction.Sell, null, 103, DateTime.UtcNow)
+        }, ChartData.EmptyOrders, 2)));
+
+        await app.Container.Resolve<IAddOrdersAndPositionsOnChartAction>().AttachDataContext(chart)
+            .ExecuteGuarded(app.Container.Resolve<IChartTransactionsSettingsFactory>().GetForSimpleChart());
+
+        Assert.Equal(2, scripts.Count);
+        Assert.Equal("updateOrders([])", scripts[0]);
+        var net = (JObject)Assert.Single(JArray.Parse(scripts[1]["updatePositions(".Length..^1]));
+        Assert.Equal((1L, 2m, Domain.Enums.Direction.Buy, 100.75m, 5m),
+            ((long)net["orderId"], (decimal)net["quantity"], Enum.Parse<Domain.Enums.Direction>((string)net["direction"], true), (decimal)net["price"], (decimal)net["unrealized"]));
+    }
+
+    // The chart's theme name: the up/down colours pick the family, the app's theme light or dark (dark when unknown).
+    [Theory]
+    [InlineData(Theme.Light, UpDownTheme.GreenRed, "light")]
+    [InlineData(Theme.Dark, UpDownTheme.GreenRed, "dark")]
+    [InlineData(Theme.Light, UpDownTheme.RedBlue, "forexjapanlight")]
+    [InlineData(Theme.Unknown, UpDownTheme.RedBlue, "forexjapandark")]
+    [InlineData(Theme.Light, UpDownTheme.BlueRed, "lightblue")]
+    [InlineData(Theme.Dark, UpDownTheme.BlueRed, "darkblue")]
+    [InlineData(Theme.Light, (UpDownTheme)9, "dark")]
+    public void Chart_theme_follows_the_app_theme_and_the_up_down_colours(Theme theme, UpDownTheme upDown, string expected)
+    {
+        var themes = AppTests.StartApp().Container.Resolve<IChartThemeProvider>();
+
+        Assert.Equal(expected, themes.GetChartTheme(theme, upDown));
+    }
+
+    [Fact]
+    public async Task Chart_settings_are_kept_apart_for_cash_equity_and_other_accounts()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        var state = app.Container.Resolve<IChartParameterStateService>();
+        var settings = app.Container.Resolve<ILocalStorageService>();
+        state.SaveChartTypeInSettings(ChartType.Line);
+        state.SavePriceTypeInSettings(PriceType.Bid);
+
+        await BackendStartTests.SignIn(app, "equity");
+        Assert.Equal((default(ChartType), default(PriceType)), (settings.ChartTypeSetting, settings.PriceTypeSetting));
+        state.SaveChartTypeInSettings(ChartType.HeikinAshi);
+        state.SaveTimeFrameInSettings(TimeFrame.OneDay);
+        await app.Container.Resolve<IUpdateChartParameterStateAction>().ExecuteGuarded(); // as a chart does when it opens
+        Assert.Equal((ChartType.HeikinAshi, TimeFrame.OneDay), (settings.ChartTypeSetting, settings.TimeFrameSetting));
+
+        await BackendStartTests.SignIn(app, "cfd");
+        Assert.Equal((ChartType.Line, PriceType.Bid, default(TimeFrame)), (settings.ChartTypeSetting, settings.PriceTypeSetting, settings.TimeFrameSetting));
+        app.Container.Resolve<SOLRIRO.FenvaRex.Services.Lightstreamer.Interfaces.IStreamingClient>().Dispose();
+    }
+
+    [Fact]
+    public async Task Chart_settings_command_opens_the_web_page_in_the_platform_browser()
+    {
+        var app = AppTests.StartApp();
+        var browser = AppTests.Fake.Of<ISecureBrowserService>();
+        app.Container.RegisterInstance(browser);
+
+        await app.Container.Resolve<IOpenTradingViewWebPageCommandBuilder>().BuildCommand().ExecuteAsync();
+
+        Assert.Equal(new[] { "OpenAsync" }, AppTests.Fake.Get(browser).Calls);
     }
 
     // The id of the one transaction the last script of that name drew (each redraw sends the layers that changed).
