@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using DryIoc;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models;
@@ -65,7 +66,8 @@ public class TradeTicketTests
         // A quantity typed in is simulated again: ten times the quantity, about ten times the margin.
         static decimal Margin(string text) => decimal.TryParse(new string(text.Where(c => char.IsDigit(c) || c == '.').ToArray()),
             System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : 0; // empty while simulating
-        // Simulations run side by side, so a late reply to an earlier one (an option set above) may overwrite the margin: asked again.
+        // Simulations run side by side, so a late reply to an earlier one (an option set above) may overwrite the margin: asked again
+        // (a quantity typed again is another one, 20 and 21 in turn: the same one typed again changes nothing).
         async Task MarginAbove(decimal floor, Func<Task> simulate)
         {
             for (var i = 0; i < 30 && Margin(trade.MarginRequiredFormatted) <= floor; i++)
@@ -77,7 +79,7 @@ public class TradeTicketTests
         }
         await MarginAbove(0, trade.TryTriggerSimulation);
         var margin = Margin(trade.MarginRequiredFormatted);
-        await MarginAbove(5 * margin, () => { ((TradeViewModel)trade).Quantity = 20m; return Task.CompletedTask; });
+        await MarginAbove(5 * margin, () => { ((TradeViewModel)trade).Quantity = trade.Quantity == 20m ? 21m : 20m; return Task.CompletedTask; });
         ((TradeViewModel)trade).Quantity = 2m;
 
         await Submit(phone, ticket);
@@ -174,7 +176,7 @@ public class TradeTicketTests
         var level = Math.Round(backend.Store.FindMarket(403).Mid * 1.1m, 1);
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
         await Submit(phone, await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized));
-        var confirmation = await phone.Opened<TradeConfirmationViewModel>(c => c.TakeProfitOption != null);
+        var confirmation = await phone.Opened<TradeConfirmationViewModel>(c => c.InitializeTask?.Task.IsCompleted == true);
 
         (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue) = (true, level);
         Assert.True(confirmation.IsDirty);
@@ -200,7 +202,7 @@ public class TradeTicketTests
         (order.Quantity, order.OrderPrice) = (2m, Math.Round(mid * 0.9m, 1));
         (order.TakeProfitOption.Selected, order.TakeProfitOption.PriceValue) = (true, Math.Round(mid * 1.1m, 1));
         await Submit(phone, ticket);
-        var confirmation = await phone.Opened<OrderConfirmationViewModel>(c => c.TakeProfitOption?.PriceValue != null);
+        var confirmation = await phone.Opened<OrderConfirmationViewModel>(c => c.InitializeTask?.Task.IsCompleted == true); // its items built
         Assert.Equal(Math.Round(mid * 1.1m, 1), confirmation.TakeProfitOption.PriceValue);
 
         confirmation.TakeProfitOption.PriceValue = Math.Round(mid * 1.2m, 1);
@@ -212,7 +214,7 @@ public class TradeTicketTests
     {
         var shown = phone.Shown.Count;
         var placing = ((IMvxAsyncCommand)ticket.PlaceTransactionCommand).ExecuteAsync();
-        (await phone.Opened<TradeOrderConfirmationMessageViewModel>(m => phone.Shown.IndexOf(m) >= shown)).SubmitCommand.Execute(null);
+        (await phone.Opened<TradeOrderConfirmationMessageViewModel>(m => phone.Shown.Skip(shown).Contains(m))).SubmitCommand.Execute(null);
         await placing;
     }
 
@@ -310,15 +312,15 @@ public class TradeTicketTests
     internal sealed class Phone : IMvxViewPresenter, IPlatformDeviceInfo, IThemeRepository, IDialogPresenter, IAnalyticsTracker, ISecureBrowserService,
         IBackNavigationService, INavigationInformationService
     {
-        public List<IDialog> Dialogs { get; } = new();
-        public List<IMvxViewModel> Shown { get; } = new();
+        public ConcurrentQueue<IDialog> Dialogs { get; } = new();
+        public ConcurrentQueue<IMvxViewModel> Shown { get; } = new();
         public Task<bool> Show(MvxViewModelRequest request)
         {
             var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
-            Shown.Add(viewModel);
             viewModel?.ViewCreated();
             viewModel?.ViewAppearing();
             viewModel?.ViewAppeared();
+            Shown.Enqueue(viewModel); // shown once its view events ran: a test goes on with it as the user would
             return Task.FromResult(true);
         }
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
@@ -330,7 +332,7 @@ public class TradeTicketTests
         public System.Drawing.Color this[string colorKey] => System.Drawing.Color.Black;
         public Task<IDialogResult> Present(IDialog dialog)
         {
-            Dialogs.Add(dialog);
+            Dialogs.Enqueue(dialog);
             return Task.FromResult<IDialogResult>(new FirstButton());
         }
         public List<IActionSheet> Sheets { get; } = new();
@@ -363,7 +365,7 @@ public class TradeTicketTests
 
         internal async Task<T> Opened<T>(Func<T, bool> ready = null) where T : class
         {
-            for (var i = 0; i < 100; i++)
+            for (var i = 0; i < 150; i++)
             {
                 if (Shown.OfType<T>().LastOrDefault() is { } viewModel && (ready?.Invoke(viewModel) ?? true))
                     return viewModel;

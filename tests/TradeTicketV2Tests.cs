@@ -147,6 +147,7 @@ public class TradeTicketV2Tests
         // The order summary values the quantity at the price (about 2,150 USD).
         await AppTests.Until(() => ticket.CurrentSegment.OrderSummaryPO.EstimatedValue?.Any(c => c is >= '1' and <= '9') == true);
 
+        await AppTests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
         var placing = ticket.PlaceTradeCommand.ExecuteAsync();
         var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
         await AppTests.Until(() => confirmation.SubmitCommand.CanExecute(null));
