@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using DryIoc;
 using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models;
@@ -32,6 +33,11 @@ using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using FenvaRex.Mobile.Core.NavigationParams.Interfaces;
 using MvvmCross.Navigation;
+using FenvaRex.Domain.Calculators.Interfaces;
+using FenvaRex.Mobile.Core.Messenger.Messages;
+using FenvaRex.Mobile.Core.ViewModels.Interfaces;
+using MvvmCross.Plugin.Messenger;
+using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -60,7 +66,8 @@ public class TradeTicketTests
         // A quantity typed in is simulated again: ten times the quantity, about ten times the margin.
         static decimal Margin(string text) => decimal.TryParse(new string(text.Where(c => char.IsDigit(c) || c == '.').ToArray()),
             System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : 0; // empty while simulating
-        // Simulations run side by side, so a late reply to an earlier one (an option set above) may overwrite the margin: asked again.
+        // Simulations run side by side, so a late reply to an earlier one (an option set above) may overwrite the margin: asked again
+        // (a quantity typed again is another one, 20 and 21 in turn: the same one typed again changes nothing).
         async Task MarginAbove(decimal floor, Func<Task> simulate)
         {
             for (var i = 0; i < 30 && Margin(trade.MarginRequiredFormatted) <= floor; i++)
@@ -72,7 +79,7 @@ public class TradeTicketTests
         }
         await MarginAbove(0, trade.TryTriggerSimulation);
         var margin = Margin(trade.MarginRequiredFormatted);
-        await MarginAbove(5 * margin, () => { ((TradeViewModel)trade).Quantity = 20m; return Task.CompletedTask; });
+        await MarginAbove(5 * margin, () => { ((TradeViewModel)trade).Quantity = trade.Quantity == 20m ? 21m : 20m; return Task.CompletedTask; });
         ((TradeViewModel)trade).Quantity = 2m;
 
         await Submit(phone, ticket);
@@ -121,7 +128,7 @@ public class TradeTicketTests
         await ((IMvxAsyncCommand)editing.PlaceTransactionCommand).ExecuteAsync();
         Assert.Equal(level - 10m, Assert.Single(account.Orders).TriggerPrice);
         // The accepted edit is confirmed by its action sheet, not shown as failed.
-        await PortfolioJobsTests.Until(() => phone.Sheets.Count > 0);
+        await AppTests.Until(() => phone.Sheets.Count > 0);
         Assert.Null(editing.TradeError);
     }
 
@@ -169,7 +176,7 @@ public class TradeTicketTests
         var level = Math.Round(backend.Store.FindMarket(403).Mid * 1.1m, 1);
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(403), Direction.Buy, 2m));
         await Submit(phone, await phone.Opened<TradeTicketViewModel>(t => t.AreViewModelsInitialized));
-        var confirmation = await phone.Opened<TradeConfirmationViewModel>(c => c.TakeProfitOption != null);
+        var confirmation = await phone.Opened<TradeConfirmationViewModel>(c => c.InitializeTask?.Task.IsCompleted == true);
 
         (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue) = (true, level);
         Assert.True(confirmation.IsDirty);
@@ -179,8 +186,7 @@ public class TradeTicketTests
         Assert.Equal((true, level), (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue)); // the refreshed confirmation shows it
     }
 
-    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update
-    // (the confirmation used to rebuild its items from the order it was opened with).
+    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update.
     [Fact]
     public async Task Orders_limit_edited_from_its_confirmation_is_shown()
     {
@@ -196,7 +202,7 @@ public class TradeTicketTests
         (order.Quantity, order.OrderPrice) = (2m, Math.Round(mid * 0.9m, 1));
         (order.TakeProfitOption.Selected, order.TakeProfitOption.PriceValue) = (true, Math.Round(mid * 1.1m, 1));
         await Submit(phone, ticket);
-        var confirmation = await phone.Opened<OrderConfirmationViewModel>(c => c.TakeProfitOption?.PriceValue != null);
+        var confirmation = await phone.Opened<OrderConfirmationViewModel>(c => c.InitializeTask?.Task.IsCompleted == true); // its items built
         Assert.Equal(Math.Round(mid * 1.1m, 1), confirmation.TakeProfitOption.PriceValue);
 
         confirmation.TakeProfitOption.PriceValue = Math.Round(mid * 1.2m, 1);
@@ -208,7 +214,7 @@ public class TradeTicketTests
     {
         var shown = phone.Shown.Count;
         var placing = ((IMvxAsyncCommand)ticket.PlaceTransactionCommand).ExecuteAsync();
-        (await phone.Opened<TradeOrderConfirmationMessageViewModel>(m => phone.Shown.IndexOf(m) >= shown)).SubmitCommand.Execute(null);
+        (await phone.Opened<TradeOrderConfirmationMessageViewModel>(m => phone.Shown.Skip(shown).Contains(m))).SubmitCommand.Execute(null);
         await placing;
     }
 
@@ -244,7 +250,7 @@ public class TradeTicketTests
             null, app.Container.Resolve<IFormattedDecimalFactory>(), new FenvaRex.Domain.Calculators.KnockoutPriceCalculator(false, KnockoutMarketType.None)));
         var stop = new StopLoss { Market = market, Direction = Direction.Buy, Quantity = 1, PriceValue = 98m, IsDirty = true };
 
-        // The tickets create their stop/limit options in Edit mode: the validator factory used to refuse that mode outright.
+        // The tickets create their stop/limit options in Edit mode.
         var validator = app.Container.Resolve<IStopLossValidatorFactory>().Create(TransactionMode.Edit, () => stop);
         var result = validator.Validate(new ValidationContext<IStopLossProperties>(stop));
         Assert.Equal("PriceErrorTooHigh", Assert.Single(result.Errors).ErrorMessage); // above 99 - 2
@@ -253,19 +259,68 @@ public class TradeTicketTests
         Assert.True(validator.Validate(new ValidationContext<IStopLossProperties>(stop)).IsValid);
     }
 
+    // The trade ticket's stop/limit options: size and average open price of the market's positions once the trade is done.
+    // Held: order 1, 10 @ 100 and order 2, 10 @ 130 (buys). A sell closes the oldest order first.
+    [Theory]
+    [InlineData(Direction.Buy, 20.0, 120.0, 40.0, false, 117.5)]
+    [InlineData(Direction.Sell, 5.0, 95.0, 15.0, false, 120.0)]
+    [InlineData(Direction.Sell, 15.0, 95.0, 5.0, false, 130.0)]
+    [InlineData(Direction.Sell, 20.0, 95.0, 0.0, false, 95.0)]
+    [InlineData(Direction.Sell, 30.0, 95.0, 10.0, true, 95.0)]
+    [InlineData(Direction.Sell, null, 95.0, 20.0, false, 115.0)]
+    public void Associated_positions_give_the_size_and_weighted_open_price_after_the_trade(Direction trade, double? quantity, double price,
+        double expectedQuantity, bool expectedReversing, double expectedPrice)
+    {
+        var app = AppTests.StartApp();
+        var calculator = app.Container.Resolve<IAssociatedPositionsCalculator>();
+        var positions = new List<IPosition> { PortfolioTests.OpenPosition(app, null, 2, 10, 130, 2), PortfolioTests.OpenPosition(app, null, 1, 10, 100, 1) };
+        var tradeQuantity = (decimal?)quantity;
+
+        var size = calculator.CalculateAssociatedQuantity(positions, tradeQuantity, trade == Direction.Buy, out var reversing);
+        var average = calculator.CalculateWeightedPrice(positions, tradeQuantity, (decimal)price, trade, Direction.Buy, size, reversing);
+
+        Assert.Equal(((decimal)expectedQuantity, expectedReversing, (decimal)expectedPrice), (size, reversing, average));
+    }
+
+    // A V1 quote (the ticket's, the close screen's) that expires while quoting is reset and told of by a snackbar, which its tap hides.
+    [Fact]
+    public async Task Expired_quote_is_reset_and_a_snackbar_says_so_only_while_quoting()
+    {
+        var app = AppTests.StartApp();
+        var ticket = AppTests.Fake.Of<IQuoteHandler>();
+        var snackbars = new List<SnackbarMessage>();
+        using var _ = app.Container.Resolve<IMvxMessenger>().Subscribe<SnackbarMessage>(snackbars.Add, MvxReference.Strong);
+        var action = app.Container.Resolve<ICancelQuoteWithSnackbarAction>().AttachDataContext(ticket);
+
+        await action.ExecuteGuarded();
+        Assert.Empty(snackbars);
+        Assert.DoesNotContain("ResetValues", AppTests.Fake.Get(ticket).Calls);
+
+        ticket.IsQuotingInProgress = true;
+        await action.ExecuteGuarded();
+
+        Assert.Contains("ResetValues", AppTests.Fake.Get(ticket).Calls);
+        var shown = Assert.Single(snackbars);
+        Assert.True(shown.Show);
+        Assert.Equal("QuoteTimeExpired", shown.Payload.Key);
+        shown.Payload.SnackbarTappedCommand.Execute(null);
+        Assert.Equal(new[] { "QuoteTimeExpired" }, snackbars.Last().Keys);
+        Assert.False(snackbars.Last().Show);
+    }
+
     // The phone platform: device, theme, dialogs (answered with their first button), analytics, browser and page stack.
     internal sealed class Phone : IMvxViewPresenter, IPlatformDeviceInfo, IThemeRepository, IDialogPresenter, IAnalyticsTracker, ISecureBrowserService,
         IBackNavigationService, INavigationInformationService
     {
-        public List<IDialog> Dialogs { get; } = new();
-        public List<IMvxViewModel> Shown { get; } = new();
+        public ConcurrentQueue<IDialog> Dialogs { get; } = new();
+        public ConcurrentQueue<IMvxViewModel> Shown { get; } = new();
         public Task<bool> Show(MvxViewModelRequest request)
         {
             var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
-            Shown.Add(viewModel);
             viewModel?.ViewCreated();
             viewModel?.ViewAppearing();
             viewModel?.ViewAppeared();
+            Shown.Enqueue(viewModel); // shown once its view events ran: a test goes on with it as the user would
             return Task.FromResult(true);
         }
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
@@ -277,7 +332,7 @@ public class TradeTicketTests
         public System.Drawing.Color this[string colorKey] => System.Drawing.Color.Black;
         public Task<IDialogResult> Present(IDialog dialog)
         {
-            Dialogs.Add(dialog);
+            Dialogs.Enqueue(dialog);
             return Task.FromResult<IDialogResult>(new FirstButton());
         }
         public List<IActionSheet> Sheets { get; } = new();
@@ -310,7 +365,7 @@ public class TradeTicketTests
 
         internal async Task<T> Opened<T>(Func<T, bool> ready = null) where T : class
         {
-            for (var i = 0; i < 100; i++)
+            for (var i = 0; i < 150; i++)
             {
                 if (Shown.OfType<T>().LastOrDefault() is { } viewModel && (ready?.Invoke(viewModel) ?? true))
                     return viewModel;
