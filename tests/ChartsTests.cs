@@ -54,7 +54,12 @@ public class ChartsTests
         public Platform Platform => Platform.Android;
         public bool PushNotificationsEnabled => false;
         public string OsVersion => "14";
-        public Task<IDialogResult> Present(IDialog dialog) => Task.FromResult(AppTests.Fake.Of<IDialogResult>(("Option", DialogOption.Ok)));
+        public int Asked;
+        public Task<IDialogResult> Present(IDialog dialog)
+        {
+            Interlocked.Increment(ref Asked);
+            return Task.FromResult(AppTests.Fake.Of<IDialogResult>(("Option", DialogOption.Ok)));
+        }
         public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
     }
 
@@ -146,15 +151,18 @@ public class ChartsTests
         Assert.Empty(account.Positions);
     }
 
-    [Fact]
+    [Fact] // and its simple chart's page event closes a position after one question
     public async Task The_market_overviews_full_screen_chart_draws_the_markets_positions_and_closes_the_one_the_page_asks_to_close()
     {
-        var (app, screens, backend) = await MarketsTests.Start(dialogs: new Device());
+        var device = new Device();
+        var (app, screens, backend) = await MarketsTests.Start(dialogs: device);
         await using var _ = backend;
         var account = backend.Store.FindAccount(100);
         backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 100000, TradingAccountId = 401 });
         app.Container.Resolve<IChartsStorage>().FullScreenChartShowPositions = true;
-        var chart = await Show<IMarketExtendedChartViewModel>(app, await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400)));
+        var market = await app.Container.Resolve<IMarketsRepository>().GetMarketById(new MarketId(400));
+        var chart = await Show<IMarketExtendedChartViewModel>(app, market);
+        var simple = await Show<IMarketSimpleChartViewModel>(app, market);
         var scripts = new List<string>();
         chart.EvaluateJavaScriptInteraction.Requested += (_, script) => { lock (scripts) scripts.Add(script); };
 
@@ -164,6 +172,15 @@ public class ChartsTests
         Assert.Equal(position, Drawn(scripts, "updatePositions"));
         ((MarketChartViewModelBase)(object)chart).JavaScriptEventHandlers["closeTrade"](position.ToString());
         await AppTests.Until(() => account.Positions.Count == 0);
+
+        backend.Store.Trade(account, new NewTradeOrderRequestDTO { MarketId = 400, Direction = Direction.Buy, Quantity = 2000, TradingAccountId = 401 });
+        position = account.Positions.Single().OrderId;
+        await AppTests.Until(() => { lock (scripts) return scripts.Last(s => s.StartsWith("updatePositions(")).Contains(position.ToString()); });
+        var asked = device.Asked;
+        ((MarketChartViewModelBase)(object)simple).JavaScriptEventHandlers["closeTrade"](position.ToString());
+        await AppTests.Until(() => account.Positions.Count == 0);
+        await Task.Delay(500);
+        Assert.Equal(asked + 1, device.Asked);
     }
 
     [Fact]

@@ -64,7 +64,7 @@ public class MarketsTests
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(false);
     }
 
-    private sealed class NoCampaigns : ILocalyticsInboxService
+    internal sealed class NoCampaigns : ILocalyticsInboxService
     {
         public Task<IReadOnlyList<IInboxCampaignPO>> GetInboxCampaigns() => Task.FromResult<IReadOnlyList<IInboxCampaignPO>>(Array.Empty<IInboxCampaignPO>());
         public Task MarkAsRead(IInboxCampaignPO inboxCampaignPO) => Task.CompletedTask;

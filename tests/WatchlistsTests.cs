@@ -50,13 +50,15 @@ public class WatchlistsTests
         public Task<IActionSheetOption> Present(IActionSheet actionSheet) => Task.FromResult<IActionSheetOption>(null);
         private readonly Channel<IMvxViewModel> _shown = Channel.CreateUnbounded<IMvxViewModel>();
         public Task<IMvxViewModel> Next() => _shown.Reader.ReadAsync().AsTask().WaitAsync(Wait);
+        // The screens are shown by the program's presenter (its views get their events) where a test gives it.
+        public FenvaRex.Host.ConsolePresenter Platform { get; init; }
         public Task<bool> Show(MvxViewModelRequest request)
         {
             _shown.Writer.TryWrite(((MvxViewModelInstanceRequest)request).ViewModelInstance);
-            return Task.FromResult(true);
+            return Platform?.Show(request) ?? Task.FromResult(true);
         }
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(true);
-        public Task<bool> Close(IMvxViewModel viewModel) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel) => Platform?.Close(viewModel) ?? Task.FromResult(true);
     }
 
     private sealed record Chosen(DialogOption Option, bool IsCheckboxChecked = false) : IDialogResult;
@@ -140,9 +142,9 @@ public class WatchlistsTests
         Assert.Equal(411, stored[2].Items.Single().MarketId);
     }
 
-    private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd")
+    private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd", FenvaRex.Host.ConsolePresenter platform = null)
     {
-        var views = new RecordingViews();
+        var views = new RecordingViews { Platform = platform };
         var app = AppTests.StartApp(views);
         var backend = await BackendStartTests.StartBackend(app);
         app.Container.RegisterInstance<IDialogPresenter>(views);
@@ -151,7 +153,7 @@ public class WatchlistsTests
         app.Container.RegisterInstance(AppTests.Fake.Of<IPlatformDeviceInfo>());
         app.Container.RegisterInstance(AppTests.Fake.Of<IBackNavigationService>());
         app.Container.RegisterInstance(AppTests.Fake.Of<ISecureBrowserService>());
-        app.Container.RegisterInstance(AppTests.Fake.Of<ILocalyticsInboxService>());
+        app.Container.RegisterInstance<ILocalyticsInboxService>(new MarketsTests.NoCampaigns());
         await BackendStartTests.SignIn(app, user);
         return (app, views, backend);
     }
@@ -230,28 +232,33 @@ public class WatchlistsTests
             .ReorderWatchlistMarkets(majors, new Dictionary<int, int> { [402] = 0, [400] = 2 }, CancellationToken.None);
         Assert.Equal(new[] { 402, 401, 400 }, account.Watchlists.Single(w => w.WatchlistId == majors).Items.OrderBy(i => i.DisplayOrder).Select(i => i.MarketId));
 
-        manage.DeleteWatchlistCommand.Execute(manage.CollectionItems[1]);
+        manage.DeleteWatchlistCommand.Execute(manage.CollectionItems[0]);
         manage.OnDetachEvents(); // leaving the screen deletes what the undo snackbar still held
         await Task.Delay(500);
-        Assert.Equal(new[] { "Metals", "Indices" }, Stored());
+        Assert.Equal(new[] { "Majors", "Indices" }, Stored());
+        // A watchlist changed later keeps its place: the backend orders by the display orders the app sends.
+        await app.Container.Resolve<SOLRIRO.Watchlists.Application.Services.IWatchlistsService>()
+            .RearrangeMarketInWatchlists(403, new[] { majors }, Array.Empty<int>(), CancellationToken.None);
+        Assert.Equal(new[] { "Majors", "Indices" }, account.Watchlists.Select(w => w.WatchlistDescription));
     }
 
-    [Fact]
+    [Fact] // the tab shown by the program's presenter: the quantity prompt is a dialog over it, and the tab stays shown
     public async Task Quick_trade_from_a_watchlist_row_asks_the_quantity_places_the_trade_and_shows_it_filled()
     {
-        var (app, views, backend) = await SignedIn();
+        var (app, views, backend) = await SignedIn(platform: new FenvaRex.Host.ConsolePresenter(TextWriter.Null));
         await using var _ = backend;
         await app.Container.Resolve<IClientPreferencesRepository>().Save("QUICK_TRADING_ENABLED", true);
-        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
-        await tab.Initialize();
-        await tab.SelectLastUsedOrFirstWatchlist();
-        var row = Assert.IsType<QuickTradeMarketPO>(tab.SelectedCollectionItem.CollectionItems[0]);
+        await app.Container.Resolve<MvvmCross.Navigation.IMvxNavigationService>().Navigate<WatchlistsCollectionViewModel>();
+        var tab = Assert.IsType<WatchlistsCollectionViewModel>(await views.Next());
+        await AppTests.Until(() => tab.SelectedCollectionItem?.CollectionItems.FirstOrDefault() is QuickTradeMarketPO);
+        var row = (QuickTradeMarketPO)tab.SelectedCollectionItem.CollectionItems[0];
 
         var asked = row.ChangeQuantityCommand.ExecuteAsync();
         var prompt = Assert.IsType<QuickTradeInputPromptViewModel>(await views.Next());
         prompt.Quantity = 2000m; // the market's minimum is 1000
         prompt.SubmitCommand.Execute(null);
         await asked.WaitAsync(Wait);
+        Assert.Same(row, tab.SelectedCollectionItem.CollectionItems[0]);
         await row.BuySwipeMenuCommand.ExecuteAsync().WaitAsync(Wait);
         Assert.Equal((2000m, QuickTransactionState.Confirmation), (row.Quantity, row.TransactionState));
 

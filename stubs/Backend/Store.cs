@@ -257,29 +257,30 @@ public sealed partial class Store
         var id = NextId();
         var watchlist = new ApiClientAccountWatchlistDTO
         {
-            WatchlistId = id, WatchlistDescription = name, DisplayOrder = account.Watchlists.Count,
+            WatchlistId = id, WatchlistDescription = name, DisplayOrder = account.Watchlists.Select(w => w.DisplayOrder + 1).DefaultIfEmpty().Max(),
             Items = marketIds.Select((m, i) => new ApiClientAccountWatchlistItemDTO { WatchlistId = id, MarketId = m, DisplayOrder = i }).ToArray(),
         };
         account.Watchlists.Add(watchlist);
         return watchlist;
     }
 
-    /// <summary>Creates (id 0; it comes last) or replaces a watchlist: its name, its place among the others and its markets in their order.</summary>
+    /// <summary>Creates (id 0; it comes last) or replaces a watchlist: its name, its display order and its markets in their order.
+    /// The watchlists are kept in the order their display orders give (those of one order in the order they were).</summary>
     public int SaveWatchlist(Account account, ApiClientAccountWatchlistDTO watchlist)
     {
         lock (_lock)
         {
             var items = (watchlist.Items ?? []).OrderBy(i => i.DisplayOrder).Select(i => i.MarketId).ToList();
             var stored = account.Watchlists.FirstOrDefault(w => w.WatchlistId == watchlist.WatchlistId);
-            var place = stored == null ? account.Watchlists.Count : watchlist.DisplayOrder;
             if (stored == null)
                 stored = AddWatchlist(account, watchlist.WatchlistDescription, items);
+            else
+                stored.DisplayOrder = watchlist.DisplayOrder;
             stored.WatchlistDescription = watchlist.WatchlistDescription ?? stored.WatchlistDescription;
             stored.Items = items.Select((m, i) => new ApiClientAccountWatchlistItemDTO { WatchlistId = stored.WatchlistId, MarketId = m, DisplayOrder = i }).ToArray();
-            account.Watchlists.Remove(stored);
-            account.Watchlists.Insert(Math.Clamp(place, 0, account.Watchlists.Count), stored);
-            for (var i = 0; i < account.Watchlists.Count; i++)
-                account.Watchlists[i].DisplayOrder = i;
+            var ordered = account.Watchlists.OrderBy(w => w.DisplayOrder).ToList();
+            account.Watchlists.Clear();
+            account.Watchlists.AddRange(ordered);
             return stored.WatchlistId;
         }
     }

@@ -2,7 +2,8 @@
 // view (ConsoleView) as the phone does and prints the top one as text each time the app's navigation changes it. Its tab bar
 // holds the screens marked [TabBarTitle], each tab with its own stack kept while another tab is shown: a navigation to a tab's
 // screen switches to that tab with the new screen as its root (that screen, closed, gives the screen back to the tab it came
-// from), a tap on a tab (SwitchTo) shows its stack as it was left.
+// from), a tap on a tab (SwitchTo) shows its stack as it was left. A dialog (a prompt or a message) shows over the screen
+// beneath it, which stays shown.
 using System.Reflection;
 using FenvaRex.Mobile.Core.Attributes;
 using MvvmCross.Presenters;
@@ -29,6 +30,9 @@ public class ConsolePresenter : IMvxViewPresenter
     /// <summary>The shown view models, the root first.</summary>
     public IReadOnlyList<IMvxViewModel> Stack => _stack;
 
+    /// <summary>The top screen's view has appeared (false while it loads, or with no screen).</summary>
+    public bool CurrentAppeared => View(Current)?.Appeared == true;
+
     /// <summary>Called with each screen as it is shown, before its view events (the web view binds its pages here).</summary>
     public Action<IMvxViewModel> Shown { get; set; }
 
@@ -38,10 +42,11 @@ public class ConsolePresenter : IMvxViewPresenter
         if (viewModel == null)
             return false;
         Shown?.Invoke(viewModel);
-        // Its view is created as it is pushed; the screen it covers (or the tab it switches from) disappears.
+        // Its view is created as it is pushed; the screens it covers (or the tab it switches from) disappear, unless it is a dialog.
         var view = _views[viewModel] = new ConsoleView(viewModel);
         view.Create();
-        View(Current)?.Disappear();
+        if (!IsDialog(viewModel))
+            Hide();
         if (viewModel.GetType().GetCustomAttribute<TabBarTitleAttribute>() != null)
         {
             if (_tabs.Remove(viewModel.GetType(), out var replaced))
@@ -93,7 +98,7 @@ public class ConsolePresenter : IMvxViewPresenter
         if (!_tabs.TryGetValue(tab, out var stack) || stack.Count == 0)
             return false;
         if (stack != _stack)
-            View(Current)?.Disappear();
+            Hide();
         _stack = stack;
         ShowCurrent();
         return true;
@@ -121,8 +126,35 @@ public class ConsolePresenter : IMvxViewPresenter
             _output.WriteLine("(no screen)");
             return;
         }
-        View(Current)?.Appear();
+        foreach (var view in ShownViews().Reverse())
+            view?.Appear();
         ScreenPrinter.Print(_output, Current);
+    }
+
+    /// <summary>A prompt (the app's ViewModels.Dialogs base) or a message is a dialog over the screen, as the phone shows them.</summary>
+    private static bool IsDialog(IMvxViewModel viewModel)
+    {
+        for (var type = viewModel.GetType(); type != null; type = type.BaseType)
+            if (type.Namespace?.EndsWith(".ViewModels.Dialogs") == true || type.Name.EndsWith("MessageViewModel"))
+                return true;
+        return false;
+    }
+
+    /// <summary>The views shown: the top screen's and, beneath each dialog, the next screen's.</summary>
+    private IEnumerable<ConsoleView> ShownViews()
+    {
+        for (var i = _stack.Count - 1; i >= 0; i--)
+        {
+            yield return View(_stack[i]);
+            if (!IsDialog(_stack[i]))
+                yield break;
+        }
+    }
+
+    private void Hide()
+    {
+        foreach (var view in ShownViews().ToList())
+            view?.Disappear();
     }
 
     private ConsoleView View(IMvxViewModel viewModel) => viewModel != null && _views.TryGetValue(viewModel, out var view) ? view : null;

@@ -102,16 +102,17 @@ public static class Program
                         ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "run":
-                        // A command that opens a screen and waits for its answer (a confirmation) goes on while that screen is used.
+                        // A command that opens a screen and waits for its answer (a confirmation) goes on while that screen is used,
+                        // once it has appeared: a screen is read only while shown, and one the command shows prints itself.
                         var shownBefore = presenter.Current;
                         var running = Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
-                        while (!running.IsCompleted && presenter.Current == shownBefore)
+                        while (!running.IsCompleted && (presenter.Current == shownBefore || !presenter.CurrentAppeared))
                             await Task.Delay(50);
                         if (!running.IsCompleted)
                             _ = running.ContinueWith(t => output.WriteLine($"error: {t.Exception!.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
                         else
                             await running;
-                        if (presenter.Current != null)
+                        if (presenter.Current != null && presenter.Current == shownBefore)
                             ScreenPrinter.Print(output, presenter.Current);
                         break;
                     case "show":
