@@ -17,6 +17,7 @@ public class ConsolePresenter : IMvxViewPresenter
     private readonly Dictionary<Type, List<IMvxViewModel>> _tabs = new();
     private readonly Dictionary<IMvxViewModel, ConsoleView> _views = new();
     private readonly Dictionary<List<IMvxViewModel>, List<IMvxViewModel>> _openedFrom = new();
+    private readonly HashSet<IMvxViewModel> _loading = new();
     private List<IMvxViewModel> _stack = new();
     private readonly TextWriter _output;
 
@@ -30,8 +31,16 @@ public class ConsolePresenter : IMvxViewPresenter
     /// <summary>The shown view models, the root first.</summary>
     public IReadOnlyList<IMvxViewModel> Stack => _stack;
 
-    /// <summary>The top screen's view has appeared (false while it loads, or with no screen).</summary>
-    public bool CurrentAppeared => View(Current)?.Appeared == true;
+    /// <summary>The top screen is shown: its view has appeared and it is printed (false while it loads or appears, or with no screen).</summary>
+    public bool CurrentShown
+    {
+        get
+        {
+            var current = Current;
+            lock (_loading)
+                return current != null && !_loading.Contains(current);
+        }
+    }
 
     /// <summary>Called with each screen as it is shown, before its view events (the web view binds its pages here).</summary>
     public Action<IMvxViewModel> Shown { get; set; }
@@ -55,6 +64,7 @@ public class ConsolePresenter : IMvxViewPresenter
             _stack = _tabs[viewModel.GetType()] = new();
             _openedFrom[_stack] = from;
         }
+        using var showing = Showing(viewModel);
         _stack.Add(viewModel);
         // The view appears once its view model has loaded, as a phone's view does a moment after it is pushed (at most a few seconds).
         if (viewModel.InitializeTask?.Task is { } loading)
@@ -121,14 +131,28 @@ public class ConsolePresenter : IMvxViewPresenter
     /// <summary>The screen a close uncovers appears again.</summary>
     private void ShowCurrent()
     {
-        if (Current == null)
+        var current = Current;
+        if (current == null)
         {
             _output.WriteLine("(no screen)");
             return;
         }
+        using var showing = Showing(current);
         foreach (var view in ShownViews().Reverse())
             view?.Appear();
-        ScreenPrinter.Print(_output, Current);
+        ScreenPrinter.Print(_output, current);
+    }
+
+    /// <summary>The screen is not shown yet (CurrentShown) until its view has appeared and it is printed.</summary>
+    private IDisposable Showing(IMvxViewModel viewModel)
+    {
+        lock (_loading)
+            _loading.Add(viewModel);
+        return System.Reactive.Disposables.Disposable.Create(() =>
+        {
+            lock (_loading)
+                _loading.Remove(viewModel);
+        });
     }
 
     /// <summary>A prompt (the app's ViewModels.Dialogs base) or a message is a dialog over the screen, as the phone shows them.</summary>

@@ -106,7 +106,7 @@ public static class Program
                         // once it has appeared: a screen is read only while shown, and one the command shows prints itself.
                         var shownBefore = presenter.Current;
                         var running = Run(presenter.Current, parts[1], parts.Length > 2 ? parts[2] : null);
-                        while (!running.IsCompleted && (presenter.Current == shownBefore || !presenter.CurrentAppeared))
+                        while (!running.IsCompleted && (presenter.Current == shownBefore || !presenter.CurrentShown))
                             await Task.Delay(50);
                         if (!running.IsCompleted)
                             _ = running.ContinueWith(t => output.WriteLine($"error: {t.Exception!.GetBaseException().Message}"), TaskContinuationOptions.OnlyOnFaulted);
