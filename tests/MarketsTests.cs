@@ -12,9 +12,6 @@ using FenvaRex.Mobile.Core.Services.Device.Interfaces;
 using FenvaRex.Mobile.Core.Services.Interfaces;
 using FenvaRex.Mobile.Core.ViewModels.MarketDetails;
 using MvvmCross.Navigation;
-using MvvmCross.Presenters;
-using MvvmCross.Presenters.Hints;
-using MvvmCross.ViewModels;
 using SOLRIRO.MarketOverview.Contracts.Actions;
 using SOLRIRO.MarketOverview.Contracts.NavigationParams;
 using SOLRIRO.Markets.Application.ViewModels;
@@ -31,39 +28,12 @@ using SOLRIRO.Markets.Application.Services.Interfaces;
 using FenvaRex.Domain.Enums;
 using Xunit;
 
+using FenvaRex.Host;
+
 namespace FenvaRex.Tests;
 
 public class MarketsTests
 {
-    // The platform's part: a stack of shown screens that get their view events, as the host's presenter does.
-    public sealed class Screens : IMvxViewPresenter
-    {
-        public List<IMvxViewModel> Shown { get; } = new();
-        public IMvxViewModel Top => Shown.LastOrDefault();
-
-        public Task<bool> Show(MvxViewModelRequest request)
-        {
-            var viewModel = ((MvxViewModelInstanceRequest)request).ViewModelInstance;
-            Shown.Add(viewModel);
-            viewModel.ViewCreated();
-            viewModel.ViewAppearing();
-            viewModel.ViewAppeared();
-            return Task.FromResult(true);
-        }
-
-        public Task<bool> Close(IMvxViewModel viewModel)
-        {
-            if (!Shown.Remove(viewModel))
-                return Task.FromResult(false);
-            viewModel.ViewDisappearing();
-            viewModel.ViewDisappeared();
-            viewModel.ViewDestroy(true);
-            return Task.FromResult(true);
-        }
-
-        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Task.FromResult(false);
-    }
-
     internal sealed class NoCampaigns : ILocalyticsInboxService
     {
         public Task<IReadOnlyList<IInboxCampaignPO>> GetInboxCampaigns() => Task.FromResult<IReadOnlyList<IInboxCampaignPO>>(Array.Empty<IInboxCampaignPO>());
@@ -72,9 +42,9 @@ public class MarketsTests
     }
 
     // The app with the platform's services (the host registers its own), the backend and a signed-in user.
-    internal static async Task<(App App, Screens Screens, FenvaRex.Backend.Backend Backend)> Start(string user = "cfd", IDialogPresenter dialogs = null)
+    internal static async Task<(App App, ConsolePresenter Screens, FenvaRex.Backend.Backend Backend)> Start(string user = "cfd", IDialogPresenter dialogs = null)
     {
-        var screens = new Screens();
+        var screens = new ConsolePresenter(TextWriter.Null); // the program's presenter: the screens get their view events
         var app = AppTests.StartApp(screens);
         var c = app.Container;
         c.RegisterInstance(dialogs ?? AppTests.Fake.Of<IDialogPresenter>());
@@ -99,7 +69,7 @@ public class MarketsTests
         await using var _ = backend;
 
         await app.Container.Resolve<IMvxNavigationService>().Navigate<MarketsSearchAndBrowseViewModel>();
-        var tab = (MarketsSearchAndBrowseViewModel)screens.Top;
+        var tab = (MarketsSearchAndBrowseViewModel)screens.Current;
         await AppTests.Until(() => tab.TagsPO != null && tab.Items.OfType<IMarketPO>().Any());
         Assert.Equal(new[] { 408, 400, 403 }, Ids(tab.Items.OfType<IMarketPO>()));
         // The tiles shown before expanding: the first six tags.
@@ -107,7 +77,7 @@ public class MarketsTests
 
         await tab.TagsPO.TagSelectionCommand.ExecuteAsync(tab.TagsPO.MarketTags[0]);
 
-        var inner = Assert.IsType<MarketsSearchInnerTagViewModel>(screens.Top);
+        var inner = Assert.IsType<MarketsSearchInnerTagViewModel>(screens.Current);
         Assert.Equal("FX", inner.Title);
         await AppTests.Until(() => inner.AllMarketsVM?.Items.Count > 0 && inner.PopularMarketsVM?.Items.Count > 0);
         Assert.Equal(new[] { 400, 401, 402 }, Ids(inner.AllMarketsVM.Items).Order()); // not the knockout: the account trades none
@@ -124,8 +94,8 @@ public class MarketsTests
         inner.SelectedCollectionItem = inner.AllMarketsVM;
         Assert.True(inner.AllMarketsVM.Selected);
         inner.AllMarketsVM.MarketSelectedCommand.Execute(row);
-        await AppTests.Until(() => screens.Top is MarketOverviewViewModel);
-        Assert.Equal(row.Market.Name, ((MarketOverviewViewModel)screens.Top).Title);
+        await AppTests.Until(() => screens.Current is MarketOverviewViewModel);
+        Assert.Equal(row.Market.Name, ((MarketOverviewViewModel)screens.Current).Title);
     }
 
     [Fact]
@@ -135,7 +105,7 @@ public class MarketsTests
         await using var _ = backend;
         await app.Container.Resolve<IMvxNavigationService>()
             .Navigate<SearchMarketsViewModel, ISearchMarketPrepareParam>(new SearchMarketPrepareParam(SearchMarketState.SearchMarket));
-        var search = (SearchMarketsViewModel)screens.Top;
+        var search = (SearchMarketsViewModel)screens.Current;
         await AppTests.Until(() => search.Settings != null);
 
         search.SearchText = "UK 100";
@@ -145,7 +115,7 @@ public class MarketsTests
 
         // The filter screen: options markets included, the search runs again when the screen closes.
         search.NavigateToFilterCommand.Execute();
-        var filter = Assert.IsType<SearchFilterSettingsViewModel>(screens.Top);
+        var filter = Assert.IsType<SearchFilterSettingsViewModel>(screens.Current);
         await AppTests.Until(() => filter.Items.OfType<SearchFilterSettingPO>().Any());
         filter.Items.OfType<SearchFilterSettingPO>().Single(f => f.Key == SearchFilters.Options).Use = true;
         filter.BackCommand.Execute();
@@ -157,15 +127,15 @@ public class MarketsTests
         Assert.Equal(2, search.Items.Count);
 
         search.MarketSelectedCommand.Execute(search.Items.Single(m => m.Market.Id.Value == 412));
-        await AppTests.Until(() => screens.Top is MarketOverviewViewModel);
+        await AppTests.Until(() => screens.Current is MarketOverviewViewModel);
         Assert.Equal(412, (int)app.Container.Resolve<IRecentMarketSearchesService>().GetRecentMarketSearches()[0].Value);
     }
 
-    internal static async Task<MarketOverviewViewModel> OpenOverview(App app, Screens screens, int marketId)
+    internal static async Task<MarketOverviewViewModel> OpenOverview(App app, ConsolePresenter screens, int marketId)
     {
         await app.Container.Resolve<INavigateToMarketOverviewAction>()
             .ExecuteGuarded(new MarketOverviewPrepareParamsV2(new MarketId(marketId), MarketOverviewInitialScreen.Details));
-        var overview = Assert.IsType<MarketOverviewViewModel>(screens.Top);
+        var overview = Assert.IsType<MarketOverviewViewModel>(screens.Current);
         await AppTests.Until(() => overview.MarketDirectionSelection != null);
         return overview;
     }
@@ -189,23 +159,23 @@ public class MarketsTests
         overview.TabsPO.SelectedCollectionItem = alerts;
         await AppTests.Until(() => alerts.Selected && !alerts.IsBusy); // the tab is initialised as it is selected
         alerts.AddAlertCommand.Execute();
-        await AppTests.Until(() => screens.Top != overview);
-        Assert.Equal("PriceAlertDetailsViewModel", screens.Top.GetType().Name);
-        await screens.Close(screens.Top);
+        await AppTests.Until(() => screens.Current != overview);
+        Assert.Equal("PriceAlertDetailsViewModel", screens.Current.GetType().Name);
+        await screens.Close(screens.Current);
 
         var adding = overview.AddToWatchlistViewModelCommand.ExecuteAsync(); // done when its screen closes
-        await AppTests.Until(() => screens.Top != overview);
-        Assert.Equal("AddMarketToWatchlistsViewModel", screens.Top.GetType().Name);
-        await screens.Close(screens.Top);
+        await AppTests.Until(() => screens.Current != overview);
+        Assert.Equal("AddMarketToWatchlistsViewModel", screens.Current.GetType().Name);
+        await screens.Close(screens.Current);
         await adding.WaitAsync(TimeSpan.FromSeconds(15));
 
         await overview.MarketOverviewShowMoreActionsMenuCommand.ExecuteAsync();
-        Assert.Equal("ChartSettingsViewModel", screens.Top.GetType().Name);
-        await screens.Close(screens.Top);
+        Assert.Equal("ChartSettingsViewModel", screens.Current.GetType().Name);
+        await screens.Close(screens.Current);
 
         overview.MarketDirectionSelection.DirectionSelectedCommand.Execute(Direction.Buy);
-        await AppTests.Until(() => screens.Top != overview);
-        Assert.Contains("TradeTicket", screens.Top.GetType().Name);
+        await AppTests.Until(() => screens.Current != overview);
+        Assert.Contains("TradeTicket", screens.Current.GetType().Name);
     }
 
     [Fact]
