@@ -26,9 +26,8 @@ using FenvaRex.Mobile.Core.Services.LocalyticsServices.Interfaces;
 using SOLRIRO.Markets.Application.PresentationObjects;
 using SOLRIRO.Markets.Application.Services.Interfaces;
 using FenvaRex.Domain.Enums;
-using Xunit;
-
 using FenvaRex.Host;
+using Xunit;
 
 namespace FenvaRex.Tests;
 

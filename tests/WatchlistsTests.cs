@@ -31,6 +31,7 @@ using FenvaRex.Mobile.Core.Models.Common;
 using MvvmCross.Commands;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using SOLRIRO.Watchlists.Application;
+using FenvaRex.Host;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -51,7 +52,7 @@ public class WatchlistsTests
         private readonly Channel<IMvxViewModel> _shown = Channel.CreateUnbounded<IMvxViewModel>();
         public Task<IMvxViewModel> Next() => _shown.Reader.ReadAsync().AsTask().WaitAsync(Wait);
         // The screens are shown by the program's presenter (its views get their events) where a test gives it.
-        public FenvaRex.Host.ConsolePresenter Platform { get; init; }
+        public ConsolePresenter Platform { get; init; }
         public Task<bool> Show(MvxViewModelRequest request)
         {
             _shown.Writer.TryWrite(((MvxViewModelInstanceRequest)request).ViewModelInstance);
@@ -142,7 +143,7 @@ public class WatchlistsTests
         Assert.Equal(411, stored[2].Items.Single().MarketId);
     }
 
-    private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd", FenvaRex.Host.ConsolePresenter platform = null)
+    private static async Task<(App App, RecordingViews Views, FenvaRex.Backend.Backend Backend)> SignedIn(string user = "cfd", ConsolePresenter platform = null)
     {
         var views = new RecordingViews { Platform = platform };
         var app = AppTests.StartApp(views);
@@ -245,7 +246,7 @@ public class WatchlistsTests
     [Fact] // the tab shown by the program's presenter: the quantity prompt is a dialog over it, and the tab stays shown
     public async Task Quick_trade_from_a_watchlist_row_asks_the_quantity_places_the_trade_and_shows_it_filled()
     {
-        var (app, views, backend) = await SignedIn(platform: new FenvaRex.Host.ConsolePresenter(TextWriter.Null));
+        var (app, views, backend) = await SignedIn(platform: new ConsolePresenter(TextWriter.Null));
         await using var _ = backend;
         await app.Container.Resolve<IClientPreferencesRepository>().Save("QUICK_TRADING_ENABLED", true);
         await app.Container.Resolve<MvvmCross.Navigation.IMvxNavigationService>().Navigate<WatchlistsCollectionViewModel>();
