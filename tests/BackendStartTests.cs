@@ -1,5 +1,6 @@
 using DryIoc;
 using FenvaRex.Domain.Adapter.Service.Services;
+using FenvaRex.Domain.Factories.Interfaces;
 using FenvaRex.Domain.Repositories.Interfaces;
 using FenvaRex.Domain.Values;
 using FenvaRex.Mobile.Core;
@@ -126,5 +127,21 @@ public class BackendStartTests
 
         var created = new DateTime(2023, 11, 14, 22, 13, 20);
         Assert.Equal(new[] { ("cfd", 100, false, false, "401,402", created), ("equity", 200, true, false, "501", created), ("crypto", 300, false, true, "601", created) }, signedIn);
+    }
+
+    [Fact] // as after a second sign-in in the host, which starts a new app in the same process
+    public async Task An_app_started_after_another_creates_the_markets_it_maps_through_its_own_services()
+    {
+        for (var session = 0; session < 2; session++)
+        {
+            var app = AppTests.StartApp();
+            await using var backend = await StartBackend(app);
+            await SignIn(app, "cfd");
+            var created = new List<MarketId>();
+            app.Container.Resolve<IMarketFactory>().MarketHasBeenCreated += (_, id) => created.Add(id);
+            await app.Container.Resolve<IMarketsRepository>().GetPopularMarkets(5);
+            Assert.Contains(new MarketId(408), created);
+            app.Container.Resolve<IStreamingClient>().Dispose();
+        }
     }
 }

@@ -136,9 +136,17 @@ namespace FenvaRex.Mobile.Core
 
         private void RegisterMaps()
         {
-            Container.RegisterInstance<IMapper>(new Mapper(TypeAdapterConfig.GlobalSettings));
+            // The maps configure Mapster's global settings. The app maps through a config of its own that takes the rules its
+            // maps registered, so no map compiled for an earlier app in the process (bound to that app's services) is used.
+            var config = new TypeAdapterConfig();
+            Container.RegisterInstance<IMapper>(new Mapper(config));
             foreach (var map in Container.ResolveMany<IMap>())
                 map.Register();
+            foreach (var (types, rule) in TypeAdapterConfig.GlobalSettings.RuleMap)
+            {
+                config.RuleMap[types] = rule;
+                config.Rules.Add(rule);
+            }
         }
     }
 }
