@@ -107,7 +107,7 @@ namespace FenvaRex.Mobile.Core.Actions.Charts.Adding
                 return;
             }
 
-            if (user.IsFca)
+            if (user.IsNfa)
             {
                 TryApplyCloseEnabledForPositionsForNfa(user, positions);
                 return;
