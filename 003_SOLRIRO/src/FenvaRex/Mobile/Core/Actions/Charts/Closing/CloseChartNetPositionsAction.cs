@@ -111,7 +111,7 @@ namespace FenvaRex.Mobile.Core.Actions.Charts.Closing
                     var equivalentPositionAggregation = _openPositionsPool.PositionsAggregates
                         .FirstOrDefault(x => x != parameter.Positions[0]
                                              && x.MarketId == parameter.Positions[1].MarketId
-                                             && x.NetPosition.SizeInUnits == -parameter.Positions[1].NetPosition.SizeInUnits);
+                                             && x.NetPosition.SizeInUnits == parameter.Positions[1].NetPosition.SizeInUnits);
 
                     if (equivalentPositionAggregation != null)
                     {
@@ -123,7 +123,7 @@ namespace FenvaRex.Mobile.Core.Actions.Charts.Closing
                     .ExecuteProtectedAsync((market, closeAllPositions, null));
             }
 
-            ShowResult(ret.IsSuccess, parameter.Positions.All(x => x != null), parameter.Source);
+            ShowResult(ret.IsSuccess, parameter.Positions.Length == 1, parameter.Source);
 
             _navigateToClosePositionAction.Navigate(ret.IsSuccess, parameter.Source);
 
