@@ -84,10 +84,13 @@ namespace FenvaRex.Mobile.Core.Services.Charts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public async Task SetChartSettingsAsync(int marketId, string settings)
         {
+            string previous = null;
             try
             {
                 this.Message<ChartSettingsService>().Trace("SetChartSettingsAsync::saving settings for market");
+                var existing = await _clientPreferencesRepository.GetChartLayoutPreferencesByMarketIdAndGuid(marketId);
                 await _clientPreferencesRepository.DeleteChartSettingsPreferencesForMarketIdAndGuid(marketId);
+                previous = existing;
 
                 Logger.Debug("SaveChartPreferences details", " saving settings");
                 var isSaved = await _clientPreferencesRepository.SaveChartPreference(marketId, settings);
@@ -95,15 +98,35 @@ namespace FenvaRex.Mobile.Core.Services.Charts
                 {
                     this.Message<ChartSettingsService>().Warning("SetChartSettingsAsync::unable to save new settings for market");
                     Logger.Warn("UpdateClientPreferences", "Unable to Update new chart settings for consited indicators");
+                    await RestoreChartSettingsAsync(marketId, previous);
                 }
                 else
                 {
+                    previous = null;
                     await _chartsStorage.UpdateAsync(marketId, settings);
                 }
             }
             catch (Exception ex)
             {
                 this.Message<ChartSettingsService>().Warning("SetChartSettingsAsync::unable to save new settings for market");
+                Logger.Warn(ex.SafeExceptionMessage());
+                await RestoreChartSettingsAsync(marketId, previous);
+            }
+        }
+
+        private async Task RestoreChartSettingsAsync(int marketId, string previous)
+        {
+            if (previous == null)
+            {
+                return;
+            }
+
+            try
+            {
+                await _clientPreferencesRepository.SaveChartPreference(marketId, $"{JObject.Parse(previous)["chartDefinition"]}");
+            }
+            catch (Exception ex)
+            {
                 Logger.Warn(ex.SafeExceptionMessage());
             }
         }
