@@ -117,7 +117,9 @@ namespace FenvaRex.Mobile.Core.Services.MarketChartServices
         {
             var marketSimpleChartViewModel = _chartViewModelLocator.Value.MarketSimpleChartViewModel;
             market = market ?? marketSimpleChartViewModel.Market;
+            _simpleChartRequestCancellationTokenSource?.Cancel();
             _simpleChartRequestCancellationTokenSource = new CancellationTokenSource();
+            var cancellationToken = _simpleChartRequestCancellationTokenSource.Token;
 
             this._taskFactory.Run(async () =>
             {
@@ -128,6 +130,9 @@ namespace FenvaRex.Mobile.Core.Services.MarketChartServices
                     Logger.Error($"Failed to plot simple chart for marketId : {market.MarketId}");
                     return;
                 }
+
+                if (cancellationToken.IsCancellationRequested)
+                    return;
 
                 marketSimpleChartViewModel.LoadChart(url, market);
                 marketSimpleChartViewModel.IsLoading = true;
@@ -141,11 +146,12 @@ namespace FenvaRex.Mobile.Core.Services.MarketChartServices
         {
             _extendedChartRequestCancellationTokenSource?.Cancel();
             _extendedChartRequestCancellationTokenSource = new CancellationTokenSource();
+            var cancellationToken = _extendedChartRequestCancellationTokenSource.Token;
 
             this._taskFactory.Run(async () =>
             {
                 if (delay > default(int))
-                    await Task.Delay(delay, _extendedChartRequestCancellationTokenSource.Token);
+                    await Task.Delay(delay, cancellationToken);
 
                 var marketExtendedChartViewModel = _chartViewModelLocator.Value.MarketExtendedChartViewModel;
                 market = market ?? marketExtendedChartViewModel.Market;
@@ -157,6 +163,8 @@ namespace FenvaRex.Mobile.Core.Services.MarketChartServices
                     Logger.Error($"Failed to plot extended chart for marketId : {market.MarketId}");
                     return;
                 }
+
+                cancellationToken.ThrowIfCancellationRequested();
 
                 marketExtendedChartViewModel.InitializeChartWithMarket(market);
                 marketExtendedChartViewModel.LoadChart(url, market);
