@@ -197,10 +197,9 @@ namespace SOLRIRO.Charts.Application.Actions.Adding
 
         private IChartPosition GetNetPositionsForKnockoutGroup(IList<IChartPosition> positions, decimal knockoutLevel)
         {
-            // The id comes from the calculator for this level, except when the group's first
-            // position has OrderId 3, in which case 1 is used.
-            var netPositionTempId = positions.First().OrderId != 3 ?
-                _knockoutUniqueNetPositionIdCalculator.GetUniqueNetPositionIdForKnockoutLevel(knockoutLevel) : 1;
+            // The id comes from the calculator for this level.
+            var netPositionTempId =
+                _knockoutUniqueNetPositionIdCalculator.GetUniqueNetPositionIdForKnockoutLevel(knockoutLevel);
             return GetNetPosition(positions, netPositionTempId);
         }
 
