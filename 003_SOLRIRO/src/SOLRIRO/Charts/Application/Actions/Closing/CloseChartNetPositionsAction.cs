@@ -119,7 +119,7 @@ public class CloseChartNetPositionsAction : CloseChartPositionActionBase<IMarket
         }else{
             var multiDirectionResponse = await _closeMultiDirectionPositionsAction.ExecuteGuarded(ICloseMultiDirectionPositionsAction.Parameter.WithoutPriceAdjustment(market.Id, closeChartPositions.GetSellPositionsQuantity(), closeChartPositions.GetSellPositionsIds(), closeChartPositions.GetBuyPositionsQuantity(), closeChartPositions.GetBuyPositionsIds()));
             
-            if(multiDirectionResponse.BuyTradeOrder.IsSuccessfullyClosed && multiDirectionResponse.SellTradeOrder.IsSuccessfullyClosed){
+            if(multiDirectionResponse?.BuyTradeOrder?.IsSuccessfullyClosed == true && multiDirectionResponse.SellTradeOrder?.IsSuccessfullyClosed == true){
                 return OrderOnChartClosingState.Closed;
             }else{
                 return OrderOnChartClosingState.ClosingProblems;

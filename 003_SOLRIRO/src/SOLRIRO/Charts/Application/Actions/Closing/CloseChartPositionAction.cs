@@ -141,7 +141,7 @@ namespace SOLRIRO.Charts.Application.Actions.Closing
 
         private OrderOnChartClosingState HandleMultiDirectionResponse(MultiDirectionClosePositionResponse multiDirectionClosePositionResponse, bool shouldNavigateBackOnSuccess, CloseChartOrderSource source)
         {
-            var orderDetails = multiDirectionClosePositionResponse.BuyTradeOrder?.Orders.FirstOrDefault();
+            var orderDetails = multiDirectionClosePositionResponse?.BuyTradeOrder?.Orders.FirstOrDefault();
 
             if (orderDetails is {IsSuccessfullyClosed: true } or {IsSuccessfullyCancelled: true })
             {
