@@ -46,11 +46,11 @@ namespace FenvaRex.Tests;
 // that loads the page and hands back what the page sends) is played by the test.
 public class ChartsTests
 {
-    // The device: an Android phone in the dark theme, every colour black; dialogs are answered with OK.
+    // The device: an Android phone in the dark theme, every colour black but the scales' text, white; dialogs are answered with OK.
     private class Device : IThemeRepository, IPlatformDeviceInfo, IDialogPresenter
     {
         public Theme CurrentTheme => Theme.Dark;
-        public Color this[string colorKey] => Color.Black;
+        public Color this[string colorKey] => colorKey == "chartScalesTextColor" ? Color.White : Color.Black;
         public Platform Platform => Platform.Android;
         public bool PushNotificationsEnabled => false;
         public string OsVersion => "14";
@@ -220,6 +220,8 @@ public class ChartsTests
         Assert.Equal("dark", (string)restored["chartSettings"]["current_theme.name"]);
         var chartLayout = JObject.Parse((string)restored["chartLayout"]);
         Assert.Equal("#000000", (string)chartLayout["charts"][0]["chartProperties"]["paneProperties"]["background"]);
+        var scales = chartLayout["charts"][0]["chartProperties"]["scalesProperties"];
+        Assert.Equal(("#000000", "#ffffff"), ((string)scales["lineColor"], (string)scales["textColor"]));
         Assert.Null(chartLayout["charts"][0]["timezone"]);
     }
 

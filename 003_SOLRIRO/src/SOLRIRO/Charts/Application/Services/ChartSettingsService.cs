@@ -247,8 +247,8 @@ public class ChartSettingsService : IChartSettingsService
         panelProperties[HorzontalGridPropertiesKey][ColorKey] = GetStringColorFromRepository("chartGridPropertiesColor");
         panelProperties[VerticalGridPropertiesKey][ColorKey] = GetStringColorFromRepository("chartGridPropertiesColor");
         scaleProperties[BackgroundKey] = GetStringColorFromRepository("chartBackgroundColor");
-        scaleProperties[LineColorKey] = GetStringColorFromRepository("chartScalesTextColor");
-        scaleProperties[TextColorKey] = GetStringColorFromRepository("chartScalesLineColor");
+        scaleProperties[LineColorKey] = GetStringColorFromRepository("chartScalesLineColor");
+        scaleProperties[TextColorKey] = GetStringColorFromRepository("chartScalesTextColor");
 
         chartProperties.Root[TimezoneKey]?.Parent?.Remove();
 
