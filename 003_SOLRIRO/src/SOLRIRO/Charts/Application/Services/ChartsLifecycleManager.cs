@@ -63,7 +63,7 @@ public abstract class ChartsLifecycleManager : IChartsLifecycleManager
     {
         _mainThreadAsyncDispatcher.ExecuteOnMainThreadAsync(() =>
         {
-            Task.WhenAll(new[]
+            return Task.WhenAll(new[]
             {
                 InitializeSimpleChart(market),
                 InitializeExtendedChart(market)
