@@ -252,6 +252,30 @@ public class ChartsTests
             ((long)net["orderId"], (decimal)net["quantity"], Enum.Parse<Domain.Enums.Direction>((string)net["direction"], true), (decimal)net["price"], (decimal)net["unrealized"]));
     }
 
+    [Fact]
+    public async Task Knockout_positions_on_a_simple_chart_showing_net_positions_are_drawn_as_one_net_position_per_knockout_level()
+    {
+        var (app, backend, _) = await SignedIn();
+        await using var _b = backend;
+        var storage = app.Container.Resolve<IChartsStorage>();
+        (storage.SimpleChartShowPositions, storage.SimpleChartShowNetPositions) = (true, true);
+        var scripts = new List<string>();
+        var page = new CiInteraction<string>();
+        page.Requested += (_, s) => scripts.Add(s);
+        var eurUsd = new Market { Id = new MarketId(7002), Name = "EUR/USD", PriceDecimalPlaces = 5 };
+        var chart = AppTests.Fake.Of<IMarketSimpleChartViewModel>(("Market", eurUsd), ("EvaluateJavaScriptInteraction", page), ("ChartData", new ChartData(new List<IChartPosition>
+        {
+            new ChartPosition(3, null, null, eurUsd.Id, "EUR/USD", 2, Domain.Enums.Direction.Buy, null, 1.13m, DateTime.UtcNow, 1.12341m),
+            new ChartPosition(4, null, null, eurUsd.Id, "EUR/USD", 1, Domain.Enums.Direction.Buy, null, 1.14m, DateTime.UtcNow, 1.12342m)
+        }, ChartData.EmptyOrders, 5)));
+
+        await app.Container.Resolve<IAddOrdersAndPositionsOnChartAction>().AttachDataContext(chart)
+            .ExecuteGuarded(app.Container.Resolve<IChartTransactionsSettingsFactory>().GetForSimpleChart());
+
+        var drawn = scripts.Last(s => s.StartsWith("updateKnockoutPositions("));
+        Assert.Equal(new[] { 112341L, 112342L }, JArray.Parse(drawn["updateKnockoutPositions(".Length..^1]).Select(p => (long)p["orderId"]));
+    }
+
     // The chart's theme name: the up/down colours pick the family, the app's theme light or dark (dark when unknown).
     [Theory]
     [InlineData(Theme.Light, UpDownTheme.GreenRed, "light")]

@@ -6,7 +6,7 @@ public class KnockoutUniqueNetPositionIdCalculator
 {
     public int GetUniqueNetPositionIdForKnockoutLevel(decimal knockoutLevel, int precisionDegree = 5)
     {
-        decimal numberToGetUniqueIdForKnockoutLevel = (decimal)Math.Pow(1.1, precisionDegree);
+        decimal numberToGetUniqueIdForKnockoutLevel = (decimal)Math.Pow(10, precisionDegree);
         decimal numberToGetIntFromRound = Math.Ceiling(knockoutLevel * numberToGetUniqueIdForKnockoutLevel);
         if (numberToGetIntFromRound > int.MaxValue)
         {
