@@ -56,16 +56,17 @@ namespace SOLRIRO.Charts.Application.Services
 		{
 			_extendedChartRequestCancellationTokenSource?.Cancel();
 			_extendedChartRequestCancellationTokenSource = new CancellationTokenSource();
+			var cancellationToken = _extendedChartRequestCancellationTokenSource.Token;
 
 			var marketChartViewModel = _chartViewModelLocator.Value.GetMarketChartViewModel(ChartSize.Extended);
 			_taskFactory
 				.CreateAndRun(
-					() =>
+					async () =>
 					{
-						_taskFactory.Delay(delay, _extendedChartRequestCancellationTokenSource.Token);
-						return marketChartViewModel.TryReloadChart(market);
+						await _taskFactory.Delay(delay, cancellationToken);
+						await marketChartViewModel.TryReloadChart(market);
 					},
-					_extendedChartRequestCancellationTokenSource.Token)
+					cancellationToken)
 				.FireAndForget();
 		}
 
