@@ -25,6 +25,7 @@ public  class ChartSettingsViewModel : ViewModelBase<ChartSettingsViewModelParam
     private readonly IRefreshChartSettingsSectionsAction _refreshChartSettingsSectionsAction;
     private readonly IMarketChartService _marketChartService;
     private readonly ConcurrentDictionary<IMenuSectionPO, NotifyCollectionChangedEventHandler> _handlers;
+    private int _attachVersion;
 
     public ChartSettingsViewModel(IOpenTradingViewWebPageCommandBuilder openTradingViewWebPageCommandBuilder,
         ICreateChartSettingsSectionsAction createChartSettingsSectionsAction,
@@ -60,7 +61,14 @@ public  class ChartSettingsViewModel : ViewModelBase<ChartSettingsViewModelParam
     {
         base.OnAttachEvents();
 
+        var attachVersion = ++_attachVersion;
+
         await _refreshChartSettingsSectionsAction.ExecuteGuarded(ChartSettingsSections);
+
+        if (attachVersion != _attachVersion)
+        {
+            return;
+        }
 
         foreach (var menuSection in ChartSettingsSections)
         {
@@ -72,6 +80,7 @@ public  class ChartSettingsViewModel : ViewModelBase<ChartSettingsViewModelParam
 
     public override void OnDetachEvents()
     {
+        _attachVersion++;
         foreach (var menuSection in ChartSettingsSections)
         {
             if (_handlers.TryGetValue(menuSection, out var onMenuItemsChanged))

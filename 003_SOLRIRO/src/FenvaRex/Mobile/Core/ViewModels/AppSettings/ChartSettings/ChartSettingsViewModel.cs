@@ -28,6 +28,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.ChartSettings
         private readonly IRefreshChartSettingsSectionsAction _refreshChartSettingsSectionsAction;
         private readonly IMarketChartService _marketChartService;
         private readonly ConcurrentDictionary<IMenuSectionPO, NotifyCollectionChangedEventHandler> _handlers;
+        private int _attachVersion;
 
         private readonly ICiObservableCollection<IMenuSectionPO> _chartSettingsSections;
         private readonly IMvxAsyncCommand _openTradingViewPageCommand;
@@ -79,9 +80,16 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.ChartSettings
         {
             base.OnAttachEvents();
 
+            var attachVersion = ++_attachVersion;
+
             await RefreshSection(MenuOptions.Style);
             await RefreshSection(MenuOptions.Indicators);
             await RefreshSection(MenuOptions.Movingaverages);
+
+            if (attachVersion != _attachVersion)
+            {
+                return;
+            }
 
             foreach (var section in _chartSettingsSections)
             {
@@ -99,6 +107,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.AppSettings.ChartSettings
 
         public override void OnDetachEvents()
         {
+            _attachVersion++;
             foreach (IMenuSectionPO section in _chartSettingsSections)
             {
                 NotifyCollectionChangedEventHandler handler = _handlers[section];
