@@ -527,7 +527,7 @@ namespace SOLRIRO.Charts.Application.ViewModels
         /// </summary>
         public virtual async Task Initialize()
         {
-            foreach (var observer in GetObservers())
+            foreach (var observer in _observers)
                 observer.Start(_messenger);
 
             await _updateChartParameterStateAction.ExecuteGuarded();
