@@ -303,6 +303,9 @@ namespace SOLRIRO.DebugTools.Helpers
 
             Time.Times.Clear();
 
+            if (times.Count == 0)
+                return;
+
             var avg = times.Average();
             var stdDev = GetStandardDeviation(times);
             var confIntLow = avg - (zValue * stdDev / Math.Sqrt(times.Count));
@@ -311,7 +314,7 @@ namespace SOLRIRO.DebugTools.Helpers
             // calc avg, stddev, confint
             // print when list hits X values count
 
-            if (times.Count == keepingCount)
+            if (times.Count >= keepingCount)
             {
                 Output(
                     $"[AVERAGING: {callerMemberName}] - " +
@@ -379,7 +382,6 @@ namespace SOLRIRO.DebugTools.Helpers
 
             SetOutputTarget(line =>
             {
-                Debug.WriteLine(line);
             });
         }
 
