@@ -104,10 +104,10 @@ namespace SOLRIRO.Mocks.AppIntegration.Services
         {
             var cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromSeconds(30));
             
-            var allTask = Task.WhenAll(_taskCompletionSource.Task, Task.Delay(-1, cancellationTokenSource.Token));
+            var allTask = Task.WhenAny(_taskCompletionSource.Task, Task.Delay(-1, cancellationTokenSource.Token));
             var completedTask = await Task.WhenAny(allTask, Task.Delay(TimeSpan.FromSeconds(1)));
             
-            return completedTask == _taskCompletionSource.Task;
+            return completedTask == allTask && allTask.Result == _taskCompletionSource.Task;
         }
     }
 }
