@@ -34,6 +34,7 @@ namespace FenvaRex.Mobile.Core.Services.PerformanceKPI
         private readonly ITimerWrapperFactory _timerWrapperFactory;
         
         private ITimerWrapper _timerWrapper;
+        private readonly object _timerLock = new object();
 
         public PerformanceKPIService(IConfigService configService,
                                      IDeviceInfoService deviceInfoService,
@@ -83,7 +84,10 @@ namespace FenvaRex.Mobile.Core.Services.PerformanceKPI
             var fullEventName = PerformanceKPIConstants.XamPrefix + eventName;
             if (_startedMetrics.Any(i => i.Key.EventName == fullEventName))
             {
-                _startedMetrics.Clear();
+                foreach (var duplicate in _startedMetrics.Where(i => i.Key.EventName == fullEventName).ToArray())
+                {
+                    _startedMetrics.TryRemove(duplicate.Key, out var _);
+                }
             }
             var startTime = DateTime.UtcNow;
 
@@ -100,7 +104,7 @@ namespace FenvaRex.Mobile.Core.Services.PerformanceKPI
         {
             var fullEventName = PerformanceKPIConstants.XamPrefix + eventName;
 
-            foreach (var metric in _startedMetrics.Where(i => i.Key.EventName == fullEventName).ToArray())
+            foreach (var metric in _startedMetrics.Where(i => i.Key.EventName.StartsWith(fullEventName)).ToArray())
             {
                 _startedMetrics.TryRemove(metric.Key, out var _);
             }
@@ -136,7 +140,10 @@ namespace FenvaRex.Mobile.Core.Services.PerformanceKPI
 
             var performanceMetricsToSend = _completedMetrics.ToArray();
 
-            _completedMetrics.Clear();
+            foreach (var sent in performanceMetricsToSend)
+            {
+                _completedMetrics.TryRemove(sent.Key, out var _);
+            }
 
             var metrics = performanceMetricsToSend.Select(i =>
             {
@@ -168,21 +175,27 @@ namespace FenvaRex.Mobile.Core.Services.PerformanceKPI
 
         private void StartTimer()
         {
-            if (_timerWrapper == null)
+            lock (_timerLock)
             {
-                _timerWrapper = _timerWrapperFactory.CreateRepeatTimer(_timeSpanProvider.FromSeconds(10));
-                _timerWrapper.Elapsed += TimerElapsed;
+                if (_timerWrapper == null)
+                {
+                    _timerWrapper = _timerWrapperFactory.CreateRepeatTimer(_timeSpanProvider.FromSeconds(10));
+                    _timerWrapper.Elapsed += TimerElapsed;
+                }
+                _timerWrapper.Enabled = true;
             }
-            _timerWrapper.Enabled = true;
         }
 
         private void StopTimer()
         {
-            if (_timerWrapper != null)
+            lock (_timerLock)
             {
-                _timerWrapper.Enabled = false;
-                _timerWrapper.Elapsed -= TimerElapsed;
-                _timerWrapper = null;
+                if (_timerWrapper != null)
+                {
+                    _timerWrapper.Enabled = false;
+                    _timerWrapper.Elapsed -= TimerElapsed;
+                    _timerWrapper = null;
+                }
             }
         }
 
