@@ -190,7 +190,10 @@ namespace SOLRIRO.Analytics.PerformanceKPI
 
             startedEntry.EndTime = DateTimeProvider.Now;
             _startedMetrics.TryRemove(startedEntry, out _);
-            _completedMetrics.TryAdd(startedEntry, true);
+            lock (_completedMetrics)
+            {
+                _completedMetrics.TryAdd(startedEntry, true);
+            }
             TrySendStatisticsAfterExpiration();
             TrySendStatistics().FireAndForget();
         }
@@ -207,7 +210,12 @@ namespace SOLRIRO.Analytics.PerformanceKPI
 
         private async Task SendStatistics()
         {
-            var performanceEntries = CreateApiStatisticsPerformanceEntries();
+            List<ApiStatisticsPerformanceDTO> performanceEntries;
+            lock (_completedMetrics)
+            {
+                performanceEntries = CreateApiStatisticsPerformanceEntries();
+                _completedMetrics.Clear();
+            }
 
             var performanceRequest = new ApiStatisticsPerformanceRequestDTO
             {
@@ -226,7 +234,6 @@ namespace SOLRIRO.Analytics.PerformanceKPI
                 }
             }
 
-            _completedMetrics.Clear();
         }
 
         private void TrySendStatisticsAfterExpiration()
