@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using FenvaRex.Mobile.Core.Models.Chart;
 using SOLRIRO.Charts.Contracts.Models;
@@ -23,9 +25,29 @@ namespace FenvaRex.Mobile.Core.Extensions.Chart
         .Where(position => position != null)
         .ToList();
 
-      var precision = positions.FirstOrDefault()?.KoLevel.ToDisplayCurrency().Length ?? InvalidPrecision;
+      var koLevelText = positions.FirstOrDefault()?.KoLevel.ToDisplayCurrency();
+      var precision = koLevelText != null ? CountFractionDigits(koLevelText) : InvalidPrecision;
 
       return new ChartData(positions, orders, precision);
+    }
+
+    private static int CountFractionDigits(string text)
+    {
+      var separator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+      var index = text.LastIndexOf(separator, StringComparison.Ordinal);
+      if (index < 0)
+      {
+        return 0;
+      }
+
+      var start = index + separator.Length;
+      var count = 0;
+      while (start + count < text.Length && char.IsDigit(text[start + count]))
+      {
+        count++;
+      }
+
+      return count;
     }
   }
 }
