@@ -54,6 +54,7 @@ namespace FenvaRex.Mobile.Core.Models.Chart
 
     public bool CloseEnabled
     {
+      get => _closeEnabled;
       set => _closeEnabled = value;
     }
   }
