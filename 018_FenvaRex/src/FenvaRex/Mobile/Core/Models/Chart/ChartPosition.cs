@@ -49,6 +49,7 @@ namespace FenvaRex.Mobile.Core.Models.Chart
     [JsonProperty(NullValueHandling = NullValueHandling.Include)]
     public decimal? Unrealized
     {
+      get => _unrealized;
       set => _unrealized = value;
     }
 
@@ -56,6 +57,7 @@ namespace FenvaRex.Mobile.Core.Models.Chart
 
     public bool CloseEnabled
     {
+      get => _closeEnabled;
       set => _closeEnabled = value;
     }
 
