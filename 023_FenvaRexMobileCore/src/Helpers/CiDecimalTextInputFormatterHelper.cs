@@ -148,16 +148,14 @@ namespace FenvaRex.Mobile.Core.Helpers
                 }
                 else if (char.IsDigit(c))
                 {
-                    addNegativeSign = hasDecimalDigits
+                    addNegativeSign = (hasDecimalDigits || !canAppendMinus)
                                       && _allowNegativeValues;
 
                     if (foundSeparator)
                     {
-                        if (!_regex.Match(FullDecimalFormat.FormatWithoutCulture(decimalPartStringBuilder, numberFormatInfo.NumberDecimalSeparator, c))
+                        if (!_regex.Match(FullDecimalFormat.FormatWithoutCulture(decimalPartStringBuilder, numberFormatInfo.NumberDecimalSeparator, $"{fractionalPartStringBuilder}{c}"))
                             .Success)
                         {
-                            fractionalPartStringBuilder.Clear();
-
                             break;
                         }
 
@@ -212,7 +210,10 @@ namespace FenvaRex.Mobile.Core.Helpers
             if (removeStartingZeroes
                 && !foundSeparator)
             {
-                decimalPartStringBuilder.Replace(Zero, string.Empty);
+                while (decimalPartStringBuilder.Length > 0 && decimalPartStringBuilder[0] == '0')
+                {
+                    decimalPartStringBuilder.Remove(0, 1);
+                }
 
                 if (decimalPartStringBuilder.Length == 0)
                 {
