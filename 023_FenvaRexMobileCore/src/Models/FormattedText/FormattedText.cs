@@ -75,10 +75,8 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
         {
             if (_styledTexts.Count > 0)
             {
-                var sortedByFontPriority = from stylableText
-                        in _styledTexts
-                    orderby stylableText.Scheme.Font
-                    select stylableText;
+                var sortedByFontPriority = _styledTexts
+                    .OrderBy(stylableText => stylableText.Scheme.Font, FontComparer);
 
                 var commonFont = sortedByFontPriority
                     .FirstOrDefault(s => s.Scheme.Font != FormattedTextConstants.MaxPriorityFont)
@@ -102,6 +100,7 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
                 .Any(styledText => !string.IsNullOrEmpty(styledText.Content) && styledText.Scheme.Superscript);
             HasSuperscript = hasSuperScript;
 
+            MaxFontSize = 0;
             foreach (var styledText in _styledTexts)
             {
                 UpdateProperties(styledText);
@@ -128,11 +127,11 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
                     (CommonFontSize != styledTextBase.Scheme.FontSize))
                 {
                     CommonFontSize = null;
+                }
 
-                    if (MaxFontSize < styledTextBase.Scheme.FontSize)
-                    {
-                        MaxFontSize = styledTextBase.Scheme.FontSize;
-                    }
+                if (MaxFontSize < styledTextBase.Scheme.FontSize)
+                {
+                    MaxFontSize = styledTextBase.Scheme.FontSize;
                 }
             }
         }
