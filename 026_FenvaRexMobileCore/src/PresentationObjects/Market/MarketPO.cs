@@ -176,6 +176,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Market
 
         public bool OnWatchlist
         {
+            get => _onWatchlist;
             set
             {
                 if (_onWatchlist != value)
@@ -198,6 +199,7 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Market
 
         public bool AnyWatchlistAvailable
         {
+            get => _anyWatchlistAvailable;
             set
             {
                 if (_anyWatchlistAvailable != value)
@@ -233,10 +235,15 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Market
             IMarketPOCommandsHolder marketCommands,
             IFeatureFlagsService featureFlagsService)
         {
+            _market = market;
+            Market = market;
+            _id = market.Id;
+            _name = market.Name;
             _messenger = messenger;
             _featureFlagsService = featureFlagsService;
             _formattedTextFactory = formattedTextFactory;
             _marketCommands = marketCommands;
+            InitializeCommands();
         }
 
         private void Market_PriceChanged(object sender, MarketPriceEventArgs marketPriceEventArgs)
