@@ -6,7 +6,7 @@ namespace SOLRIRO.Charts.Infrastructure.Services;
 
 public class TimeZoneHelper : ITimeZoneHelper
 {
-    private const string DefaultTimezone = "Europe/Poland";
+    private const string DefaultTimezone = "Europe/Warsaw";
 
     public string GetLocalIanaStringTimezone()
     {
@@ -19,7 +19,7 @@ public class TimeZoneHelper : ITimeZoneHelper
                     return TimeZoneInfo.Local.Id;
                 }
 
-                return TZConvert.WindowsToIana(TimeZoneInfo.Local.DisplayName); //fallback
+                return TZConvert.WindowsToIana(TimeZoneInfo.Local.Id); //fallback
             }
 
             // This is fallback again.
