@@ -76,7 +76,7 @@ namespace FenvaRex.Mobile.Core.Strategies.ClientFinancialOverview.Header
                 case ClientFinancialOverviewOptionType.PnL:
                     return LocalizationProvider["ClientFinancialOverviewHeaderPOFxPnL"];
                 case ClientFinancialOverviewOptionType.AvailableToTrade:
-                    return LocalizationProvider["ClientFinancialOverviewOHeaderPOAvailableToTrade"];
+                    return LocalizationProvider["ClientFinancialOverviewHeaderPOAvailableToTrade"];
                 case ClientFinancialOverviewOptionType.Cash:
                     return LocalizationProvider["ClientFinancialOverviewHeaderPOCash"];
                 // TotalMargin is the one label here without a fixed key, and its text comes from
