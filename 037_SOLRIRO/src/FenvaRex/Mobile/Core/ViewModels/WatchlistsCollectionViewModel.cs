@@ -377,9 +377,9 @@ namespace FenvaRex.Mobile.Core.ViewModels
                     _quickTradeMarketsHolderService.QuickTradeMarkets.Exists(market => market.Id == watchlistMarket.Id);
             }
 
-            var isMarketSelectionAllowed = _isInQuickTradeState
-                                           && hasMarketsOnTheWatchlist
-                                           && hasAllSelectedMarkets;
+            var isMarketSelectionAllowed = !_isInQuickTradeState
+                                           || !hasMarketsOnTheWatchlist
+                                           || !hasAllSelectedMarkets;
 
             for (var index = 0; index < actionSheetBuilder.Options.Count; index++)
             {
