@@ -11,7 +11,7 @@ using SOLRIRO.Watchlists.Contracts.PresentationObjects.General;
 
 namespace SOLRIRO.Watchlists.Application.Messages.Observers
 {
-    public class WatchlistsCollectionChangedMessageObserver : MessageObserver<WatchlistsCollectionChangedMessage>
+    public partial class WatchlistsCollectionChangedMessageObserver : MessageObserver<WatchlistsCollectionChangedMessage>
     {
     }
 }
