@@ -9,7 +9,7 @@ using SOLRIRO.Watchlists.Application.ViewModels.Interfaces;
 
 namespace SOLRIRO.Watchlists.Application.Messages.Observers;
 
-public class WatchlistsCollectionImmediateChangedObserver : MessageObserver<WatchlistsCollectionImmediateChangedMessage>
+public partial class WatchlistsCollectionImmediateChangedObserver : MessageObserver<WatchlistsCollectionImmediateChangedMessage>
 {
     private readonly IWatchlistsHoldingViewModel _watchlistsHoldingViewModel;
     private readonly IWatchlistPOFactory _watchlistPOFactory;
