@@ -44,9 +44,9 @@ public class Watchlist : IWatchlist
             return false;
         }
 
-        var currentCount = _watchlistMarkets.Count;
+        var nextDisplayOrder = _watchlistMarkets.Select(m => m.DisplayOrder).DefaultIfEmpty(-1).Max() + 1;
 
-        var marketToWatchlist = new WatchlistMarket(market, currentCount);
+        var marketToWatchlist = new WatchlistMarket(market, nextDisplayOrder);
         _watchlistMarkets.Add(marketToWatchlist);
 
         return true;
