@@ -339,6 +339,11 @@ public class WatchlistMarketPO : POBase, IWatchlistMarketPO, ISubscriber
     {
         BuyPriceAdjustmentValue = offerAdjustment;
         SellPriceAdjustmentValue = bidAdjustment;
+        UpdateMarketPrice(MarketPrice);
+        if (ShowSpread && MarketPrice is not null)
+        {
+            SpreadFormatted = MarketPrice.CalculateSpread(BuyPriceAdjustmentValue, SellPriceAdjustmentValue).FormattedValue;
+        }
         RaisePropertyChanged(() => SpreadFormatted).FireAndForget();
     }
 
