@@ -32,6 +32,8 @@ using MvvmCross.Commands;
 using SOLRIRO.Watchlists.Application.PresentationObjects.Interfaces;
 using SOLRIRO.Watchlists.Application;
 using FenvaRex.Host;
+using FenvaRex.Mobile.Core.Messenger.Messages;
+using MvvmCross.Plugin.Messenger;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -184,6 +186,37 @@ public class WatchlistsTests
         Assert.NotNull(row.BuyLabelFormattedText);
         tab.RemovedFromCache(); // the screen left: its rows stop following prices
         Assert.False(row.Subscribed);
+    }
+
+    [Fact] // a market deleted from one watchlist, the user switching to another before the undo snackbar ends
+    public async Task A_deleted_markets_undo_and_removal_go_to_the_watchlist_it_was_deleted_from()
+    {
+        var (app, _, backend) = await SignedIn();
+        await using var _ = backend;
+        var snackbars = new List<SnackbarMessage>();
+        using var token = app.Container.Resolve<IMvxMessenger>().Subscribe<SnackbarMessage>(snackbars.Add, MvxReference.Strong);
+        var tab = app.Container.Resolve<WatchlistsCollectionViewModel>();
+        await tab.Initialize();
+        await tab.SelectLastUsedOrFirstWatchlist();
+        var fx = tab.SelectedCollectionItem;
+        var indices = tab.CollectionItems.Single(w => w.Name == "Indices");
+        async Task DeleteAndSwitch()
+        {
+            tab.SelectedCollectionItem = fx;
+            tab.DeleteMarketCommand.Execute((WatchlistMarketPO)fx.Markets.Single(m => m.Id.Value == 400));
+            tab.SelectedCollectionItem = indices;
+            await AppTests.Until(() => snackbars.Any(m => m.Show));
+        }
+
+        await DeleteAndSwitch();
+        await snackbars.Last(m => m.Show).Payload.ActionButtonTappedCommand.ExecuteAsync(); // the snackbar's undo
+        Assert.Contains(400, fx.Markets.Select(m => m.Id.Value));
+        Assert.DoesNotContain(400, indices.Markets.Select(m => m.Id.Value));
+
+        snackbars.Clear();
+        await DeleteAndSwitch();
+        await snackbars.Last(m => m.Show).Payload.SnackbarExpiredCommand.ExecuteAsync();
+        Assert.DoesNotContain(400, backend.Store.FindAccount(100).Watchlists.Single(w => w.WatchlistDescription == "FX").Items.Select(i => i.MarketId));
     }
 
     [Fact] // a user left with no watchlist gets one when the tab loads

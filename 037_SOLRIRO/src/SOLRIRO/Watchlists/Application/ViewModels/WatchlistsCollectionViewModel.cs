@@ -88,6 +88,7 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
     private readonly IWatchlistPOFactory _watchlistPOFactory;
 
     private readonly List<IWatchlistMarketPO> _marketsToDelete = new();
+    private readonly Dictionary<IWatchlistMarketPO, IWatchlistPO> _marketsToDeleteWatchlists = new();
     private TaskCompletionSource<bool> _watchlistRefreshTaskCompletionSource;
     private IWatchlistPO _selectedItem;
     private bool _isInEditState;
@@ -528,20 +529,28 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
             return;
         foreach (var market in _marketsToDelete.ToList())
         {
+            var watchlist = _marketsToDeleteWatchlists.TryGetValue(market, out var ownerWatchlist)
+                ? ownerWatchlist
+                : SelectedCollectionItem;
             await _actionHandler.SafeExecute(
                 () => _watchlistsService.RearrangeMarketInWatchlists(market.Id, Array.Empty<int>(),
                     new[]
                     {
-                        SelectedCollectionItem!.Id
+                        watchlist!.Id
                     }, token));
             _marketsToDelete.Remove(market);
+            _marketsToDeleteWatchlists.Remove(market);
         }
     }
 
     private void UndoMarketRemoving(IWatchlistMarketPO watchlistMarketPO, int index)
     {
-        SelectedCollectionItem!.Markets.Insert(index, watchlistMarketPO);
+        var watchlist = _marketsToDeleteWatchlists.TryGetValue(watchlistMarketPO, out var ownerWatchlist)
+            ? ownerWatchlist
+            : SelectedCollectionItem;
+        watchlist!.Markets.Insert(index, watchlistMarketPO);
         _marketsToDelete.Remove(watchlistMarketPO);
+        _marketsToDeleteWatchlists.Remove(watchlistMarketPO);
     }
 
     private int DeleteMarketFromCollection(IWatchlistMarketPO watchlistMarketPO)
@@ -549,6 +558,7 @@ public class WatchlistsCollectionViewModel : CachedViewModel, IWatchlistsCollect
         var index = SelectedCollectionItem!.Markets.IndexOf(watchlistMarketPO);
         SelectedCollectionItem.Markets.Remove(watchlistMarketPO);
         _marketsToDelete.Add(watchlistMarketPO);
+        _marketsToDeleteWatchlists[watchlistMarketPO] = SelectedCollectionItem;
         return index;
     }
 
