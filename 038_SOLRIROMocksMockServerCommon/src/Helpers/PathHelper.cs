@@ -9,7 +9,7 @@ namespace SOLRIRO.Mocks.MockServer.Common.Helpers
     {        
         //get the current path's directory name which corresponds to the get method name
         public static string CreateFolderPath()
-            => $"{Directory.GetCurrentDirectory()}{Path.DirectorySeparatorChar}{Constants.PathConstants.MockDataFolder}{Path.DirectorySeparatorChar}{new DirectoryInfo(Path.GetDirectoryName(Directory.GetCurrentDirectory())).Name}{Path.DirectorySeparatorChar}{new DirectoryInfo(new DirectoryInfo(Directory.GetCurrentDirectory()).Parent.FullName).Name}";
+            => $"{Directory.GetCurrentDirectory()}{Path.DirectorySeparatorChar}{Constants.PathConstants.MockDataFolder}{Path.DirectorySeparatorChar}{new DirectoryInfo(Path.GetDirectoryName(Directory.GetCurrentDirectory())).Name}{Path.DirectorySeparatorChar}{new DirectoryInfo(Directory.GetCurrentDirectory()).Name}";
 
         //common/test server name to create mocked data
         public static string CreateTestServerName()
