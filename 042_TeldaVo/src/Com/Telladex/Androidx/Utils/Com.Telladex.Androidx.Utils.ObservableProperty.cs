@@ -93,11 +93,11 @@ namespace Com.Telladex.Androidx.Utils {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.telladex.androidx.utils']/class[@name='ObservableProperty']/method[@name='getCurrentValue' and count(parameter)=0]"
 		public unsafe virtual string? CurrentValue {
-			[Register ("GetCurrentValue", "()Ljava/lang/String;", "GetGetCurrentValueHandler")]
+			[Register ("getCurrentValue", "()Ljava/lang/String;", "GetGetCurrentValueHandler")]
 			get {
 				// The identifier joins the Java method name and its JNI signature, matching the
 				// Register attribute above.
-				const string __id = "GetCurrentValue.()Ljava/lang/String;";
+				const string __id = "getCurrentValue.()Ljava/lang/String;";
 			
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
