@@ -35,6 +35,8 @@ internal abstract class ChartDataSourceAdapter : IChartDataAdapter
     private IDisposable? _refreshSubscription;
 
     private bool _observersAttached;
+    private readonly object _pnlLock = new();
+    private bool _pnlDetached;
     private List<PositionId> _currentSubscribedPositionsIds = [];
     private CancellationTokenSource _cancellationTokenSource = new();
 
@@ -57,6 +59,8 @@ internal abstract class ChartDataSourceAdapter : IChartDataAdapter
 
         AttachChartDataTriggerSubject();
         _observersAttached = true;
+        lock (_pnlLock)
+            _pnlDetached = false;
         OnAttachObservers();
     }
 
@@ -70,6 +74,9 @@ internal abstract class ChartDataSourceAdapter : IChartDataAdapter
         _refreshSubscription?.Dispose();
         _refreshSubscription = null;
 
+        lock (_pnlLock)
+            _pnlDetached = true;
+
         OnDetachObservers();
     }
 
@@ -79,9 +86,12 @@ internal abstract class ChartDataSourceAdapter : IChartDataAdapter
 
     protected virtual void OnDetachObservers()
     {
-        _pnlSubscription?.Dispose();
-        _currentSubscribedPositionsIds.Clear();
-        _pnlSubscription = null;
+        lock (_pnlLock)
+        {
+            _pnlSubscription?.Dispose();
+            _currentSubscribedPositionsIds.Clear();
+            _pnlSubscription = null;
+        }
     }
 
     protected void AttachPnlObserverIfNeededFor(
@@ -94,27 +104,33 @@ internal abstract class ChartDataSourceAdapter : IChartDataAdapter
             {
                 var newPositionIds = positions.Select(x => new PositionId(x.OrderId)).ToList();
 
-                if (!newPositionIds.Any())
+                lock (_pnlLock)
                 {
+                    if (_pnlDetached || cancellationToken.IsCancellationRequested)
+                        return;
+
+                    if (!newPositionIds.Any())
+                    {
+                        _pnlSubscription?.Dispose();
+                        _pnlSubscription = null;
+                        _currentSubscribedPositionsIds.Clear();
+                    }
+
+                    if (
+                        _currentSubscribedPositionsIds.SequenceEqual(newPositionIds)
+                        && _pnlSubscription != null
+                    )
+                        return;
+
+                    _currentSubscribedPositionsIds = newPositionIds;
+
                     _pnlSubscription?.Dispose();
-                    _pnlSubscription = null;
-                    _currentSubscribedPositionsIds.Clear();
+
+                    // Subscribe to PnL observable for multiple positions
+                    _pnlSubscription = _pnLObserver
+                        .GetPnLObservable(newPositionIds)
+                        .Subscribe(OnPnlChanged);
                 }
-
-                if (
-                    _currentSubscribedPositionsIds.SequenceEqual(newPositionIds)
-                    && _pnlSubscription != null
-                )
-                    return;
-
-                _currentSubscribedPositionsIds = newPositionIds;
-
-                _pnlSubscription?.Dispose();
-
-                // Subscribe to PnL observable for multiple positions
-                _pnlSubscription = _pnLObserver
-                    .GetPnLObservable(newPositionIds)
-                    .Subscribe(OnPnlChanged);
             },
             cancellationToken
         );
