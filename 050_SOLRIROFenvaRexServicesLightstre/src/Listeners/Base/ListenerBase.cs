@@ -97,6 +97,11 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Base
             }
 
             var channelName = this.GetChannelName(update);
+            if (channelName == null)
+            {
+                return;
+            }
+
             lock (this._updatesAccessLock)
             {
                 this._channelUpdatesDictionary[channelName] = update;
@@ -157,7 +162,7 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Base
                     $"    Snapshot: {update.Snapshot}{System.Environment.NewLine}" +
                     $"    ItemName: {update.ItemName}{System.Environment.NewLine}" +
                     $"    ItemPos: {update.ItemPos}{System.Environment.NewLine}" +
-                    $"    Value: { update.FieldsByPosition[update.ItemPos]}";
+                    $"    Value: { update.FieldsByPosition[this.ChannelKeyPositionInUpdateInfo.Value]}";
 
                 ListenerBase<T>.AnotarLogger.Error("Method: 'Void onItemUpdate(ItemUpdate)'. Line: ~114. " + exceptionMessage);
                 return;
