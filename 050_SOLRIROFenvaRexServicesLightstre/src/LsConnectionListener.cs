@@ -28,7 +28,7 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer
 			var errorMessageEnum = "Error not exist in our error codes list!";
 			string p = errorCode.ToString();
 
-			if (Enum.TryParse(p, out LightstreamerSessionErrorCodes enumValue))
+			if (Enum.TryParse(p, out LightstreamerSessionErrorCodes enumValue) && Enum.IsDefined(typeof(LightstreamerSessionErrorCodes), enumValue))
 			{
 				errorMessageEnum = enumValue.GetDescription();
 			}
