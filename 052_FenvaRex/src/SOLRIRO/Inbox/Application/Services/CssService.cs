@@ -3,6 +3,7 @@
  * helper, and on every call its two placeholder colours are swapped for the caller's values.
  */
 using System;
+using System.Text.RegularExpressions;
 using FenvaRex.Mobile.Core.Common;
 using FenvaRex.Mobile.Core.Common.Interfaces;
 using FenvaRex.Mobile.Core.Helpers;
@@ -23,15 +24,15 @@ public class CssService : ICssService
     }
 
     /// <summary>
-    /// Replace is ordinal and case-sensitive, so only exact "#FFFFFF" and "#000000" change. The
-    /// order matters: a background of "#000000" would itself be rewritten to the foreground by the
-    /// second Replace.
+    /// Matching is case-sensitive, so only exact "#FFFFFF" and "#000000" change. Both are replaced
+    /// in a single pass, so a substituted value is never rewritten by the other replacement.
     /// </summary>
     public string SetBodyColor(string background, string foreground)
     {
-        return ReadCssFile(CssFileNames.AdjustBodyColor)
-            .Replace("#FFFFFF", background)
-            .Replace("#000000", foreground);
+        return Regex.Replace(
+            ReadCssFile(CssFileNames.AdjustBodyColor),
+            "#FFFFFF|#000000",
+            m => m.Value == "#FFFFFF" ? background : foreground);
     }
 
     private string ReadCssFile(string cssFileName)
