@@ -114,6 +114,11 @@ public class SearchMarketsAction : GuardedDataContextAction<ISearchMarketsViewMo
         if (results.Any())
         {
             await FillDataContextWithResults(results);
+
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
         }
         else
         {
@@ -130,7 +135,13 @@ public class SearchMarketsAction : GuardedDataContextAction<ISearchMarketsViewMo
         System.Collections.Generic.IList<global::FenvaRex.Domain.Models.Interfaces.IMarket> results
     )
     {
+        var source = _cancellationTokenSource;
         var markets = await GetMarkets(results);
+
+        if (source == null || source != _cancellationTokenSource)
+        {
+            return;
+        }
 
         DataContext.Items = new CiObservableCollection<IMarketPO>(markets);
     }
