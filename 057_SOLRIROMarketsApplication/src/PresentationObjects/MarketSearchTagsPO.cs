@@ -81,6 +81,6 @@ namespace SOLRIRO.Markets.Application.PresentationObjects
         public string MostPopularLabelText { get; }
 
         public bool TilesVisible { get; }
-        public bool TagsExpandable => AllTags.Count >= MinimumTagsCountToBeExpandable;
+        public bool TagsExpandable => VisibleTags.Count() >= MinimumTagsCountToBeExpandable;
     }
 }
