@@ -212,7 +212,6 @@ namespace SOLRIRO.Markets.Application.ViewModels
             base.OnConnectionRestored();
             if (!_initialized)
             {
-                _initialized = true;
                 await RunInitialization();
             }
         }
