@@ -37,10 +37,10 @@ public class MarketPriceFormattedText : FormattedText
 
         _currentPrice = price?.Value;
 
-        StyledTexts[PriceIndex].UpdateText(price.FormattedValue);
+        StyledTexts[PriceIndex].UpdateText(price?.FormattedValue);
         StyledTexts[PriceIndex].UpdateState(newPriceState);
 
-        var priceSuperscripttext = price.FormattedSuperscriptValue;
+        var priceSuperscripttext = price?.FormattedSuperscriptValue;
 
         //If price superscript should exist and not existing, then add one label.
         if (!string.IsNullOrEmpty(priceSuperscripttext) && StyledTexts.Count == MarketPriceWithoutSuperscriptLength)
