@@ -388,6 +388,7 @@ public class MarketDirectionSelectionPO : POBase
     {
         if (value is null)
         {
+            _buyPrice = null;
             BuyLabelFormattedText = GetNoPriceFormattedText(BuyLabelState);
             return;
         }
@@ -407,6 +408,7 @@ public class MarketDirectionSelectionPO : POBase
     {
         if (value is null)
         {
+            _sellPrice = null;
             SellLabelFormattedText = GetNoPriceFormattedText(SellLabelState);
             return;
         }
