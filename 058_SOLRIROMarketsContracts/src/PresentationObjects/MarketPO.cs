@@ -322,6 +322,7 @@ public partial class MarketPO : POBase, IMarketPO
         if (marketPrice.SellPriceWasNotSet)
         {
             SellLabelFormattedText = MarketPriceFormattedText.CreateWithSuperscript(null, LabelStyle.PriceMarketsListItem, marketPrice.SellPriceState, _awaitingDataText);
+            SellPriceState = marketPrice.SellPriceState;
         }
         else
         {
@@ -332,6 +333,7 @@ public partial class MarketPO : POBase, IMarketPO
         if (marketPrice.BuyPriceWasNotSet)
         {
             BuyLabelFormattedText = MarketPriceFormattedText.CreateWithSuperscript(null, LabelStyle.PriceMarketsListItem, marketPrice.BuyPriceState, _awaitingDataText);
+            BuyPriceState = marketPrice.BuyPriceState;
         }
         else
         {

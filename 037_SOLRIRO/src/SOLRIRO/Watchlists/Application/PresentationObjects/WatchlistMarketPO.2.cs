@@ -369,6 +369,7 @@ public class WatchlistMarketPO : POBase, IWatchlistMarketPO, ISubscriber
         {
             SellLabelFormattedText = MarketPriceFormattedText.CreateWithSuperscript(null, LabelStyle.Markets,
                 MarketPrice.SellPriceState, _awaitingDataText);
+            SellPriceState = MarketPrice.SellPriceState;
         }
         else
         {
@@ -379,6 +380,7 @@ public class WatchlistMarketPO : POBase, IWatchlistMarketPO, ISubscriber
         {
             BuyLabelFormattedText = MarketPriceFormattedText.CreateWithSuperscript(null, LabelStyle.Markets,
                 MarketPrice.BuyPriceState, _awaitingDataText);
+            BuyPriceState = MarketPrice.BuyPriceState;
         }
         else
         {
