@@ -47,7 +47,7 @@ public class FxConversionRepository : IFxConversionRepository
         return GetIndirectConversionRate(fromCurrencyId, toCurrencyId, direction, rates);
     }
 
-    private static decimal GetIndirectConversionRate(
+    private static decimal? GetIndirectConversionRate(
         int fromCurrencyId,
         int toCurrencyId,
         Direction direction,
@@ -78,11 +78,16 @@ public class FxConversionRepository : IFxConversionRepository
             }
         }
 
+        if(availableToRate == null || !availableToRate.IsConversionRateAvailable(direction))
+        {
+            return null;
+        }
+
         decimal? fromConvRate = availableFromRate?.GetConversionRateFromCurrency(direction, fromCurrencyId);
         decimal? toConvRate = availableToRate?.GetConversionRateToCurrency(direction, toCurrencyId);
         decimal? conversionRate = fromConvRate * toConvRate;
 
-        return conversionRate ?? 1;
+        return conversionRate;
     }
 
     private static IFxConversionRate GetDirectConversion(IEnumerable<IFxConversionRate> rates, int fromCurrencyId, int toCurrencyId)
