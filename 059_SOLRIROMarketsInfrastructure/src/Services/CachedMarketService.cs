@@ -119,6 +119,11 @@ public class CachedMarketService : ICachedMarketsService, ILocalStorageCachedIte
             return;
         }
 
+        if (!_memoryCache.Any())
+        {
+            LoadStorageCacheIntoMemory();
+        }
+
         foreach (var market in fetchedMarkets)
         {
             if (_memoryCache.TryGetValue(market.MarketId, out var cachedValue))
@@ -139,6 +144,10 @@ public class CachedMarketService : ICachedMarketsService, ILocalStorageCachedIte
     public void Clear()
     {
         _memoryCache.Clear();
+        lock (_storageLock)
+        {
+            _storage.AddOrUpdateValue(LocalStorageKey, new Dictionary<int, CachedApiMarketInformationDto>());
+        }
     }
 
     public void UpdatePriceByMarketId(MarketId marketId, int auditId, PricesDTO change)
@@ -158,7 +167,10 @@ public class CachedMarketService : ICachedMarketsService, ILocalStorageCachedIte
 
     public MarketId[] GetAllCachedMarketsIds()
     {
-        LoadStorageCacheIntoMemory();
+        if (!_memoryCache.Any())
+        {
+            LoadStorageCacheIntoMemory();
+        }
         return _memoryCache.Keys.Select(marketId => new MarketId(marketId)).ToArray();
     }
 
