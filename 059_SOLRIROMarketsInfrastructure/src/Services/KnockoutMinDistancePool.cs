@@ -113,6 +113,7 @@ public class KnockoutMinDistancePool(IMarketsDetailsRepository marketsDetailsRep
         if (_refreshTimer is not null)
         {
             _refreshTimer.Elapsed -= RefreshTimerElapsed;
+            StopTimer();
         }
         var refreshInterval = _timeSpanProvider.GetTimeSpanFor(TimeSpanType.MarketDetailsRefreshInterval);
         _refreshTimer = _timerWrapperFactory.Create(refreshInterval.TotalMilliseconds);
