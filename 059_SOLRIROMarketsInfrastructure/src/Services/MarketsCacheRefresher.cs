@@ -47,7 +47,7 @@ public class MarketsCacheRefresher(IMarketsAPIService marketsApiService,
         {
             return await _marketsRepository.GetMarketById(new MarketId(marketId), cancellationToken);
         }
-        return _mapper.Map<IList<IMarket>>(apiResult).First(x => (int)x.Id == marketId);
+        return _mapper.Map<IList<IMarket>>(apiResult).FirstOrDefault(x => (int)x.Id == marketId);
     }
 
     public async Task<IList<IMarket>> GetAllRefreshedMarkets(CancellationToken cancellationToken = default)
