@@ -88,6 +88,6 @@ public class CancelOrderCommandBuilder
     private static bool IsMessageValid(CancelOrderActionResult result)
     {
         return !result.TradeOrder.ErrorMessage.IsNullOrEmpty() &&
-               result.TradeOrder.ErrorMessage.Length > MinValidMessageLength;
+               result.TradeOrder.ErrorMessage.Length >= MinValidMessageLength;
     }
 }
