@@ -212,7 +212,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio.Base
                 return;
             }
 
-            var subscribers = Items.OfType<ISubscriber>();
+            var subscribers = OpenItems.OfType<ISubscriber>().Concat(ClosedItems.OfType<ISubscriber>());
             UnsubscribeItems(subscribers);
 
             OpenItemsBusyHandler.PropertyChanged -= ItemsBusyHandlerPropertyChanged;
