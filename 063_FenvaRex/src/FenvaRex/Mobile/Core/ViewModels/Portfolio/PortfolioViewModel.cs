@@ -211,7 +211,10 @@ namespace FenvaRex.Mobile.Core.ViewModels.Portfolio
             _tabsManagerWeakSubscription?.Dispose();
             _tabsManagerWeakSubscription = null;
 
-            _tabsManager?.Dispose();
+            if (viewFinishing)
+            {
+                _tabsManager?.Dispose();
+            }
 
             base.ViewDestroy(viewFinishing);
         }
