@@ -49,8 +49,14 @@ namespace SOLRIRO.Portfolio.Application.Pools
             if (maxResults.HasValue)
                 return await ExecuteSafe(() =>
                     Items.Values.SelectMany(c => c)
+                        .OrderByDescending(o => o.CreatedAt)
                         .Take(maxResults.Value)
-                        .Select(x => UserRepository.IsCashEquityUserLoggedIn() ? x.CopyV2(_orderFactory) : x.Copy(_orderFactory))
+                        .Select(x => x switch
+                        {
+                            IDMAOrder dmaOrder => dmaOrder.Copy(_dmaOrderFactory),
+                            _ when UserRepository.IsCashEquityUserLoggedIn() => x.CopyV2(_orderFactory),
+                            _ => x.Copy(_orderFactory)
+                        })
                         .OrderByDescending(o => o.CreatedAt).ToList());
 
             return await ExecuteSafe(GetCopiedOrders);
