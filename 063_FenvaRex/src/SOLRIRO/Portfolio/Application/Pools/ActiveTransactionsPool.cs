@@ -57,12 +57,11 @@ namespace SOLRIRO.Portfolio.Application.Pools
 
         protected void ClearListOfOrdersThatNeedUpdate()
         {
-            foreach ((_, TaskCompletionSource<bool> value) in _ordersDuringUpdate)
+            foreach ((string key, _) in _ordersDuringUpdate)
             {
-                value?.TrySetCanceled();
+                if (_ordersDuringUpdate.TryRemove(key, out TaskCompletionSource<bool> value))
+                    value?.TrySetCanceled();
             }
-
-            _ordersDuringUpdate.Clear();
         }
 
         protected void SetOrdersAsUpdated(ITransactionResultBase transaction)
@@ -102,8 +101,8 @@ namespace SOLRIRO.Portfolio.Application.Pools
 
         private Task WaitForOrderUpdate(string orderId)
         {
-            if (!orderId.IsNullOrEmpty() && _ordersDuringUpdate.ContainsKey(orderId))
-                return _ordersDuringUpdate[orderId].Task;
+            if (!orderId.IsNullOrEmpty() && _ordersDuringUpdate.TryGetValue(orderId, out var task) && task != null)
+                return task.Task;
 
             return Task.CompletedTask;
         }
