@@ -22,7 +22,7 @@ namespace SOLRIRO.Portfolio.Application.Strategies
         private readonly IDMAOrdersRepository _dmaOrdersRepository;
         private readonly IUserAccountIdsProvider _userAccountIdsProvider;
         
-        private readonly System.DateTime _maxDMAHistoryDate = DateTimeProvider.Today.AddDays(-30);
+        private System.DateTime _maxDMAHistoryDate => DateTimeProvider.Today.AddDays(-30);
 
         public FetchingOrderHistoryDMAClientStrategy(IOrdersRepository ordersRepository, IDMAOrdersRepository dmaOrdersRepository, IUserAccountIdsProvider userAccountIdsProvider)
         {
