@@ -35,7 +35,14 @@ namespace SOLRIRO.Portfolio.Application.Strategies
             int maxResults = 100,
             CancellationToken ct = default)
         {
-            return GetStrategyToUse().GetTradeHistory(tradingAccountIds, maxResults, ct);
+            var strategy = GetStrategyToUse();
+            if (strategy == null)
+            {
+                return Task.FromResult<IDictionary<int, IList<ITradeHistory>>>(
+                    new Dictionary<int, IList<ITradeHistory>>());
+            }
+
+            return strategy.GetTradeHistory(tradingAccountIds, maxResults, ct);
         }
 
         private IFetchingTradeHistoryStrategy GetStrategyToUse()
