@@ -49,8 +49,11 @@ namespace FenvaRex.Mobile.Core.Models.FormattedText
                 }
             }
 
-            StyledTexts[ProfitAndLossValueIndex].UpdateText(value);
-            StyledTexts[ProfitAndLossValueIndex].UpdateState(state);
+            lock (_lockObject)
+            {
+                StyledTexts[ProfitAndLossValueIndex].UpdateText(value);
+                StyledTexts[ProfitAndLossValueIndex].UpdateState(state);
+            }
         }
 
         public static ProfitAndLossFormattedText Create(
