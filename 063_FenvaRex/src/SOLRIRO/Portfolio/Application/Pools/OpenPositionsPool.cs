@@ -76,7 +76,7 @@ public class OpenPositionsPool : ActiveTransactionsPool<IPosition>, IOpenPositio
             return false;
         }
 
-        foreach (var pair in newItems) Items[pair.Key] = pair.Value;
+        foreach (var pair in newItems.Where(x => x.Value != null)) Items[pair.Key] = pair.Value;
 
         foreach (var transactionResultBase in newItems
                      .Values.Where(x => x != null)

@@ -89,6 +89,7 @@ namespace FenvaRex.Domain.Adapter.Repositories
                 var errorMessage = "Something went wrong when getting open positions from the API. orders.ActiveOrders is null";
                 var exception = new CiException(errorMessage);
                 AnotarLogger.ErrorException("Method: 'Task<IList<IPosition>> GetOpenPositions(Int32, Nullable<Int32>, CancellationToken)'. Line: ~95. " + errorMessage, exception);
+                return null;
             }
 
             var activePositions = orders.ActiveOrders.Where(o => o.TypeId == OrderType.Market).ToList();
