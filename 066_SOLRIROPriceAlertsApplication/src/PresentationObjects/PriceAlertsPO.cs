@@ -251,6 +251,14 @@ namespace SOLRIRO.PriceAlerts.Application.PresentationObjects
             {
                 var pos = _priceAlertPOFactory.Create(_source, IsMultipleMarketsView);
 
+                foreach (var item in PriceAlerts)
+                {
+                    if (item is IPriceAlertPO oldPo)
+                    {
+                        oldPo.Unsubscribe();
+                    }
+                }
+
                 PriceAlerts.Clear();
                 PriceAlerts.AddRange(pos);
 
@@ -337,7 +345,12 @@ namespace SOLRIRO.PriceAlerts.Application.PresentationObjects
 
             var priceAlertPOs = _priceAlertPOFactory.Create(newlyCreatedPriceAlerts, IsMultipleMarketsView);
 
+            var footerPO = PriceAlerts.FirstOrDefault(x => x is IPriceAlertFooterPO);
+            if (footerPO is not null)
+                PriceAlerts.Remove(footerPO);
+
             PriceAlerts.AddRange(priceAlertPOs);
+            AddOrRemovePriceAlertFooterPO();
         }
 
         private void PriceAlertsOnCollectionChanged(object? sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
