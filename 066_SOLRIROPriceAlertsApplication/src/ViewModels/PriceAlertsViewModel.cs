@@ -28,6 +28,7 @@ namespace SOLRIRO.PriceAlerts.Application.ViewModels;
 public class PriceAlertsViewModel : CollectionItemViewModelBase, IPriceAlertsViewModel
 {
     private readonly IPriceAlertPool _priceAlertPool;
+    private IDisposable? _priceAlertPoolSubscription;
 
     public PriceAlertsViewModel(
         IPriceAlertsPOFactory priceAlertsPOFactory,
@@ -72,6 +73,8 @@ public class PriceAlertsViewModel : CollectionItemViewModelBase, IPriceAlertsVie
     public void RemovedFromCache()
     {
         PresentationObject!.Cleanup();
+        _priceAlertPoolSubscription?.Dispose();
+        _priceAlertPoolSubscription = null;
     }
 
     protected override Task InitializeViewModel()
@@ -84,7 +87,8 @@ public class PriceAlertsViewModel : CollectionItemViewModelBase, IPriceAlertsVie
 
     private void SubscribeAccountSwitchAwarePoolEvents()
     {
-        _priceAlertPool.Subscribe(@event =>
+        _priceAlertPoolSubscription?.Dispose();
+        _priceAlertPoolSubscription = _priceAlertPool.Subscribe(@event =>
         {
             switch (@event)
             {
