@@ -77,8 +77,16 @@ public class PriceAlertPool : RestartablePool<IPriceAlert>, IPriceAlertPool
     {
         _priceAlerts.Clear();
         var result = await _tryAgainService.ExecuteWithRetryAsync(token => _priceAlertsRepository.GetPriceAlertsAggregate(token), cancellationToken: CancellationToken);
+        if (_priceAlertsAggregate?.PriceAlertSubscription is { } priceAlertSubscription)
+        {
+            priceAlertSubscription.ValueChanged -= OnAlertStateChange;
+        }
+        _priceAlertsAggregate = result;
         ReplaceAndSubscribePriceAlerts(result);
-        Subscribe();
+        if (_priceAlertsAggregate != null)
+        {
+            Subscribe();
+        }
     }
 
     private void Subscribe()
