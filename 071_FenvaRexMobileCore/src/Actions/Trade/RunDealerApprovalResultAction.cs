@@ -23,11 +23,13 @@ public class RunDealerApprovalResultAction : GuardedResultAction<int, OrdersChan
     
     protected override async Task<OrdersChange> Execute(int parameter, CancellationToken cancellationToken = default)
     {
-        _tradeApproveTaskSource = new TaskCompletionSource<OrdersChange>();
-        _activeOrdersLightstreamerUpdatesListenerProcessor.ChangesArrived += OrdersSubscriptionOnValueChanged;
         _orderId = parameter;
+        _tradeApproveTaskSource = new TaskCompletionSource<OrdersChange>();
+        var taskSource = _tradeApproveTaskSource;
+        using var registration = cancellationToken.Register(() => taskSource.TrySetCanceled(cancellationToken));
+        _activeOrdersLightstreamerUpdatesListenerProcessor.ChangesArrived += OrdersSubscriptionOnValueChanged;
 
-        return await _tradeApproveTaskSource.Task;
+        return await taskSource.Task;
     }
 
     protected override Task Finally(int parameter)
@@ -48,7 +50,7 @@ public class RunDealerApprovalResultAction : GuardedResultAction<int, OrdersChan
 
         RemoveSubscription();
 
-        _tradeApproveTaskSource?.SetResult(e);
+        _tradeApproveTaskSource?.TrySetResult(e);
     }
 
     private void RemoveSubscription()
