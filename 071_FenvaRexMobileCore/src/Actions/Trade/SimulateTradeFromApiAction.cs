@@ -30,7 +30,9 @@ public class SimulateTradeFromApiAction : GuardedResultAction<ITradeSimulationPa
 
     protected override async Task<ITradeSimulation> Execute(ITradeSimulationParams parameter, CancellationToken cancellationToken = default)
     {
-        var token = GetCancellationToken();
+        var actionToken = GetCancellationToken();
+        using var linkedTokenSource = CancellationTokenSource.CreateLinkedTokenSource(actionToken, cancellationToken);
+        var token = linkedTokenSource.Token;
         var market = parameter.Market;
         var quantity = parameter.Quantity;
         var direction = parameter.Direction;
