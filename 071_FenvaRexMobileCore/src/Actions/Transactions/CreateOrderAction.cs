@@ -97,7 +97,10 @@ namespace FenvaRex.Mobile.Core.Actions.Transactions
 
         protected override Task Finally(IEditOrderViewModel parameter)
         {
-            _currentTransactionErrorResponse.RemoveLastResponder();
+            if (parameter is IOrderViewModel)
+            {
+                _currentTransactionErrorResponse.RemoveLastResponder();
+            }
             return base.Finally(parameter);
         }
 

@@ -61,7 +61,10 @@ namespace FenvaRex.Mobile.Core.Actions.Transactions
 
         protected override Task Finally(IEditOrderViewModel parameter)
         {
-            _currentTransactionErrorResponse.RemoveLastResponder();
+            if ((parameter as IOrderViewModel)?.TradeTicket != null)
+            {
+                _currentTransactionErrorResponse.RemoveLastResponder();
+            }
             return base.Finally(parameter);
         }
     }
