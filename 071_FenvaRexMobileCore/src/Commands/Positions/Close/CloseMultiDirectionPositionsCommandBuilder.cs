@@ -54,6 +54,11 @@ namespace FenvaRex.Mobile.Core.Commands.Positions.Close
             _performanceKpiService.StartMeasureDealTime();
             
             var response = await _closeMultiDirectionPositionsAction.ExecuteGuarded(parameter);
+            if (response == null)
+            {
+                _performanceKpiService.CancelMeasureDealTime();
+                return;
+            }
             InvokeAfterCommandExecutedTaskQueue.Enqueue(() =>
             {
                  Messenger.Publish(new MultiDirectionPositionCloseResponseMessage(this, response, DataContext.PositionsAggregate.Market));
