@@ -207,8 +207,8 @@ namespace FenvaRex.Mobile.Core.Commands.Trade
                     DataContext.Direction,
                     DataContext.Market.MarketUnderlyingTypeName,
                     DataContext.Market.Name,
-                    DataContext.TakeProfitOption.Selected,
-                    DataContext.StopLossOption.Selected
+                    DataContext.TakeProfitOption?.Selected ?? false,
+                    DataContext.StopLossOption?.Selected ?? false
                 );
             }
         }
