@@ -62,6 +62,7 @@ namespace FenvaRex.Mobile.Core.Options
                                           mode == TransactionMode.Close;
             SetStopLossTypes();
             SetInitialStopType(defaultStopType);
+            _defaultStopType = StopLossType;
         }
 
         #region Public Properties
@@ -215,8 +216,8 @@ namespace FenvaRex.Mobile.Core.Options
             Quantity = quantity;
             PriceValue = InitialPriceValue = price;
             Selected = InitialIsSelectedValue = isSelected;
-            _defaultStopType = stopLossType;
             SetStopType(stopLossType);
+            _defaultStopType = StopLossType;
             PointsForTrailingValue = _initialPointsForTrailingValue = pointsForTrailingValue;
             IsTypeSelectionActive = isTypeSelectionActive;
         }
@@ -248,6 +249,11 @@ namespace FenvaRex.Mobile.Core.Options
                 && PriceValue != null)
             {
                 return PriceValue.Value;
+            }
+
+            if (!PointsForTrailingValue.HasValue)
+            {
+                return decimal.Zero;
             }
 
             return _transactionStopLossService.CalculatePriceFromPoints(Direction,
