@@ -115,12 +115,14 @@ namespace FenvaRex.Mobile.Core.Orchestrators
         private void TryLoadPositionsAndCalculate()
         {
             if (_userRepository.GetUser().IsNfaUser)
-                LoadPositions()
-                    .ContinueWith(task =>
-                    {
-                        Calculate();
-                    })
+                LoadPositionsThenCalculate()
                     .FireAndForget();
+        }
+
+        private async Task LoadPositionsThenCalculate()
+        {
+            await LoadPositions();
+            Calculate();
         }
 
         private async Task LoadPositions()
