@@ -298,7 +298,7 @@ namespace SOLRIRO.TradeTicketV1.Application.Actions.Trade
                 ShowDealerApprovalRejectedError(changes.ReasonId);
                 return DealerApprovalResult.DealerApprovalRejected;
             }
-            catch (Exception e)
+            catch (Exception e) when (e is not TradeErrorException)
             {
                 // It means dealer didn't approved the deal and we need to show the error
                 Logger.Debug(e, "Method: 'Task<DealerApprovalResult> TryHandleDealerOrderApproval(ITradeOrder, ITradeRequest)'. Line: ~345. " + e.Message);
