@@ -38,6 +38,10 @@ using FenvaRex.Mobile.Core.Messenger.Messages;
 using FenvaRex.Mobile.Core.ViewModels.Interfaces;
 using MvvmCross.Plugin.Messenger;
 using FenvaRex.Mobile.Core.Extensions.ExecutionContextExtensions;
+using FenvaRex.Domain.Converters.Interfaces;
+using FenvaRex.Domain.Extensions;
+using SOLRIRO.TradeTicketV1.Application.Calculators;
+using SOLRIRO.TradeTicketV1.Application.Converters;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -257,6 +261,31 @@ public class TradeTicketTests
 
         stop.PriceValue = 97m;
         Assert.True(validator.Validate(new ValidationContext<IStopLossProperties>(stop)).IsValid);
+    }
+
+    // Job 1: a digital gold user's ticket estimates a trade of gold priced in USD in the account's currency (GBP): the FX
+    // conversion fee, taken in the market's currency, is converted with the price.
+    [Fact]
+    public async Task Digital_gold_estimated_value_converts_the_fee_into_the_account_currency()
+    {
+        var app = AppTests.StartApp();
+        await using var backend = await BackendStartTests.StartBackend(app);
+        await BackendStartTests.SignIn(app, "cfd");
+        var decimals = app.Container.Resolve<IFormattedDecimalFactory>();
+        var market = new Market { Id = new MarketId(411), MarketCurrencyId = 1, PriceDecimalPlaces = 2 };
+        market.UpdateMarketPrice(new MarketPrice(market.Id, 2001m, 1999m, MarketStatusSummary.Normal, 2, null, 1m, 1, 2, default,
+            null, decimals, new FenvaRex.Domain.Calculators.KnockoutPriceCalculator(false, KnockoutMarketType.None)));
+        var converter = new DigitalGoldEstimatedValueStringConverter(app.Container.Resolve<ICurrencyRepository>(), new FixedFxRate(0.8m),
+            app.Container.Resolve<IDecimalToCurrencyStringConverter>(), new DigitalGoldFxFeeCalculator(0.01m), decimals);
+
+        converter.Convert(market, Direction.Buy, 2m, out var estimated);
+        var price = market.GetPriceForDirection(Direction.Buy);
+        Assert.Equal((price * 2m + price * 2m * 0.01m) * 0.8m, estimated.Value);
+    }
+
+    private class FixedFxRate(decimal rate) : IFxConversionRepository
+    {
+        public decimal? Find(int fromCurrencyId, int toCurrencyId, Direction direction) => rate;
     }
 
     // The trade ticket's stop/limit options: size and average open price of the market's positions once the trade is done.

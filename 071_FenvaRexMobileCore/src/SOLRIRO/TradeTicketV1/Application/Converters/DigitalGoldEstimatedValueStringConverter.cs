@@ -62,6 +62,6 @@ public class DigitalGoldEstimatedValueStringConverter : IDigitalGoldEstimatedVal
         if (fxRate == null)
             return null;
 
-        return market.GetPriceForDirection(direction) * quantity * fxRate + fee;
+        return (market.GetPriceForDirection(direction) * quantity + fee) * fxRate;
     }
 }
