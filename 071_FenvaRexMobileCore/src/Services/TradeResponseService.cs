@@ -66,7 +66,7 @@ namespace FenvaRex.Mobile.Core.Services
             if (state == State.New)
             {
                 var quantityToSet = originalTradeQuantity ??
-                                    response.Orders.FirstOrDefault()?.Quantity ??
+                                    response.Orders?.FirstOrDefault()?.Quantity ??
                                     decimal.MinValue;
 
                 if (quantityToSet != decimal.MinValue)
