@@ -149,7 +149,7 @@ namespace FenvaRex.Mobile.Core.ViewModels
                     return;
                 case StatusType.TradingSuspendedShortly:
                 case StatusType.TradingSuspended:
-                    UnableToTrade = false;
+                    UnableToTrade = true;
                     return;
                 case StatusType.MarketClosed:
                     UnableToTrade = false;
