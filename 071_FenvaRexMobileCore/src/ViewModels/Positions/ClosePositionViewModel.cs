@@ -94,6 +94,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
         private decimal _sellPriceAdjustmentValue;
         private IDisposable _marketPriceSubscription;
         private IDisposable _pnlSubscription;
+        private bool _eventsAttached;
+        private int _simulationVersion;
         private Money _profitAndLoss;
         private IMvxAsyncCommand _closePositionCommand;
         private string _error;
@@ -601,21 +603,30 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
 
         public override async void OnAttachEvents()
         {
+            _eventsAttached = true;
             if (InitializeTask?.Task != null)
             {
                 await InitializeTask.Task;
             }
 
+            if (!_eventsAttached)
+            {
+                return;
+            }
+
             _chartDataAdapter.AttachObservers();
+            _marketPriceSubscription?.Dispose();
             _marketPriceSubscription = _marketPriceObserver
                 .GetMarketPriceObservable(Market.Id)
                 .Subscribe(OnMarketPriceChanged);
 
+            _pnlSubscription?.Dispose();
             _pnlSubscription = _pnLObserver.GetPnLObservable(PositionsAggregate.Positions, AdjustPriceForPnLValue).Subscribe(OnPnLChanged);
         }
 
         public override void OnDetachEvents()
         {
+            _eventsAttached = false;
             _marketPriceSubscription?.Dispose();
             _pnlSubscription?.Dispose();
             _chartDataAdapter.DetachObservers();
@@ -732,6 +743,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
 
         private async Task TryTriggerSimulation()
         {
+            var simulationVersion = ++_simulationVersion;
             if (Quantity is null or <= 0)
             {
                 return;
@@ -746,7 +758,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Positions
             var tradeSimulation = await _simulateTradeAction.ExecuteGuarded(new TradeSimulationParams(Market, _marketPrice, _positionsAggregate.KnockoutLevel, Quantity, Direction, this,
                 FirstPosition.AutoRollover, takeProfit, stopLoss, knockout));
 
-            if (tradeSimulation is { IsSuccessful: true })
+            if (simulationVersion == _simulationVersion && tradeSimulation is { IsSuccessful: true })
             {
                 SetSimulationValues(tradeSimulation.AdjustValue);
                 AdjustPriceValue = tradeSimulation.AdjustValue;
