@@ -497,8 +497,8 @@ namespace FenvaRex.Mobile.Core.ViewModels.Trade.Base
         {
             MarketPO.Market.UpdateMarketPrice(marketPrice);
             TransactionSummaryPO?.UpdateMarketPrice(marketPrice);
-            StopLossOption.UpdateMarketPrice(marketPrice);
-            TakeProfitOption.UpdateMarketPrice(marketPrice);
+            StopLossOption?.UpdateMarketPrice(marketPrice);
+            TakeProfitOption?.UpdateMarketPrice(marketPrice);
         }
 
         public override void Prepare(ITradeConfirmationPrepareParams<TResult> parameter)
