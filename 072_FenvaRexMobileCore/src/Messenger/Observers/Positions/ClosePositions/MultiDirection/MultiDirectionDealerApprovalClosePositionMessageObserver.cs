@@ -77,7 +77,6 @@ namespace FenvaRex.Mobile.Core.Messenger.Observers.Positions.ClosePositions.Mult
                     ShowUnsuccessfulSnackbar(LocalizationProvider["PositionsClosedUnsuccessfully"]);
                 }
                 
-                Messenger.Publish(RunningAsyncOperationMessage.Finished(this, _busyHandlerType));
                 CloseCommand?.Execute();
             }
             catch (Exception ex)

@@ -54,8 +54,6 @@ namespace FenvaRex.Mobile.Core.Messenger.Observers.Positions.ClosePositions.Same
 
                 var ordersChanges = await messageToHandle.TradeOrderResponse.HandleDealerApprovalOnClose(_cancellationTokenSource.Token);
 
-                Messenger.Publish(RunningAsyncOperationMessage.Finished(this, _busyHandlerType));
-
                 if (ordersChanges.First().ReasonId.Indicates(OrderStatusReasonCode.Normal))
                 {
                     var translationKey = messageToHandle.TradeOrderResponse.Orders.Count <= 1
