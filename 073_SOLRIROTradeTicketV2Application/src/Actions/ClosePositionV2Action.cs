@@ -25,6 +25,6 @@ public class ClosePositionV2Action : GuardedResultAction<IClosePositionV2Action.
 		var placeTradeV2ActionParams = PlaceTradeV2ActionParams.PositionClosing(parameter.Market, parameter.Quantity);
 		var request = await _closePositionV2WithoutAdditionalInteraction.ExecuteGuarded(placeTradeV2ActionParams, cancellationToken);
 		
-		return request.PlaceOrderResponse.PlaceOrderStatus == PlaceOrderStatus.Success && request.OrderStatus == global::FenvaRex.Domain.Enums.OrderStatus.Filled;
+		return request?.PlaceOrderResponse?.PlaceOrderStatus == PlaceOrderStatus.Success && request.OrderStatus == global::FenvaRex.Domain.Enums.OrderStatus.Filled;
 	}
 }
