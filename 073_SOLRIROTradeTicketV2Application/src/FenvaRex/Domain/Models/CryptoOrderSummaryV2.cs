@@ -16,6 +16,7 @@ namespace FenvaRex.Domain.Models
         {
             EstimatedValue = estimatedValue;
             EstimatedQuantity = estimatedQuantity;
+            _hasEstimatedQuantity = true;
             Fees = fees;
             TotalValue = totalValue;
         }
@@ -28,8 +29,10 @@ namespace FenvaRex.Domain.Models
 
         public decimal EstimatedQuantity { get; }
 
+        private readonly bool _hasEstimatedQuantity;
+
         public MarketOrderQuantityType QuantityType { get; set; }
 
-        public bool AreEmpty => EstimatedValue.IsEmpty || EstimatedQuantity == decimal.Zero;
+        public bool AreEmpty => EstimatedValue.IsEmpty || (_hasEstimatedQuantity && EstimatedQuantity == decimal.Zero);
     }
 }
