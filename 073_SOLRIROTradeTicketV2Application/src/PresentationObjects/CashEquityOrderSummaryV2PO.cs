@@ -193,6 +193,10 @@ namespace SOLRIRO.TradeTicketV2.Application.PresentationObjects
             }
 
             SetCostsValues(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+
+            SummaryItems.ReplaceWith(new CiObservableCollection<IOrderSummaryItemPO>());
+            RaisePropertyChanged("SummaryItems");
+            RaisePropertyChanged("IsEstimatedValueTitleVisible");
         }
 
         private void SetCostsValues(
