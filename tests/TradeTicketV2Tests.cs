@@ -135,6 +135,24 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
+    public async Task Cash_equity_ticket_trading_by_value_buys_the_shares_the_amount_pays_for()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        var ticket = await OpenCashEquityTicket(app, views, 406);
+        var atMarket = (TradeTicketCashEquityMarketOrderPO)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
+        atMarket.CurrentSegment = MarketOrderQuantityType.NotionalValue;
+        atMarket.Quantity = 1100;
+
+        // The amount less the 5 % notional buffer is costed as the whole shares it pays for at the offer (Vodafone at about 71.5 GBP: 14 shares).
+        await AppTests.Until(() => atMarket.OrderSummaryPO.ValueOfShares?.Any(c => c is >= '1' and <= '9') == true);
+        await Place(views, ticket);
+        var account = backend.Store.FindAccount(200);
+        var position = backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406));
+        Assert.Equal(14m, position.Quantity);
+    }
+
+    [Fact]
     public async Task Crypto_ticket_values_its_quantity_and_buys_through_its_order_confirmation()
     {
         var (app, views, backend) = await SignedIn("crypto");

@@ -280,6 +280,7 @@ public class TradeTicketCashEquityMarketOrderPO : TradeTicketCashEquityOrderType
 
     private async Task UpdateEstimatedQuantity(IMarket market, Direction direction)
     {
+        _notionalValue = base.Quantity;
         var parameter = new GetEstimatedQuantityActionParam(_notionalValue, market, direction);
         var notionalValue = await _getEstimatedQuantityAction.ExecuteGuarded(parameter);
         _estimatedQuantity = notionalValue.GetValueOrDefault();
