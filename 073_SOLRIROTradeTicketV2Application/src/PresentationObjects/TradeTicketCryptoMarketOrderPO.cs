@@ -248,6 +248,9 @@ public class TradeTicketCryptoMarketOrderPO : TradeTicketOrderTypePOBase, ITrade
             Quantity, CurrentSegment);
         var summary = await _calculateOrderSummaryAction.ExecuteGuarded(parameter);
 
+        if (summary is null)
+            return;
+
         if (CurrentSegment == MarketOrderQuantityType.NumberOfShares)
             _estimatedValue = summary.EstimatedValue;
         else

@@ -194,6 +194,11 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 
            var orderSummary = await _calculateOrderSummaryAction.ExecuteGuarded(parameter);
 
+           if (orderSummary == null)
+           {
+               return;
+           }
+
            _cryptoOrderSummaryV2PO.UpdateValue(orderSummary, Market.QuantityDecimalPlaces);
         }
 
