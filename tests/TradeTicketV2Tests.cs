@@ -135,6 +135,25 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
+    public async Task A_stop_order_submitted_while_the_server_cannot_be_reached_leaves_the_ticket_to_try_again()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        var ticket = await OpenCashEquityTicket(app, views, 406);
+        ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = ticket.TradeTicketOrderTypesPO.CollectionItems[1];
+        var stop = (ITradeTicketCashEquityStopLimitOrderPOBase)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
+        (stop.Quantity, stop.Price) = (5, 80m);
+        await AppTests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        var placing = ticket.PlaceTradeCommand.ExecuteAsync();
+        var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        await AppTests.Until(() => confirmation.SubmitCommand.CanExecute(null));
+
+        await backend.DisposeAsync();
+        confirmation.SubmitCommand.Execute(null);
+        await placing.WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.True(ticket.CanRetry);
+    }
+
+    [Fact]
     public async Task Cash_equity_ticket_trading_by_value_buys_the_shares_the_amount_pays_for()
     {
         var (app, views, backend) = await SignedIn("equity");

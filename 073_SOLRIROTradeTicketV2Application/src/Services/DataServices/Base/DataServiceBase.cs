@@ -35,7 +35,7 @@ public partial class DataServiceBase
 
 	protected void CancelAwaiting()
 	{
-		_updateDeliveredTaskCompletionSource?.SetResult(null);
+		_updateDeliveredTaskCompletionSource?.TrySetResult(null);
 		UnsubscribeDelivered();
 	}
 
@@ -48,12 +48,13 @@ public partial class DataServiceBase
 			UnsubscribeDelivered();
 			_deliveredSubscription = _globalLSUpdatesService.Delivered.Subscribe(OnUpdateDelivered);
 			Task<TDataResponse> task = requestCall(dataRequest, cancellationToken);
-			await Task.WhenAll(task, _updateDeliveredTaskCompletionSource.Task);
+			await task;
+			await _updateDeliveredTaskCompletionSource.Task;
 			return (DataResponse: task.Result, OrderV2Change: _updateDeliveredTaskCompletionSource.Task.Result);
 		}
 		catch
 		{
-			_updateDeliveredTaskCompletionSource?.SetResult(null);
+			_updateDeliveredTaskCompletionSource?.TrySetResult(null);
 			throw;
 		}
 		finally
