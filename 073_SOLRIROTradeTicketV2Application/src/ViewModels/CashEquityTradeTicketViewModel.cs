@@ -308,6 +308,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
 
         public override void OnAttachEvents()
         {
+            OnDetachEvents();
             base.OnAttachEvents();
             _chartDataAdapter.AttachObservers();
 
@@ -317,7 +318,6 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
                                       "Make sure initialization has finished before attaching events.");
             }
 
-            OnDetachEvents();
             TradeTicketOrderTypesPO.SelectedItemPropertyChanged += SelectedTabOnPropertyChanged;
             TradeTicketOrderTypesPO.PropertyChanged += TradeTicketOrderTypesPO_PropertyChanged;
             MarketDirectionSelectionPO.DirectionChanged += OnDirectionChanged;
@@ -743,8 +743,7 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
         private void ApplyMarketStatus()
         {
             AdjustMarketWorkingHours();
-            if (Market.MarketStatusSummary != MarketStatusSummary.Tradeable)
-                AdjustMarketStatus();
+            AdjustMarketStatus();
         }
 
         private void AdjustMarketStatus()
