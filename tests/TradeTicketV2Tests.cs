@@ -200,6 +200,27 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
+    public async Task A_crypto_order_submitted_while_the_server_cannot_be_reached_shows_its_error_to_try_again()
+    {
+        var (app, views, backend) = await SignedIn("crypto");
+        await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, 0.05m));
+        var ticket = views.Next<CryptoTradeTicketViewModel>();
+        await AppTests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
+        var placing = ticket.PlaceTradeCommand.ExecuteAsync();
+        var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
+        await AppTests.Until(() => confirmation.SubmitCommand.CanExecute(null));
+        var shown = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        ticket.PropertyChanged += (_, e) => shown.Enqueue(e.PropertyName);
+
+        await backend.DisposeAsync();
+        confirmation.SubmitCommand.Execute(null);
+        await placing.WaitAsync(TimeSpan.FromSeconds(10));
+        // The view shows the error and the retry button in place of the main one.
+        Assert.True(ticket.CanRetry);
+        await AppTests.Until(() => new[] { nameof(ticket.CurrentError), nameof(ticket.CanRetry), nameof(ticket.IsMainButtonVisible) }.All(shown.Contains));
+    }
+
+    [Fact]
     public async Task Typed_quantities_are_costed_within_about_a_second_while_prices_stream_and_a_covered_ticket_stops_simulating()
     {
         var (app, views, backend) = await SignedIn("equity");

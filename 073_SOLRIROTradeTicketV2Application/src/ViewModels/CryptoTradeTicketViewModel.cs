@@ -443,6 +443,12 @@ namespace SOLRIRO.TradeTicketV2.Application.ViewModels
             {
                 await HandleOrderResponse(response.PlaceOrderV2Response);
             }
+
+            RaisePropertyChanged(nameof(CurrentError)).FireAndForget();
+            RaisePropertyChanged(nameof(CanRetry)).FireAndForget();
+            RaisePropertyChanged(nameof(IsMainButtonVisible)).FireAndForget();
+            RaisePropertyChanged(nameof(TradeCostVisible)).FireAndForget();
+            RaisePropertyChanged(nameof(IsBusy)).FireAndForget();
         }
 
         private async Task HandleOrderResponse(IPlaceOrderV2Response response)
