@@ -216,6 +216,11 @@ public class RfqOrderV2ConfirmationViewModel
         _placeOrderCts?.Cancel();
         
         _heartbeatSubscription.ValueChanged -= HeartbeatSubscriptionOnValueChanged;
+
+        if (viewFinishing)
+        {
+            _rfqV2UpdatesResponseHandler.StopListening();
+        }
     }
 
 #pragma warning disable VSTHRD100
