@@ -22,7 +22,7 @@ namespace FenvaRex.Domain.Extensions
                 position.AutoRollover,
                 position.PositionMethod,
                 orderReference: position.OrderReference,
-                level: position.KnockoutLevel,
+                knockoutLevel: position.KnockoutLevel,
                 bookCost: position.BookCost);
         }
 
@@ -43,7 +43,7 @@ namespace FenvaRex.Domain.Extensions
                 position.AutoRollover,
                 position.PositionMethod,
                 orderReference: position.OrderReference,
-                level: position.KnockoutLevel,
+                knockoutLevel: position.KnockoutLevel,
                 bookCost: position.BookCost);
         }
     }

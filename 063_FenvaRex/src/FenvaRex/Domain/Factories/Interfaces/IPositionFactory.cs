@@ -25,7 +25,7 @@ namespace FenvaRex.Domain.Factories.Interfaces
             IOrder associatedOrderStop = null,
             IOrder associatedOrderLimit = null,
             string orderReference = "",
-            decimal? level = null,
+            decimal? knockoutLevel = null,
             IFormattedDecimal bookCost = null);
 
         IPosition CreateFromV2PositionDTO(
