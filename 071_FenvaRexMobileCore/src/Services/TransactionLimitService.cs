@@ -38,14 +38,13 @@ namespace FenvaRex.Mobile.Core.Services
 
         public decimal? CalculatePointsFromPnL(decimal profitAndLoss, decimal quantity, IMarket market, IPnLCalculationInput pnlCalculationInput)
         {
-            var df1 = OneHundred;
             var valueInPoints = _stopLossTakeProfitCalculator.CalculatePointsFromPnL(profitAndLoss,
                                                                                      quantity,
                                                                                      market.QuantityConversionFactor,
                                                                                      market.TrailingStopConversionFactor,
                                                                                      pnlCalculationInput);
 
-            return market.IsJapanKnockoutFXMarket() ? valueInPoints / df1 : valueInPoints;
+            return market.IsJapanKnockoutFXMarket() ? valueInPoints / OneHundred : valueInPoints;
         }
 
         public decimal CalculatePriceFromPoints(Direction direction, decimal currentPrice, decimal points, IMarket market)
