@@ -48,7 +48,7 @@ namespace FenvaRex.Tests;
 
 public class TradeTicketTests
 {
-    // Job 1: a trade at market from the ticket: the simulation gives the margin it needs, the confirmation message is submitted, the
+    // A trade at market from the ticket: the simulation gives the margin it needs, the confirmation message is submitted, the
     // trade is placed on the backend and its confirmation is shown (with the notification confirmation trigger's dialog).
     [Fact]
     public async Task Trade_at_market_is_simulated_placed_and_confirmed()
@@ -97,7 +97,7 @@ public class TradeTicketTests
                 .Select(o => (o.Type.ToString(), o.TriggerPrice)).OrderBy(o => o.Item1));
     }
 
-    // Job 2: a stop/limit order from the ticket's order segment: refused with a quantity of zero, placed with a quantity and a level
+    // A stop/limit order from the ticket's order segment: refused with a quantity of zero, placed with a quantity and a level
     // (confirmed), then edited to another level from the ticket opened on it.
     [Fact]
     public async Task Stop_limit_order_is_refused_without_quantity_placed_and_edited()
@@ -136,7 +136,7 @@ public class TradeTicketTests
         Assert.Null(editing.TradeError);
     }
 
-    // Job 3: a knockout trade: the ticket opened on the knockout market loads its levels, one is chosen from the levels screen
+    // A knockout trade: the ticket opened on the knockout market loads its levels, one is chosen from the levels screen
     // and the trade is placed at it.
     [Fact]
     public async Task Knockout_trade_is_placed_at_a_level_chosen_from_the_loaded_levels()
@@ -168,7 +168,7 @@ public class TradeTicketTests
         Assert.Equal((410, 1000m), (position.MarketId, position.Quantity));
     }
 
-    // Job 4: an open trade's limit edited on its confirmation: the change makes it dirty and its command sends the update of the
+    // An open trade's limit edited on its confirmation: the change makes it dirty and its command sends the update of the
     // trade, which attaches the limit to the position on the backend.
     [Fact]
     public async Task Open_trades_limit_is_edited_from_its_confirmation()
@@ -190,7 +190,7 @@ public class TradeTicketTests
         Assert.Equal((true, level), (confirmation.TakeProfitOption.Selected, confirmation.TakeProfitOption.PriceValue)); // the refreshed confirmation shows it
     }
 
-    // Job 2: an order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update.
+    // An order placed with a limit shows it on its confirmation; the limit edited there is sent and shown after the update.
     [Fact]
     public async Task Orders_limit_edited_from_its_confirmation_is_shown()
     {
@@ -222,7 +222,7 @@ public class TradeTicketTests
         await placing;
     }
 
-    // Job 3: the knockout ticket's levels come in batches of 10 until the market's level count (25) is reached.
+    // The knockout ticket's levels come in batches of 10 until the market's level count (25) is reached.
     [Fact]
     public async Task Knockout_levels_load_in_batches_up_to_the_markets_level_count()
     {
@@ -244,7 +244,7 @@ public class TradeTicketTests
         Assert.Empty(await action.ExecuteGuarded(new LoadNextKnockoutLevelsActionParam { Market = market, KnockoutLevels = Loaded(25) }));
     }
 
-    // Job 2: a stop on the wrong side of the price (or too near it) is refused by the ticket's stop-loss validator.
+    // A stop on the wrong side of the price (or too near it) is refused by the ticket's stop-loss validator.
     [Fact]
     public void Stop_loss_of_a_buy_must_stay_the_minimum_distance_below_the_sell_price()
     {
@@ -263,7 +263,7 @@ public class TradeTicketTests
         Assert.True(validator.Validate(new ValidationContext<IStopLossProperties>(stop)).IsValid);
     }
 
-    // Job 1: a digital gold user's ticket estimates a trade of gold priced in USD in the account's currency (GBP): the FX
+    // A digital gold user's ticket estimates a trade of gold priced in USD in the account's currency (GBP): the FX
     // conversion fee, taken in the market's currency, is converted with the price.
     [Fact]
     public async Task Digital_gold_estimated_value_converts_the_fee_into_the_account_currency()
