@@ -294,8 +294,7 @@ namespace FenvaRex.Mobile.Core.ViewModels.Trade
             var stopOrder = GetOrder(StopLossOption, position.StopOrder);
             var takeOrder = GetOrder(TakeProfitOption, position.LimitOrder);
 
-            var res = GetChartStopLossTakeProfit(null, position.OrderId, stopOrder, takeOrder);
-            return res;
+            return GetChartStopLossTakeProfit(null, position.OrderId, stopOrder, takeOrder);
         }
 
         public int GetMarketPrecision() => MarketPO.Market.GetPricePrecision();

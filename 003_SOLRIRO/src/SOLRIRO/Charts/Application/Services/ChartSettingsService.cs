@@ -211,8 +211,7 @@ public class ChartSettingsService : IChartSettingsService
         var parsedLayout = Regex.Unescape(chartProps);
         parsedLayout = parsedLayout.TrimStart('"').TrimEnd('"');
         var charPropertiesJson = JToken.Parse(parsedLayout);
-        var test = OverWriteProperties(charPropertiesJson).ToString(Formatting.None);
-        return test;
+        return OverWriteProperties(charPropertiesJson).ToString(Formatting.None);
     }
 
     private string GetThemedChartSettings(ChartLayoutSettings chartSettingsForMarket)
