@@ -26,6 +26,7 @@ using FenvaRex.Mobile.Core.ViewModels.Portfolio;
 using MvvmCross.Commands;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
+using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
@@ -135,9 +136,10 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
-    public async Task A_stop_order_submitted_while_the_server_cannot_be_reached_leaves_the_ticket_to_try_again()
+    public async Task A_stop_order_the_server_fails_leaves_the_ticket_to_try_again()
     {
         var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
         var ticket = await OpenCashEquityTicket(app, views, 406);
         ticket.TradeTicketOrderTypesPO.SelectedCollectionItem = ticket.TradeTicketOrderTypesPO.CollectionItems[1];
         var stop = (ITradeTicketCashEquityStopLimitOrderPOBase)ticket.TradeTicketOrderTypesPO.SelectedCollectionItem;
@@ -147,7 +149,7 @@ public class TradeTicketV2Tests
         var confirmation = views.Next<TradeOrderV2ConfirmationViewModel>();
         await AppTests.Until(() => confirmation.SubmitCommand.CanExecute(null));
 
-        await backend.DisposeAsync();
+        app.Container.Resolve<IRestClientFactory>().AddRequestModifier(new BackendStartTests.Failing(r => r.StartsWith("POST /tradingapi/v2/order ")));
         confirmation.SubmitCommand.Execute(null);
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
         Assert.True(ticket.CanRetry);
@@ -200,9 +202,10 @@ public class TradeTicketV2Tests
     }
 
     [Fact]
-    public async Task A_crypto_order_submitted_while_the_server_cannot_be_reached_shows_its_error_to_try_again()
+    public async Task A_crypto_order_the_server_fails_shows_its_error_to_try_again()
     {
         var (app, views, backend) = await SignedIn("crypto");
+        await using var _ = backend;
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, 0.05m));
         var ticket = views.Next<CryptoTradeTicketViewModel>();
         await AppTests.Until(() => ticket.PlaceTradeCommand.CanExecute(null));
@@ -212,7 +215,7 @@ public class TradeTicketV2Tests
         var shown = new System.Collections.Concurrent.ConcurrentQueue<string>();
         ticket.PropertyChanged += (_, e) => shown.Enqueue(e.PropertyName);
 
-        await backend.DisposeAsync();
+        app.Container.Resolve<IRestClientFactory>().AddRequestModifier(new BackendStartTests.Failing(r => r.StartsWith("POST /tradingapi/v2/order ")));
         confirmation.SubmitCommand.Execute(null);
         await placing.WaitAsync(TimeSpan.FromSeconds(10));
         // The view shows the error and the retry button in place of the main one.
