@@ -36,7 +36,7 @@ namespace FenvaRex.Mobile.Core.Schemes.Banners.Shared
             public const int SideNote = FontSize.BannerFontSize;
         }
 
-        public static class MeniBanner
+        public static class MiniBanner
         {
             public const int iconWidth = 16;
             public const int iconHeight = 16;
