@@ -1,4 +1,5 @@
 using System;
+using Humanizer;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners.Base;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers.Interfaces;
 using SOLRIRO.FenvaRex.Services.Lightstreamer.Mappers;
@@ -15,6 +16,9 @@ namespace SOLRIRO.FenvaRex.Services.Lightstreamer.Listeners
         public ContractListener(Action<ContractDTO> updateReceivedAction, IMapperBase<ContractDTO> contractMapper = null, IUpdatesProcessor updatesProcessor = null)
             : base(updateReceivedAction, contractMapper ?? new ContractMapper(), updatesProcessor)
         {
+            ChannelKeyPositionInUpdateInfo = GetPosition(nameof(ContractDTO.ContractId).Underscore());
         }
+
+        protected override int? ChannelKeyPositionInUpdateInfo { get; }
     }
 }

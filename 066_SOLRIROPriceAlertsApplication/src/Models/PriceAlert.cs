@@ -87,12 +87,14 @@ namespace SOLRIRO.PriceAlerts.Application.Models
             add
             {
                 _explicitPropertyChanged += value;
-                ListenForChanges();
+                if (_marketChangesSubscription == null)
+                    ListenForChanges();
             }
             remove
             {
                 _explicitPropertyChanged -= value;
-                StopListening();
+                if (_explicitPropertyChanged == null)
+                    StopListening();
             }
         }
 

@@ -68,14 +68,14 @@ namespace FenvaRex.Mobile.Core.Schemes.Accordion
             set => _dividerColorKey = value;
         }
 
-        [AndroidLayout(nameof(FeatherTopBarColumnLayout.Settings_Feather_TopBar_Column_Separator_Height))]
+        [AndroidLayout(nameof(FeatherTopBarColumnLayout.Settings_Feather_TopBar_Column_Minimised_Selector_Height))]
         public int Height
         {
             set => _height =
                 value;
         }
 
-        [AndroidLayout(nameof(FeatherTopBarColumnLayout.Settings_Feather_TopBar_Column_Minimised_Selector_Height))]
+        [AndroidLayout(nameof(FeatherTopBarColumnLayout.Settings_Feather_TopBar_Column_Separator_Height))]
         public int BorderHeight
         {
             set => _borderHeight =

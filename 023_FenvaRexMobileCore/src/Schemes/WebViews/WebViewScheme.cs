@@ -1,3 +1,5 @@
+using FenvaRex.Mobile.Core.Resources.Themes;
+
 namespace FenvaRex.Mobile.Core.Schemes.WebViews
 {
     public class WebViewScheme
@@ -26,7 +28,7 @@ namespace FenvaRex.Mobile.Core.Schemes.WebViews
         public static readonly WebViewScheme ZeroHashFullDisclosure = new WebViewScheme
         {
             TextSize = 13,
-            TextColor = "Grey8Color",
+            TextColor = ThemeColors.ZeroHashFullDisclosureColor,
             BackgroundColor = "Grey8Color"
         };
 

@@ -42,9 +42,9 @@ public class UserAccountInformationMap : IMap
         
         return new UserAccountInformation(
             logonUserName: logonUserName,
-            emailAddress: legalParty.PersonalEmailAddress,
-            hasMultipleEmailAddresses: legalParty.HasMultipleEmailAddresses,
-            legalPartyUniqueReference: legalParty.LegalPartyUniqueReference,
+            emailAddress: legalParty?.PersonalEmailAddress,
+            hasMultipleEmailAddresses: legalParty?.HasMultipleEmailAddresses ?? false,
+            legalPartyUniqueReference: legalParty?.LegalPartyUniqueReference,
             tradingAccounts: GetTradingAccounts(dto.TradingAccounts, dto.ClientAccounts),
             accountHolders: _mapper.Map<IList<IAccountHolder>>(dto.AccountHolders),
             linkedClientAccounts: _mapper.Map<IList<IUserAccountInformation>>(linkedAccounts),

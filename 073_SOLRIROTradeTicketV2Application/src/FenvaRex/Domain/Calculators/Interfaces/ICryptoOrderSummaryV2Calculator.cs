@@ -31,5 +31,5 @@ public interface ICryptoOrderSummaryV2Calculator
     /// </summary>
     /// <param name="quantityType">Quantity type</param>
     /// <returns>Empty order summary data</returns>
-    ICryptoOrderSummaryV2 GetEmptyOrderSummary(MarketOrderQuantityType quantityType = MarketOrderQuantityType.Shares);
+    ICryptoOrderSummaryV2 GetEmptyOrderSummary(MarketOrderQuantityType quantityType = MarketOrderQuantityType.Value);
 }

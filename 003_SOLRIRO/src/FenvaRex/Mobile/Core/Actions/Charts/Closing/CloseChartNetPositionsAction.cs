@@ -80,7 +80,7 @@ namespace FenvaRex.Mobile.Core.Actions.Charts.Closing
                     Resources.PositionsNavigationController_CloseClick_CloseTitle);
 
             return showConfirmDialog.Result == DialogResult.No
-                ? OrderOnChartClosingState.Success
+                ? OrderOnChartClosingState.NotClosed
                 : await CoreExecuteWithoutConfirmAsync(parameter);
         }
 
