@@ -51,6 +51,24 @@ public class StreamingTests
     }
 
     [Fact]
+    public void Contract_updates_for_two_contracts_in_one_cycle_are_both_delivered()
+    {
+        var cycle = new ManualCycle();
+        var delivered = new List<SOLRIRO.FenvaRex.Endpoints.AccountInformation.DTO.ContractDTO>();
+        var listener = new ContractListener(delivered.Add, updatesProcessor: cycle);
+        var fields = listener.Schema.Split(' ');
+        ItemUpdate Update(string contractId) =>
+            new("ID.9", 1, false, fields, fields.Select(f => f == "contract_id" ? contractId : f.StartsWith("is_") ? "true" : null).ToArray());
+
+        listener.StartUpdates();
+        listener.onItemUpdate(Update("21"));
+        listener.onItemUpdate(Update("22"));
+        cycle.Run();
+
+        Assert.Equal(new[] { 21, 22 }, delivered.Select(c => c.ContractId).Order());
+    }
+
+    [Fact]
     public async Task Two_screens_on_one_market_both_get_its_prices_and_one_leaving_keeps_the_others()
     {
         var app = AppTests.StartApp();
