@@ -10,7 +10,7 @@ public class TradeTicketMarketStatusPOFactory : ITradeTicketMarketStatusPOFactor
     {
         return marketStatusSummary switch
         {
-            MarketStatusSummary.SellAllowed when direction == Direction.Buy => new CloseOnlyMarketStatusPO(),
+            MarketStatusSummary.CloseOnly when direction == Direction.Buy => new CloseOnlyMarketStatusPO(),
             MarketStatusSummary.Indicative => new IndicativeMarketStatusPO(),
             MarketStatusSummary.Suspended => new SuspendedStatusPO(),
             _ => null,

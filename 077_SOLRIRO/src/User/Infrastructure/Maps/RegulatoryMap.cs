@@ -21,7 +21,7 @@ namespace SOLRIRO.User.Infrastructure.Maps
         private Regulatory CreateRegulatory(AccountInformationResponseDTO dto)
         {
             var clientAccount = dto.ClientAccounts.First();
-            var legalParty = dto.LegalParties.First();
+            var legalParty = dto.LegalParties?.FirstOrDefault();
 
             long nanoValue = clientAccount.ClientAccountCreationDate.Nanos / 100L;
             long seconds = clientAccount.ClientAccountCreationDate.Seconds;
@@ -39,7 +39,7 @@ namespace SOLRIRO.User.Infrastructure.Maps
             var epoch = DateTime.UnixEpoch;
             var date = epoch.AddTicks(ticksToAdd);
 
-            return new Regulatory(clientAccount.IsMiFidRegulator, legalParty.IsPiisProvided, date);
+            return new Regulatory(clientAccount.IsMiFidRegulator, legalParty?.IsPiisProvided ?? false, date);
         }
 
         private bool IsTimestampInMilliseconds(long timestamp)
