@@ -92,7 +92,9 @@ public class BackendStartTests
             var seed = backend.Store.FindUser(name).Account;
             seed.TradingAccounts.Add(new TradingAccountDTO { ClientAccountId = seed.ClientAccounts[0].ClientAccountId, TradingAccountId = 999, TradingAccountStatus = TradingAccountStatus.Closed, TradingAccountType = "CFD" });
             if (name == "equity") seed.ClientAccounts[0].ClientAccountCreationDate.Seconds *= 1000;
+            if (name == "crypto") seed.LegalParties.Clear(); // an account information without legal parties: no email address
             var user = await SignIn(app, name);
+            Assert.Equal(name != "crypto", user.AccountInformation.PersonalEmailAddress != null);
             signedIn.Add((user.Username, user.CurrentClientAccountId, user.Roles.IsCashEquityUser, user.Roles.IsCryptoUser,
                 string.Join(",", app.Container.Resolve<IUserAccountIdsProvider>().GetTradingAccountIds()), user.AccountInformation.Regulatory.ClientAccountCreationDate));
             Assert.True(app.Container.Resolve<IInterestingItemsRepository>().AreInterestingItemsLoaded);
