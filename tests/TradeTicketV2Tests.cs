@@ -27,15 +27,19 @@ using MvvmCross.Commands;
 using SOLRIRO.TradeTicketV2.Application.PresentationObjects;
 using FenvaRex.Mobile.Core.Services.TradeV2.DataServices;
 using SOLRIRO.FenvaRex.Core.Factories.Interfaces;
+using FenvaRex.Mobile.Core.Localization.Interfaces;
 using Xunit;
 
 namespace FenvaRex.Tests;
 
 public class TradeTicketV2Tests
 {
-    // The phone's views: each screen shown appears (its events attach) and is remembered.
-    internal sealed class Views : IMvxViewPresenter
+    // The phone's views: each screen shown appears (its events attach) and is remembered; its theme gives each colour key a colour of its own.
+    internal sealed class Views : IMvxViewPresenter, IThemeRepository
     {
+        public FenvaRex.Mobile.Core.Enums.Theme.Theme CurrentTheme => FenvaRex.Mobile.Core.Enums.Theme.Theme.Light;
+        public System.Drawing.Color this[string colorKey] => System.Drawing.Color.FromArgb(colorKey.Aggregate(0, (argb, c) => argb * 31 + c) | unchecked((int)0xFF000000));
+
         public System.Collections.Concurrent.BlockingCollection<IMvxViewModel> Shown { get; } = new();
         public Task<bool> Show(MvxViewModelRequest request)
         {
@@ -65,7 +69,7 @@ public class TradeTicketV2Tests
         var views = new Views();
         var app = AppTests.StartApp(views);
         app.Container.RegisterInstance(AppTests.Fake.Of<IAnalyticsTracker>());
-        app.Container.RegisterInstance(AppTests.Fake.Of<IThemeRepository>());
+        app.Container.RegisterInstance<IThemeRepository>(views);
         app.Container.RegisterInstance(AppTests.Fake.Of<IPlatformDeviceInfo>());
         app.Container.RegisterInstance(AppTests.Fake.Of<IDialogPresenter>());
         app.Container.RegisterInstance(AppTests.Fake.Of<IBackNavigationService>());
@@ -73,6 +77,13 @@ public class TradeTicketV2Tests
         var backend = await BackendStartTests.StartBackend(app);
         await BackendStartTests.SignIn(app, user);
         return (app, views, backend);
+    }
+
+    // The app's strings, with the crypto full disclosure as the HTML its resources give: text size, text colour and background colour to fill in.
+    private sealed class Strings(ILocalizationProvider app) : ILocalizationProvider
+    {
+        public string this[string key] => key == "FullDisclosure" ? "<body style=\"font-size:{0}px;color:{1};background-color:{2}\">Full disclosure</body>" : app[key];
+        public string GetText(string key, params object[] args) => app.GetText(key, args);
     }
 
     internal static async Task<CashEquityTradeTicketViewModel> OpenCashEquityTicket(App app, Views views, int marketId)
@@ -178,6 +189,7 @@ public class TradeTicketV2Tests
     {
         var (app, views, backend) = await SignedIn("crypto");
         await using var _ = backend;
+        app.Container.RegisterInstance<ILocalizationProvider>(new Strings(app.Container.Resolve<ILocalizationProvider>()));
 
         // Opened with its quantity (as a quick trade opens it), it is validated before the account's funds are known.
         await app.Container.Resolve<INavigateToTradeTicketAction>().ExecuteGuarded(new NavigateToTradeTicketParams(new MarketId(408), Direction.Buy, 0.05m));
@@ -199,6 +211,13 @@ public class TradeTicketV2Tests
         // The order's confirmation values what was bought at its price.
         static string Digits(string text) => new(text.Where(char.IsDigit).ToArray());
         Assert.Equal(Digits(Math.Round(0.05m * position.Price, 2).ToString("0.00")), Digits(summary.OrderSummaryPO.EstimatedValue));
+
+        // Its full disclosure shows its text in a colour other than its background's.
+        summary.ShowDisclosureCommand.Execute(null);
+        var disclosure = views.Next<ZeroHashDisclosureViewModel>();
+        var colors = System.Text.RegularExpressions.Regex.Match(disclosure.DisclosureText, "color:(#[0-9a-f]{6});background-color:(#[0-9a-f]{6})");
+        Assert.True(colors.Success, disclosure.DisclosureText);
+        Assert.NotEqual(colors.Groups[2].Value, colors.Groups[1].Value);
     }
 
     [Fact]
