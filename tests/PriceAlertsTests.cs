@@ -30,6 +30,10 @@ using SOLRIRO.PriceAlerts.Application.Repositories;
 using SOLRIRO.PriceAlerts.Application.ViewModels;
 using SOLRIRO.PriceAlerts.Contracts.NavigationParams;
 using FenvaRex.Domain.Models.Interfaces;
+using FenvaRex.Domain.ChangesNotifications;
+using FenvaRex.Domain.Interfaces.Observers;
+using SOLRIRO.PriceAlerts.Application.PresentationObjects;
+using SOLRIRO.PriceAlerts.Contracts.Factories;
 using SOLRIRO.Shared.Abstractions.Factories;
 using SOLRIRO.PriceAlerts.Application.Actions.Interfaces;
 using Xunit;
@@ -79,6 +83,41 @@ public class PriceAlertsTests
 
         await AppTests.Until(() => alerts.All(a => a.AlertId != alert.AlertId));
         Assert.Equal(new[] { 401 }, alerts.Select(a => (int)a.Market.Id));
+        app.Container.Resolve<IStreamingClient>().Dispose();
+    }
+
+    [Fact]
+    public async Task An_alert_both_the_alerts_tab_and_its_markets_screen_show_keeps_moving_in_the_tab_after_the_market_screen_closes()
+    {
+        var (app, backend) = await Start((400, 1.3m, AlertDirection.Buy));
+        await using var _ = backend;
+        app.Container.RegisterInstance(Fake.Of<IDialogPresenter>());
+        app.Container.RegisterInstance(Fake.Of<ISecureBrowserService>());
+        app.Container.RegisterInstance(Fake.Of<IBackNavigationService>());
+        var market = (await app.Container.Resolve<IMarketsRepository>().GetMarketsByIds(new[] { new MarketId(400) })).GetMarketById(new MarketId(400));
+        var factory = app.Container.Resolve<IPriceAlertsPOFactory>();
+        // The alerts tab's list and the market screen's alerts tab; the cells showing their rows subscribe them.
+        var lists = new[] { (PriceAlertsPO)factory.Create(null), (PriceAlertsPO)factory.Create(market) };
+        foreach (var list in lists)
+            list.Initialize();
+        await AppTests.Until(() => lists.All(l => l.PriceAlerts.OfType<IPriceAlertPO>().Any()));
+        var rows = lists.Select(l => l.PriceAlerts.OfType<IPriceAlertPO>().Single()).ToArray();
+        foreach (var row in rows)
+            row.Subscribe();
+        var moves = 0;
+        rows[0].PropertyChanged += (_, e) => { if (e.PropertyName == nameof(IPriceAlertPO.Distance)) Interlocked.Increment(ref moves); };
+
+        lists[1].Cleanup(); // the market screen closes; the next prices still reach the tab's row
+        var before = moves;
+        await AppTests.Until(() => moves > before + 1);
+
+        // Shown nowhere, the alert stops listening: prices streamed after leave it as it was.
+        rows[0].Unsubscribe();
+        var price = rows[0].PriceAlert.CurrentPrice;
+        var ticks = 0;
+        using (app.Container.Resolve<IChangesObserver<PriceChange>>().SubscribeFor(400, _ => Interlocked.Increment(ref ticks)))
+            await AppTests.Until(() => ticks > 1);
+        Assert.Equal(price, rows[0].PriceAlert.CurrentPrice);
         app.Container.Resolve<IStreamingClient>().Dispose();
     }
 
