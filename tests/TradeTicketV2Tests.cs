@@ -3,6 +3,7 @@ using FenvaRex.Domain.Enums;
 using FenvaRex.Domain.Models.Enums;
 using FenvaRex.Domain.Values;
 using SOLRIRO.Markets.Contracts.Repositories;
+using SOLRIRO.Markets.Contracts.PresentationObjects.MarketStatus;
 using SOLRIRO.TradeTicketV2.Application.Actions.Interfaces;
 using SOLRIRO.TradeTicketV2.Application.ActionsParameters;
 using FenvaRex.Mobile.Core;
@@ -182,6 +183,16 @@ public class TradeTicketV2Tests
         var account = backend.Store.FindAccount(200);
         var position = backend.Store.Locked(() => account.Positions.Single(p => p.MarketId == 406));
         Assert.Equal(14m, position.Quantity);
+    }
+
+    [Fact]
+    public async Task Cash_equity_buy_ticket_on_a_closed_market_does_not_show_it_as_close_only()
+    {
+        var (app, views, backend) = await SignedIn("equity");
+        await using var _ = backend;
+        backend.Store.Locked(() => backend.Store.FindMarket(406).Info.TradeOnWeb = false);
+        var ticket = await OpenCashEquityTicket(app, views, 406);
+        Assert.All(ticket.TradeTicketOrderTypesPO.CollectionItems, t => Assert.IsNotType<CloseOnlyMarketStatusPO>(t.NonTradableMarketStatusPO));
     }
 
     [Fact]
