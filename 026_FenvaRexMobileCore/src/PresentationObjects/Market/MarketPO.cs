@@ -305,16 +305,14 @@ namespace FenvaRex.Mobile.Core.PresentationObjects.Market
 
         private void InitializeCommands()
         {
-            var marketHolder = this.GetMarketHolder();
+            _buyButtonCommand = new MvxAsyncCommand(() => _marketCommands.BuyButtonCommand.ExecuteAsync(this));
+            _sellButtonCommand = new MvxAsyncCommand(() => _marketCommands.SellButtonCommand.ExecuteAsync(this));
 
-            _buyButtonCommand = _marketCommands.BuyButtonCommandSynthesizer.Build(marketHolder);
-            _sellButtonCommand = _marketCommands.SellButtonCommandSynthesizer.Build(marketHolder);
-
-            _buySwipeMenuCommand = _marketCommands.BuySwipeCommandSynthesizer.Build(marketHolder);
-            _buyFullSwipeCommand = _marketCommands.BuyFullSwipeCommandSynthesizer.Build(marketHolder);
+            _buySwipeMenuCommand = new MvxAsyncCommand(() => _marketCommands.BuySwipeMenuCommand.ExecuteAsync(this));
+            _buyFullSwipeCommand = new MvxAsyncCommand(() => _marketCommands.BuyFullSwipeCommand.ExecuteAsync(this));
             
-            _sellSwipeMenuCommand = _marketCommands.SellSwipeCommandSynthesizer.Build(marketHolder);
-            _sellFullSwipeCommand = _marketCommands.SellFullSwipeCommandSynthesizer.Build(marketHolder);
+            _sellSwipeMenuCommand = new MvxAsyncCommand(() => _marketCommands.SellSwipeMenuCommand.ExecuteAsync(this));
+            _sellFullSwipeCommand = new MvxAsyncCommand(() => _marketCommands.SellFullSwipeCommand.ExecuteAsync(this));
         }
 
         private void ForceUpdateMarketPrice()
